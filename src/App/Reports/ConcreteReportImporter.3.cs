@@ -1,0 +1,199 @@
+using System;
+
+namespace App.Reports
+{
+    internal sealed partial class ConcreteReportImporter
+    {
+        /// <summary>
+        /// Runs one import. It checks the server time, then fetches the reports and writes the
+        /// request parameters for each report type. After that it saves every report, with progress
+        /// shown, and may move the user's last import time forward.
+        /// </summary>
+        private void Execute()
+        {
+            // All working values are declared before the try block so the catch block can log
+            // whatever each one held when the failure happened. Values not yet reached are logged
+            // as their defaults.
+            global::VelbeFen.WsVelbeFen.SonucOfdateTime serverTimeResult = default(global::VelbeFen.WsVelbeFen.SonucOfdateTime);
+            global::System.DateTime serverTime = default(global::System.DateTime);
+            global::VelbeFen.WsVelbeFen.SonucOfArrayOfVelbeFenRaporD3WTrpqc reportsResult = default(global::VelbeFen.WsVelbeFen.SonucOfArrayOfVelbeFenRaporD3WTrpqc);
+            int[] reportTypeIds = default(int[]);
+            string[] reportNames = default(string[]);
+            int chunkIndex = default(int);
+            string[] chunkNames = default(string[]);
+            global::Entity.PrmRapor chunkParameter = default(global::Entity.PrmRapor);
+            global::Entity.PrmRapor newChunkParameter = default(global::Entity.PrmRapor);
+            global::Entity.PrmRapor parameter = default(global::Entity.PrmRapor);
+            global::Entity.PrmRapor newParameter = default(global::Entity.PrmRapor);
+            int reportIndex = default(int);
+            global::VelbeFen.WsVelbeFen.VelbeFenRapor serviceReport = default(global::VelbeFen.WsVelbeFen.VelbeFenRapor);
+            global::Entity.Rapor report = default(global::Entity.Rapor);
+            global::System.Nullable<bool> chunkFlag = default(global::System.Nullable<bool>);
+            global::System.Nullable<bool> flag = default(global::System.Nullable<bool>);
+            try
+            {
+                this.IsCompleted = PermissionCatalog.GetValue(6860) != 0;
+                SharedHolder047.Invoke(this, TextResources.GetString(13394));
+                SharedHolder073.Invoke(this, PermissionCatalog.GetValue(6864));
+                // The server time is fetched first. If this call fails, the reports are never
+                // requested, and the failure text from this result is shown at the end of the
+                // method.
+                serverTimeResult = ServiceInvoker.GetServerTime();
+                if (StaticHolder004.Apply(serverTimeResult))
+                {
+                    // The time comes from the server, not the local clock, and is later stored as
+                    // the user's last import time.
+                    serverTime = DateExtractor.Apply(serverTimeResult);
+                    reportsResult = ServiceInvoker.GetReportResults(InstanceHolder143.Invoke(this.currentUser));
+                    // IsSuccessful follows only the report call, and it is set before the
+                    // empty-result check below. An empty but successful result still counts as
+                    // successful.
+                    this.IsSuccessful = StaticHolder004.Apply(reportsResult);
+                    if (StaticHolder004.Apply(reportsResult))
+                    {
+                        SharedHolder047.Invoke(this, TextResources.GetString(13443));
+                        SharedHolder073.Invoke(this, PermissionCatalog.GetValue(6868));
+                        CacheRoot.Invoke(this, InstanceHolder081.Apply(SharedHolder085.Apply(reportsResult)));
+                        // With no reports, the method returns here. No parameters are written and
+                        // the user's last import time stays as it was.
+                        if (ShapeRoot.Invoke(this) == 0)
+                        {
+                            SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13484), StaticHolder043.Invoke(this)));
+                            SlotHolder37.Invoke(this, ObjectMapper.ConvertToInt32((MarkerKind)PermissionCatalog.GetValue(6872)));
+                            return;
+                        }
+                        global::System.Collections.Generic.List<global::VelbeFen.WsVelbeFen.VelbeFenRapor> reports = SharedHolder085.Apply(reportsResult);
+                        if (cachedIdSelector == null)
+                        {
+                            cachedIdSelector = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, int>(GetReportId);
+                        }
+                        // Each distinct report type gets one pass of the loop below, so a type
+                        // that appears on several reports is handled once.
+                        reportTypeIds = global::System.Linq.Enumerable.ToArray<int>(global::System.Linq.Enumerable.Distinct<int>(global::System.Linq.Enumerable.Select<global::VelbeFen.WsVelbeFen.VelbeFenRapor, int>(reports, cachedIdSelector)));
+                        global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, bool> typeFilter;
+                        ReportIdFilter filter;
+                        int[] typeIds = reportTypeIds;
+                        int typeIndex = PermissionCatalog.GetValue(6876);
+                        while (typeIndex < (int)IntArrayLengthReader.GetLength(typeIds))
+                        {
+                            typeFilter = RaporFilterHolder.Filter;
+                            filter = new ReportIdFilter();
+                            filter.expectedTypeId = typeIds[typeIndex];
+                            // These names are used unless Hatch accepts the user's last import
+                            // date. In that case they are replaced by the distinct names of the
+                            // reports that pass the type filter.
+                            reportNames = TagList.Tags;
+                            global::System.Nullable<global::System.DateTime> lastImportDate = StaticHolder076.Apply(this.currentUser);
+                            if (Hatch.Invoke(ref lastImportDate))
+                            {
+                                global::System.Collections.Generic.List<global::VelbeFen.WsVelbeFen.VelbeFenRapor> allReports = SharedHolder085.Apply(reportsResult);
+                                if (typeFilter == null)
+                                {
+                                    typeFilter = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, bool>(filter.Matches);
+                                }
+                                global::System.Collections.Generic.IEnumerable<global::VelbeFen.WsVelbeFen.VelbeFenRapor> matchingReports = global::System.Linq.Enumerable.Where<global::VelbeFen.WsVelbeFen.VelbeFenRapor>(allReports, typeFilter);
+                                if (cachedNameSelector == null)
+                                {
+                                    cachedNameSelector = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, string>(GetReportName);
+                                }
+                                reportNames = global::System.Linq.Enumerable.ToArray<string>(global::System.Linq.Enumerable.Distinct<string>(global::System.Linq.Enumerable.Select<global::VelbeFen.WsVelbeFen.VelbeFenRapor, string>(matchingReports, cachedNameSelector)));
+                            }
+                            // A null name list skips the chunking and goes to the single-parameter
+                            // branch.
+                            if (reportNames != null && (int)StringArrayLengthReader.GetLength(reportNames) > PermissionCatalog.GetValue(6880))
+                            {
+                                chunkIndex = PermissionCatalog.GetValue(6884);
+                                // Each pass skips chunkIndex times a fixed step and takes a fixed
+                                // number of names. A long name list is therefore spread over
+                                // several parameter records of the same type and user.
+                                while (chunkIndex <= (int)StringArrayLengthReader.GetLength(reportNames) / PermissionCatalog.GetValue(6900))
+                                {
+                                    chunkNames = global::System.Linq.Enumerable.ToArray<string>(global::System.Linq.Enumerable.Take<string>(global::System.Linq.Enumerable.Skip<string>(reportNames, chunkIndex * PermissionCatalog.GetValue(6888)), PermissionCatalog.GetValue(6892)));
+                                    newChunkParameter = StaticHolder018.Invoke();
+                                    global::Entity.PrmRapor chunkTarget = newChunkParameter;
+                                    NullableBoolResetter.SetDefault(ref chunkFlag);
+                                    Modem.Apply(chunkTarget, chunkFlag);
+                                    StaticHolder044.Apply(newChunkParameter, chunkNames);
+                                    ReportTypeAssigner.Apply(newChunkParameter, new global::System.Nullable<int>(filter.expectedTypeId));
+                                    StaticHolder116.Apply(newChunkParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
+                                    chunkParameter = newChunkParameter;
+                                    // The record is inserted within the shared transaction and
+                                    // only then marked with the transaction state. The per-type
+                                    // branch below follows the same order.
+                                    RecordBinder.Insert(chunkParameter, TransactionHolder.Transaction);
+                                    RecordBinder.SetState(chunkParameter, ChangeStateKind.Transaction);
+                                    chunkIndex += PermissionCatalog.GetValue(6896);
+                                }
+                            }
+                            else
+                            {
+                                newParameter = StaticHolder018.Invoke();
+                                global::Entity.PrmRapor target = newParameter;
+                                NullableBoolResetter.SetDefault(ref flag);
+                                Modem.Apply(target, flag);
+                                StaticHolder044.Apply(newParameter, reportNames);
+                                ReportTypeAssigner.Apply(newParameter, new global::System.Nullable<int>(filter.expectedTypeId));
+                                StaticHolder116.Apply(newParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
+                                parameter = newParameter;
+                                RecordBinder.Insert(parameter, TransactionHolder.Transaction);
+                                RecordBinder.SetState(parameter, ChangeStateKind.Transaction);
+                            }
+                            typeIndex += PermissionCatalog.GetValue(6904);
+                        }
+                        // The cached count is set again from the same result before saving, and
+                        // the save loop and progress use it.
+                        CacheRoot.Invoke(this, InstanceHolder081.Apply(SharedHolder085.Apply(reportsResult)));
+                        reportIndex = PermissionCatalog.GetValue(6908);
+                        while (reportIndex < ShapeRoot.Invoke(this))
+                        {
+                            serviceReport = InstanceHolder100.Apply(SharedHolder085.Apply(reportsResult), reportIndex);
+                            report = ObjectMapper.Map<global::Entity.Rapor>(Folder.Invoke(), serviceReport, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6912)));
+                            RecordBinder.Save(report);
+                            SharedHolder047.Invoke(this, LedgerRoot.Invoke(TextResources.GetString(13555), ShapeRoot.Invoke(this), reportIndex));
+                            // Progress is computed in decimal as the index, scaled by a constant,
+                            // divided by the report count, and then converted to an int. The loop
+                            // only runs while the index is below the count.
+                            SharedHolder073.Invoke(this, ObjectMapper.ConvertToInt32(DecimalConverter.Invoke(SlotHolder143.Invoke(Holder010.Invoke(reportIndex), new decimal(PermissionCatalog.GetValue(6916))), ObjectMapper.ConvertToDecimal(ShapeRoot.Invoke(this)))));
+                            reportIndex += PermissionCatalog.GetValue(6920);
+                        }
+                        // The last import time moves forward only when the count is above this
+                        // limit. It is saved in the same transaction as the parameter records.
+                        if (ShapeRoot.Invoke(this) > PermissionCatalog.GetValue(6924))
+                        {
+                            Holder065.Apply(this.currentUser, new global::System.Nullable<global::System.DateTime>(serverTime));
+                            UserService.Save(this.currentUser, TransactionHolder.Transaction);
+                        }
+                        SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13602), StaticHolder043.Invoke(this)));
+                        return;
+                    }
+                    SharedHolder047.Invoke(this, SlotXray.Apply(reportsResult));
+                    return;
+                }
+                SharedHolder047.Invoke(this, SlotXray.Apply(serverTimeResult));
+            }
+            catch (global::System.Exception exception)
+            {
+                // The exception is logged together with a snapshot of every working value and then
+                // rethrown with "throw;", which keeps the original stack trace.
+                object[] state = ObjectArrayFactory.CreateArray(PermissionCatalog.GetValue(6928));
+                state[PermissionCatalog.GetValue(6932)] = this;
+                state[PermissionCatalog.GetValue(6936)] = serverTimeResult;
+                state[PermissionCatalog.GetValue(6940)] = serverTime;
+                state[PermissionCatalog.GetValue(6944)] = reportsResult;
+                state[PermissionCatalog.GetValue(6948)] = reportTypeIds;
+                state[PermissionCatalog.GetValue(6952)] = reportNames;
+                state[PermissionCatalog.GetValue(6956)] = chunkIndex;
+                state[PermissionCatalog.GetValue(6960)] = chunkNames;
+                state[PermissionCatalog.GetValue(6964)] = chunkParameter;
+                state[PermissionCatalog.GetValue(6968)] = newChunkParameter;
+                state[PermissionCatalog.GetValue(6972)] = parameter;
+                state[PermissionCatalog.GetValue(6976)] = newParameter;
+                state[PermissionCatalog.GetValue(6980)] = reportIndex;
+                state[PermissionCatalog.GetValue(6984)] = serviceReport;
+                state[PermissionCatalog.GetValue(6988)] = report;
+                ErrorLogger.Log(exception, state);
+                throw;
+            }
+        }
+    }
+}

@@ -1,0 +1,193 @@
+using System;
+using System.Linq;
+using VelbeFen.WsVelbeFen;
+
+namespace App.Reports
+{
+    internal sealed partial class ConcreteReportImporter
+    {
+        private void BuildSampleReport()
+        {
+            // These locals are declared before the try so the catch block can pass their values at
+            // the moment of failure to the error log.
+            SonucOfdateTime serverTimeResult = null;
+            DateTime date = default(DateTime);
+            SonucOfArrayOfVelbeFenNumunenoD3WTrpqc velbeFenGetirResult = null;
+            int[] arr1 = null;
+            string[] numuneTanimlamalar = null;
+            int page = 0;
+            string[] pageTanimlamalar = null;
+            Entity.PrmNumuneno savedPrmNumuneno = null;
+            Entity.PrmNumuneno prmNumuneno = null;
+            Entity.PrmNumuneno savedSinglePrmNumuneno = null;
+            Entity.PrmNumuneno singlePrmNumuneno = null;
+            int i = 0;
+            VelbeFenNumuneno f = null;
+            Entity.Numuneno numuneno = null;
+
+            try
+            {
+                IsRunning = PermissionCatalog.GetValue(6992) != 0;
+                StatusText = TextResources.GetString(13394);
+                ProgressValue = PermissionCatalog.GetValue(6996);
+
+                // Server time is used for the report date instead of the local clock. If this call
+                // fails, only its message is shown and nothing is written.
+                serverTimeResult = ServiceInvoker.GetServerTime();
+
+                if (serverTimeResult.IsOk)
+                {
+                    date = serverTimeResult.Data;
+
+                    velbeFenGetirResult =
+                        ServiceInvoker.GetSampleNumberResults(InstanceHolder143.Convert(currentUser));
+
+                    HasResult = velbeFenGetirResult.IsOk;
+
+                    if (velbeFenGetirResult.IsOk)
+                    {
+                        StatusText = TextResources.GetString(13443);
+                        ProgressValue = PermissionCatalog.GetValue(7000);
+                        TotalCount = velbeFenGetirResult.Data.Count;
+
+                        // An empty result ends the run early, so no records are written and the
+                        // user's report date stays unchanged.
+                        if (TotalCount == 0)
+                        {
+                            StatusText = string.Format(TextResources.GetString(13484), ReportName);
+                            ResultKind = Convert.ToInt32(MarkerKind.NoData);
+                            return;
+                        }
+
+                        // The selector is created once and kept in a field, so later runs reuse
+                        // it.
+                        if (distinctNumberSelector == null)
+                            distinctNumberSelector = GetSampleNumber;
+
+                        // Distinct keeps one label-code set per sample number, even when several
+                        // records share that number.
+                        arr1 = velbeFenGetirResult.Data.Select(distinctNumberSelector).Distinct().ToArray();
+
+                        foreach (var t in arr1)
+                        {
+                            Func<VelbeFenNumuneno, bool> predicate = NumunenoFilterHolder.Predicate;
+                            var filter = new SampleNumberFilter();
+                            filter.expectedTypeId = t;
+
+                            numuneTanimlamalar = TagList.Tags;
+
+                            // Label codes are filtered per sample number only when the user
+                            // already has a report date. Otherwise every number gets the same
+                            // TagList.Tags array.
+                            DateTime? reportDate = currentUser.ReportDate;
+
+                            if (reportDate.HasValue)
+                            {
+                                if (predicate == null)
+                                    predicate = filter.Matches;
+
+                                var res = velbeFenGetirResult.Data.Where(predicate);
+
+                                if (sampleCodeSelector == null)
+                                    sampleCodeSelector = GetSampleLabel;
+
+                                numuneTanimlamalar = res.Select(sampleCodeSelector).Distinct().ToArray();
+                            }
+
+                            // Long label lists are split into pages. Each page becomes its own
+                            // record with the same NUMUNENO_ID.
+                            if (numuneTanimlamalar != null &&
+                                numuneTanimlamalar.Length > PermissionCatalog.GetValue(7012))
+                            {
+                                for (page = 0;
+                                     page <= numuneTanimlamalar.Length / PermissionCatalog.GetValue(7032);
+                                     page++)
+                                {
+                                    pageTanimlamalar = numuneTanimlamalar
+                                        .Skip(page * PermissionCatalog.GetValue(7020))
+                                        .Take(PermissionCatalog.GetValue(7024))
+                                        .ToArray();
+
+                                    prmNumuneno = new Entity.PrmNumuneno();
+                                    prmNumuneno.AKTIF = null;
+                                    prmNumuneno.NUMUNE_TANIMLAMALARI = pageTanimlamalar;
+                                    prmNumuneno.NUMUNENO_ID = filter.expectedTypeId;
+                                    prmNumuneno.USID = currentUser.USID;
+                                    savedPrmNumuneno = prmNumuneno;
+
+                                    ItemBinder.SetTransaction(savedPrmNumuneno, TransactionHolder.Transaction);
+                                    ItemBinder.Execute(savedPrmNumuneno, ChangeStateKind.Transaction);
+                                }
+
+                                // This skips the single-record write below, so a paged number is
+                                // not stored twice.
+                                continue;
+                            }
+
+                            singlePrmNumuneno = new Entity.PrmNumuneno();
+                            singlePrmNumuneno.AKTIF = null;
+                            singlePrmNumuneno.NUMUNE_TANIMLAMALARI = numuneTanimlamalar;
+                            singlePrmNumuneno.NUMUNENO_ID = filter.expectedTypeId;
+                            singlePrmNumuneno.USID = currentUser.USID;
+                            savedSinglePrmNumuneno = singlePrmNumuneno;
+
+                            ItemBinder.SetTransaction(savedSinglePrmNumuneno, TransactionHolder.Transaction);
+                            ItemBinder.Execute(savedSinglePrmNumuneno, ChangeStateKind.Transaction);
+                        }
+
+                        TotalCount = velbeFenGetirResult.Data.Count;
+
+                        // Every fetched record is copied locally, including the ones whose label
+                        // codes were just stored.
+                        for (i = 0; i < TotalCount; i++)
+                        {
+                            f = velbeFenGetirResult.Data[i];
+
+                            numuneno = ObjectMapper.Map<Entity.Numuneno>(new Entity.Numuneno(), f,
+                                new string[PermissionCatalog.GetValue(7044)]);
+
+                            ItemBinder.Save(numuneno);
+
+                            StatusText = string.Format(TextResources.GetString(13555), TotalCount, i);
+                            // The progress value is taken before i advances. With TotalCount 4, i
+                            // runs 0 to 3, so the last update shows three quarters of the scale.
+                            ProgressValue = Convert.ToInt32((decimal) i * PermissionCatalog.GetValue(7048) /
+                                                            Convert.ToDecimal(TotalCount));
+                        }
+
+                        // The report date moves forward only when the record count passes the
+                        // threshold, and it is saved in the shared transaction.
+                        if (TotalCount > PermissionCatalog.GetValue(7056))
+                        {
+                            currentUser.ReportDate = date;
+                            UserService.Save(currentUser, TransactionHolder.Transaction);
+                        }
+
+                        StatusText = string.Format(TextResources.GetString(13602), ReportName);
+                        return;
+                    }
+
+                    StatusText = velbeFenGetirResult.Message;
+                    return;
+                }
+
+                StatusText = serverTimeResult.Message;
+            }
+            catch (Exception ex)
+            {
+                object[] parameters =
+                {
+                    this, serverTimeResult, date, velbeFenGetirResult, arr1, numuneTanimlamalar, page,
+                    pageTanimlamalar, savedPrmNumuneno, prmNumuneno, savedSinglePrmNumuneno, singlePrmNumuneno,
+                    i, f, numuneno
+                };
+
+                ErrorLogger.Log(ex, parameters);
+
+                // The bare throw rethrows the exception after logging and keeps its original stack
+                // trace.
+                throw;
+            }
+        }
+    }
+}

@@ -1,0 +1,439 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using VelbeFen.WsVelbeFen;
+
+namespace App.Reports
+{
+    internal sealed partial class ConcreteReportImporter
+    {
+        private void SyncReports()
+        {
+            // Declared before the try so the catch block can pass every value reached so far to
+            // ErrorLogger.LogLocals. Values not yet assigned are logged with these defaults.
+            SonucOfdateTime serverTime = default(SonucOfdateTime);
+            DateTime robotStartTime = default(DateTime);
+            SonucOfArrayOfVelbeFenYapiD3WTrpqc results = default(SonucOfArrayOfVelbeFenYapiD3WTrpqc);
+            int[] structureIds = null;
+            string[] structureNames = null;
+            int page = 0;
+            string[] pageNames = null;
+            Entity.PrmYapi pageQuery = null, pageParameter = null, singleQuery = null, singleParameter = null;
+            int index = 0;
+            VelbeFenYapi reportStructure = null;
+            Entity.Yapi structure = null;
+            try
+            {
+                IsBusy = PermissionCatalog.GetInt(7600) != 0;
+                SharedHolder047.Invoke(this, TextResources.GetString(13394));
+                SharedHolder073.Invoke(this, PermissionCatalog.GetInt(7604));
+                serverTime = ServiceInvoker.GetServerTime();
+                // The run goes on only when StaticHolder004 accepts the server time result.
+                // Otherwise the result's own message from SlotXray is shown at the end of the
+                // method.
+                if (StaticHolder004.Call(serverTime))
+                {
+                    // The start time comes from the server's clock rather than the local one. It
+                    // is later stored as the last run time, so throttling measures against the
+                    // server's time of fetching.
+                    robotStartTime = DateExtractor.Call(serverTime);
+                    results = ServiceInvoker.GetStructureResults(InstanceHolder143.Invoke(currentUser));
+                    // IsConnected reflects the same check that guards the branch below.
+                    IsConnected = StaticHolder004.Call(results);
+                    if (StaticHolder004.Call(results))
+                    {
+                        SharedHolder047.Invoke(this, TextResources.GetString(13443));
+                        SharedHolder073.Invoke(this, PermissionCatalog.GetInt(7608));
+                        CacheRoot.Invoke(this, ListCountReader.Call(Lumen.Call(results)));
+                        // With nothing pending the method returns here. The last run time is not
+                        // stored, so the next check is not throttled by this run.
+                        if (ShapeRoot.Invoke(this) == 0)
+                        {
+                            SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13484), StaticHolder043.Invoke(this)));
+                            SlotHolder37.Invoke(this, ObjectMapper.ConvertToInt32((object)(MarkerKind)PermissionCatalog.GetInt(7612)));
+                            return;
+                        }
+
+                        List<VelbeFenYapi> structures = Lumen.Call(results);
+                        // The selector is created once and cached in a field, so later runs reuse
+                        // the same delegate.
+                        if (siteIdSelector == null)
+                        {
+                            siteIdSelector = new Func<VelbeFenYapi, int>(GetStructureId);
+                        }
+                        // Duplicate ids are removed, so each structure id gets exactly one pass of
+                        // report requests.
+                        structureIds = structures.Select(siteIdSelector).Distinct().ToArray();
+                        int[] ids = structureIds;
+                        int x = PermissionCatalog.GetInt(7616);
+                        while (x < (int)IntArrayLengthReader.GetLength(ids))
+                        {
+                            Func<VelbeFenYapi, bool> predicate = YapiFilterHolder.Predicate;
+                            SampleIdFilter filter = new SampleIdFilter();
+                            filter.expectedTypeId = ids[x];
+                            // The names are reset to TagList.Tags for every id. They are replaced
+                            // with the matching structure names only when Hatch accepts the user's
+                            // last date.
+                            structureNames = TagList.Tags;
+                            DateTime? lastDate = SlotHolder12.Call(currentUser);
+                            if (Hatch.Invoke(ref lastDate))
+                            {
+                                List<VelbeFenYapi> allStructures = Lumen.Call(results);
+                                // If YapiFilterHolder supplies no predicate, filter.Matches is
+                                // used, which is bound to the id of this pass.
+                                if (predicate == null)
+                                {
+                                    predicate = new Func<VelbeFenYapi, bool>(filter.Matches);
+                                }
+                                IEnumerable<VelbeFenYapi> matching = allStructures.Where(predicate);
+                                if (siteLabelSelector == null)
+                                {
+                                    siteLabelSelector = new Func<VelbeFenYapi, string>(GetStructureName);
+                                }
+                                structureNames = matching.Select(siteLabelSelector).Distinct().ToArray();
+                            }
+
+                            // A long name list is split into batches. A short one, or the tag
+                            // list, goes out as a single request.
+                            if (structureNames != null &&
+                                (int)StringArrayLengthReader.GetLength(structureNames) > PermissionCatalog.GetInt(7620))
+                            {
+                                page = PermissionCatalog.GetInt(7624);
+                                // The batch offset, batch size, loop bound divisor and step all
+                                // come from PermissionCatalog. They must stay consistent for every
+                                // name to fall into exactly one batch.
+                                while (page <= (int)StringArrayLengthReader.GetLength(structureNames) / PermissionCatalog.GetInt(7640))
+                                {
+                                    pageNames = structureNames.Skip(page * PermissionCatalog.GetInt(7628))
+                                                              .Take(PermissionCatalog.GetInt(7632)).ToArray();
+                                    pageParameter = SlotHolder125.Invoke();
+                                    Entity.PrmYapi withPage = pageParameter;
+                                    bool? reported = null;
+                                    NullableBoolResetter.SetDefault(ref reported);
+                                    Modem.Call(withPage, reported);
+                                    SlotHolder112.Call(pageParameter, pageNames);
+                                    SharedHolder144.Call(pageParameter, new int?(filter.expectedTypeId));
+                                    SlotVictor.Call(pageParameter, new long?(UserIdLocator.Call(currentUser)));
+                                    pageQuery = pageParameter;
+                                    // Every batch request joins the shared
+                                    // TransactionHolder.Transaction before Apply. All batches and
+                                    // single requests of the run therefore share that transaction.
+                                    PlaceholderBinder.Bind(pageQuery, TransactionHolder.Transaction);
+                                    PlaceholderBinder.Apply(pageQuery, ChangeStateKind.Transaction);
+                                    page += PermissionCatalog.GetInt(7636);
+                                }
+                            }
+                            else
+                            {
+                                singleParameter = SlotHolder125.Invoke();
+                                Entity.PrmYapi withSingle = singleParameter;
+                                bool? reported = null;
+                                NullableBoolResetter.SetDefault(ref reported);
+                                Modem.Call(withSingle, reported);
+                                SlotHolder112.Call(singleParameter, structureNames);
+                                SharedHolder144.Call(singleParameter, new int?(filter.expectedTypeId));
+                                SlotVictor.Call(singleParameter, new long?(UserIdLocator.Call(currentUser)));
+                                singleQuery = singleParameter;
+                                PlaceholderBinder.Bind(singleQuery, TransactionHolder.Transaction);
+                                PlaceholderBinder.Apply(singleQuery, ChangeStateKind.Transaction);
+                            }
+                            x += PermissionCatalog.GetInt(7644);
+                        }
+
+                        // The count is read again because the save loop and the progress
+                        // percentage are bounded by ShapeRoot.
+                        CacheRoot.Invoke(this, ListCountReader.Call(Lumen.Call(results)));
+                        index = PermissionCatalog.GetInt(7648);
+                        for (; index < ShapeRoot.Invoke(this); index += PermissionCatalog.GetInt(7660))
+                        {
+                            reportStructure = ListItemReader.Call(Lumen.Call(results), index);
+                            // Each server record is copied into a new Entity.Yapi and saved one at
+                            // a time. A failure stops the loop, and the failing index and record
+                            // are logged by the catch block.
+                            structure = ObjectMapper.Clone<Entity.Yapi>(StructureFactory.Invoke(), (object)reportStructure,
+                                                                        StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7652)));
+                            PlaceholderBinder.Save(structure);
+                            SharedHolder047.Invoke(this, LedgerRoot.Invoke(TextResources.GetString(13555),
+                                                                           (object)ShapeRoot.Invoke(this), (object)index));
+                            // The index is scaled by the catalog factor and divided by the total
+                            // as a decimal before conversion, so the integer division does not
+                            // drop the fraction.
+                            SharedHolder073.Invoke(this, ObjectMapper.ConvertToInt32((object)DecimalConverter.Invoke(
+                                SlotHolder143.Invoke(Holder010.Invoke(index), new decimal(PermissionCatalog.GetInt(7656))),
+                                ObjectMapper.ConvertToDecimal((object)ShapeRoot.Invoke(this)))));
+                        }
+
+                        // The last run time is written only when the count passes the catalog
+                        // threshold. A run below it leaves the throttle clock where it was.
+                        if (ShapeRoot.Invoke(this) > PermissionCatalog.GetInt(7664))
+                        {
+                            CreatedDateSetter.Call(currentUser, new DateTime?(robotStartTime));
+                            UserService.Save(currentUser, TransactionHolder.Transaction);
+                        }
+                        SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13602), StaticHolder043.Invoke(this)));
+                        return;
+                    }
+                    SharedHolder047.Invoke(this, SlotXray.Call(results));
+                    return;
+                }
+                SharedHolder047.Invoke(this, SlotXray.Call(serverTime));
+            }
+            catch (Exception ex)
+            {
+                // All locals go into the log along with the exception. The bare throw keeps the
+                // original stack trace for the caller.
+                object[] locals = ObjectArrayFactory.CreateArray(PermissionCatalog.GetInt(7668));
+                locals[PermissionCatalog.GetInt(7672)] = this;
+                locals[PermissionCatalog.GetInt(7676)] = serverTime;
+                locals[PermissionCatalog.GetInt(7680)] = (object)robotStartTime;
+                locals[PermissionCatalog.GetInt(7684)] = results;
+                locals[PermissionCatalog.GetInt(7688)] = structureIds;
+                locals[PermissionCatalog.GetInt(7692)] = structureNames;
+                locals[PermissionCatalog.GetInt(7696)] = (object)page;
+                locals[PermissionCatalog.GetInt(7700)] = pageNames;
+                locals[PermissionCatalog.GetInt(7704)] = pageQuery;
+                locals[PermissionCatalog.GetInt(7708)] = pageParameter;
+                locals[PermissionCatalog.GetInt(7712)] = singleQuery;
+                locals[PermissionCatalog.GetInt(7716)] = singleParameter;
+                locals[PermissionCatalog.GetInt(7720)] = (object)index;
+                locals[PermissionCatalog.GetInt(7724)] = reportStructure;
+                locals[PermissionCatalog.GetInt(7728)] = structure;
+                ErrorLogger.LogLocals(ex, locals);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Starts the worker unless it is already running or the previous run was too recent. The
+        /// check can be bypassed with RuntimeFlags.IgnoreThrottle.
+        /// </summary>
+        public void RunThrottledCheck()
+        {
+            double fark = 0;
+            try
+            {
+                if (Zircon.Call(worker))
+                {
+                    #region Robot Calisiyorsa Cik
+                    return;
+                    #endregion
+                }
+                // Status, progress and message are reset before the throttle check, so a refused
+                // start shows only the refusal.
+                IsConnected = PermissionCatalog.GetInt(7732) != 0;
+                IsBusy = PermissionCatalog.GetInt(7736) != 0;
+                SharedHolder073.Invoke(this, PermissionCatalog.GetInt(7740));
+                CacheRoot.Invoke(this, PermissionCatalog.GetInt(7744));
+                SharedHolder047.Invoke(this, "");
+                DateTime currentTime = ClockReader.Invoke();
+                // The elapsed time runs from the user's stored value to the local clock. The
+                // stored value was stamped from server time by SyncReports.
+                TimeSpan timSpan = DateSubtractor.Invoke(ref currentTime, Holder008.Call(currentUser));
+                fark = TimeSpanMillisecondsReader.Invoke(ref timSpan);
+                if (!RuntimeFlags.IgnoreThrottle)
+                {
+                    // If too little time has passed, the refusal message is shown and the worker
+                    // is not started. IsBusy is reset here because the worker never runs to reset
+                    // it.
+                    if (fark < PermissionCatalog.GetDouble(7748))
+                    {
+                        SharedHolder047.Invoke(this, TextResources.GetString(13671));
+                        SharedHolder073.Invoke(this, PermissionCatalog.GetInt(7756));
+                        IsBusy = PermissionCatalog.GetInt(7760) != 0;
+                        return;
+                    }
+                }
+                // This is reached only when the worker is idle and the throttle passed or was
+                // ignored.
+                SharedHolder131.Call(worker);
+            }
+            catch (Exception ex)
+            {
+                // fark is logged with the exception, so a failure during the time arithmetic shows
+                // the value computed so far.
+                ErrorLogger.LogInstance(ex, this, (object)fark);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Each accessor below wraps one field read or copy. On failure it logs the failing element
+        /// and rethrows, so a LINQ projection over many items shows which one failed.
+        /// </summary>
+        private static int GetReportId(VelbeFenRapor e)
+        {
+            try
+            {
+                return ReportIdReader.Call(e);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+
+        private static string GetReportName(VelbeFenRapor e)
+        {
+            try
+            {
+                return Holder061.Call(e);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+
+        private static int GetSampleNumber(VelbeFenNumuneno e)
+        {
+            try
+            {
+                return SampleNumberReader.Call(e);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+
+        private static string GetSampleLabel(VelbeFenNumuneno e)
+        {
+            try
+            {
+                return SampleLabelReader.Call(e);
+            }
+            catch (Exception ex)
+            {
+
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+
+
+        private static int GetConcreteId(VelbeFenBeton e)
+        {
+            try
+            {
+                return SharedHolder124.Call(e);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+        private static string GetConcreteName(VelbeFenBeton e)
+        {
+            try
+            {
+                return InstanceHolder037.Call(e);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+
+        private static Entity.BetonNumune ConvertConcreteSample(VelbeFenBetonNumune e)
+        {
+            try
+            {
+                // Copies into a fresh entity from the factory. The string array of catalog length
+                // is passed to ObjectMapper.Clone with the source.
+                return ObjectMapper.Clone<Entity.BetonNumune>(SharedHolder002.Invoke(), (object)e,
+                                                                StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7764)));
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+
+        private static int GetSteelId(VelbeFenCelik e)
+        {
+            try
+            {
+                return InstanceHolder007.Call(e);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+
+        private static string GetSteelName(VelbeFenCelik e)
+        {
+            try
+            {
+                return StaticHolder097.Call(e);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+
+
+        private static Entity.CelikNumune ConvertSteelSample(VelbeFenCelikNumune e)
+        {
+            try
+            {
+                return ObjectMapper.Clone<Entity.CelikNumune>(SteelSampleFactory.Invoke(), (object)e,
+                                                              StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7768)));
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+
+         private static int GetCoreId(VelbeFenKarot e)
+        {
+            try
+            {
+                return SlotZelkova.Call(e);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+
+        private static string GetCoreName(VelbeFenKarot e)
+        {
+            try
+            {
+                return CoreNameReader.Call(e);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+
+        private static Entity.KarotNumune ConvertCoreSample(VelbeFenKarotNumune e)
+        {
+            try
+            {
+                return ObjectMapper.Clone<Entity.KarotNumune>(InstanceHolder3.Invoke(), (object)e,
+                                                              StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7772)));
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogArgument(ex, e);
+                throw;
+            }
+        }
+    }
+}

@@ -1,0 +1,202 @@
+using System;
+using VelbeFen.WsVelbeFen;
+
+namespace App.Reports
+{
+    #region << WSCALL DELEGATES>>
+
+    internal sealed partial class ConcreteReportImporter
+    {
+        #region <<DELEGATES>>
+
+        /// <summary>
+        /// Handlers receive the importer itself as their only argument; no event-args object is
+        /// passed.
+        /// </summary>
+        internal delegate void ProgressChangedHandler(ConcreteReportImporter sender);
+
+        internal delegate void CompletedHandler(ConcreteReportImporter sender);
+
+        #endregion
+
+
+
+        #region << HELPER CALLS >>
+
+        /// <summary>
+        /// Maps a web-service sample onto a local Tnumune record. Any mapping failure is logged
+        /// together with the source object before it propagates.
+        /// </summary>
+        private static Entity.Tnumune LoadSample(VelbeFenTnumune e)
+        {
+            try
+            {
+                return Serializer.O.Map<Entity.Tnumune>(e, new string[0]);
+            }
+            catch (Exception x)
+            {
+                ErrorLogger.Log(x, e);
+                // A bare throw keeps the original stack trace, so callers see where the failure
+                // happened rather than this helper.
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Returns the structure's Id, and on failure logs it with the structure object, like the
+        /// other helpers here.
+        /// </summary>
+        private static int GetStructureId(VelbeFenYapi e)
+        {
+            try
+            {
+                return e.Id;
+            }
+            catch (Exception x)
+            {
+                ErrorLogger.Log(x, e);
+                throw;
+            }
+        }
+
+        private static string GetStructureName(VelbeFenYapi e)
+        {
+            try
+            {
+                return e.Ad;
+            }
+            catch (Exception x)
+            {
+                ErrorLogger.Log(x, e);
+                throw;
+            }
+        }
+
+
+
+        #endregion
+
+        #region << FILTERS >>
+
+        /// <summary>
+        /// Each matcher holds one id to look for. Set expectedTypeId before calling Matches; left
+        /// unset, it stays 0 and matches only records whose Id is 0.
+        /// </summary>
+        private sealed class ReportIdFilter
+        {
+            public int expectedTypeId;
+
+            public bool Matches(VelbeFenRapor e)
+            {
+                try
+                {
+                    // The comparison is always against the record's Id, whatever the field name
+                    // suggests.
+                    return e.Id == expectedTypeId;
+                }
+                catch (Exception x)
+                {
+                    ErrorLogger.Log(x, this, e);
+                    throw;
+                }
+            }
+        }
+
+        private sealed class SampleNumberFilter
+        {
+            public int expectedTypeId;
+
+            public bool Matches(VelbeFenNumuneno e)
+            {
+                try
+                {
+                    return e.Id == expectedTypeId;
+                }
+                catch (Exception x)
+                {
+                    ErrorLogger.Log(x, this, e);
+                    throw;
+                }
+            }
+        }
+
+        private sealed class ConcreteMatcher
+        {
+            public int expectedTypeId;
+
+            public bool Matches(VelbeFenBeton e)
+            {
+                try
+                {
+                    return e.Id == expectedTypeId;
+                }
+                catch (Exception x)
+                {
+                    ErrorLogger.Log(x, this, e);
+                    throw;
+                }
+            }
+        }
+
+        private sealed class SteelMatcher
+        {
+            public int expectedTypeId;
+
+            public bool Matches(VelbeFenCelik e)
+            {
+                try
+                {
+                    return e.Id == expectedTypeId;
+                }
+                catch (Exception x)
+                {
+                    ErrorLogger.Log(x, this, e);
+                    throw;
+                }
+            }
+        }
+
+        private sealed class CoreMatcher
+        {
+            public int expectedTypeId;
+
+            public bool Matches(VelbeFenKarot e)
+            {
+                try
+                {
+                    return e.Id == expectedTypeId;
+                }
+                catch (Exception x)
+                {
+                    ErrorLogger.Log(x, this, e);
+                    throw;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Matches VelbeFenYapi records by their Id, in the same way as the matchers above.
+        /// </summary>
+        private sealed class SampleIdFilter
+        {
+            public int expectedTypeId;
+
+            public bool Matches(VelbeFenYapi e)
+            {
+                try
+                {
+                    return e.Id == expectedTypeId;
+                }
+                catch (Exception x)
+                {
+                    ErrorLogger.Log(x, this, e);
+                    throw;
+                }
+            }
+        }
+
+        #endregion
+    }
+
+    #endregion
+}

@@ -1,0 +1,359 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using Entity;
+using EntityHelper;
+using VelbeFen.WsVelbeFen;
+
+namespace App.Reports
+{
+    public partial class EditorForm : BaseForm
+    {
+        /// <summary>
+        /// Steps run in a fixed order: validate, save settings, customers and users, delete removed
+        /// users, clean backups, then start or stop the job and restart or reload. The locals sit
+        /// outside the try so the catch can log how far the save got.
+        /// </summary>
+        private void OnSaveClicked(object e, EventArgs h)
+        {
+            Guid popId = Guid.Empty;
+            Musteri musteri = null;
+            Kullanici k = null;
+            Kullanici silinecekK = null;
+            DirectoryInfo DirInfo = null;
+            Exception ex = null;
+
+            try
+            {
+                // Validation runs before the progress window opens, so an invalid grid returns
+                // with nothing saved and no progress left open.
+                if (!ValidateUsers())
+                {
+                    return;
+                }
+
+
+                popId = ShowProgress(TextResources.Get(1296));
+
+                InstanceHolder005.Call(SharedHolder132.Get(), SharedHolder072.Call(Tunnel.Get()));
+                InstanceHolder039.Call(SharedHolder132.Get());
+                SettingsService.Save(CurrentSettings.Get(), TransactionHolder.Transaction);
+
+
+                #region Musterileri Kaydet
+
+                foreach (var m in customers)
+                {
+                    musteri = m;
+                    CustomerService.Save(musteri);
+                }
+
+                #endregion
+
+
+                // Set before users are saved: the main window stays enabled only if at least one
+                // user passes CanEditUser, and an empty user list disables it.
+                MainForm.Instance.Enabled = users.Any(CanEditUser);
+
+
+                #region Kullanicilari Kaydet
+
+                foreach (var k2 in users)
+                {
+                    k = k2;
+                    UserService.Save(k, TransactionHolder.Transaction);
+                }
+
+                #endregion
+
+
+                #region Silinecek Kullanicilari Sil
+
+                // newUsers holds copies of rows removed from the grid, queued by
+                // OnGridButtonPressed; the database delete is deferred to this point.
+                foreach (var k2 in newUsers)
+                {
+                    silinecekK = k2;
+                    if (!StaticHolder121.Call(silinecekK))
+                    {
+                        // Relations are removed before the user row, within the same transaction
+                        // as the saves above.
+                        UserService.DeleteRelations(silinecekK, TransactionHolder.Transaction);
+                        UserService.Delete(silinecekK, TransactionHolder.Transaction);
+                    }
+                }
+
+                #endregion
+
+
+                if (isDetailsVisible)
+                {
+                    // Backup cleanup has its own try so a file error is logged and shown but does
+                    // not undo or stop the save; the settings, customers and users are already
+                    // saved by now.
+                    try
+                    {
+                        DirInfo = SlotHolder126.Get(BackupFolder.Get());
+                        if (DirInfo.Exists)
+                        {
+                            List<FileInfo> lstYedekFiles = Holder057.Call(DirInfo).ToList();
+                            lstYedekFiles.ForEach(ProcessFile);
+                        }
+                    }
+                    catch (Exception fEx)
+                    {
+                        ex = fEx;
+                        Exception xEx = ex;
+                        ErrorHandler.Handle(xEx, null, LookupCache.Lookup);
+                        DialogService.ShowError(TextResources.Get(1341), "");
+                    }
+                }
+
+
+                if (SharedHolder063.Call(CurrentSettings.Get()))
+                {
+                    BackgroundJob.Instance.Start(SlotHolder24.Get());
+                }
+                else
+                {
+                    BackgroundJob.Instance.Stop();
+                }
+
+                // On restart the progress is closed first and the method returns, so the tree and
+                // user reload and the dialog result below are skipped.
+                if (Startup.IsRestarting)
+                {
+                    CloseProgress(popId, PermissionCatalog.Get(780));
+                    AppRestarter.Restart(this);
+                    return;
+                }
+
+                MainForm.Instance.LoadTree();
+                MainForm.Instance.LoadUsers();
+                CloseProgress(popId, PermissionCatalog.Get(784));
+                InstanceHolder4.Get(this, (DialogResult)PermissionCatalog.Get(788));
+            }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h, popId, musteri, k, silinecekK, DirInfo, ex); throw; }
+        }
+
+        /// <summary>
+        /// Errors under the same key that row validation uses are cleared before the check. When
+        /// errors remain, the grid tab is brought forward and the errors are shown before
+        /// returning.
+        /// </summary>
+        private bool ValidateUsers()
+        {
+            try
+            {
+                ErrorTracker.ClearAll(users, TextResources.Get(1473));
+
+                if (ControlLocalizer.HasErrors<Kullanici>(users))
+                {
+                    mainTabs.SelectedTabPage = gridTab;
+                    ControlLocalizer.ShowErrors(userGridView);
+                    DialogService.ShowWarning(TextResources.Get(1498), "");
+                    return PermissionCatalog.Get(792) != 0;
+                }
+
+                return PermissionCatalog.Get(796) != 0;
+            }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this); throw; }
+        }
+
+        /// <summary>
+        /// Only the one button kind acts: each entry from the customer list is passed to Holder079
+        /// with the file path, then the list is reset and refreshed.
+        /// </summary>
+        private void OnUserPickerButtonPressed(object e, ButtonPressedEventArgs h)
+        {
+            Musteri popUpCurrMusteriControl = null;
+            try
+            {
+                if ((int)Acorn.Call(h.Button) == PermissionCatalog.Get(800))
+                {
+                    foreach (var c in Holder034.Call(customerList))
+                    {
+                        popUpCurrMusteriControl = (Musteri) c;
+                        Holder079.Call(popUpCurrMusteriControl, Fjord.Call(filePathEdit));
+                    }
+                    CheckedListReset.Call(customerList);
+                    CheckedListRefresh.Call(customerList);
+                }
+            }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h, popUpCurrMusteriControl); throw; }
+        }
+
+        private void OnSelectAllChanged(object e, EventArgs h)
+        {
+            try
+            {
+                footerPanel.Visible = rememberCheck.Checked;
+                footerPanel.Visible = rememberCheck.Checked;
+                activeCheck2.Checked = ((rememberCheck.Checked) ? 1 : 0) == PermissionCatalog.Get(804);
+            }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h); throw; }
+        }
+
+        private void OnActiveCheckChanged(object e, EventArgs h)
+        {
+            try
+            {
+                rememberCheck.Checked = ((activeCheck2.Checked) ? 1 : 0) == PermissionCatalog.Get(808);
+            }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h); throw; }
+        }
+
+        /// <summary>
+        /// Each edited row is looked up on the web service. The returned data overwrites the row,
+        /// and the user type decides the uniqueness checks and the new-row position.
+        /// </summary>
+        private void OnGridValidateRow(object e, ValidateRowEventArgs h)
+        {
+            Kullanici kull = null;
+            Guid popId = Guid.Empty;
+            SonucOfVelbeFenKullaniciD3WTrpqc reslt = null;
+            EnumsKullaniciTuru reval2 = default(EnumsKullaniciTuru);
+            Kullanici kullforsalt = null;
+            try
+            {
+                kull = h.Row as Kullanici;
+                ErrorTracker.Clear(kull, new string[PermissionCatalog.Get(812)]);
+
+                if (kull != null)
+                {
+                    popId = ShowProgress(TextResources.Get(1585));
+
+                    kullforsalt = SharedHolder134.Get();
+                    SlotFern.Call(kullforsalt, SlotHolder31.Call(kull));
+                    InstanceHolder140.Call(kullforsalt, SlotHolder105.Call(kull));
+
+                    reslt = ServiceInvoker.GetUserResult(InstanceHolder143.Get(kullforsalt));
+                    // Progress is closed before the result is checked, so the early return below
+                    // leaves no progress window open.
+                    CloseProgress(popId, PermissionCatalog.Get(816));
+
+                    // A failed lookup puts the service's message on the row and stops; the row
+                    // keeps its typed values.
+                    if (!StaticHolder004.Call(reslt))
+                    {
+                        ((CustomError)kull).AddError(TextResources.Get(1473), SlotXray.Call(reslt));
+                        return;
+                    }
+
+                    ObjectMapper.CopyProperties<Kullanici>(kull, ResultValue.Call(reslt), new string[PermissionCatalog.Get(820)]);
+
+                    reval2 = SlotRedwood.Call(ResultValue.Call(reslt));
+
+                    switch (reval2)
+                    {
+                        // Only one inspection-firm user is allowed, and a second gets an error.
+                        // The row has already been overwritten from the service.
+                        case EnumsKullaniciTuru.YapiDenetim:
+                            if (users.Any(CanDeleteUser))
+                            {
+                                ((CustomError)kull).AddError(TextResources.Get(1473), TextResources.Get(1632));
+                            }
+                            break;
+                        // Only one laboratory user is allowed, under the same rule.
+                        case EnumsKullaniciTuru.Laboratuvar:
+                            if (users.Any(CanExportUser))
+                            {
+                                ((CustomError)kull).AddError(TextResources.Get(1473), TextResources.Get(1703));
+                            }
+                            break;
+
+                        case EnumsKullaniciTuru.Belediye:
+                            break;
+                        case EnumsKullaniciTuru.Bireysel:
+                            break;
+                        case EnumsKullaniciTuru.Bos:
+                            break;
+                        // Any type not listed here is rejected by throwing.
+                        default: throw Zinc.Get();
+
+                    }
+
+                    userGridView.OptionsView.NewItemRowPosition = (NewItemRowPosition)((int)SlotRedwood.Call(ResultValue.Call(reslt)) == PermissionCatalog.Get(824) ? PermissionCatalog.Get(832) : PermissionCatalog.Get(828));
+                }
+            }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h, kull, popId, reslt, reval2, kullforsalt); throw; }
+        }
+
+        private void OnGridButtonPressed(object e, ButtonPressedEventArgs h)
+        {
+            Kullanici kull = null;
+            Kullanici silinecekK = null;
+            try
+            {
+                if ((int)DialogService.Confirm() == PermissionCatalog.Get(836))
+                {
+                    // Deletion is confirmed first. The row is copied before it leaves the grid, so
+                    // the copy survives for the delete on save.
+                    kull = InstanceHolder006.Call(userGridView) as Kullanici;
+                    if (kull != null)
+                    {
+                        if (!StaticHolder121.Call(kull))
+                        {
+                            silinecekK = EntityCloner.Clone<Kullanici>(kull);
+                            newUsers.Add(silinecekK);
+                        }
+
+                        Kestrel.Call(userGridView, StaticHolder135.Call(userGridView));
+
+                        // Once the grid is empty, the new-item row position is reset.
+                        if (Holder056.Call(userGridView) == 0)
+                        {
+                            userGridView.OptionsView.NewItemRowPosition = (NewItemRowPosition)PermissionCatalog.Get(840);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h, kull, silinecekK); throw; }
+        }
+
+        /// <summary>
+        /// A fresh settings object is copied onto the current settings, skipping the four
+        /// properties named below, and the controls are then reloaded.
+        /// </summary>
+        private void LoadSettings(object e, EventArgs h)
+        {
+            Ayar ayar = null;
+            try
+            {
+                Ayar current = CurrentSettings.Get();
+                ayar = SettingsFactory.Get();
+                SlotHolder15.Call(ayar, SharedHolder004.Call(CurrentSettings.Get()));
+                Ayar source = ayar;
+
+                string[] excluded = new string[PermissionCatalog.Get(844)];
+                excluded[PermissionCatalog.Get(848)] = TextResources.Get(1772);
+                excluded[PermissionCatalog.Get(852)] = TextResources.Get(1781);
+                excluded[PermissionCatalog.Get(856)] = TextResources.Get(1794);
+                excluded[PermissionCatalog.Get(860)] = TextResources.Get(1799);
+
+                ObjectMapper.CopyProperties<Ayar>(current, source, excluded);
+                LoadSettings();
+            }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h, ayar); throw; }
+        }
+
+        /// <summary>
+        /// This flag decides whether saving also cleans the backup folder; the button caption
+        /// follows it.
+        /// </summary>
+        private void OnToggleDetailsClicked(object e, EventArgs h)
+        {
+            try
+            {
+                isDetailsVisible = ((isDetailsVisible) ? 1 : 0) == PermissionCatalog.Get(864);
+                removeButton.Text = isDetailsVisible ? TextResources.Get(1810) : TextResources.Get(1879);
+            }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h); throw; }
+        }
+    }
+}

@@ -1,0 +1,245 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using Entity;
+
+namespace App.Reports
+{
+    public partial class EditorForm : BaseForm
+    {
+        /// <summary>
+        /// Kept separate from the bound users list; starts empty in the constructor.
+        /// </summary>
+        private readonly List<Kullanici> newUsers;
+
+        private readonly BindingList<Kullanici> users;
+
+        private readonly List<Musteri> customers;
+
+        private bool isDetailsVisible = false;
+
+        private IContainer components;
+        private XtraTabControl mainTabs;
+        private XtraTabPage generalTab;
+        private XtraTabPage settingsTab;
+        private ComboBoxEdit skinComboBox;
+        private LabelControl skinLabel;
+        private PanelControl buttonPanel;
+        private SimpleButton saveButton;
+        private SimpleButton cancelButton;
+        private LabelControl captionLabel;
+        private CheckedListBoxControl customerList;
+        private LabelControl customerListLabel;
+        private ButtonEdit filePathEdit;
+        private GroupControl generalGroup;
+        private SpinEdit opacitySpin;
+        private LabelControl opacityLabel;
+        private LabelControl spinLabel;
+        private CheckEdit rememberCheck;
+        private CheckEdit activeCheck2;
+        private PanelControl footerPanel;
+        private GroupControl gridGroup;
+        private ColorEdit headerColorEdit;
+        private LabelControl headerColorLabel;
+        private LabelControl footerColorLabel;
+        private ColorEdit footerColorEdit;
+        private LabelControl gridColorLabel;
+        private ColorEdit gridColorEdit;
+        private XtraTabPage gridTab;
+        private GridControl customerGrid;
+        private GridView userGridView;
+        private RepositoryItemButtonEdit editButtonEdit;
+        private GridColumn editColumn;
+        private SimpleButton addButton;
+        private SimpleButton removeButton;
+        private CheckEdit activeCheck;
+        private CheckEdit visibleCheck;
+        private GridColumn deleteColumn;
+        private RepositoryItemButtonEdit deleteButtonEdit;
+        private CheckEdit readOnlyCheck;
+        private CheckEdit sortCheck;
+        private GroupControl advancedGroup;
+        private ToggleSwitch themeToggle;
+        private CheckEdit compactCheck;
+
+        /// <summary>
+        /// Customers load before BuildControls and users after it, because the user query needs
+        /// userGridView to exist.
+        /// </summary>
+        public EditorForm()
+        {
+            customers = CustomerService.GetList(new PrmMusteri());
+
+            BuildControls();
+            newUsers = new List<Kullanici>();
+            Kullanici defaultUser;
+
+
+            var filter = new PrmKullanici();
+
+            // The filter receives a flag that is true only when catalog value 2232 is non-zero.
+            Modem.Invoke(filter, new bool?(PermissionCatalog.GetValue(2232) != 0));
+
+            // Wrapped in a BindingList so the grid bound in LoadSkinList follows additions and
+            // removals.
+            users = new BindingList<Kullanici>((IList<Kullanici>)UserService.GetList(filter, TransactionHolder.Transaction));
+
+            // Null when the list is empty or no user passes CanReadUser.
+            defaultUser = users.FirstOrDefault(CanReadUser);
+            // The new-item row position depends on whether any readable user exists: catalog 2240
+            // if one does, otherwise 2236.
+            SlotSage.Invoke(GridOptionsAccessor.Invoke(userGridView), (NewItemRowPosition)(defaultUser != null ? PermissionCatalog.GetValue(2240) : PermissionCatalog.GetValue(2236)));
+        }
+
+        /// <summary>
+        /// Fills the skin combo, binds customers and settings groups, sets up the edit and delete
+        /// columns, then binds the user grid.
+        /// </summary>
+        private void LoadSkinList(object sender, EventArgs args)
+        {
+            // Declared outside the try so the logger receives the last skin and appearance
+            // reached, or default if the failure came earlier.
+            SkinContainer skin = default;
+            AppearanceObject appearance = default;
+            try
+            {
+                SharedHolder136.Invoke(themeToggle, (Holder082.Call(ListRoot.Call()) ? 1 : 0) == PermissionCatalog.GetValue(732));
+                StaticHolder140.Invoke(SlotQuebec.Invoke(themeToggle), SharedHolder009.Call(SlotHolder102.Invoke(SlotQuebec.Invoke(themeToggle)), ListRoot.Call()));
+
+                IEnumerable<SkinContainer> skins = ((IEnumerable)SkinCollectionAccessor.Invoke(SharedHolder016.Call())).Cast<SkinContainer>();
+                // Skins are sorted by GetSkinName before being added, so the combo lists them in
+                // name order.
+                IEnumerator<SkinContainer> enumerator = SharedHolder024.Invoke(skins.OrderBy(GetSkinName));
+                try
+                {
+                    while (Sable.Invoke(enumerator))
+                    {
+                        skin = InstanceHolder119.Invoke(enumerator);
+                        ComboItemAdder.Invoke(ComboItemsAccessor.Invoke(SlotHolder95.Invoke(skinComboBox)), SlotHolder17.Invoke(skin));
+                    }
+                }
+                finally
+                {
+                    // Same disposal a foreach would do, and it runs even when adding an item
+                    // throws.
+                    if (enumerator != null)
+                    {
+                        SharedHolder115.Invoke(enumerator);
+                    }
+                }
+                // The combo selection is set only after the full list has been filled.
+                Holder092.Invoke(skinComboBox, Formatter.Combine(ConfigReader.Invoke(SharedHolder132.Call()), SharedHolder072.Invoke(Tunnel.Call())));
+
+                SlotDaphne.Invoke(customerList, customers);
+                LoadSettings();
+
+                GridLayoutHelper.Configure(userGridView, InstanceHolder035.Call(KullaniciTypeHandles.GetTypeHandle()), SlotHolder20.CachedDelegate);
+                // One appearance object is shared by both button columns so they look the same.
+                appearance = SlotHolder25.Invoke(Holder094.Invoke(Garnet.Invoke(userGridView), PermissionCatalog.GetValue(736)));
+                StaticHolder042.Invoke(SlotHolder25.Invoke(deleteColumn), appearance);
+                StaticHolder042.Invoke(SlotHolder25.Invoke(editColumn), appearance);
+                // The delete column sits catalog 740 positions before the edit column; both are
+                // measured from the same grid value.
+                StaticHolder122.Invoke(deleteColumn, Holder009.Invoke(Garnet.Invoke(userGridView)) - PermissionCatalog.GetValue(740));
+                StaticHolder122.Invoke(editColumn, Holder009.Invoke(Garnet.Invoke(userGridView)));
+                InstanceHolder083.Invoke(deleteColumn, ColumnDefaults.Value);
+                int editIndex = SharedHolder018.Invoke(Garnet.Invoke(userGridView), editColumn);
+                int deleteIndex = SharedHolder018.Invoke(Garnet.Invoke(userGridView), deleteColumn);
+
+                // Bound last, after the button columns have their appearance and positions.
+                GridDataBinder.Invoke(customerGrid, users);
+
+                if (Startup.IsRestarting)
+                {
+                    StaticHolder080.Call(this, PermissionCatalog.GetValue(744) != 0);
+                    Holder113.Call(this, (FormStartPosition)PermissionCatalog.GetValue(748));
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogWithState(ex, this, sender, args, skin, appearance);
+                // A bare throw rethrows after logging and keeps the original stack trace.
+                throw;
+            }
+        }
+
+        private void LoadSettings()
+        {
+            int? generalLayout = default, gridLayout = default, advancedLayout = default;
+            try
+            {
+                // Each group binds to its own instance from SettingsProvider, with its layout
+                // reset to default first.
+                var generalGroupControl = generalGroup;
+                Ayar generalSettings = SettingsProvider.Call();
+                NullableIntResetter.SetDefault(ref generalLayout);
+
+                GroupLayoutBinder.Bind<Ayar>(generalGroupControl, generalSettings, generalLayout, PermissionCatalog.GetValue(752) != 0, PermissionCatalog.GetValue(756) != 0);
+                var gridGroupControl = gridGroup;
+                Ayar gridSettings = SettingsProvider.Call();
+                NullableIntResetter.SetDefault(ref gridLayout);
+                GroupLayoutBinder.Bind<Ayar>(gridGroupControl, gridSettings, gridLayout, PermissionCatalog.GetValue(760) != 0, PermissionCatalog.GetValue(764) != 0);
+                var advancedGroupControl = advancedGroup;
+                Ayar advancedSettings = SettingsProvider.Call();
+                NullableIntResetter.SetDefault(ref advancedLayout);
+                // The advanced group receives a null property list, unlike the other two groups.
+                GroupLayoutBinder.BindWithProperties<Ayar>(advancedGroupControl, advancedSettings, (List<PropertyInfo>)null, advancedLayout, PermissionCatalog.GetValue(768) != 0, PermissionCatalog.GetValue(772) != 0);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.Log(ex, this);
+                throw;
+            }
+        }
+
+        private void ApplySelectedSkin(object sender, EventArgs args)
+        {
+            try
+            {
+                SharedHolder041.Invoke(Tunnel.Call(), ObjectMapper.ToText(SlotBeryl.Invoke(skinComboBox)));
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogHandler(ex, this, sender, args);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The skin is stored again from the config and current values before either closing or
+        /// restarting.
+        /// </summary>
+        private void SaveAndClose(object sender, EventArgs args)
+        {
+            try
+            {
+                SharedHolder041.Invoke(Tunnel.Call(), Formatter.Combine(ConfigReader.Invoke(SharedHolder132.Call()), SharedHolder072.Invoke(Tunnel.Call())));
+                if (Startup.IsRestarting)
+                {
+                    // The restart path returns early, so no DialogResult is set.
+                    RestartHelper.Call(this);
+                    return;
+                }
+
+                InstanceHolder4.Call(this, (DialogResult)PermissionCatalog.GetValue(776));
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.LogHandler(ex, this, sender, args);
+                throw;
+            }
+        }
+    }
+}
