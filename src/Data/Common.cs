@@ -47,7 +47,7 @@ namespace App.Reports
 namespace VelbeFen.Helpers.Classes
 {
     /// <summary>The jobs of ConcreteReportImporter, one importer per value and user.</summary>
-    public enum IslemTipi
+    internal enum IslemTipi
     {
         LabrapX,
         SonuclarX,
@@ -62,7 +62,7 @@ namespace VelbeFen.Helpers.Classes
 
 namespace VelbeFen.Helpers.Extensions
 {
-    internal static class Extensions
+    internal static class StringExtensions
     {
         internal static bool IsNullEmptyWhiteSpace(this string text) { return string.IsNullOrWhiteSpace(text); }
     }

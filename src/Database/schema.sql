@@ -81,8 +81,8 @@ ALTER TABLE "Yapi"
     ADD COLUMN IF NOT EXISTS "MalSahibi" text,
     ADD COLUMN IF NOT EXISTS "Muteahhit" text;
 
-ALTER TABLE "Numuneno" ADD COLUMN IF NOT EXISTS "CesitAdi" text;
-ALTER TABLE "Rapor" ADD COLUMN IF NOT EXISTS "CinsAdi" text;
+ALTER TABLE "Numuneno" ADD COLUMN IF NOT EXISTS "CesitAdi" text, ADD COLUMN IF NOT EXISTS "NumuneKodu" text;
+ALTER TABLE "Rapor" ADD COLUMN IF NOT EXISTS "CinsAdi" text, ADD COLUMN IF NOT EXISTS "SubeNo" integer;
 ALTER TABLE "BetonNumune" ADD COLUMN IF NOT EXISTS "LabGrupNo" text, ADD COLUMN IF NOT EXISTS "Serit" numeric;
 ALTER TABLE "CelikNumune" ADD COLUMN IF NOT EXISTS "NumuneGrupNo" text;
 ALTER TABLE "KarotNumune"

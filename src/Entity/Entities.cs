@@ -36,6 +36,13 @@ namespace Entity
         public DateTime? SonIslemZamaniNumuneNo { get; set; }
         public DateTime? SonIslemZamaniRapor { get; set; }
         public DateTime? SonIslemZamaniYapi { get; set; }
+
+        /// <summary>The sample-number job's name for SonIslemZamaniNumuneNo.</summary>
+        public DateTime? ReportDate
+        {
+            get { return SonIslemZamaniNumuneNo; }
+            set { SonIslemZamaniNumuneNo = value; }
+        }
     }
 
     [Serializable]
@@ -112,22 +119,37 @@ namespace Entity
     {
     }
 
+    /// <summary>
+    /// A sample number or report. NumuneCesidi is the main window's name for its kind (Cesit).
+    /// </summary>
     [Serializable]
-    public class Numuneno : Deney
+    public class DeneyBelgesi : Deney
     {
         public int Cesit { get; set; }
-        public string CesitAdi { get; set; }
         public int? TesisId { get; set; }
         public string YapiNo { get; set; }
+
+        public int NumuneCesidi
+        {
+            get { return Cesit; }
+            set { Cesit = value; }
+        }
     }
 
+    /// <summary>A sample number; one without a NumuneKodu heads its group.</summary>
     [Serializable]
-    public class Rapor : Deney
+    public class Numuneno : DeneyBelgesi
     {
-        public int Cesit { get; set; }
+        public string CesitAdi { get; set; }
+        public string NumuneKodu { get; set; }
+    }
+
+    /// <summary>A report; one without a SubeNo heads its group.</summary>
+    [Serializable]
+    public class Rapor : DeneyBelgesi
+    {
         public string CinsAdi { get; set; }
-        public int? TesisId { get; set; }
-        public string YapiNo { get; set; }
+        public int? SubeNo { get; set; }
     }
 
     /// <summary>
