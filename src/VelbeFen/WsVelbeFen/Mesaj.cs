@@ -5,7 +5,7 @@ namespace VelbeFen.WsVelbeFen {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="Mesaj", Namespace="http://schemas.datacontract.org/2004/07/Entity")]
     [System.SerializableAttribute()]
-    public class Mesaj : BaseEntity {
+    public class Mesaj : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string AliciField;

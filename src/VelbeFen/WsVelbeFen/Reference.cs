@@ -198,7 +198,7 @@ namespace VelbeFen.WsVelbeFen {
     [System.SerializableAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/Entity", Name="Yapi")]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(VelbeFen.WsVelbeFen.VelbeFenYapi))]
-    public class Yapi : Entity.BaseEntity {
+    public partial class Yapi : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string AdaField;
