@@ -28,24 +28,24 @@ namespace VelbeFen.Tests
             {
                 foreach (string name in new[] { "A", "B" })
                 {
-                    var test = new Beton { Id = 7, Ad = name, USID = usid };
+                    var test = new Beton { Id = 7, Kod = name, USID = usid };
                     var samples = new[] { new BetonNumune { SiraNo = 1, Serit = 10m }, new BetonNumune { SiraNo = 2, Serit = 20.5m } };
                     ConcreteStore.Save(test, samples, TransactionHolder.Transaction);
                     ConcreteStore.SaveChanges(test, samples, ChangeStateKind.Transaction);
                 }
 
-                // The user set, the names left null: every sample of the user, with its test's keys.
+                // The user set, the codes left null: every sample of the user, with its test's keys.
                 var listed = VeriErisim.BetonNumuneGetir(new PrmBetonNumune { USID = usid });
-                Assert.Equal(new[] { "A", "A", "B", "B" }, listed.Select(s => s.DeneyAd));
+                Assert.Equal(new[] { "A", "A", "B", "B" }, listed.Select(s => s.DeneyKod));
                 Assert.All(listed, s => Assert.Equal(7, s.DeneyId));
                 Assert.Equal(new decimal?[] { 10m, 20.5m, 10m, 20.5m }, listed.Select(s => s.Serit));
 
-                // The sync job's delete: names, type id and user, the active flag left null.
+                // The sync job's delete: codes, type id and user, the active flag left null.
                 ConcreteStore.Delete(new PrmBeton { TANIMLAMALAR = new[] { "A" }, ID = 7, USID = usid }, TransactionHolder.Transaction);
                 ConcreteStore.DeleteChanges(null, ChangeStateKind.Transaction);
                 ConcreteSampleStore.Delete(new PrmBetonNumune { TANIMLAMALAR = new[] { "A" }, ID = 7, USID = usid }, TransactionHolder.Transaction);
 
-                Assert.Equal(new[] { "B", "B" }, VeriErisim.BetonNumuneGetir(new PrmBetonNumune { USID = usid }).Select(s => s.DeneyAd));
+                Assert.Equal(new[] { "B", "B" }, VeriErisim.BetonNumuneGetir(new PrmBetonNumune { USID = usid }).Select(s => s.DeneyKod));
                 Assert.Equal(1L, TestDatabase.Scalar("SELECT count(*) FROM \"Beton\" WHERE \"USID\" = @p0", usid));
             }
             finally
@@ -58,8 +58,8 @@ namespace VelbeFen.Tests
         public void ReportsListByDateRangeAndALockedReportIsUpdatedInPlace()
         {
             long usid = UniqueId();
-            var january = new Rapor { Id = 1, Ad = "R1", USID = usid, Tarih = new DateTime(2030, 1, 10) };
-            var february = new Rapor { Id = 1, Ad = "R2", USID = usid, Tarih = new DateTime(2030, 2, 10) };
+            var january = new Rapor { Id = 1, Kod = "R1", USID = usid, KayitTarihi = new DateTime(2030, 1, 10) };
+            var february = new Rapor { Id = 1, Kod = "R2", USID = usid, KayitTarihi = new DateTime(2030, 2, 10) };
             try
             {
                 RecordBinder.Save(january);
@@ -67,15 +67,15 @@ namespace VelbeFen.Tests
 
                 // The main window passes an empty period text when its menu item has none.
                 var range = new PrmRapor { USID = usid, CinsAdi = "", BaslangicTarihi = new DateTime(2030, 1, 1), BitisTarihi = new DateTime(2030, 1, 31) };
-                Assert.Equal(new[] { "R1" }, RecordBinder.Load(range, TransactionHolder.Transaction).Select(r => r.Ad));
+                Assert.Equal(new[] { "R1" }, RecordBinder.Load(range, TransactionHolder.Transaction).Select(r => r.Kod));
 
                 january.ClassAktifMi = false;
                 RecordBinder.RaporKilitle(january);
                 Assert.Equal(new[] { false, true }, RecordBinder.GetList(new PrmRapor { USID = usid }, null).Select(r => r.ClassAktifMi));
-                Assert.Equal(new[] { "R2" }, RecordBinder.GetList(new PrmRapor { USID = usid, AKTIF = true }, null).Select(r => r.Ad));
+                Assert.Equal(new[] { "R2" }, RecordBinder.GetList(new PrmRapor { USID = usid, AKTIF = true }, null).Select(r => r.Kod));
 
                 RecordBinder.Delete(february, TransactionHolder.Transaction);
-                Assert.Equal(new[] { "R1" }, RecordBinder.GetList(new PrmRapor { USID = usid }, null).Select(r => r.Ad));
+                Assert.Equal(new[] { "R1" }, RecordBinder.GetList(new PrmRapor { USID = usid }, null).Select(r => r.Kod));
             }
             finally
             {

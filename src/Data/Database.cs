@@ -181,7 +181,7 @@ namespace SqlBll
         }
 
         /// <summary>
-        /// Saves a test with its samples, which take the test's Id, name and user.
+        /// Saves a test with its samples, which take the test's Id, code and user.
         /// </summary>
         internal static void SaveTest(Deney test, IEnumerable<DeneyNumune> samples, DbTransaction transaction)
         {
@@ -191,7 +191,7 @@ namespace SqlBll
                 foreach (DeneyNumune sample in samples)
                 {
                     sample.DeneyId = test.Id;
-                    sample.DeneyAd = test.Ad;
+                    sample.DeneyKod = test.Kod;
                     sample.USID = test.USID;
                     Write(sample, command);
                 }

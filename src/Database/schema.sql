@@ -17,21 +17,23 @@ BEGIN
                              'BetonNumune', 'CelikNumune', 'KarotNumune', 'Tnumune'] LOOP
         EXECUTE format('CREATE TABLE IF NOT EXISTS %I ("KayitId" bigserial PRIMARY KEY, "ClassAktifMi" boolean NOT NULL DEFAULT true)', t);
     END LOOP;
-    -- The records the sync jobs fetch (ServisKaydi), of which the tests (Deney) have a code and a date.
+    -- The records the sync jobs fetch (ServisKaydi); the tests (Deney) have a code, and sample
+    -- numbers and reports (DeneyBelgesi) their kind, building and fetch date.
     FOREACH t IN ARRAY ARRAY['Yapi', 'Numuneno', 'Rapor', 'Beton', 'Celik', 'Karot'] LOOP
-        EXECUTE format('ALTER TABLE %I ADD COLUMN IF NOT EXISTS "Id" integer, ADD COLUMN IF NOT EXISTS "Ad" text,
-                        ADD COLUMN IF NOT EXISTS "USID" bigint, ADD COLUMN IF NOT EXISTS "Lab" integer', t);
+        EXECUTE format('ALTER TABLE %I ADD COLUMN IF NOT EXISTS "Id" integer, ADD COLUMN IF NOT EXISTS "USID" bigint,
+                        ADD COLUMN IF NOT EXISTS "Lab" integer', t);
     END LOOP;
     FOREACH t IN ARRAY ARRAY['Numuneno', 'Rapor', 'Beton', 'Celik', 'Karot'] LOOP
-        EXECUTE format('ALTER TABLE %I ADD COLUMN IF NOT EXISTS "Kod" text, ADD COLUMN IF NOT EXISTS "Tarih" timestamp', t);
+        EXECUTE format('ALTER TABLE %I ADD COLUMN IF NOT EXISTS "Kod" text', t);
     END LOOP;
     FOREACH t IN ARRAY ARRAY['Numuneno', 'Rapor'] LOOP
-        EXECUTE format('ALTER TABLE %I ADD COLUMN IF NOT EXISTS "Cesit" integer, ADD COLUMN IF NOT EXISTS "TesisId" integer,
-                        ADD COLUMN IF NOT EXISTS "YapiNo" text', t);
+        EXECUTE format('ALTER TABLE %I ADD COLUMN IF NOT EXISTS "Cesit" integer, ADD COLUMN IF NOT EXISTS "NumuneCesidi" integer,
+                        ADD COLUMN IF NOT EXISTS "TesisId" integer, ADD COLUMN IF NOT EXISTS "YapiNo" text,
+                        ADD COLUMN IF NOT EXISTS "KayitTarihi" timestamp', t);
     END LOOP;
     -- The tests' samples (DeneyNumune).
     FOREACH t IN ARRAY ARRAY['BetonNumune', 'CelikNumune', 'KarotNumune', 'Tnumune'] LOOP
-        EXECUTE format('ALTER TABLE %I ADD COLUMN IF NOT EXISTS "DeneyId" integer, ADD COLUMN IF NOT EXISTS "DeneyAd" text,
+        EXECUTE format('ALTER TABLE %I ADD COLUMN IF NOT EXISTS "DeneyId" integer, ADD COLUMN IF NOT EXISTS "DeneyKod" text,
                         ADD COLUMN IF NOT EXISTS "USID" bigint, ADD COLUMN IF NOT EXISTS "SiraNo" integer', t);
     END LOOP;
 END $$;
@@ -41,6 +43,7 @@ ALTER TABLE "Kullanici"
     ADD COLUMN IF NOT EXISTS "USID" bigint,
     ADD COLUMN IF NOT EXISTS "KulAdi" text,
     ADD COLUMN IF NOT EXISTS "Sifre" text,
+    ADD COLUMN IF NOT EXISTS "Eposta" text,
     ADD COLUMN IF NOT EXISTS "KullaniciAdi" text,
     ADD COLUMN IF NOT EXISTS "Adi" text,
     ADD COLUMN IF NOT EXISTS "Soyadi" text,
@@ -68,6 +71,7 @@ ALTER TABLE "Labs"
     ADD COLUMN IF NOT EXISTS "LabName" text;
 
 ALTER TABLE "Yapi"
+    ADD COLUMN IF NOT EXISTS "Ad" text,
     ADD COLUMN IF NOT EXISTS "YapiNo" text,
     ADD COLUMN IF NOT EXISTS "TesisId" integer,
     ADD COLUMN IF NOT EXISTS "Yibf" integer,
@@ -83,8 +87,9 @@ ALTER TABLE "Yapi"
 
 ALTER TABLE "Numuneno" ADD COLUMN IF NOT EXISTS "CesitAdi" text, ADD COLUMN IF NOT EXISTS "NumuneKodu" text;
 ALTER TABLE "Rapor" ADD COLUMN IF NOT EXISTS "CinsAdi" text, ADD COLUMN IF NOT EXISTS "SubeNo" integer;
-ALTER TABLE "BetonNumune" ADD COLUMN IF NOT EXISTS "LabGrupNo" text, ADD COLUMN IF NOT EXISTS "Serit" numeric;
+ALTER TABLE "BetonNumune" ADD COLUMN IF NOT EXISTS "LabGruptNo" text, ADD COLUMN IF NOT EXISTS "Serit" numeric;
 ALTER TABLE "CelikNumune" ADD COLUMN IF NOT EXISTS "NumuneGrupNo" text;
+ALTER TABLE "Tnumune" ADD COLUMN IF NOT EXISTS "KarotGrupNo" text;
 ALTER TABLE "KarotNumune"
     ADD COLUMN IF NOT EXISTS "KarotGrupNo" text,
     ADD COLUMN IF NOT EXISTS "KarotCap" numeric,

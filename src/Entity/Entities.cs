@@ -26,6 +26,7 @@ namespace Entity
         public long USID { get; set; }
         public string KulAdi { get; set; }
         public string Sifre { get; set; }
+        public string Eposta { get; set; }
         public string KullaniciAdi { get; set; }
         public string Adi { get; set; }
         public string Soyadi { get; set; }
@@ -67,14 +68,14 @@ namespace Entity
     }
 
     /// <summary>
-    /// A record the sync jobs fetch for a user: it carries the service's Id and name (Ad), which
-    /// the jobs' filters clear by, and the user's USID.
+    /// A record the sync jobs fetch for a user: it carries the service's Id, which with the
+    /// records' names (a building's Ad, a test's Kod) the jobs' filters clear by, and the user's
+    /// USID.
     /// </summary>
     [Serializable]
     public class ServisKaydi : KayitEntity
     {
         public int Id { get; set; }
-        public string Ad { get; set; }
         public long? USID { get; set; }
         public int Lab { get; set; }
     }
@@ -82,6 +83,7 @@ namespace Entity
     [Serializable]
     public class Yapi : ServisKaydi
     {
+        public string Ad { get; set; }
         public string YapiNo { get; set; }
         public int? TesisId { get; set; }
         public int? Yibf { get; set; }
@@ -101,7 +103,6 @@ namespace Entity
     public class Deney : ServisKaydi
     {
         public string Kod { get; set; }
-        public DateTime? Tarih { get; set; }
     }
 
     [Serializable]
@@ -120,20 +121,17 @@ namespace Entity
     }
 
     /// <summary>
-    /// A sample number or report. NumuneCesidi is the main window's name for its kind (Cesit).
+    /// A sample number or report. KayitTarihi is when it was fetched, which the main window's
+    /// date range selects on.
     /// </summary>
     [Serializable]
     public class DeneyBelgesi : Deney
     {
         public int Cesit { get; set; }
+        public int NumuneCesidi { get; set; }
         public int? TesisId { get; set; }
         public string YapiNo { get; set; }
-
-        public int NumuneCesidi
-        {
-            get { return Cesit; }
-            set { Cesit = value; }
-        }
+        public DateTime KayitTarihi { get; set; } = DateTime.Now;
     }
 
     /// <summary>A sample number; one without a NumuneKodu heads its group.</summary>
@@ -153,14 +151,14 @@ namespace Entity
     }
 
     /// <summary>
-    /// A sample of a test: DeneyId, DeneyAd and USID are its test's, set when the test is saved,
+    /// A sample of a test: DeneyId, DeneyKod and USID are its test's, set when the test is saved,
     /// so that the samples' filter clears them with the test.
     /// </summary>
     [Serializable]
     public class DeneyNumune : KayitEntity
     {
         public int DeneyId { get; set; }
-        public string DeneyAd { get; set; }
+        public string DeneyKod { get; set; }
         public long? USID { get; set; }
         public int? SiraNo { get; set; }
     }
@@ -169,7 +167,7 @@ namespace Entity
     [Serializable]
     public class BetonNumune : DeneyNumune
     {
-        public string LabGrupNo { get; set; }
+        public string LabGruptNo { get; set; }
         public decimal? Serit { get; set; }
         public decimal? NumuneGir { get; set; }
     }
@@ -194,6 +192,7 @@ namespace Entity
     [Serializable]
     public class Tnumune : DeneyNumune
     {
+        public string KarotGrupNo { get; set; }
     }
 
     /// <summary>

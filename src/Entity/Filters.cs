@@ -51,68 +51,76 @@ namespace Entity
         public int? Lab { get; set; }
     }
 
-    /// <summary>
-    /// Filter of the records the sync jobs fetch: TANIMLAMALAR selects by their names, ID by
-    /// their service Id.
-    /// </summary>
+    /// <summary>Filter of the records the sync jobs fetch: ID selects by their service Id.</summary>
     public class PrmServisKaydi : PrmBase
     {
-        [Kolon("Ad")]
-        public string[] TANIMLAMALAR { get; set; }
         [Kolon("Id")]
         public int? ID { get; set; }
     }
 
+    /// <summary>TANIMLAMALAR selects by the buildings' names.</summary>
     public class PrmYapi : PrmServisKaydi
     {
+        [Kolon("Ad")]
+        public string[] TANIMLAMALAR { get; set; }
         public string Durum { get; set; }
     }
 
-    /// <summary>BaslangicTarihi and BitisTarihi bound the date (Tarih) from below and above.</summary>
+    /// <summary>TANIMLAMALAR selects by the tests' codes.</summary>
+    public class PrmDeney : PrmServisKaydi
+    {
+        [Kolon("Kod")]
+        public string[] TANIMLAMALAR { get; set; }
+    }
+
+    /// <summary>
+    /// NUMUNE_TANIMLAMALARI selects by the codes, NUMUNENO_ID by the service Id; BaslangicTarihi
+    /// and BitisTarihi bound the fetch date (KayitTarihi) from below and above.
+    /// </summary>
     public class PrmNumuneno : PrmBase
     {
-        [Kolon("Ad")]
+        [Kolon("Kod")]
         public string[] NUMUNE_TANIMLAMALARI { get; set; }
         [Kolon("Id")]
         public int? NUMUNENO_ID { get; set; }
         public string YapiNo { get; set; }
         public int? TesisId { get; set; }
         public string CesitAdi { get; set; }
-        [Kolon("Tarih", ">=")]
+        [Kolon("KayitTarihi", ">=")]
         public DateTime? BaslangicTarihi { get; set; }
-        [Kolon("Tarih", "<=")]
+        [Kolon("KayitTarihi", "<=")]
         public DateTime? BitisTarihi { get; set; }
     }
 
-    public class PrmRapor : PrmServisKaydi
+    public class PrmRapor : PrmDeney
     {
         public string YapiNo { get; set; }
         public int? TesisId { get; set; }
         public string CinsAdi { get; set; }
-        [Kolon("Tarih", ">=")]
+        [Kolon("KayitTarihi", ">=")]
         public DateTime? BaslangicTarihi { get; set; }
-        [Kolon("Tarih", "<=")]
+        [Kolon("KayitTarihi", "<=")]
         public DateTime? BitisTarihi { get; set; }
     }
 
-    public class PrmBeton : PrmServisKaydi
+    public class PrmBeton : PrmDeney
     {
     }
 
-    public class PrmCelik : PrmServisKaydi
+    public class PrmCelik : PrmDeney
     {
     }
 
-    public class PrmKarot : PrmServisKaydi
+    public class PrmKarot : PrmDeney
     {
     }
 
     /// <summary>
-    /// Filter of a test's samples: TANIMLAMALAR and ID select by their test's name and Id.
+    /// Filter of a test's samples: TANIMLAMALAR and ID select by their test's code and Id.
     /// </summary>
     public class PrmDeneyNumune : PrmBase
     {
-        [Kolon("DeneyAd")]
+        [Kolon("DeneyKod")]
         public string[] TANIMLAMALAR { get; set; }
         [Kolon("DeneyId")]
         public int? ID { get; set; }
@@ -123,9 +131,9 @@ namespace Entity
 
     public class PrmBetonNumune : PrmDeneyNumune
     {
-        public string LabGrupNo { get; set; }
+        public string LabGruptNo { get; set; }
 
-        public void SetLabGruptNo(string value) { LabGrupNo = value; }
+        public void SetLabGruptNo(string value) { LabGruptNo = value; }
     }
 
     public class PrmCelikNumune : PrmDeneyNumune
