@@ -84,6 +84,33 @@ namespace VelbeFen.Tests
         }
 
         [Fact]
+        public void DeletingAUserRemovesTheRecordsSyncedForItAndNoOthers()
+        {
+            string name = Guid.NewGuid().ToString("N");
+            var user = new Kullanici { KulAdi = "a" + name };
+            var other = new Kullanici { KulAdi = "b" + name };
+            UserService.Save(user, TransactionHolder.Transaction);
+            UserService.Save(other, TransactionHolder.Transaction);
+            try
+            {
+                CustomerService.Save(new Musteri { USID = user.USID, Unvan = name });
+                CustomerService.Save(new Musteri { USID = other.USID, Unvan = name });
+                Assert.Equal(2, new PrmKullanici().Select(TransactionHolder.Transaction).Count(k => k.KulAdi.EndsWith(name)));
+
+                UserService.DeleteRelations(user, TransactionHolder.Transaction);
+                UserService.Delete(user, TransactionHolder.Transaction);
+
+                Assert.Equal(new[] { other.KulAdi }, new PrmKullanici().Select(null).Where(k => k.KulAdi.EndsWith(name)).Select(k => k.KulAdi));
+                Assert.Empty(CustomerService.GetList(new PrmMusteri { USID = user.USID }));
+                Assert.Equal(new[] { name }, CustomerService.GetList(new PrmMusteri { USID = other.USID }).Select(m => m.Unvan));
+            }
+            finally
+            {
+                TestDatabase.Execute("DELETE FROM \"Musteri\" WHERE \"Unvan\" = @p0; DELETE FROM \"Kullanici\" WHERE \"KulAdi\" LIKE @p1", name, "%" + name);
+            }
+        }
+
+        [Fact]
         public void SqlSorgusuRunsSqlServerQuotingAndDatesAndReportsABadQuery()
         {
             string customer = "Müşteri ]" + Guid.NewGuid().ToString("N");

@@ -40,7 +40,6 @@ END $$;
 
 ALTER TABLE "Kullanici"
     ADD COLUMN IF NOT EXISTS "Id" integer,
-    ADD COLUMN IF NOT EXISTS "USID" bigint,
     ADD COLUMN IF NOT EXISTS "KulAdi" text,
     ADD COLUMN IF NOT EXISTS "Sifre" text,
     ADD COLUMN IF NOT EXISTS "Eposta" text,

@@ -16,14 +16,13 @@ namespace Entity
     }
 
     /// <summary>
-    /// A user of the lab's services. USID is the user's id on the services and marks the records
-    /// synced for the user; the six SonIslemZamani* times are the user's last sync of each kind.
+    /// A user of the lab's services. USID, the user's row key, marks the records synced for the
+    /// user; the six SonIslemZamani* times are the user's last sync of each kind.
     /// </summary>
     [Serializable]
     public class Kullanici : KayitEntity
     {
         public int Id { get; set; }
-        public long USID { get; set; }
         public string KulAdi { get; set; }
         public string Sifre { get; set; }
         public string Eposta { get; set; }
@@ -37,6 +36,12 @@ namespace Entity
         public DateTime? SonIslemZamaniNumuneNo { get; set; }
         public DateTime? SonIslemZamaniRapor { get; set; }
         public DateTime? SonIslemZamaniYapi { get; set; }
+
+        public long USID
+        {
+            get { return KayitId; }
+            set { KayitId = value; }
+        }
 
         /// <summary>The sample-number job's name for SonIslemZamaniNumuneNo.</summary>
         public DateTime? ReportDate
