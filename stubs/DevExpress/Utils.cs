@@ -184,6 +184,27 @@ namespace DevExpress.Skins
     {
         public static SkinManager Default { get; } = new SkinManager();
         public SkinContainerCollection Skins { get; } = new SkinContainerCollection();
+
+        /// <summary>Skins the forms' title bars in DevExpress; the stand-in's forms keep the system's.</summary>
+        public static void EnableFormSkins() { }
+    }
+}
+
+namespace DevExpress.UserSkins
+{
+    using DevExpress.Skins;
+
+    /// <summary>The extra skins, added to the skin manager's list once.</summary>
+    public static class BonusSkins
+    {
+        public static void Register()
+        {
+            var skins = SkinManager.Default.Skins;
+            if (skins["Coffee"] == null)
+                skins.List.Add(new SkinContainer("Coffee", Color.FromArgb(238, 226, 206), Color.FromArgb(74, 52, 32)));
+            if (skins["Lilian"] == null)
+                skins.List.Add(new SkinContainer("Lilian", Color.FromArgb(236, 236, 246), Color.FromArgb(48, 48, 96)));
+        }
     }
 }
 
