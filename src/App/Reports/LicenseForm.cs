@@ -18,6 +18,11 @@ namespace App.Reports
         private global::DevExpress.XtraEditors.SimpleButton buttonActivate;
         private global::DevExpress.XtraEditors.LabelControl labelInfo;
 
+        /// <summary>
+        /// True once the licence was activated or queried successfully (the dialog ended with OK).
+        /// </summary>
+        public bool? Succeeded { get { return DialogResult == global::System.Windows.Forms.DialogResult.OK; } }
+
         public LicenseForm()
         {
             InitializeComponent();
@@ -61,6 +66,17 @@ namespace App.Reports
             {
                 ErrorLogger.Log(ex, this, sender, args, textEdit);
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// Ctrl+V in the first field pastes a whole key: its parts fill the five fields.
+        /// </summary>
+        void TextEditKey1_KeyDown(global::System.Object sender, global::System.Windows.Forms.KeyEventArgs args)
+        {
+            if (args.Control && args.KeyCode == global::System.Windows.Forms.Keys.V)
+            {
+                FillKeyParts(Holder108.Invoke(SlotCumin.Invoke(global::System.Windows.Forms.Clipboard.GetText()), new[] { TextResources.GetString(504) }, global::System.StringSplitOptions.None));
             }
         }
 
@@ -398,7 +414,7 @@ namespace App.Reports
                 labelKeyCaption = RouteRoot.InvokeDirect();
                 buttonQuery = ClockRoot.InvokeDirect();
                 buttonActivate = ClockRoot.InvokeDirect();
-                StaticHolder050.Invoke(supportComponent);
+                StaticHolder050.Invoke(validationProvider);
                 StaticHolder050.Invoke(groupControlKey);
                 LayoutSuspender.Invoke(groupControlKey);
                 StaticHolder050.Invoke(SlotHolder44.Invoke(textEditKey4));
@@ -551,7 +567,7 @@ namespace App.Reports
                 InstanceHolder016.Invoke(this, TextResources.GetString(823));
                 StaticHolder027.InvokeDirect(this, new global::System.EventHandler(LicenseForm_Load));
                 SlotHolder114.InvokeDirect(this, new global::System.EventHandler(LicenseForm_Shown));
-                InitEnder.Invoke(supportComponent);
+                InitEnder.Invoke(validationProvider);
                 InitEnder.Invoke(groupControlKey);
                 LayoutResumer.Invoke(groupControlKey, PermissionCatalog.GetInt32(720) != 0);
                 Vertex.Invoke(groupControlKey);

@@ -198,8 +198,8 @@ namespace App.Reports {
             // The chart shares the grid's data source object, so the chart and the grid read the
             // same rows.
             grafik.DataSource = gridControl.DataSource;
-            grafik.EndDateEdit = endDateEdit;
-            grafik.StartDateEdit = fromDateEdit;
+            grafik.DteSonTarih = endDateEdit;
+            grafik.DteIlkTarih = fromDateEdit;
             barManager2 = grafik;
             mainPanel.Controls.Add(barManager2);
 

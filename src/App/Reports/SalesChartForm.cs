@@ -15,7 +15,7 @@ using CommonUtilities.ZamanFonksiyonlari;
 
 namespace App.Reports
 {
-public class SalesChartForm : ReportFormBase
+public class SalesChartForm : BaseForm
     {
         private const string GunlukTutarSql =
             "SELECT Yil, Ay, Gun, [{2}] AS Tutar FROM CikartTutarlariTablosu WHERE Tarih >= '{0}' AND Tarih <= '{1}'";
@@ -37,6 +37,8 @@ public class SalesChartForm : ReportFormBase
         public DateEdit DteSonTarih { private get; set; }
 
         public string MusteriAdi { get; set; }
+
+        public object DataSource { get; set; }
         // Constructor
         public SalesChartForm()
         {

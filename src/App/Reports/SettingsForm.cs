@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 namespace App.Reports {
-    public partial class SettingsForm : FormBase {
+    public partial class SettingsForm : BaseForm {
         public SettingsForm() {
             InitializeComponent();
         }
