@@ -335,8 +335,11 @@ namespace DevExpress.XtraEditors
 
         public ComboBoxEdit()
         {
-            Combo.SelectedIndexChanged += (s, e) => { OnInnerChanged(); SelectedIndexChanged?.Invoke(this, e); };
+            Combo.SelectedIndexChanged += (s, e) => { if (refilling) return; OnInnerChanged(); SelectedIndexChanged?.Invoke(this, e); };
         }
+
+        // Refilling the items keeps the value; as with the real editor, that raises no change.
+        bool refilling;
 
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
 
@@ -363,11 +366,13 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             Combo.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            refilling = true;
             Combo.BeginUpdate();
             Combo.Items.Clear();
             foreach (object item in Properties.Items) Combo.Items.Add(item);
             Combo.EndUpdate();
             ShowValue(EditValue);
+            refilling = false;
         }
     }
 

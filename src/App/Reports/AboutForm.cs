@@ -121,7 +121,7 @@ namespace App.Reports
 
 				sonuc = ServiceInvoker.SendMessage( mesaj );
 
-				if( sonuc.IsSuccess )
+				if( sonuc.IsOk )
 				{
 					DialogService.ShowInformation( "Destek talebiniz ba\u015far\u0131yla g\u00F6nderilmi\u015ftir." );
 					// Only a successful send closes the dialog with OK; on failure the form stays
@@ -130,7 +130,7 @@ namespace App.Reports
 					return;
 				}
 
-				DialogService.ShowError( String.Format( "Hakk\u0131nda Servis hatas\u0131 meydana gelmi\u015ftir:{0}{1}", Environment.NewLine, sonuc.ExceptionMessage ), "" );
+				DialogService.ShowError( String.Format( "Hakk\u0131nda Servis hatas\u0131 meydana gelmi\u015ftir:{0}{1}", Environment.NewLine, sonuc.Message ), "" );
 			}
 			#region Unexpected Catch Statements
 			catch( Exception ex )

@@ -1,0 +1,108 @@
+namespace App.Reports {
+    using System;
+    using System.Text;
+    using Entity;
+    using VelbeFen.WsLicenseService;
+
+    internal sealed class SuccessReader {
+
+        internal static bool Invoke(VelbeFen.WsVelbeFen.Sonuc result) { return result.IsOk; }
+    }
+
+    internal sealed class Holder070 {
+
+        internal static string Invoke(VelbeFen.WsVelbeFen.Sonuc result) { return result.Message; }
+    }
+
+    internal sealed class InstanceHolder125 {
+
+        internal static string Invoke(LicenseResult license) { return license.Message; }
+    }
+
+    internal sealed class LicenseStatusReader {
+
+        internal static int Invoke(LicenseResult license) { return license.Status; }
+    }
+
+    internal sealed class LicenseValueReader {
+
+        internal static int Invoke(LicenseResult license) { return LicenseStatusReader.Invoke(license); }
+    }
+
+    internal sealed class StaticHolder054 {
+
+        internal static bool Invoke(LicenseResult license) { return license.Succeeded; }
+    }
+
+    internal sealed class SlotUmber {
+
+        internal static string Invoke(LicenseResult license) { return license.CustomerName; }
+    }
+
+    internal sealed class SlotIndia {
+
+        internal static DateTime Invoke(LicenseResult license) { return license.ExpireDate; }
+    }
+
+    internal sealed class StaticHolder090 {
+
+        internal static string Invoke(LicenseResult license) { return license.LicenseData; }
+    }
+
+    internal sealed class PayloadDecoder {
+
+        /// <summary>
+        /// The licence data comes as base64 of the text in the given encoding.
+        /// </summary>
+        internal static string Decode(string payload, Encoding encoding) { return encoding.GetString(Convert.FromBase64String(payload)); }
+    }
+
+    internal sealed class SharedHolder043 {
+
+        internal static void Invoke(Ayar settings, int status) { settings.LisansDurumu = status; }
+    }
+
+    internal sealed class SlotHotel {
+
+        internal static void Invoke(Ayar settings, bool active) { settings.LisansAktif = active; }
+    }
+
+    internal sealed class SlotHolder18 {
+
+        internal static bool Invoke(Ayar settings) { return settings.LisansAktif; }
+
+        internal static bool Execute(Ayar settings) { return Invoke(settings); }
+    }
+
+    internal sealed class InstanceHolder122 {
+
+        internal static void Invoke(Ayar settings, string owner) { settings.LisansSahibi = owner; }
+    }
+
+    internal sealed class SlotUlmus {
+
+        internal static string Invoke(Ayar settings) { return settings.LisansSahibi; }
+
+        internal static string Execute(Ayar settings) { return Invoke(settings); }
+    }
+
+    internal sealed class SlotHolder35 {
+
+        internal static void Invoke(Ayar settings, DateTime? expiry) { settings.LisansBitisTarihi = expiry; }
+    }
+
+    internal sealed class MarkerTypeA {
+
+        internal static DateTime? Invoke(Ayar settings) { return settings.LisansBitisTarihi; }
+    }
+
+    internal sealed class SpanRoot {
+
+        internal static DateTime InvokeDirect(ref DateTime? value) { return value.Value; }
+    }
+
+    internal sealed class LicenseDataWriter {
+
+        internal static void Invoke(Ayar settings, string data) { settings.LisansVerisi = data; }
+    }
+}
