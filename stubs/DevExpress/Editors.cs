@@ -25,7 +25,10 @@ namespace DevExpress.XtraEditors
         public XtraForm()
         {
             LookAndFeel = new UserLookAndFeel(UserLookAndFeel.Default);
-            LookAndFeel.StyleChanged += (s, e) => ApplySkin();
+            EventHandler apply = (s, e) => ApplySkin();
+            LookAndFeel.StyleChanged += apply;
+            UserLookAndFeel.Default.StyleChanged += apply;
+            Disposed += (s, e) => UserLookAndFeel.Default.StyleChanged -= apply;
             ApplySkin();
         }
 
@@ -226,6 +229,8 @@ namespace DevExpress.XtraEditors
             Box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
             Box.PasswordChar = Properties.PasswordChar;
             Box.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
+            HorzAlignment alignment = Properties.Appearance.TextOptions.HAlignment;
+            Box.TextAlign = alignment == HorzAlignment.Center ? HorizontalAlignment.Center : alignment == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
         }
 
         /// <summary>A regular-expression mask keeps the focus until the text matches it whole.</summary>

@@ -65,22 +65,27 @@ namespace DevExpress.Utils
         Color backColor, foreColor;
         Font font;
 
-        public AppearanceObject() { }
-
-        public AppearanceObject(AppearanceObject source)
-        {
-            if (source == null) return;
-            backColor = source.backColor;
-            foreColor = source.foreColor;
-            font = source.font;
-        }
-
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
 
         public Color BackColor { get => backColor; set { backColor = value; Options.UseBackColor = true; } }
         public Color ForeColor { get => foreColor; set { foreColor = value; Options.UseForeColor = true; } }
         public Font Font { get => font ?? Control.DefaultFont; set { font = value; Options.UseFont = true; } }
+
+        public void Assign(AppearanceObject source)
+        {
+            backColor = source.backColor;
+            foreColor = source.foreColor;
+            font = source.font;
+            Options.UseBackColor = source.Options.UseBackColor;
+            Options.UseForeColor = source.Options.UseForeColor;
+            Options.UseFont = source.Options.UseFont;
+            Options.UseTextOptions = source.Options.UseTextOptions;
+            TextOptions.HAlignment = source.TextOptions.HAlignment;
+            TextOptions.VAlignment = source.TextOptions.VAlignment;
+            TextOptions.WordWrap = source.TextOptions.WordWrap;
+            TextOptions.Trimming = source.TextOptions.Trimming;
+        }
 
         internal void ApplyTo(Control control)
         {
@@ -189,32 +194,31 @@ namespace DevExpress.Skins
 
 namespace DevExpress.LookAndFeel
 {
-    /// <summary>The skin a form is drawn with. A form's look and feel follows Default unless told
-    /// otherwise; setting a skin recolours the forms that follow it.</summary>
+    /// <summary>The skin a form is drawn with: Default's, until a skin of its own is set.</summary>
     public class UserLookAndFeel
     {
-        string skinName = "Classic";
         readonly UserLookAndFeel parent;
+        string skinName;
 
-        public UserLookAndFeel() { }
-        internal UserLookAndFeel(UserLookAndFeel parent) { this.parent = parent; parent.StyleChanged += (s, e) => OnStyleChanged(); }
+        public UserLookAndFeel() { skinName = "Classic"; }
+        internal UserLookAndFeel(UserLookAndFeel parent) { this.parent = parent; }
 
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
 
         public event EventHandler StyleChanged;
 
-        public bool UseDefaultLookAndFeel { get; set; } = true;
-
         public string SkinName
         {
-            get => parent != null && UseDefaultLookAndFeel ? parent.SkinName : skinName;
-            set { skinName = value; if (parent != null) UseDefaultLookAndFeel = false; OnStyleChanged(); }
+            get => skinName ?? parent.SkinName;
+            set
+            {
+                skinName = value;
+                StyleChanged?.Invoke(this, EventArgs.Empty);
+            }
         }
 
         public void SetSkinStyle(string name) => SkinName = name;
 
         internal Skins.SkinContainer ActiveSkin => Skins.SkinManager.Default.Skins[SkinName];
-
-        void OnStyleChanged() => StyleChanged?.Invoke(this, EventArgs.Empty);
     }
 }
