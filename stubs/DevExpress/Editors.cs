@@ -46,6 +46,7 @@ namespace DevExpress.XtraEditors
     public class LabelControl : Label
     {
         string toolTip;
+        bool showToolTips = true;
 
         public LabelControl() { AutoSize = true; }
 
@@ -57,7 +58,14 @@ namespace DevExpress.XtraEditors
             set => AutoSize = value != LabelAutoSizeMode.None && value != LabelAutoSizeMode.Vertical;
         }
 
-        public string ToolTip { get => toolTip; set { toolTip = value; ToolTipController.SetToolTip(this, value); } }
+        public string ToolTip { get => toolTip; set { toolTip = value; ShowToolTip(); } }
+
+        public bool ShowToolTips { get => showToolTips; set { showToolTips = value; ShowToolTip(); } }
+
+        /// <summary>The label draws its text as it is, tags included.</summary>
+        public bool AllowHtmlString { get; set; }
+
+        void ShowToolTip() => ToolTipController.SetToolTip(this, showToolTips ? toolTip : null);
 
         protected override void OnPaint(PaintEventArgs e)
         {

@@ -353,16 +353,17 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class RowObjectCustomDrawEventArgs : EventArgs
     {
-        public RowObjectCustomDrawEventArgs(System.Drawing.Graphics graphics, System.Drawing.Rectangle bounds, AppearanceObject appearance, int rowHandle)
+        public RowObjectCustomDrawEventArgs(ViewInfo.ObjectInfoArgs info, AppearanceObject appearance, int rowHandle)
         {
-            Graphics = graphics;
-            Bounds = bounds;
+            Info = info;
             Appearance = appearance;
             RowHandle = rowHandle;
         }
 
-        public System.Drawing.Graphics Graphics { get; }
-        public System.Drawing.Rectangle Bounds { get; }
+        public ViewInfo.ObjectPainter Painter { get; } = new ViewInfo.ObjectPainter();
+        public ViewInfo.ObjectInfoArgs Info { get; }
+        public System.Drawing.Graphics Graphics => Info.Graphics;
+        public System.Drawing.Rectangle Bounds => Info.Bounds;
         public AppearanceObject Appearance { get; }
         public int RowHandle { get; }
         public bool Handled { get; set; }
@@ -377,4 +378,37 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public delegate void PrintInitializeEventHandler(object sender, PrintInitializeEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.Base.ViewInfo
+{
+    /// <summary>What a painter draws: a text in a rectangle of a graphics surface.</summary>
+    public class ObjectInfoArgs
+    {
+        public ObjectInfoArgs(System.Drawing.Graphics graphics, System.Drawing.Rectangle bounds, string text, AppearanceObject appearance)
+        {
+            Graphics = graphics;
+            Bounds = bounds;
+            Text = text;
+            Appearance = appearance;
+        }
+
+        public System.Drawing.Graphics Graphics { get; }
+        public System.Drawing.Rectangle Bounds { get; }
+        public string Text { get; }
+        public AppearanceObject Appearance { get; }
+    }
+
+    /// <summary>Draws an element the default way: its background, then its text.</summary>
+    public class ObjectPainter
+    {
+        public void DrawObject(ObjectInfoArgs info)
+        {
+            AppearanceObject appearance = info.Appearance ?? new AppearanceObject();
+            System.Drawing.Color back = appearance.BackColor.IsEmpty ? System.Drawing.SystemColors.Control : appearance.BackColor;
+            using (var brush = new System.Drawing.SolidBrush(back)) info.Graphics.FillRectangle(brush, info.Bounds);
+            TextRenderer.DrawText(info.Graphics, info.Text, appearance.Font, info.Bounds, appearance.ForeColor.IsEmpty ? System.Drawing.SystemColors.ControlText : appearance.ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+        }
+    }
 }
