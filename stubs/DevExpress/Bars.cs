@@ -254,11 +254,16 @@ namespace DevExpress.XtraBars
         internal ToolStripItem CreateView(BarManager manager, BarItemLink link, bool inMenu)
         {
             ToolStripItem view = CreateView(manager, inMenu);
-            view.Click += (s, e) => ItemClick?.Invoke(manager, new ItemClickEventArgs(this, link));
+            view.Click += (s, e) => OnClick(manager, link);
             views.Add(view);
             Sync();
             return view;
         }
+
+        /// <summary>Does what a click on the item does.</summary>
+        public void PerformClick() => OnClick(null, null);
+
+        void OnClick(BarManager manager, BarItemLink link) => ItemClick?.Invoke((object)manager ?? this, new ItemClickEventArgs(this, link));
 
         internal virtual ToolStripItem CreateView(BarManager manager, bool inMenu)
         {

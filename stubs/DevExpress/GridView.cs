@@ -188,18 +188,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public ReadOnlyCollection<GridColumn> GroupedColumns => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList().AsReadOnly();
 
-        public int RowCount => Grid == null ? 0 : Grid.Rows.Count - (Grid.NewRowIndex >= 0 ? 1 : 0);
+        public int RowCount => Owner == null ? 0 : Owner.Source.Count;
 
+        /// <summary>The focused row is the current item of the grid control's binding source,
+        /// which the DataGridView follows.</summary>
         public int FocusedRowHandle
         {
-            get => Grid == null ? GridControl.InvalidRowHandle : ToHandle(Grid.CurrentCellAddress.Y);
-            set
-            {
-                if (Grid == null || RowCount == 0) return;
-                int row = Math.Max(0, Math.Min(RowCount - 1, value));
-                DataGridViewCell cell = Grid.Rows[row].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
-                if (cell != null) Grid.CurrentCell = cell;
-            }
+            get => RowCount == 0 || Owner.Source.Position < 0 ? GridControl.InvalidRowHandle : Owner.Source.Position;
+            set { if (RowCount > 0) Owner.Source.Position = Math.Max(0, Math.Min(RowCount - 1, value)); }
         }
 
         public GridColumn FocusedColumn
@@ -215,14 +211,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int TopRowIndex
         {
             get => Grid == null ? 0 : Math.Max(0, Grid.FirstDisplayedScrollingRowIndex);
-            set { if (RowCount > 0) Grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(RowCount - 1, value)); }
+            set { if (Grid != null && Grid.Rows.Count > 0) Grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(Grid.Rows.Count - 1, value)); }
         }
 
-        int ToHandle(int rowIndex) => rowIndex < 0 ? GridControl.InvalidRowHandle : rowIndex == Grid.NewRowIndex ? GridControl.NewItemRowHandle : rowIndex;
+        bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
 
-        bool IsDataRow(int rowHandle) => Grid != null && rowHandle >= 0 && rowHandle < RowCount;
-
-        public object GetRow(int rowHandle) => IsDataRow(rowHandle) ? Grid.Rows[rowHandle].DataBoundItem : null;
+        public object GetRow(int rowHandle) => IsDataRow(rowHandle) ? Owner.Source[rowHandle] : null;
 
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
 
@@ -246,22 +240,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             RefreshRow(rowHandle);
         }
 
-        public int GetDataSourceRowIndex(int rowHandle)
-        {
-            object row = GetRow(rowHandle);
-            return row == null ? -1 : Owner.Source.IndexOf(row);
-        }
+        public int GetDataSourceRowIndex(int rowHandle) => IsDataRow(rowHandle) ? rowHandle : -1;
 
-        /// <summary>The row handle of the data source's item at listIndex.</summary>
-        public int GetVisibleRowHandle(int listIndex)
-        {
-            if (Grid == null || listIndex < 0 || listIndex >= Owner.Source.Count) return GridControl.InvalidRowHandle;
-            object item = Owner.Source[listIndex];
-            if (listIndex < RowCount && Grid.Rows[listIndex].DataBoundItem == item) return listIndex;
-            for (int i = 0; i < RowCount; i++)
-                if (Grid.Rows[i].DataBoundItem == item) return i;
-            return GridControl.InvalidRowHandle;
-        }
+        public int GetVisibleRowHandle(int listIndex) => IsDataRow(listIndex) ? listIndex : GridControl.InvalidRowHandle;
 
         public void RefreshRow(int rowHandle)
         {
@@ -273,8 +254,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void DeleteRow(int rowHandle)
         {
-            int index = GetDataSourceRowIndex(rowHandle);
-            if (index >= 0) Owner.Source.RemoveAt(index);
+            if (!IsDataRow(rowHandle)) return;
+            // Keeps the focus off the new-item row, where the DataGridView would add an item.
+            if (Grid != null && Grid.AllowUserToAddRows)
+            {
+                if (RowCount == 1) Grid.CurrentCell = null;
+                else if (rowHandle == RowCount - 1) FocusedRowHandle = rowHandle - 1;
+            }
+            Owner.Source.RemoveAt(rowHandle);
         }
 
         public void PostEditor() => Grid?.EndEdit();
@@ -301,14 +288,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             DataGridView.HitTestInfo hit = Grid.HitTest(point.X - Grid.Left, point.Y - Grid.Top);
             GridColumn column = hit.ColumnIndex >= 0 ? Grid.Columns[hit.ColumnIndex].Tag as GridColumn : null;
-            return new GridHitInfo(hit.Type, hit.RowIndex < 0 ? GridControl.InvalidRowHandle : ToHandle(hit.RowIndex), column);
+            return new GridHitInfo(hit.Type, hit.RowIndex < 0 ? GridControl.InvalidRowHandle : hit.RowIndex, column);
         }
 
         internal override void OnGridControlChanged()
         {
             if (Grid == null || Grid.Tag == this) return;
             Grid.Tag = this;
-            Grid.CurrentCellChanged += OnCurrentCellChanged;
+            GridControl.Source.PositionChanged += OnFocusChanged;
             Grid.CellFormatting += OnCellFormatting;
             Grid.CellPainting += OnCellPainting;
             Grid.CellContentClick += OnCellContentClick;
@@ -331,7 +318,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (property.IsBrowsable) Columns.Add(new GridColumn { FieldName = property.Name, Caption = property.DisplayName, Visible = true });
             }
             ApplySorting();
-            OnCurrentCellChanged(this, EventArgs.Empty);
+            OnFocusChanged(this, EventArgs.Empty);
         }
 
         public override void EndInit() => LayoutChanged();
@@ -417,7 +404,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (sort.Length > 0) source.Sort = sort;
         }
 
-        void OnCurrentCellChanged(object sender, EventArgs e)
+        void OnFocusChanged(object sender, EventArgs e)
         {
             int focused = FocusedRowHandle;
             if (focused == lastFocused) return;

@@ -60,11 +60,12 @@ namespace DevExpress.XtraPrinting
         public PaperKind PaperKind { get; set; } = PaperKind.A4;
     }
 
-    /// <summary>Prints its Component on one page: a chart redrawn at page size, any other control
-    /// as its picture scaled to the page.</summary>
+    /// <summary>Makes a one-page document of its Component (a chart redrawn at page size, any other
+    /// control as its picture scaled to the page) and shows it in a preview window that can print
+    /// it when a printer is installed.</summary>
     public class PrintableComponentLink : LinkBase
     {
-        PrintDocument document;
+        Bitmap page;
 
         public PrintableComponentLink() { }
         public PrintableComponentLink(IContainer container) { container?.Add(this); }
@@ -74,39 +75,77 @@ namespace DevExpress.XtraPrinting
 
         public void CreateDocument()
         {
-            document?.Dispose();
-            document = new PrintDocument();
-            document.DefaultPageSettings.Landscape = Landscape;
-            document.DefaultPageSettings.Margins = Margins;
-            foreach (PaperSize size in document.PrinterSettings.PaperSizes)
-                if (size.Kind == PaperKind) document.DefaultPageSettings.PaperSize = size;
-            document.PrintPage += PrintPage;
+            page?.Dispose();
+            Size paper = PaperSize();
+            page = new Bitmap(paper.Width, paper.Height);
+            using (Graphics graphics = Graphics.FromImage(page))
+            {
+                graphics.Clear(Color.White);
+                Draw(graphics, Rectangle.FromLTRB(Margins.Left, Margins.Top, paper.Width - Margins.Right, paper.Height - Margins.Bottom));
+            }
         }
 
+        /// <summary>Opens the preview window without waiting for it to close.</summary>
         public void ShowPreview(UserLookAndFeel lookAndFeel)
         {
-            if (document == null) CreateDocument();
-            using (var preview = new PrintPreviewDialog { Document = document, Width = 900, Height = 700 })
-                preview.ShowDialog();
+            if (page == null) CreateDocument();
+            new PreviewForm(page, Print).Show();
         }
 
-        void PrintPage(object sender, PrintPageEventArgs e)
+        /// <summary>The page size in hundredths of an inch, turned for landscape.</summary>
+        Size PaperSize()
         {
-            Rectangle page = e.MarginBounds;
+            Size size = !CustomPaperSize.IsEmpty ? CustomPaperSize
+                : PaperKind == PaperKind.Letter ? new Size(850, 1100)
+                : PaperKind == PaperKind.Legal ? new Size(850, 1400)
+                : PaperKind == PaperKind.A3 ? new Size(1169, 1654)
+                : PaperKind == PaperKind.A5 ? new Size(583, 827)
+                : new Size(827, 1169);
+            return Landscape ? new Size(size.Height, size.Width) : size;
+        }
+
+        void Draw(Graphics graphics, Rectangle bounds)
+        {
             if (Component is ChartControl chart)
             {
-                chart.Draw(e.Graphics, page);
+                chart.Draw(graphics, bounds);
             }
             else if (Component is Control control && control.Width > 0 && control.Height > 0)
             {
                 using (var picture = new Bitmap(control.Width, control.Height))
                 {
                     control.DrawToBitmap(picture, new Rectangle(Point.Empty, control.Size));
-                    float scale = Math.Min((float)page.Width / picture.Width, (float)page.Height / picture.Height);
-                    e.Graphics.DrawImage(picture, page.Left, page.Top, picture.Width * scale, picture.Height * scale);
+                    float scale = Math.Min((float)bounds.Width / picture.Width, (float)bounds.Height / picture.Height);
+                    graphics.DrawImage(picture, bounds.Left, bounds.Top, picture.Width * scale, picture.Height * scale);
                 }
             }
-            e.HasMorePages = false;
+        }
+
+        void Print()
+        {
+            using (var document = new PrintDocument())
+            {
+                document.DefaultPageSettings.Landscape = Landscape;
+                document.DefaultPageSettings.Margins = Margins;
+                document.PrintPage += (s, e) => Draw(e.Graphics, e.MarginBounds);
+                document.Print();
+            }
+        }
+    }
+
+    public class PreviewForm : Form
+    {
+        internal PreviewForm(Image page, Action print)
+        {
+            Text = "Print Preview";
+            ClientSize = new Size(800, 650);
+            StartPosition = FormStartPosition.CenterScreen;
+            var picture = new PictureBox { Dock = DockStyle.Fill, Image = page, SizeMode = PictureBoxSizeMode.Zoom, BackColor = SystemColors.AppWorkspace };
+            var tools = new ToolStrip();
+            tools.Items.Add(new ToolStripButton("Print", null, (s, e) => print()) { Enabled = new PrinterSettings().IsValid });
+            tools.Items.Add(new ToolStripButton("Close", null, (s, e) => Close()));
+            Controls.Add(picture);
+            Controls.Add(tools);
         }
     }
 }
