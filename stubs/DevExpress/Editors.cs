@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -175,12 +176,15 @@ namespace DevExpress.XtraEditors
         {
             if (Equals(editValue, value)) return;
             editValue = value;
-            if (show)
-            {
-                showing = true;
-                try { ShowValue(value); } finally { showing = false; }
-            }
+            if (show) Reshow();
             EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Shows EditValue again without taking the input's value back.</summary>
+        internal void Reshow()
+        {
+            showing = true;
+            try { ShowValue(editValue); } finally { showing = false; }
         }
 
         /// <summary>Shows a value in the input.</summary>
@@ -342,9 +346,16 @@ namespace DevExpress.XtraEditors
         internal override RepositoryItem CreateProperties() => new RepositoryItemComboBox();
         internal override Control CreateInner() => new ComboBox();
 
+        bool filling;
+
         public ComboBoxEdit()
         {
-            Combo.SelectedIndexChanged += (s, e) => { OnInnerChanged(); SelectedIndexChanged?.Invoke(this, e); };
+            Combo.SelectedIndexChanged += (s, e) =>
+            {
+                if (filling) return;
+                OnInnerChanged();
+                SelectedIndexChanged?.Invoke(this, e);
+            };
         }
 
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
@@ -368,15 +379,24 @@ namespace DevExpress.XtraEditors
             else Combo.Text = Convert.ToString(value);
         }
 
+        /// <summary>Fills the list again when the items changed; that alone raises no event.</summary>
         internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
-            Combo.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            Combo.BeginUpdate();
-            Combo.Items.Clear();
-            foreach (object item in Properties.Items) Combo.Items.Add(item);
-            Combo.EndUpdate();
-            ShowValue(EditValue);
+            ComboBoxStyle style = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            if (Combo.DropDownStyle == style && Combo.Items.Cast<object>().SequenceEqual(Properties.Items)) return;
+            filling = true;
+            try
+            {
+                Combo.DropDownStyle = style;
+                Combo.Items.Clear();
+                foreach (object item in Properties.Items) Combo.Items.Add(item);
+                Reshow();
+            }
+            finally
+            {
+                filling = false;
+            }
         }
     }
 
@@ -444,7 +464,7 @@ namespace DevExpress.XtraEditors
             Spin.Increment = p.Increment;
             Spin.DecimalPlaces = p.IsFloatValue ? 2 : 0;
             Spin.ReadOnly = p.ReadOnly;
-            ShowValue(EditValue);
+            Reshow();
         }
     }
 
@@ -539,7 +559,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             ((LinkLabel)Inner).TextAlign = Properties.Appearance.TextOptions.ToContentAlignment();
-            ShowValue(EditValue);
+            Reshow();
         }
     }
 
