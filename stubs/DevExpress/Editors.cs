@@ -134,7 +134,7 @@ namespace DevExpress.XtraEditors
 
     /// <summary>An editor: a Windows Forms input (Inner) whose value is EditValue and whose
     /// settings are Properties.</summary>
-    public class BaseEdit : Control
+    public class BaseEdit : UserControl
     {
         readonly RepositoryItem properties;
         object editValue;
@@ -171,6 +171,13 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get => toolTip; set { toolTip = value; ToolTipController.SetToolTip(Inner, value); } }
 
         public override string Text { get => Inner != null ? Inner.Text : base.Text; set { if (Inner != null) Inner.Text = value; else base.Text = value; } }
+
+        /// <summary>Focuses the input; true when it has the focus.</summary>
+        public new bool Focus()
+        {
+            base.Focus();
+            return ContainsFocus;
+        }
 
         internal void SetEditValue(object value, bool show)
         {
@@ -212,12 +219,6 @@ namespace DevExpress.XtraEditors
                 e.SuppressKeyPress = true;
                 FindForm()?.SelectNextControl(this, true, true, true, true);
             }
-        }
-
-        protected override void OnGotFocus(EventArgs e)
-        {
-            base.OnGotFocus(e);
-            Inner.Focus();
         }
     }
 
