@@ -50,8 +50,6 @@ namespace DevExpress.XtraBars.Docking
     {
         public bool AllowDockBottom { get; set; } = true;
         public bool AllowDockFill { get; set; } = true;
-        public bool AllowDockLeft { get; set; } = true;
-        public bool AllowDockRight { get; set; } = true;
         public bool AllowDockTop { get; set; } = true;
         public bool AllowFloating { get; set; } = true;
         public bool ShowCloseButton { get; set; } = true;
@@ -246,7 +244,6 @@ namespace DevExpress.XtraBars.Alerter
 
         public bool AllowHtmlText { get; set; }
         public bool ShowPinButton { get; set; } = true;
-        public int AutoFormDelay { get; set; } = 7000;
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
 
         public event AlertClickEventHandler AlertClick;
@@ -262,7 +259,7 @@ namespace DevExpress.XtraBars.Alerter
             EventHandler click = (s, e) => AlertClick?.Invoke(this, new AlertClickEventArgs(info, form));
             form.Click += click;
             foreach (Control control in form.Controls) control.Click += click;
-            var timer = new Timer { Interval = Math.Max(1, AutoFormDelay) };
+            var timer = new Timer { Interval = 7000 };
             timer.Tick += (s, e) => form.Close();
             form.FormClosed += (s, e) => timer.Dispose();
             timer.Start();

@@ -240,8 +240,6 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesChanged();
             Box.ReadOnly = Properties.ReadOnly;
             Box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
-            Box.PasswordChar = Properties.PasswordChar;
-            Box.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
             HorzAlignment alignment = Properties.Appearance.TextOptions.HAlignment;
             Box.TextAlign = alignment == HorzAlignment.Center ? HorizontalAlignment.Center : alignment == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
         }
@@ -287,7 +285,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
 
         public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
-        public event ButtonPressedEventHandler ButtonPressed { add => Properties.ButtonPressed += value; remove => Properties.ButtonPressed -= value; }
 
         internal override void OnPropertiesChanged()
         {
@@ -369,7 +366,6 @@ namespace DevExpress.XtraEditors
         public object SelectedItem { get => Combo.SelectedItem; set => Combo.SelectedItem = value; }
 
         public void ClosePopup() => Combo.DroppedDown = false;
-        public void ShowPopup() => Combo.DroppedDown = true;
 
         internal override object ReadValue() => Combo.SelectedItem ?? Combo.Text;
 
@@ -462,8 +458,6 @@ namespace DevExpress.XtraEditors
             bool limited = p.MinValue != 0 || p.MaxValue != 0;
             Spin.Minimum = limited ? p.MinValue : -1000000000;
             Spin.Maximum = limited ? Math.Max(p.MinValue, p.MaxValue) : 1000000000;
-            Spin.Increment = p.Increment;
-            Spin.DecimalPlaces = p.IsFloatValue ? 2 : 0;
             Spin.ReadOnly = p.ReadOnly;
             Reshow();
         }
@@ -520,15 +514,9 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
 
-        public event EventHandler Toggled;
-
         public bool IsOn { get => Box.Checked; set => Box.Checked = value; }
 
-        internal override void OnCheckedChanged(EventArgs e)
-        {
-            ShowText();
-            Toggled?.Invoke(this, e);
-        }
+        internal override void OnCheckedChanged(EventArgs e) => ShowText();
 
         internal override void OnPropertiesChanged()
         {
@@ -536,7 +524,7 @@ namespace DevExpress.XtraEditors
             ShowText();
         }
 
-        void ShowText() => Box.Text = Properties.ShowText ? (Box.Checked ? Properties.OnText : Properties.OffText) : "";
+        void ShowText() => Box.Text = Box.Checked ? Properties.OnText : Properties.OffText;
     }
 
     /// <summary>Shows its value as a link; a click raises OpenLink and then opens the link.</summary>
@@ -601,12 +589,9 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public void CheckAll() => SetAll(true);
-        public void UnCheckAll() => SetAll(false);
-
-        void SetAll(bool value)
+        public void UnCheckAll()
         {
-            for (int i = 0; i < list.Items.Count; i++) list.SetItemChecked(i, value);
+            for (int i = 0; i < list.Items.Count; i++) list.SetItemChecked(i, false);
         }
 
         void Fill()

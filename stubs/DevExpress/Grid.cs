@@ -24,7 +24,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : Control, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
 
         internal readonly DataGridView Grid = new DataGridView
         {
@@ -88,7 +87,6 @@ namespace DevExpress.XtraGrid
         public FormatConditionEnum Condition { get; set; }
         public object Value1 { get; set; }
         public object Value2 { get; set; }
-        public bool ApplyToRow { get; set; }
         public bool Enabled { get; set; } = true;
 
         /// <summary>Whether a cell value meets the condition (an expression meets none here).</summary>
@@ -124,26 +122,12 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    public class GridSummaryItem
-    {
-        public SummaryItemType SummaryType { get; set; }
-        public string FieldName { get; set; }
-        public string DisplayFormat { get; set; }
-    }
+    public class GridSummaryItem { }
 
+    /// <summary>A summary shown in group rows; this grid groups no rows, so it shows nowhere.</summary>
     public class GridGroupSummaryItem : GridSummaryItem
     {
-        public GridGroupSummaryItem() { }
-
-        public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat)
-        {
-            SummaryType = summaryType;
-            FieldName = fieldName;
-            ShowInGroupColumnFooter = showInGroupColumnFooter;
-            DisplayFormat = displayFormat;
-        }
-
-        public GridColumn ShowInGroupColumnFooter { get; set; }
+        public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat) { }
     }
 
     public class GridGroupSummaryItemCollection : Collection<GridSummaryItem>
@@ -225,7 +209,6 @@ namespace DevExpress.XtraGrid.Columns
         public int VisibleIndex { get => visibleIndex; set { visibleIndex = value; visible = value >= 0; Changed(); } }
         public int Width { get => width; set { width = value; Changed(); } }
         public int MinWidth { get; set; } = 20;
-        public int GroupIndex { get; set; } = -1;
         public ColumnSortOrder SortOrder { get; set; }
         public ColumnSortMode SortMode { get; set; }
         public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; Changed(); } }
@@ -234,8 +217,6 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-
-        public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
 
         void Changed() => View?.LayoutChanged();
     }
@@ -247,9 +228,7 @@ namespace DevExpress.XtraGrid.Columns
         internal GridColumnCollection(GridView view) { this.view = view; }
 
         /// <summary>The column that shows the named field, or null.</summary>
-        public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
-
-        public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
+        public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
 
         public GridColumn AddField(string fieldName)
         {

@@ -47,7 +47,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public NewItemRowPosition NewItemRowPosition { get => Get(NewItemRowPosition.None); set => Set(value); }
         public bool ShowIndicator { get => Get(true); set => Set(value); }
         public bool ShowViewCaption { get => Get(false); set => Set(value); }
-        public bool ShowColumnHeaders { get => Get(true); set => Set(value); }
         public bool RowAutoHeight { get => Get(false); set => Set(value); }
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowFooter { get; set; }
@@ -58,7 +57,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsSelection : BaseOptions
     {
-        public bool MultiSelect { get => Get(false); set => Set(value); }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;
@@ -114,25 +112,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
-    public class CellMergeEventArgs : EventArgs
-    {
-        public CellMergeEventArgs(GridColumn column, int rowHandle1, int rowHandle2, object cellValue1, object cellValue2)
-        {
-            Column = column;
-            RowHandle1 = rowHandle1;
-            RowHandle2 = rowHandle2;
-            CellValue1 = cellValue1;
-            CellValue2 = cellValue2;
-        }
-
-        public GridColumn Column { get; }
-        public int RowHandle1 { get; }
-        public int RowHandle2 { get; }
-        public object CellValue1 { get; }
-        public object CellValue2 { get; }
-        public bool Merge { get; set; }
-        public bool Handled { get; set; }
-    }
+    public class CellMergeEventArgs : EventArgs { }
 
     public delegate void CellMergeEventHandler(object sender, CellMergeEventArgs e);
 
@@ -186,7 +166,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         GridControl Owner => GridControl;
         DataGridView Grid => GridControl?.Grid;
 
-        public ReadOnlyCollection<GridColumn> GroupedColumns => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList().AsReadOnly();
+        /// <summary>No column groups the rows here.</summary>
+        public ReadOnlyCollection<GridColumn> GroupedColumns => new List<GridColumn>().AsReadOnly();
 
         public int RowCount => Owner == null ? 0 : Owner.Source.Count;
 
@@ -229,25 +210,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
 
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
-
-        public void SetRowCellValue(int rowHandle, string fieldName, object value)
-        {
-            object row = GetRow(rowHandle);
-            PropertyDescriptor property = row == null ? null : TypeDescriptor.GetProperties(row).Find(fieldName, true);
-            if (property == null || property.IsReadOnly) return;
-            property.SetValue(row, value);
-            RefreshRow(rowHandle);
-        }
-
-        public int GetDataSourceRowIndex(int rowHandle) => IsDataRow(rowHandle) ? rowHandle : -1;
-
         public int GetVisibleRowHandle(int listIndex) => IsDataRow(listIndex) ? listIndex : GridControl.InvalidRowHandle;
 
         public void RefreshRow(int rowHandle)
         {
-            int index = GetDataSourceRowIndex(rowHandle);
-            if (index >= 0) Owner.Source.ResetItem(index);
+            if (IsDataRow(rowHandle)) Owner.Source.ResetItem(rowHandle);
         }
 
         public void RefreshData() => Owner?.Source.ResetBindings(false);
@@ -262,14 +229,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 else if (rowHandle == RowCount - 1) FocusedRowHandle = rowHandle - 1;
             }
             Owner.Source.RemoveAt(rowHandle);
-        }
-
-        public void PostEditor() => Grid?.EndEdit();
-
-        public void UpdateCurrentRow()
-        {
-            Grid?.EndEdit();
-            Owner?.Source.EndEdit();
         }
 
         public void ClearSorting()
@@ -384,10 +343,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
             Grid.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             Grid.RowHeadersVisible = OptionsView.ShowIndicator;
-            Grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             Grid.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
             Grid.SelectionMode = editable ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
-            Grid.MultiSelect = OptionsSelection.MultiSelect;
+            Grid.MultiSelect = false;
             Owner.Caption.Visible = OptionsView.ShowViewCaption;
             Owner.Caption.Text = viewCaption;
             if (!OptionsCustomization.AllowSort)
@@ -427,7 +385,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             appearance.Options.UseBackColor = appearance.Options.UseForeColor = appearance.Options.UseFont = false;
             foreach (StyleFormatCondition condition in FormatConditions)
             {
-                if (!condition.Enabled || condition.Column == null || (!condition.ApplyToRow && condition.Column != column)) continue;
+                if (!condition.Enabled || condition.Column != column) continue;
                 if (!condition.Matches(GetRowCellValue(e.RowIndex, condition.Column))) continue;
                 if (condition.Appearance.Options.UseBackColor) appearance.BackColor = condition.Appearance.BackColor;
                 if (condition.Appearance.Options.UseForeColor) appearance.ForeColor = condition.Appearance.ForeColor;

@@ -37,6 +37,7 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
 
+        /// <summary>The side, image, shortcut, appearance, tool tip and tag have no effect here.</summary>
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance,
             string toolTip, object tag, object superTip, bool enableImageTransparency)
@@ -46,12 +47,6 @@ namespace DevExpress.XtraEditors.Controls
             Width = width;
             Enabled = enabled;
             Visible = visible;
-            IsLeft = isLeft;
-            Image = image;
-            Shortcut = shortcut;
-            Appearance = appearance;
-            ToolTip = toolTip;
-            Tag = tag;
         }
 
         public ButtonPredefines Kind { get; set; }
@@ -59,12 +54,6 @@ namespace DevExpress.XtraEditors.Controls
         public int Width { get; set; } = -1;
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public bool IsLeft { get; set; }
-        public Image Image { get; set; }
-        public KeyShortcut Shortcut { get; set; }
-        public SerializableAppearanceObject Appearance { get; set; }
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
 
         /// <summary>The text drawn on the button: its caption, else a sign for its kind.</summary>
         internal string DisplayText
@@ -161,13 +150,9 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTextEdit : RepositoryItem
     {
         int maxLength;
-        char passwordChar;
-        bool useSystemPasswordChar;
 
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength { get => maxLength; set { maxLength = value; OnChanged(); } }
-        public char PasswordChar { get => passwordChar; set { passwordChar = value; OnChanged(); } }
-        public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; OnChanged(); } }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
@@ -182,14 +167,8 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; OnChanged(); } }
 
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
 
-        internal void RaiseButton(object sender, EditorButton button)
-        {
-            var args = new ButtonPressedEventArgs(button);
-            ButtonPressed?.Invoke(sender, args);
-            ButtonClick?.Invoke(sender, args);
-        }
+        internal void RaiseButton(object sender, EditorButton button) => ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(button));
     }
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
@@ -205,13 +184,10 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
-        decimal minValue, maxValue, increment = 1;
-        bool isFloatValue = true;
+        decimal minValue, maxValue;
 
         public decimal MinValue { get => minValue; set { minValue = value; OnChanged(); } }
         public decimal MaxValue { get => maxValue; set { maxValue = value; OnChanged(); } }
-        public decimal Increment { get => increment; set { increment = value; OnChanged(); } }
-        public bool IsFloatValue { get => isFloatValue; set { isFloatValue = value; OnChanged(); } }
     }
 
     public class RepositoryItemColorEdit : RepositoryItemButtonEdit { }
@@ -219,7 +195,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
         public bool SingleClick { get; set; }
-        public string Caption { get; set; }
 
         public event OpenLinkEventHandler OpenLink;
 
@@ -253,7 +228,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public string OnText { get => onText; set { onText = value; OnChanged(); } }
         public string OffText { get => offText; set { offText = value; OnChanged(); } }
-        public bool ShowText { get; set; } = true;
     }
 
     public class RepositoryItemProgressBar : RepositoryItem

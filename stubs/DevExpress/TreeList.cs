@@ -133,7 +133,7 @@ namespace DevExpress.XtraTreeList
                 var byKey = new Dictionary<object, TreeListNode>();
                 foreach (object record in records)
                 {
-                    var node = new TreeListNode(this, allNodes.Count, record, Convert.ToString(text?.GetValue(record)));
+                    var node = new TreeListNode(allNodes.Count, record, Convert.ToString(text?.GetValue(record)));
                     allNodes.Add(node);
                     object keyValue = key?.GetValue(record);
                     if (keyValue != null && !byKey.ContainsKey(keyValue)) byKey.Add(keyValue, node);
@@ -142,7 +142,6 @@ namespace DevExpress.XtraTreeList
                 {
                     object parentValue = parent?.GetValue(node.Record);
                     TreeListNode parentNode = parentValue != null && byKey.TryGetValue(parentValue, out TreeListNode found) && found != node ? found : null;
-                    node.ParentNode = parentNode;
                     (parentNode?.Nodes ?? Nodes).Items.Add(node);
                     (parentNode?.ViewNode.Nodes ?? View.Nodes).Add(node.ViewNode);
                 }
@@ -157,9 +156,8 @@ namespace DevExpress.XtraTreeList.Nodes
 {
     public class TreeListNode
     {
-        internal TreeListNode(TreeList treeList, int id, object record, string text)
+        internal TreeListNode(int id, object record, string text)
         {
-            TreeList = treeList;
             Id = id;
             Record = record;
             ViewNode = new TreeNode(text) { Tag = this };
@@ -170,18 +168,8 @@ namespace DevExpress.XtraTreeList.Nodes
         internal readonly object Record;
         internal readonly TreeNode ViewNode;
 
-        public TreeList TreeList { get; }
         public int Id { get; }
-        public TreeListNode ParentNode { get; internal set; }
         public TreeListNodes Nodes { get; } = new TreeListNodes();
-        public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
-        public bool HasChildren => Nodes.Count > 0;
-
-        public bool Expanded
-        {
-            get => ViewNode.IsExpanded;
-            set { if (value) ViewNode.Expand(); else ViewNode.Collapse(); }
-        }
 
         public void ExpandAll() => ViewNode.ExpandAll();
     }
