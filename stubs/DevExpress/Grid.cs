@@ -24,7 +24,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : Control, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
 
         internal readonly DataGridView Grid = new DataGridView
         {
@@ -88,7 +87,6 @@ namespace DevExpress.XtraGrid
         public FormatConditionEnum Condition { get; set; }
         public object Value1 { get; set; }
         public object Value2 { get; set; }
-        public bool ApplyToRow { get; set; }
         public bool Enabled { get; set; } = true;
 
         /// <summary>Whether a cell value meets the condition (an expression meets none here).</summary>
@@ -124,26 +122,12 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    public class GridSummaryItem
-    {
-        public SummaryItemType SummaryType { get; set; }
-        public string FieldName { get; set; }
-        public string DisplayFormat { get; set; }
-    }
+    public class GridSummaryItem { }
 
+    /// <summary>A summary shown in group rows; this grid groups no rows, so it shows nowhere.</summary>
     public class GridGroupSummaryItem : GridSummaryItem
     {
-        public GridGroupSummaryItem() { }
-
-        public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat)
-        {
-            SummaryType = summaryType;
-            FieldName = fieldName;
-            ShowInGroupColumnFooter = showInGroupColumnFooter;
-            DisplayFormat = displayFormat;
-        }
-
-        public GridColumn ShowInGroupColumnFooter { get; set; }
+        public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat) { }
     }
 
     public class GridGroupSummaryItemCollection : Collection<GridSummaryItem>
@@ -225,7 +209,6 @@ namespace DevExpress.XtraGrid.Columns
         public int VisibleIndex { get => visibleIndex; set { visibleIndex = value; visible = value >= 0; Changed(); } }
         public int Width { get => width; set { width = value; Changed(); } }
         public int MinWidth { get; set; } = 20;
-        public int GroupIndex { get; set; } = -1;
         public ColumnSortOrder SortOrder { get; set; }
         public ColumnSortMode SortMode { get; set; }
         public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; Changed(); } }
@@ -234,8 +217,6 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-
-        public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
 
         void Changed() => View?.LayoutChanged();
     }
@@ -247,9 +228,7 @@ namespace DevExpress.XtraGrid.Columns
         internal GridColumnCollection(GridView view) { this.view = view; }
 
         /// <summary>The column that shows the named field, or null.</summary>
-        public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
-
-        public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
+        public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
 
         public GridColumn AddField(string fieldName)
         {
@@ -353,16 +332,17 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class RowObjectCustomDrawEventArgs : EventArgs
     {
-        public RowObjectCustomDrawEventArgs(System.Drawing.Graphics graphics, System.Drawing.Rectangle bounds, AppearanceObject appearance, int rowHandle)
+        public RowObjectCustomDrawEventArgs(ViewInfo.ObjectInfoArgs info, AppearanceObject appearance, int rowHandle)
         {
-            Graphics = graphics;
-            Bounds = bounds;
+            Info = info;
             Appearance = appearance;
             RowHandle = rowHandle;
         }
 
-        public System.Drawing.Graphics Graphics { get; }
-        public System.Drawing.Rectangle Bounds { get; }
+        public ViewInfo.ObjectPainter Painter { get; } = new ViewInfo.ObjectPainter();
+        public ViewInfo.ObjectInfoArgs Info { get; }
+        public System.Drawing.Graphics Graphics => Info.Graphics;
+        public System.Drawing.Rectangle Bounds => Info.Bounds;
         public AppearanceObject Appearance { get; }
         public int RowHandle { get; }
         public bool Handled { get; set; }
@@ -377,4 +357,37 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public delegate void PrintInitializeEventHandler(object sender, PrintInitializeEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.Base.ViewInfo
+{
+    /// <summary>What a painter draws: a text in a rectangle of a graphics surface.</summary>
+    public class ObjectInfoArgs
+    {
+        public ObjectInfoArgs(System.Drawing.Graphics graphics, System.Drawing.Rectangle bounds, string text, AppearanceObject appearance)
+        {
+            Graphics = graphics;
+            Bounds = bounds;
+            Text = text;
+            Appearance = appearance;
+        }
+
+        public System.Drawing.Graphics Graphics { get; }
+        public System.Drawing.Rectangle Bounds { get; }
+        public string Text { get; }
+        public AppearanceObject Appearance { get; }
+    }
+
+    /// <summary>Draws an element the default way: its background, then its text.</summary>
+    public class ObjectPainter
+    {
+        public void DrawObject(ObjectInfoArgs info)
+        {
+            AppearanceObject appearance = info.Appearance ?? new AppearanceObject();
+            System.Drawing.Color back = appearance.BackColor.IsEmpty ? System.Drawing.SystemColors.Control : appearance.BackColor;
+            using (var brush = new System.Drawing.SolidBrush(back)) info.Graphics.FillRectangle(brush, info.Bounds);
+            TextRenderer.DrawText(info.Graphics, info.Text, appearance.Font, info.Bounds, appearance.ForeColor.IsEmpty ? System.Drawing.SystemColors.ControlText : appearance.ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+        }
+    }
 }
