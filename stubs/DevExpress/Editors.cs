@@ -53,10 +53,6 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
-        public bool AllowHtmlString { get; set; }
-
-        public bool ShowToolTips { get; set; }
-
         public LabelAutoSizeMode AutoSizeMode
         {
             get => AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None;

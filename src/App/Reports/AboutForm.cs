@@ -114,10 +114,10 @@ namespace App.Reports
 				sb.Append( String.Format( "Destek Alan\u0131: {0}\r\n", memDestekAlani.Text ) );
 
 				mesaj = new Mesaj();
-				mesaj.EnumsMesajTuru = EnumsMesajTuru.UyariBilgi;
-				mesaj.MesajMetni = sb.ToString();
+				mesaj.MesajTuru = EnumsMesajTuru.UyariBilgi;
+				mesaj.Bilgi = sb.ToString();
 				// The licence number also goes in its own field, apart from the text.
-				mesaj.LisansNo = txtLisansNo.Text;
+				mesaj.Gonderen = txtLisansNo.Text;
 
 				sonuc = ServiceInvoker.SendMessage( mesaj );
 
