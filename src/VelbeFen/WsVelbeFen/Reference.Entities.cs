@@ -28,6 +28,9 @@ namespace VelbeFen.WsVelbeFen {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string SoyadiField;
         
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private long USIDField;
+        
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Adi {
             get {
@@ -105,6 +108,19 @@ namespace VelbeFen.WsVelbeFen {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long USID {
+            get {
+                return this.USIDField;
+            }
+            set {
+                if ((this.USIDField.Equals(value) != true)) {
+                    this.USIDField = value;
+                    this.RaisePropertyChanged("USID");
+                }
+            }
+        }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -113,6 +129,9 @@ namespace VelbeFen.WsVelbeFen {
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/Entity", Name="Numuneno")]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(VelbeFen.WsVelbeFen.VelbeFenNumuneno))]
     public class Numuneno : Entity.BaseEntity {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string AdField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int CesitField;
@@ -134,6 +153,19 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string YapiNoField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Ad {
+            get {
+                return this.AdField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.AdField, value) != true)) {
+                    this.AdField = value;
+                    this.RaisePropertyChanged("Ad");
+                }
+            }
+        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Cesit {
@@ -235,6 +267,9 @@ namespace VelbeFen.WsVelbeFen {
     public class Rapor : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string AdField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int CesitField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -254,6 +289,19 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string YapiNoField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Ad {
+            get {
+                return this.AdField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.AdField, value) != true)) {
+                    this.AdField = value;
+                    this.RaisePropertyChanged("Ad");
+                }
+            }
+        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Cesit {
@@ -389,13 +437,32 @@ namespace VelbeFen.WsVelbeFen {
     public class VelbeFenBeton : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string AdField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int IdField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string KodField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int LabField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenBetonNumune> NumunelerField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Ad {
+            get {
+                return this.AdField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.AdField, value) != true)) {
+                    this.AdField = value;
+                    this.RaisePropertyChanged("Ad");
+                }
+            }
+        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Id {
@@ -419,6 +486,19 @@ namespace VelbeFen.WsVelbeFen {
                 if ((object.ReferenceEquals(this.KodField, value) != true)) {
                     this.KodField = value;
                     this.RaisePropertyChanged("Kod");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Lab {
+            get {
+                return this.LabField;
+            }
+            set {
+                if ((this.LabField.Equals(value) != true)) {
+                    this.LabField = value;
+                    this.RaisePropertyChanged("Lab");
                 }
             }
         }
@@ -444,29 +524,29 @@ namespace VelbeFen.WsVelbeFen {
     public class VelbeFenBetonNumune : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string LabGruptNoField;
+        private string LabGrupNoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private decimal SeritField;
+        private System.Nullable<decimal> SeritField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int SiraNoField;
+        private System.Nullable<int> SiraNoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string LabGruptNo {
+        public string LabGrupNo {
             get {
-                return this.LabGruptNoField;
+                return this.LabGrupNoField;
             }
             set {
-                if ((object.ReferenceEquals(this.LabGruptNoField, value) != true)) {
-                    this.LabGruptNoField = value;
-                    this.RaisePropertyChanged("LabGruptNo");
+                if ((object.ReferenceEquals(this.LabGrupNoField, value) != true)) {
+                    this.LabGrupNoField = value;
+                    this.RaisePropertyChanged("LabGrupNo");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public decimal Serit {
+        public System.Nullable<decimal> Serit {
             get {
                 return this.SeritField;
             }
@@ -479,7 +559,7 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public int SiraNo {
+        public System.Nullable<int> SiraNo {
             get {
                 return this.SiraNoField;
             }
@@ -499,13 +579,32 @@ namespace VelbeFen.WsVelbeFen {
     public class VelbeFenCelik : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string AdField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int IdField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string KodField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int LabField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenCelikNumune> NumunelerField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Ad {
+            get {
+                return this.AdField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.AdField, value) != true)) {
+                    this.AdField = value;
+                    this.RaisePropertyChanged("Ad");
+                }
+            }
+        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Id {
@@ -529,6 +628,19 @@ namespace VelbeFen.WsVelbeFen {
                 if ((object.ReferenceEquals(this.KodField, value) != true)) {
                     this.KodField = value;
                     this.RaisePropertyChanged("Kod");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Lab {
+            get {
+                return this.LabField;
+            }
+            set {
+                if ((this.LabField.Equals(value) != true)) {
+                    this.LabField = value;
+                    this.RaisePropertyChanged("Lab");
                 }
             }
         }
@@ -557,7 +669,7 @@ namespace VelbeFen.WsVelbeFen {
         private string NumuneGrupNoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int SiraNoField;
+        private System.Nullable<int> SiraNoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string NumuneGrupNo {
@@ -573,7 +685,7 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public int SiraNo {
+        public System.Nullable<int> SiraNo {
             get {
                 return this.SiraNoField;
             }
@@ -593,16 +705,35 @@ namespace VelbeFen.WsVelbeFen {
     public class VelbeFenKarot : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string AdField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int IdField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string KodField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int LabField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenKarotNumune> NumunelerField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenTnumune> TNumunelerField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Ad {
+            get {
+                return this.AdField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.AdField, value) != true)) {
+                    this.AdField = value;
+                    this.RaisePropertyChanged("Ad");
+                }
+            }
+        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Id {
@@ -626,6 +757,19 @@ namespace VelbeFen.WsVelbeFen {
                 if ((object.ReferenceEquals(this.KodField, value) != true)) {
                     this.KodField = value;
                     this.RaisePropertyChanged("Kod");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Lab {
+            get {
+                return this.LabField;
+            }
+            set {
+                if ((this.LabField.Equals(value) != true)) {
+                    this.LabField = value;
+                    this.RaisePropertyChanged("Lab");
                 }
             }
         }
@@ -664,22 +808,22 @@ namespace VelbeFen.WsVelbeFen {
     public class VelbeFenKarotNumune : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private decimal DonatiRoleField;
+        private System.Nullable<decimal> DonatiRoleField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private decimal KarotCapField;
+        private System.Nullable<decimal> KarotCapField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string KarotGrupNoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private decimal KarotYukseklikField;
+        private System.Nullable<decimal> KarotYukseklikField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int SiraNoField;
+        private System.Nullable<int> SiraNoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public decimal DonatiRole {
+        public System.Nullable<decimal> DonatiRole {
             get {
                 return this.DonatiRoleField;
             }
@@ -692,7 +836,7 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public decimal KarotCap {
+        public System.Nullable<decimal> KarotCap {
             get {
                 return this.KarotCapField;
             }
@@ -718,7 +862,7 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public decimal KarotYukseklik {
+        public System.Nullable<decimal> KarotYukseklik {
             get {
                 return this.KarotYukseklikField;
             }
@@ -731,7 +875,7 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public int SiraNo {
+        public System.Nullable<int> SiraNo {
             get {
                 return this.SiraNoField;
             }
@@ -751,26 +895,10 @@ namespace VelbeFen.WsVelbeFen {
     public class VelbeFenTnumune : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string KarotGrupNoField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int SiraNoField;
+        private System.Nullable<int> SiraNoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string KarotGrupNo {
-            get {
-                return this.KarotGrupNoField;
-            }
-            set {
-                if ((object.ReferenceEquals(this.KarotGrupNoField, value) != true)) {
-                    this.KarotGrupNoField = value;
-                    this.RaisePropertyChanged("KarotGrupNo");
-                }
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public int SiraNo {
+        public System.Nullable<int> SiraNo {
             get {
                 return this.SiraNoField;
             }
