@@ -28,9 +28,6 @@ namespace VelbeFen.WsVelbeFen {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string SoyadiField;
         
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private long USIDField;
-        
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Adi {
             get {
@@ -108,19 +105,6 @@ namespace VelbeFen.WsVelbeFen {
                 }
             }
         }
-        
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public long USID {
-            get {
-                return this.USIDField;
-            }
-            set {
-                if ((this.USIDField.Equals(value) != true)) {
-                    this.USIDField = value;
-                    this.RaisePropertyChanged("USID");
-                }
-            }
-        }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -129,9 +113,6 @@ namespace VelbeFen.WsVelbeFen {
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/Entity", Name="Numuneno")]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(VelbeFen.WsVelbeFen.VelbeFenNumuneno))]
     public class Numuneno : Entity.BaseEntity {
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string AdField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int CesitField;
@@ -153,19 +134,6 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string YapiNoField;
-        
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string Ad {
-            get {
-                return this.AdField;
-            }
-            set {
-                if ((object.ReferenceEquals(this.AdField, value) != true)) {
-                    this.AdField = value;
-                    this.RaisePropertyChanged("Ad");
-                }
-            }
-        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Cesit {
@@ -267,9 +235,6 @@ namespace VelbeFen.WsVelbeFen {
     public class Rapor : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string AdField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int CesitField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -289,19 +254,6 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string YapiNoField;
-        
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string Ad {
-            get {
-                return this.AdField;
-            }
-            set {
-                if ((object.ReferenceEquals(this.AdField, value) != true)) {
-                    this.AdField = value;
-                    this.RaisePropertyChanged("Ad");
-                }
-            }
-        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Cesit {
@@ -437,9 +389,6 @@ namespace VelbeFen.WsVelbeFen {
     public class VelbeFenBeton : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string AdField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int IdField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -450,19 +399,6 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenBetonNumune> NumunelerField;
-        
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string Ad {
-            get {
-                return this.AdField;
-            }
-            set {
-                if ((object.ReferenceEquals(this.AdField, value) != true)) {
-                    this.AdField = value;
-                    this.RaisePropertyChanged("Ad");
-                }
-            }
-        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Id {
@@ -524,7 +460,7 @@ namespace VelbeFen.WsVelbeFen {
     public class VelbeFenBetonNumune : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string LabGrupNoField;
+        private string LabGruptNoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<decimal> SeritField;
@@ -533,14 +469,14 @@ namespace VelbeFen.WsVelbeFen {
         private System.Nullable<int> SiraNoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string LabGrupNo {
+        public string LabGruptNo {
             get {
-                return this.LabGrupNoField;
+                return this.LabGruptNoField;
             }
             set {
-                if ((object.ReferenceEquals(this.LabGrupNoField, value) != true)) {
-                    this.LabGrupNoField = value;
-                    this.RaisePropertyChanged("LabGrupNo");
+                if ((object.ReferenceEquals(this.LabGruptNoField, value) != true)) {
+                    this.LabGruptNoField = value;
+                    this.RaisePropertyChanged("LabGruptNo");
                 }
             }
         }
@@ -579,9 +515,6 @@ namespace VelbeFen.WsVelbeFen {
     public class VelbeFenCelik : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string AdField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int IdField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -592,19 +525,6 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenCelikNumune> NumunelerField;
-        
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string Ad {
-            get {
-                return this.AdField;
-            }
-            set {
-                if ((object.ReferenceEquals(this.AdField, value) != true)) {
-                    this.AdField = value;
-                    this.RaisePropertyChanged("Ad");
-                }
-            }
-        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Id {
@@ -705,9 +625,6 @@ namespace VelbeFen.WsVelbeFen {
     public class VelbeFenKarot : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string AdField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int IdField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -721,19 +638,6 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenTnumune> TNumunelerField;
-        
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string Ad {
-            get {
-                return this.AdField;
-            }
-            set {
-                if ((object.ReferenceEquals(this.AdField, value) != true)) {
-                    this.AdField = value;
-                    this.RaisePropertyChanged("Ad");
-                }
-            }
-        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Id {
@@ -895,7 +799,23 @@ namespace VelbeFen.WsVelbeFen {
     public class VelbeFenTnumune : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string KarotGrupNoField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<int> SiraNoField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string KarotGrupNo {
+            get {
+                return this.KarotGrupNoField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.KarotGrupNoField, value) != true)) {
+                    this.KarotGrupNoField = value;
+                    this.RaisePropertyChanged("KarotGrupNo");
+                }
+            }
+        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Nullable<int> SiraNo {
