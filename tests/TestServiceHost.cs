@@ -13,7 +13,9 @@ namespace VelbeFen.Tests
     /// <summary>
     /// Runs the stand-in of the lab's web services and the licence server (stubs/VelbeFenServices)
     /// under Mono in a child process, on the fixed addresses of src/App.config, answering from the
-    /// given data; Dispose stops it. One host runs at a time in the test process.
+    /// given data; Dispose stops it. One host runs at a time in the test process. The data is built
+    /// from objects, e.g. new StandInData { Users = { new StandInUser { Kullanici = new
+    /// VelbeFenKullanici { KulAdi = "u", Sifre = "p" }, Labs = { new VelbeFenLabs { Lab = 1 } } } } }.
     /// </summary>
     public sealed class TestServiceHost : IDisposable
     {
@@ -30,13 +32,20 @@ namespace VelbeFen.Tests
         public TestServiceHost(StandInData data)
         {
             oneHost.Wait();
-            DataFile = Path.Combine(Path.GetTempPath(), "velbefen-stand-in-" + Guid.NewGuid().ToString("N") + ".xml");
-            data.Save(DataFile);
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VelbeFenServices.exe");
-            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + DataFile + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            process.OutputDataReceived += (sender, e) => { };
-            process.BeginOutputReadLine();
-            WaitUntilAnswering(exe);
+            try
+            {
+                DataFile = Path.Combine(Path.GetTempPath(), "velbefen-stand-in-" + Guid.NewGuid().ToString("N") + ".xml");
+                data.Save(DataFile);
+                string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VelbeFenServices.exe");
+                process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + DataFile + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                process.BeginOutputReadLine();
+                WaitUntilAnswering(exe);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         /// <summary>Calls the host's ServerTime until it answers; the host must not exit meanwhile.</summary>
@@ -50,11 +59,7 @@ namespace VelbeFen.Tests
             for (var watch = Stopwatch.StartNew(); ; Thread.Sleep(200))
             {
                 if (process.HasExited)
-                {
-                    int code = process.ExitCode;
-                    Dispose();
-                    throw new InvalidOperationException("The service stand-in exited with code " + code);
-                }
+                    throw new InvalidOperationException("The service stand-in exited with code " + process.ExitCode);
                 var client = new CommonServicesClient(new BasicHttpBinding(), new EndpointAddress(address));
                 try
                 {
@@ -71,12 +76,18 @@ namespace VelbeFen.Tests
 
         public void Dispose()
         {
-            if (!process.HasExited)
-                process.Kill();
-            process.WaitForExit();
-            process.Dispose();
-            File.Delete(DataFile);
-            File.Delete(MessageFile);
+            if (process != null)
+            {
+                if (!process.HasExited)
+                    process.Kill();
+                process.WaitForExit();
+                process.Dispose();
+            }
+            if (DataFile != null)
+            {
+                File.Delete(DataFile);
+                File.Delete(MessageFile);
+            }
             oneHost.Release();
         }
     }
