@@ -47,7 +47,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public NewItemRowPosition NewItemRowPosition { get => Get(NewItemRowPosition.None); set => Set(value); }
         public bool ShowIndicator { get => Get(true); set => Set(value); }
         public bool ShowViewCaption { get => Get(false); set => Set(value); }
-        public bool ShowColumnHeaders { get => Get(true); set => Set(value); }
         public bool RowAutoHeight { get => Get(false); set => Set(value); }
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowFooter { get; set; }
@@ -58,7 +57,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsSelection : BaseOptions
     {
-        public bool MultiSelect { get => Get(false); set => Set(value); }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;
@@ -114,25 +112,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
-    public class CellMergeEventArgs : EventArgs
-    {
-        public CellMergeEventArgs(GridColumn column, int rowHandle1, int rowHandle2, object cellValue1, object cellValue2)
-        {
-            Column = column;
-            RowHandle1 = rowHandle1;
-            RowHandle2 = rowHandle2;
-            CellValue1 = cellValue1;
-            CellValue2 = cellValue2;
-        }
-
-        public GridColumn Column { get; }
-        public int RowHandle1 { get; }
-        public int RowHandle2 { get; }
-        public object CellValue1 { get; }
-        public object CellValue2 { get; }
-        public bool Merge { get; set; }
-        public bool Handled { get; set; }
-    }
+    public class CellMergeEventArgs : EventArgs { }
 
     public delegate void CellMergeEventHandler(object sender, CellMergeEventArgs e);
 
@@ -186,20 +166,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         GridControl Owner => GridControl;
         DataGridView Grid => GridControl?.Grid;
 
-        public ReadOnlyCollection<GridColumn> GroupedColumns => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList().AsReadOnly();
+        /// <summary>No column groups the rows here.</summary>
+        public ReadOnlyCollection<GridColumn> GroupedColumns => new List<GridColumn>().AsReadOnly();
 
-        public int RowCount => Grid == null ? 0 : Grid.Rows.Count - (Grid.NewRowIndex >= 0 ? 1 : 0);
+        public int RowCount => Owner == null ? 0 : Owner.Source.Count;
 
+        /// <summary>The focused row is the current item of the grid control's binding source,
+        /// which the DataGridView follows.</summary>
         public int FocusedRowHandle
         {
-            get => Grid == null ? GridControl.InvalidRowHandle : ToHandle(Grid.CurrentCellAddress.Y);
-            set
-            {
-                if (Grid == null || RowCount == 0) return;
-                int row = Math.Max(0, Math.Min(RowCount - 1, value));
-                DataGridViewCell cell = Grid.Rows[row].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
-                if (cell != null) Grid.CurrentCell = cell;
-            }
+            get => RowCount == 0 || Owner.Source.Position < 0 ? GridControl.InvalidRowHandle : Owner.Source.Position;
+            set { if (RowCount > 0) Owner.Source.Position = Math.Max(0, Math.Min(RowCount - 1, value)); }
         }
 
         public GridColumn FocusedColumn
@@ -215,14 +192,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int TopRowIndex
         {
             get => Grid == null ? 0 : Math.Max(0, Grid.FirstDisplayedScrollingRowIndex);
-            set { if (RowCount > 0) Grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(RowCount - 1, value)); }
+            set { if (Grid != null && Grid.Rows.Count > 0) Grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(Grid.Rows.Count - 1, value)); }
         }
 
-        int ToHandle(int rowIndex) => rowIndex < 0 ? GridControl.InvalidRowHandle : rowIndex == Grid.NewRowIndex ? GridControl.NewItemRowHandle : rowIndex;
+        bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
 
-        bool IsDataRow(int rowHandle) => Grid != null && rowHandle >= 0 && rowHandle < RowCount;
-
-        public object GetRow(int rowHandle) => IsDataRow(rowHandle) ? Grid.Rows[rowHandle].DataBoundItem : null;
+        public object GetRow(int rowHandle) => IsDataRow(rowHandle) ? Owner.Source[rowHandle] : null;
 
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
 
@@ -235,54 +210,25 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
 
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
-
-        public void SetRowCellValue(int rowHandle, string fieldName, object value)
-        {
-            object row = GetRow(rowHandle);
-            PropertyDescriptor property = row == null ? null : TypeDescriptor.GetProperties(row).Find(fieldName, true);
-            if (property == null || property.IsReadOnly) return;
-            property.SetValue(row, value);
-            RefreshRow(rowHandle);
-        }
-
-        public int GetDataSourceRowIndex(int rowHandle)
-        {
-            object row = GetRow(rowHandle);
-            return row == null ? -1 : Owner.Source.IndexOf(row);
-        }
-
-        /// <summary>The row handle of the data source's item at listIndex.</summary>
-        public int GetVisibleRowHandle(int listIndex)
-        {
-            if (Grid == null || listIndex < 0 || listIndex >= Owner.Source.Count) return GridControl.InvalidRowHandle;
-            object item = Owner.Source[listIndex];
-            if (listIndex < RowCount && Grid.Rows[listIndex].DataBoundItem == item) return listIndex;
-            for (int i = 0; i < RowCount; i++)
-                if (Grid.Rows[i].DataBoundItem == item) return i;
-            return GridControl.InvalidRowHandle;
-        }
+        public int GetVisibleRowHandle(int listIndex) => IsDataRow(listIndex) ? listIndex : GridControl.InvalidRowHandle;
 
         public void RefreshRow(int rowHandle)
         {
-            int index = GetDataSourceRowIndex(rowHandle);
-            if (index >= 0) Owner.Source.ResetItem(index);
+            if (IsDataRow(rowHandle)) Owner.Source.ResetItem(rowHandle);
         }
 
         public void RefreshData() => Owner?.Source.ResetBindings(false);
 
         public void DeleteRow(int rowHandle)
         {
-            int index = GetDataSourceRowIndex(rowHandle);
-            if (index >= 0) Owner.Source.RemoveAt(index);
-        }
-
-        public void PostEditor() => Grid?.EndEdit();
-
-        public void UpdateCurrentRow()
-        {
-            Grid?.EndEdit();
-            Owner?.Source.EndEdit();
+            if (!IsDataRow(rowHandle)) return;
+            // Keeps the focus off the new-item row, where the DataGridView would add an item.
+            if (Grid != null && Grid.AllowUserToAddRows)
+            {
+                if (RowCount == 1) Grid.CurrentCell = null;
+                else if (rowHandle == RowCount - 1) FocusedRowHandle = rowHandle - 1;
+            }
+            Owner.Source.RemoveAt(rowHandle);
         }
 
         public void ClearSorting()
@@ -301,14 +247,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             DataGridView.HitTestInfo hit = Grid.HitTest(point.X - Grid.Left, point.Y - Grid.Top);
             GridColumn column = hit.ColumnIndex >= 0 ? Grid.Columns[hit.ColumnIndex].Tag as GridColumn : null;
-            return new GridHitInfo(hit.Type, hit.RowIndex < 0 ? GridControl.InvalidRowHandle : ToHandle(hit.RowIndex), column);
+            return new GridHitInfo(hit.Type, hit.RowIndex < 0 ? GridControl.InvalidRowHandle : hit.RowIndex, column);
         }
 
         internal override void OnGridControlChanged()
         {
             if (Grid == null || Grid.Tag == this) return;
             Grid.Tag = this;
-            Grid.CurrentCellChanged += OnCurrentCellChanged;
+            GridControl.Source.PositionChanged += OnFocusChanged;
             Grid.CellFormatting += OnCellFormatting;
             Grid.CellPainting += OnCellPainting;
             Grid.CellContentClick += OnCellContentClick;
@@ -331,7 +277,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (property.IsBrowsable) Columns.Add(new GridColumn { FieldName = property.Name, Caption = property.DisplayName, Visible = true });
             }
             ApplySorting();
-            OnCurrentCellChanged(this, EventArgs.Empty);
+            OnFocusChanged(this, EventArgs.Empty);
         }
 
         public override void EndInit() => LayoutChanged();
@@ -397,10 +343,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
             Grid.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             Grid.RowHeadersVisible = OptionsView.ShowIndicator;
-            Grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             Grid.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
             Grid.SelectionMode = editable ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
-            Grid.MultiSelect = OptionsSelection.MultiSelect;
+            Grid.MultiSelect = false;
             Owner.Caption.Visible = OptionsView.ShowViewCaption;
             Owner.Caption.Text = viewCaption;
             if (!OptionsCustomization.AllowSort)
@@ -417,7 +362,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (sort.Length > 0) source.Sort = sort;
         }
 
-        void OnCurrentCellChanged(object sender, EventArgs e)
+        void OnFocusChanged(object sender, EventArgs e)
         {
             int focused = FocusedRowHandle;
             if (focused == lastFocused) return;
@@ -440,7 +385,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             appearance.Options.UseBackColor = appearance.Options.UseForeColor = appearance.Options.UseFont = false;
             foreach (StyleFormatCondition condition in FormatConditions)
             {
-                if (!condition.Enabled || condition.Column == null || (!condition.ApplyToRow && condition.Column != column)) continue;
+                if (!condition.Enabled || condition.Column != column) continue;
                 if (!condition.Matches(GetRowCellValue(e.RowIndex, condition.Column))) continue;
                 if (condition.Appearance.Options.UseBackColor) appearance.BackColor = condition.Appearance.BackColor;
                 if (condition.Appearance.Options.UseForeColor) appearance.ForeColor = condition.Appearance.ForeColor;
