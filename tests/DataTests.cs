@@ -95,12 +95,12 @@ namespace VelbeFen.Tests
             {
                 CustomerService.Save(new Musteri { USID = user.USID, Unvan = name });
                 CustomerService.Save(new Musteri { USID = other.USID, Unvan = name });
-                Assert.Equal(2, new PrmKullanici().Select(TransactionHolder.Transaction).Count(k => k.KulAdi.EndsWith(name)));
+                Assert.Equal(2, new PrmKullanici().Select(TransactionHolder.Transaction).Count(k => k.KulAdi?.EndsWith(name) == true));
 
                 UserService.DeleteRelations(user, TransactionHolder.Transaction);
                 UserService.Delete(user, TransactionHolder.Transaction);
 
-                Assert.Equal(new[] { other.KulAdi }, new PrmKullanici().Select(null).Where(k => k.KulAdi.EndsWith(name)).Select(k => k.KulAdi));
+                Assert.Equal(new[] { other.KulAdi }, new PrmKullanici().Select(null).Where(k => k.KulAdi?.EndsWith(name) == true).Select(k => k.KulAdi));
                 Assert.Empty(CustomerService.GetList(new PrmMusteri { USID = user.USID }));
                 Assert.Equal(new[] { name }, CustomerService.GetList(new PrmMusteri { USID = other.USID }).Select(m => m.Unvan));
             }
