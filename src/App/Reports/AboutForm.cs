@@ -114,14 +114,14 @@ namespace App.Reports
 				sb.Append( String.Format( "Destek Alan\u0131: {0}\r\n", memDestekAlani.Text ) );
 
 				mesaj = new Mesaj();
-				mesaj.EnumsMesajTuru = EnumsMesajTuru.UyariBilgi;
-				mesaj.MesajMetni = sb.ToString();
+				mesaj.MesajTuru = EnumsMesajTuru.UyariBilgi;
+				mesaj.Bilgi = sb.ToString();
 				// The licence number also goes in its own field, apart from the text.
-				mesaj.LisansNo = txtLisansNo.Text;
+				mesaj.Gonderen = txtLisansNo.Text;
 
 				sonuc = ServiceInvoker.SendMessage( mesaj );
 
-				if( sonuc.IsSuccess )
+				if( sonuc.IsOk )
 				{
 					DialogService.ShowInformation( "Destek talebiniz ba\u015far\u0131yla g\u00F6nderilmi\u015ftir." );
 					// Only a successful send closes the dialog with OK; on failure the form stays
@@ -130,7 +130,7 @@ namespace App.Reports
 					return;
 				}
 
-				DialogService.ShowError( String.Format( "Hakk\u0131nda Servis hatas\u0131 meydana gelmi\u015ftir:{0}{1}", Environment.NewLine, sonuc.ExceptionMessage ), "" );
+				DialogService.ShowError( String.Format( "Hakk\u0131nda Servis hatas\u0131 meydana gelmi\u015ftir:{0}{1}", Environment.NewLine, sonuc.Message ), "" );
 			}
 			#region Unexpected Catch Statements
 			catch( Exception ex )
