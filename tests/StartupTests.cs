@@ -53,7 +53,10 @@ namespace VelbeFen.Tests
                 Assert.True(program.Process.WaitForExit(90000), "the program did not exit");
                 Assert.Equal(0, program.Process.ExitCode);
 
-                Assert.Contains("UnRegister refused for machine " + MachineInfo.GetMachineKey(), host.Output);
+                string refused = "UnRegister refused for machine " + MachineInfo.GetMachineKey();
+                for (var watch = Stopwatch.StartNew(); !host.Output.Contains(refused) && watch.Elapsed < TimeSpan.FromSeconds(10); )
+                    Thread.Sleep(100);
+                Assert.Contains(refused, host.Output);
                 string log = program.Log;
                 Assert.Contains("Started VelbeFen.exe", log);
                 Assert.DoesNotContain("HANDLED", log);

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.ServiceModel;
 using System.ServiceModel.Configuration;
+using System.Text;
 using System.Threading;
 using VelbeFen.Stubs;
 using VelbeFen.WsVelbeFen;
@@ -23,11 +24,19 @@ namespace VelbeFen.Tests
 
         private readonly Process process;
 
+        private readonly StringBuilder output = new StringBuilder();
+
         /// <summary>The data file the host answers from.</summary>
         public string DataFile { get; }
 
         /// <summary>The file MesajGonder appends each received message to.</summary>
         public string MessageFile => DataFile + ".messages";
+
+        /// <summary>The lines the host has written so far (the licence server writes the calls it refuses).</summary>
+        public string Output
+        {
+            get { lock (output) return output.ToString(); }
+        }
 
         public TestServiceHost(StandInData data)
         {
@@ -38,6 +47,7 @@ namespace VelbeFen.Tests
                 data.Save(DataFile);
                 string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VelbeFenServices.exe");
                 process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + DataFile + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                process.OutputDataReceived += (sender, e) => { lock (output) output.AppendLine(e.Data); };
                 process.BeginOutputReadLine();
                 WaitUntilAnswering(exe);
             }
