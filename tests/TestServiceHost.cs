@@ -69,6 +69,14 @@ namespace VelbeFen.Tests
             }
         }
 
+        /// <summary>Runs the action with no host running: it holds the slot a host takes.</summary>
+        public static void WithoutHost(Action action)
+        {
+            oneHost.Wait();
+            try { action(); }
+            finally { oneHost.Release(); }
+        }
+
         public void Dispose()
         {
             if (!process.HasExited)

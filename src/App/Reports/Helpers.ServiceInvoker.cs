@@ -287,84 +287,84 @@ namespace App.Reports {
     internal sealed class Holder045 {
 
         internal static void Invoke(VelbeFen.WsVelbeFen.Sonuc result, bool value) {
-            result.Basarili = value;
+            result.IsOk = value;
         }
     }
 
     internal sealed class StaticHolder040 {
 
         internal static void Invoke(VelbeFen.WsVelbeFen.Sonuc result, string text) {
-            result.Mesaj = text;
+            result.Message = text;
         }
     }
 
     internal sealed class InstanceHolder025 {
 
         internal static void Invoke(VelbeFen.WsLicenseService.Sonuc result, bool value) {
-            result.Basarili = value;
+            Holder045.Invoke(result, value);
         }
     }
 
     internal sealed class InstanceHolder126 {
 
         internal static void Invoke(VelbeFen.WsLicenseService.Sonuc result, string text) {
-            result.Mesaj = text;
+            StaticHolder040.Invoke(result, text);
         }
     }
 
     internal sealed class SharedHolder021 {
 
         internal static string Invoke(VelbeFen.WsVelbeFen.Sonuc result) {
-            return result.Hata;
+            return result.ErrorMessage;
         }
     }
 
     internal sealed class SlotRowan {
 
         internal static bool Invoke(VelbeFen.WsVelbeFen.Sonuc result) {
-            return result.MesajGoster;
+            return result.ShowMessage;
         }
     }
 
     internal sealed class SharedHolder049 {
 
         internal static string Invoke(VelbeFen.WsVelbeFen.Sonuc result) {
-            return result.Mesaj;
+            return result.Message;
         }
     }
 
     internal sealed class InstanceHolder029 {
 
         internal static bool Invoke(VelbeFen.WsVelbeFen.Sonuc result) {
-            return result.ProgramiKapat;
+            return result.SessionExpired;
         }
     }
 
     internal sealed class SharedHolder142 {
 
         internal static string Invoke(VelbeFen.WsLicenseService.Sonuc result) {
-            return result.Hata;
+            return SharedHolder021.Invoke(result);
         }
     }
 
     internal sealed class Holder145 {
 
         internal static bool Invoke(VelbeFen.WsLicenseService.Sonuc result) {
-            return result.MesajGoster;
+            return SlotRowan.Invoke(result);
         }
     }
 
     internal sealed class LicenseMessageReader {
 
         internal static string Invoke(VelbeFen.WsLicenseService.Sonuc result) {
-            return result.Mesaj;
+            return SharedHolder049.Invoke(result);
         }
     }
 
     internal sealed class SlotHolder97 {
 
         internal static bool Invoke(VelbeFen.WsLicenseService.Sonuc result) {
-            return result.ProgramiKapat;
+            return InstanceHolder029.Invoke(result);
         }
     }
 
@@ -378,7 +378,7 @@ namespace App.Reports {
     internal sealed class SlotZulu {
 
         internal static List<SurumNotu> Invoke(LicenseResult license) {
-            return license.SurumNotlari;
+            return license.ReleaseNotes;
         }
     }
 
@@ -399,7 +399,47 @@ namespace App.Reports {
     internal sealed class Holder071 {
 
         internal static string Invoke(LicenseResult license) {
-            return license.KurulumDizini;
+            return license.InstallDirectory;
+        }
+    }
+
+    internal sealed class SharedHolder012 {
+
+        internal static int Invoke(Ayar settings) {
+            return settings.LisansDurumu;
+        }
+    }
+
+    internal sealed class SharedHolder056 {
+
+        internal static Guid Invoke(Ayar settings) {
+            return settings.LisansAnahtari;
+        }
+
+        internal static Guid Execute(Ayar settings) {
+            return Invoke(settings);
+        }
+    }
+
+    internal sealed class StaticHolder064 {
+
+        internal static void Invoke(SqlSorgusu query, string sql) {
+            query.Sql = sql;
+        }
+
+        internal static void Execute(SqlSorgusu query, string sql) {
+            Invoke(query, sql);
+        }
+    }
+
+    internal sealed class SharedHolder051 {
+
+        internal static string Invoke(SqlSorgusu query) {
+            return query.Error;
+        }
+
+        internal static string Execute(SqlSorgusu query) {
+            return Invoke(query);
         }
     }
 }

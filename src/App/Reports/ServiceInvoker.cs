@@ -35,7 +35,7 @@ namespace App.Reports
             try
             {
                 if (e == null) return;
-                if (SharedHolder021.Invoke(e))
+                if (e.HasError)
                 {
                     // Both error fields receive the same value, read from the reply each time.
                     ErrorHandler.LastError = SharedHolder021.Invoke(e);
@@ -74,7 +74,7 @@ namespace App.Reports
             try
             {
                 if (e == null) return;
-                if (SharedHolder142.Invoke(e))
+                if (e.HasError)
                 {
                     ErrorHandler.LastError = SharedHolder142.Invoke(e);
                     ErrorHandler.LastStackTrace = SharedHolder142.Invoke(e);
