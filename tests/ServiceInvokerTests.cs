@@ -16,6 +16,12 @@ namespace VelbeFen.Tests
     {
         private readonly string name = "user-" + Guid.NewGuid().ToString("N");
 
+        /// <summary>The login and the lab list run the licence gate first, which reads the settings.</summary>
+        public ServiceInvokerTests()
+        {
+            TestDatabase.EnsureSchema();
+        }
+
         private StandInData Data()
         {
             var user = new StandInUser { Kullanici = new VelbeFenKullanici { KulAdi = name, Sifre = "secret", Adi = "Ayse" } };

@@ -81,6 +81,27 @@ namespace App.Reports {
         }
     }
 
+    internal sealed class LabQuery {
+
+        internal static SonucOfArrayOfVelbeFenLabsD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
+            return client.LaboratuvarListesi(user);
+        }
+    }
+
+    internal sealed class StructureQuery {
+
+        internal static SonucOfArrayOfVelbeFenYapiD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
+            return client.YapiListesi(user);
+        }
+    }
+
+    internal sealed class SteelQuery {
+
+        internal static SonucOfArrayOfVelbeFenCelikD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
+            return client.CelikListesi(user);
+        }
+    }
+
     internal sealed class InstanceHolder127 {
 
         internal static SonucOfArrayOfVelbeFenMusteriD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
@@ -440,6 +461,26 @@ namespace App.Reports {
 
         internal static string Execute(SqlSorgusu query) {
             return Invoke(query);
+        }
+    }
+
+    internal sealed class SlotHolder58 {
+
+        /// <summary>
+        /// The service ended the session: the licence is checked anew on the next call.
+        /// </summary>
+        internal static void Call() {
+            SharedHolder133.Call(false);
+        }
+    }
+
+    internal sealed class SessionResetter {
+
+        /// <summary>
+        /// The service ended the session: the settings loaded for it are dropped.
+        /// </summary>
+        internal static void Call() {
+            SettingsManager.Current = null;
         }
     }
 }
