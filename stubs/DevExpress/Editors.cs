@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -25,7 +26,10 @@ namespace DevExpress.XtraEditors
         public XtraForm()
         {
             LookAndFeel = new UserLookAndFeel(UserLookAndFeel.Default);
-            LookAndFeel.StyleChanged += (s, e) => ApplySkin();
+            EventHandler apply = (s, e) => ApplySkin();
+            LookAndFeel.StyleChanged += apply;
+            UserLookAndFeel.Default.StyleChanged += apply;
+            Disposed += (s, e) => UserLookAndFeel.Default.StyleChanged -= apply;
             ApplySkin();
         }
 
@@ -43,6 +47,7 @@ namespace DevExpress.XtraEditors
     public class LabelControl : Label
     {
         string toolTip;
+        bool showToolTips = true;
 
         public LabelControl() { AutoSize = true; }
 
@@ -54,7 +59,14 @@ namespace DevExpress.XtraEditors
             set => AutoSize = value != LabelAutoSizeMode.None && value != LabelAutoSizeMode.Vertical;
         }
 
-        public string ToolTip { get => toolTip; set { toolTip = value; ToolTipController.SetToolTip(this, value); } }
+        public string ToolTip { get => toolTip; set { toolTip = value; ShowToolTip(); } }
+
+        public bool ShowToolTips { get => showToolTips; set { showToolTips = value; ShowToolTip(); } }
+
+        /// <summary>The label draws its text as it is, tags included.</summary>
+        public bool AllowHtmlString { get; set; }
+
+        void ShowToolTip() => ToolTipController.SetToolTip(this, showToolTips ? toolTip : null);
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -122,7 +134,7 @@ namespace DevExpress.XtraEditors
 
     /// <summary>An editor: a Windows Forms input (Inner) whose value is EditValue and whose
     /// settings are Properties.</summary>
-    public class BaseEdit : Control
+    public class BaseEdit : UserControl
     {
         readonly RepositoryItem properties;
         object editValue;
@@ -160,16 +172,26 @@ namespace DevExpress.XtraEditors
 
         public override string Text { get => Inner != null ? Inner.Text : base.Text; set { if (Inner != null) Inner.Text = value; else base.Text = value; } }
 
+        /// <summary>Focuses the input; true when it has the focus.</summary>
+        public new bool Focus()
+        {
+            base.Focus();
+            return ContainsFocus;
+        }
+
         internal void SetEditValue(object value, bool show)
         {
             if (Equals(editValue, value)) return;
             editValue = value;
-            if (show)
-            {
-                showing = true;
-                try { ShowValue(value); } finally { showing = false; }
-            }
+            if (show) Reshow();
             EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Shows EditValue again without taking the input's value back.</summary>
+        internal void Reshow()
+        {
+            showing = true;
+            try { ShowValue(editValue); } finally { showing = false; }
         }
 
         /// <summary>Shows a value in the input.</summary>
@@ -198,12 +220,6 @@ namespace DevExpress.XtraEditors
                 FindForm()?.SelectNextControl(this, true, true, true, true);
             }
         }
-
-        protected override void OnGotFocus(EventArgs e)
-        {
-            base.OnGotFocus(e);
-            Inner.Focus();
-        }
     }
 
     public class TextEdit : BaseEdit
@@ -224,8 +240,8 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesChanged();
             Box.ReadOnly = Properties.ReadOnly;
             Box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
-            Box.PasswordChar = Properties.PasswordChar;
-            Box.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
+            HorzAlignment alignment = Properties.Appearance.TextOptions.HAlignment;
+            Box.TextAlign = alignment == HorzAlignment.Center ? HorizontalAlignment.Center : alignment == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
         }
 
         /// <summary>A regular-expression mask keeps the focus until the text matches it whole.</summary>
@@ -269,7 +285,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
 
         public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
-        public event ButtonPressedEventHandler ButtonPressed { add => Properties.ButtonPressed += value; remove => Properties.ButtonPressed -= value; }
 
         internal override void OnPropertiesChanged()
         {
@@ -329,9 +344,16 @@ namespace DevExpress.XtraEditors
         internal override RepositoryItem CreateProperties() => new RepositoryItemComboBox();
         internal override Control CreateInner() => new ComboBox();
 
+        bool filling;
+
         public ComboBoxEdit()
         {
-            Combo.SelectedIndexChanged += (s, e) => { OnInnerChanged(); SelectedIndexChanged?.Invoke(this, e); };
+            Combo.SelectedIndexChanged += (s, e) =>
+            {
+                if (filling) return;
+                OnInnerChanged();
+                SelectedIndexChanged?.Invoke(this, e);
+            };
         }
 
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
@@ -344,7 +366,6 @@ namespace DevExpress.XtraEditors
         public object SelectedItem { get => Combo.SelectedItem; set => Combo.SelectedItem = value; }
 
         public void ClosePopup() => Combo.DroppedDown = false;
-        public void ShowPopup() => Combo.DroppedDown = true;
 
         internal override object ReadValue() => Combo.SelectedItem ?? Combo.Text;
 
@@ -355,15 +376,24 @@ namespace DevExpress.XtraEditors
             else Combo.Text = Convert.ToString(value);
         }
 
+        /// <summary>Fills the list again when the items changed; that alone raises no event.</summary>
         internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
-            Combo.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            Combo.BeginUpdate();
-            Combo.Items.Clear();
-            foreach (object item in Properties.Items) Combo.Items.Add(item);
-            Combo.EndUpdate();
-            ShowValue(EditValue);
+            ComboBoxStyle style = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            if (Combo.DropDownStyle == style && Combo.Items.Cast<object>().SequenceEqual(Properties.Items)) return;
+            filling = true;
+            try
+            {
+                Combo.DropDownStyle = style;
+                Combo.Items.Clear();
+                foreach (object item in Properties.Items) Combo.Items.Add(item);
+                Reshow();
+            }
+            finally
+            {
+                filling = false;
+            }
         }
     }
 
@@ -428,10 +458,8 @@ namespace DevExpress.XtraEditors
             bool limited = p.MinValue != 0 || p.MaxValue != 0;
             Spin.Minimum = limited ? p.MinValue : -1000000000;
             Spin.Maximum = limited ? Math.Max(p.MinValue, p.MaxValue) : 1000000000;
-            Spin.Increment = p.Increment;
-            Spin.DecimalPlaces = p.IsFloatValue ? 2 : 0;
             Spin.ReadOnly = p.ReadOnly;
-            ShowValue(EditValue);
+            Reshow();
         }
     }
 
@@ -486,15 +514,9 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
 
-        public event EventHandler Toggled;
-
         public bool IsOn { get => Box.Checked; set => Box.Checked = value; }
 
-        internal override void OnCheckedChanged(EventArgs e)
-        {
-            ShowText();
-            Toggled?.Invoke(this, e);
-        }
+        internal override void OnCheckedChanged(EventArgs e) => ShowText();
 
         internal override void OnPropertiesChanged()
         {
@@ -502,7 +524,7 @@ namespace DevExpress.XtraEditors
             ShowText();
         }
 
-        void ShowText() => Box.Text = Properties.ShowText ? (Box.Checked ? Properties.OnText : Properties.OffText) : "";
+        void ShowText() => Box.Text = Box.Checked ? Properties.OnText : Properties.OffText;
     }
 
     /// <summary>Shows its value as a link; a click raises OpenLink and then opens the link.</summary>
@@ -526,7 +548,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             ((LinkLabel)Inner).TextAlign = Properties.Appearance.TextOptions.ToContentAlignment();
-            ShowValue(EditValue);
+            Reshow();
         }
     }
 
@@ -567,12 +589,9 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public void CheckAll() => SetAll(true);
-        public void UnCheckAll() => SetAll(false);
-
-        void SetAll(bool value)
+        public void UnCheckAll()
         {
-            for (int i = 0; i < list.Items.Count; i++) list.SetItemChecked(i, value);
+            for (int i = 0; i < list.Items.Count; i++) list.SetItemChecked(i, false);
         }
 
         void Fill()
