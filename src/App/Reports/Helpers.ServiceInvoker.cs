@@ -394,6 +394,10 @@ namespace App.Reports {
         internal static LicenseResult Invoke(SonucOfLicenseResult3TL8JiUO result) {
             return result.Data;
         }
+
+        internal static DevExpress.XtraGrid.Views.Base.ViewInfo.ObjectInfoArgs Invoke(DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventArgs e) {
+            return e.Info;
+        }
     }
 
     internal sealed class SlotZulu {
