@@ -395,6 +395,9 @@ namespace VelbeFen.WsVelbeFen {
         private string KodField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int LabField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenBetonNumune> NumunelerField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
@@ -424,6 +427,19 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Lab {
+            get {
+                return this.LabField;
+            }
+            set {
+                if ((this.LabField.Equals(value) != true)) {
+                    this.LabField = value;
+                    this.RaisePropertyChanged("Lab");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenBetonNumune> Numuneler {
             get {
                 return this.NumunelerField;
@@ -447,10 +463,10 @@ namespace VelbeFen.WsVelbeFen {
         private string LabGruptNoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private decimal SeritField;
+        private System.Nullable<decimal> SeritField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int SiraNoField;
+        private System.Nullable<int> SiraNoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string LabGruptNo {
@@ -466,7 +482,7 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public decimal Serit {
+        public System.Nullable<decimal> Serit {
             get {
                 return this.SeritField;
             }
@@ -479,7 +495,7 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public int SiraNo {
+        public System.Nullable<int> SiraNo {
             get {
                 return this.SiraNoField;
             }
@@ -503,6 +519,9 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string KodField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int LabField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenCelikNumune> NumunelerField;
@@ -534,6 +553,19 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Lab {
+            get {
+                return this.LabField;
+            }
+            set {
+                if ((this.LabField.Equals(value) != true)) {
+                    this.LabField = value;
+                    this.RaisePropertyChanged("Lab");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenCelikNumune> Numuneler {
             get {
                 return this.NumunelerField;
@@ -557,7 +589,7 @@ namespace VelbeFen.WsVelbeFen {
         private string NumuneGrupNoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int SiraNoField;
+        private System.Nullable<int> SiraNoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string NumuneGrupNo {
@@ -573,7 +605,7 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public int SiraNo {
+        public System.Nullable<int> SiraNo {
             get {
                 return this.SiraNoField;
             }
@@ -597,6 +629,9 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string KodField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int LabField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenKarotNumune> NumunelerField;
@@ -626,6 +661,19 @@ namespace VelbeFen.WsVelbeFen {
                 if ((object.ReferenceEquals(this.KodField, value) != true)) {
                     this.KodField = value;
                     this.RaisePropertyChanged("Kod");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Lab {
+            get {
+                return this.LabField;
+            }
+            set {
+                if ((this.LabField.Equals(value) != true)) {
+                    this.LabField = value;
+                    this.RaisePropertyChanged("Lab");
                 }
             }
         }
@@ -664,22 +712,22 @@ namespace VelbeFen.WsVelbeFen {
     public class VelbeFenKarotNumune : Entity.BaseEntity {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private decimal DonatiRoleField;
+        private System.Nullable<decimal> DonatiRoleField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private decimal KarotCapField;
+        private System.Nullable<decimal> KarotCapField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string KarotGrupNoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private decimal KarotYukseklikField;
+        private System.Nullable<decimal> KarotYukseklikField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int SiraNoField;
+        private System.Nullable<int> SiraNoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public decimal DonatiRole {
+        public System.Nullable<decimal> DonatiRole {
             get {
                 return this.DonatiRoleField;
             }
@@ -692,7 +740,7 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public decimal KarotCap {
+        public System.Nullable<decimal> KarotCap {
             get {
                 return this.KarotCapField;
             }
@@ -718,7 +766,7 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public decimal KarotYukseklik {
+        public System.Nullable<decimal> KarotYukseklik {
             get {
                 return this.KarotYukseklikField;
             }
@@ -731,7 +779,7 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public int SiraNo {
+        public System.Nullable<int> SiraNo {
             get {
                 return this.SiraNoField;
             }
@@ -754,7 +802,7 @@ namespace VelbeFen.WsVelbeFen {
         private string KarotGrupNoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int SiraNoField;
+        private System.Nullable<int> SiraNoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string KarotGrupNo {
@@ -770,7 +818,7 @@ namespace VelbeFen.WsVelbeFen {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public int SiraNo {
+        public System.Nullable<int> SiraNo {
             get {
                 return this.SiraNoField;
             }
