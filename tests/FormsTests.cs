@@ -12,7 +12,8 @@ namespace VelbeFen.Tests
 {
     public class FormsTests
     {
-        private static T Field<T>(object owner, string name)
+        /// <summary>A form's field, a control or component its designer code created.</summary>
+        internal static T Field<T>(object owner, string name)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
             {

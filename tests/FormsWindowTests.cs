@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App.Reports;
 using DevExpress.XtraEditors;
@@ -15,11 +14,6 @@ namespace VelbeFen.Tests
     /// <summary>The about and licence windows, which talk to the service stand-in.</summary>
     public class FormsWindowTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         [Fact]
         public void AboutWindowSendsTheSupportRequestWithTheVersionOnlyOnceEveryFieldIsFilled()
         {
@@ -28,17 +22,17 @@ namespace VelbeFen.Tests
             using (var closer = new DialogCloser(DialogResult.OK))
             {
                 form.Show();
-                SimpleButton ok = Field<SimpleButton>(form, "btnTamam");
-                Field<TextEdit>(form, "txtUrunVersiyonu").EditValue = Application.ProductVersion;
-                Field<TextEdit>(form, "txtLisansNo").EditValue = "LIC-42";
-                Field<MemoEdit>(form, "memDestekAlani").EditValue = "help";
+                SimpleButton ok = FormsTests.Field<SimpleButton>(form, "btnTamam");
+                FormsTests.Field<TextEdit>(form, "txtUrunVersiyonu").EditValue = Application.ProductVersion;
+                FormsTests.Field<TextEdit>(form, "txtLisansNo").EditValue = "LIC-42";
+                FormsTests.Field<MemoEdit>(form, "memDestekAlani").EditValue = "help";
 
                 // The company name is blank: nothing is sent.
                 ok.PerformClick();
                 Assert.False(File.Exists(host.MessageFile));
                 Assert.Empty(closer.Texts);
 
-                Field<TextEdit>(form, "txtFirmaAdi").EditValue = "Lab";
+                FormsTests.Field<TextEdit>(form, "txtFirmaAdi").EditValue = "Lab";
                 ok.PerformClick();
                 string sent = File.ReadAllText(host.MessageFile);
                 Assert.Contains(Application.ProductVersion, sent);
@@ -60,17 +54,17 @@ namespace VelbeFen.Tests
             {
                 // Opened from the stored settings: no licence yet, so the query button shows.
                 form.Show();
-                Assert.Equal(TextResources.GetString(43), Field<LabelControl>(form, "labelInfo").Text);
-                Assert.True(Field<SimpleButton>(form, "buttonQuery").Visible);
+                Assert.Equal(TextResources.GetString(43), FormsTests.Field<LabelControl>(form, "labelInfo").Text);
+                Assert.True(FormsTests.Field<SimpleButton>(form, "buttonQuery").Visible);
 
-                SimpleButton activate = Field<SimpleButton>(form, "buttonActivate");
+                SimpleButton activate = FormsTests.Field<SimpleButton>(form, "buttonActivate");
                 string[] parts = { "1a2b3c4d", "5e6f", "7a8b", "9c0d", "1e2f3a4b" };
                 for (int index = 0; index < parts.Length; index++)
-                    Field<TextEdit>(form, "textEditKey" + (index + 1)).EditValue = parts[index];
-                Assert.Equal("1A2B3C4D", Field<TextEdit>(form, "textEditKey1").Text);
+                    FormsTests.Field<TextEdit>(form, "textEditKey" + (index + 1)).EditValue = parts[index];
+                Assert.Equal("1A2B3C4D", FormsTests.Field<TextEdit>(form, "textEditKey1").Text);
                 // The last part is four short of its twelve digits.
                 Assert.False(activate.Enabled);
-                Field<TextEdit>(form, "textEditKey5").EditValue = "1e2f3a4b5c6d";
+                FormsTests.Field<TextEdit>(form, "textEditKey5").EditValue = "1e2f3a4b5c6d";
                 Assert.True(activate.Enabled);
 
                 using (var closer = new DialogCloser(DialogResult.OK))
