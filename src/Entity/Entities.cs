@@ -42,13 +42,6 @@ namespace Entity
             get { return KayitId; }
             set { KayitId = value; }
         }
-
-        /// <summary>The sample-number job's name for SonIslemZamaniNumuneNo.</summary>
-        public DateTime? ReportDate
-        {
-            get { return SonIslemZamaniNumuneNo; }
-            set { SonIslemZamaniNumuneNo = value; }
-        }
     }
 
     [Serializable]

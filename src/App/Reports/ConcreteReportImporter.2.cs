@@ -22,13 +22,13 @@ namespace App.Reports
 
             try
             {
-                this.IsLabImport = PermissionCatalog.GetValue(6724) != 0;
+                this.Tamamlandi = PermissionCatalog.GetValue(6724) != 0;
                 SharedHolder047.Invoke(this, TextResources.GetString(13394));
                 SharedHolder073.Invoke(this, PermissionCatalog.GetValue(6728));
                 result = ServiceInvoker.GetCustomerResults(InstanceHolder143.Invoke(currentUser));
                 // The success flag is stored before branching, so callers see the service outcome
                 // even when the import returns early or throws.
-                this.IsSuccessful = StaticHolder004.Run(result);
+                this.Basarili = StaticHolder004.Run(result);
 
                 if (StaticHolder004.Run(result))
                 {
@@ -115,11 +115,11 @@ namespace App.Reports
 
             try
             {
-                this.IsLabImport = PermissionCatalog.GetValue(6760) != 0;
+                this.Tamamlandi = PermissionCatalog.GetValue(6760) != 0;
                 SharedHolder047.Invoke(this, TextResources.GetString(13394));
                 SharedHolder073.Invoke(this, PermissionCatalog.GetValue(6764));
                 result = ServiceInvoker.GetLabResults(InstanceHolder143.Invoke(currentUser));
-                this.IsSuccessful = StaticHolder004.Run(result);
+                this.Basarili = StaticHolder004.Run(result);
 
                 if (StaticHolder004.Run(result))
                 {

@@ -32,7 +32,7 @@ namespace App.Reports
             global::System.Nullable<bool> flag = default(global::System.Nullable<bool>);
             try
             {
-                this.IsCompleted = PermissionCatalog.GetValue(6860) != 0;
+                this.Tamamlandi = PermissionCatalog.GetValue(6860) != 0;
                 SharedHolder047.Invoke(this, TextResources.GetString(13394));
                 SharedHolder073.Invoke(this, PermissionCatalog.GetValue(6864));
                 // The server time is fetched first. If this call fails, the reports are never
@@ -45,10 +45,10 @@ namespace App.Reports
                     // the user's last import time.
                     serverTime = DateExtractor.Apply(serverTimeResult);
                     reportsResult = ServiceInvoker.GetReportResults(InstanceHolder143.Invoke(this.currentUser));
-                    // IsSuccessful follows only the report call, and it is set before the
+                    // Basarili follows only the report call, and it is set before the
                     // empty-result check below. An empty but successful result still counts as
                     // successful.
-                    this.IsSuccessful = StaticHolder004.Apply(reportsResult);
+                    this.Basarili = StaticHolder004.Apply(reportsResult);
                     if (StaticHolder004.Apply(reportsResult))
                     {
                         SharedHolder047.Invoke(this, TextResources.GetString(13443));

@@ -27,9 +27,9 @@ namespace App.Reports
 
             try
             {
-                IsRunning = PermissionCatalog.GetValue(6992) != 0;
-                StatusText = TextResources.GetString(13394);
-                ProgressValue = PermissionCatalog.GetValue(6996);
+                Tamamlandi = PermissionCatalog.GetValue(6992) != 0;
+                Aciklama = TextResources.GetString(13394);
+                Progress = PermissionCatalog.GetValue(6996);
 
                 // Server time is used for the report date instead of the local clock. If this call
                 // fails, only its message is shown and nothing is written.
@@ -42,20 +42,20 @@ namespace App.Reports
                     velbeFenGetirResult =
                         ServiceInvoker.GetSampleNumberResults(InstanceHolder143.Convert(currentUser));
 
-                    HasResult = velbeFenGetirResult.IsOk;
+                    Basarili = velbeFenGetirResult.IsOk;
 
                     if (velbeFenGetirResult.IsOk)
                     {
-                        StatusText = TextResources.GetString(13443);
-                        ProgressValue = PermissionCatalog.GetValue(7000);
-                        TotalCount = velbeFenGetirResult.Data.Count;
+                        Aciklama = TextResources.GetString(13443);
+                        Progress = PermissionCatalog.GetValue(7000);
+                        Count = velbeFenGetirResult.Data.Count;
 
                         // An empty result ends the run early, so no records are written and the
                         // user's report date stays unchanged.
-                        if (TotalCount == 0)
+                        if (Count == 0)
                         {
-                            StatusText = string.Format(TextResources.GetString(13484), ReportName);
-                            ResultKind = Convert.ToInt32(MarkerKind.NoData);
+                            Aciklama = string.Format(TextResources.GetString(13484), Caption);
+                            Sonuc = Convert.ToInt32(MarkerKind.NoData);
                             return;
                         }
 
@@ -79,7 +79,7 @@ namespace App.Reports
                             // Label codes are filtered per sample number only when the user
                             // already has a report date. Otherwise every number gets the same
                             // TagList.Tags array.
-                            DateTime? reportDate = currentUser.ReportDate;
+                            DateTime? reportDate = currentUser.SonIslemZamaniNumuneNo;
 
                             if (reportDate.HasValue)
                             {
@@ -135,11 +135,11 @@ namespace App.Reports
                             ItemBinder.Execute(savedSinglePrmNumuneno, ChangeStateKind.Transaction);
                         }
 
-                        TotalCount = velbeFenGetirResult.Data.Count;
+                        Count = velbeFenGetirResult.Data.Count;
 
                         // Every fetched record is copied locally, including the ones whose label
                         // codes were just stored.
-                        for (i = 0; i < TotalCount; i++)
+                        for (i = 0; i < Count; i++)
                         {
                             f = velbeFenGetirResult.Data[i];
 
@@ -148,30 +148,30 @@ namespace App.Reports
 
                             ItemBinder.Save(numuneno);
 
-                            StatusText = string.Format(TextResources.GetString(13555), TotalCount, i);
-                            // The progress value is taken before i advances. With TotalCount 4, i
+                            Aciklama = string.Format(TextResources.GetString(13555), Count, i);
+                            // The progress value is taken before i advances. With Count 4, i
                             // runs 0 to 3, so the last update shows three quarters of the scale.
-                            ProgressValue = Convert.ToInt32((decimal) i * PermissionCatalog.GetValue(7048) /
-                                                            Convert.ToDecimal(TotalCount));
+                            Progress = Convert.ToInt32((decimal) i * PermissionCatalog.GetValue(7048) /
+                                                            Convert.ToDecimal(Count));
                         }
 
                         // The report date moves forward only when the record count passes the
                         // threshold, and it is saved in the shared transaction.
-                        if (TotalCount > PermissionCatalog.GetValue(7056))
+                        if (Count > PermissionCatalog.GetValue(7056))
                         {
-                            currentUser.ReportDate = date;
+                            currentUser.SonIslemZamaniNumuneNo = date;
                             UserService.Save(currentUser, TransactionHolder.Transaction);
                         }
 
-                        StatusText = string.Format(TextResources.GetString(13602), ReportName);
+                        Aciklama = string.Format(TextResources.GetString(13602), Caption);
                         return;
                     }
 
-                    StatusText = velbeFenGetirResult.Message;
+                    Aciklama = velbeFenGetirResult.Message;
                     return;
                 }
 
-                StatusText = serverTimeResult.Message;
+                Aciklama = serverTimeResult.Message;
             }
             catch (Exception ex)
             {

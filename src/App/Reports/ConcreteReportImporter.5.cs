@@ -17,7 +17,7 @@ namespace App.Reports
 		/// </summary>
 		private void ImportConcreteReport()
 		{
-			IsRunning = PermissionCatalog.GetValue(7124) != 0;
+			Tamamlandi = PermissionCatalog.GetValue(7124) != 0;
 			SharedHolder047.Invoke(this, TextResources.GetString(13394));
 			SharedHolder073.Invoke(this, PermissionCatalog.GetValue(7128));
 
@@ -32,9 +32,9 @@ namespace App.Reports
 
 			DateTime serverTime = DateExtractor.Call(serverTimeResult);
 			var result = ServiceInvoker.GetConcreteResults(InstanceHolder143.Invoke(currentUser));
-			// IsSuccessful is set before the early return, so a failed download is still reported
+			// Basarili is set before the early return, so a failed download is still reported
 			// as unsuccessful.
-			IsSuccessful = StaticHolder004.Call(result);
+			Basarili = StaticHolder004.Call(result);
 			if (!StaticHolder004.Call(result))
 			{
 				SharedHolder047.Invoke(this, SlotXray.Call(result));

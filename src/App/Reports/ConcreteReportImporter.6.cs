@@ -39,7 +39,7 @@ namespace App.Reports
             bool? batchSteelFlag = null, batchSampleFlag = null, steelFlag = null, sampleFlag = null;
             try
             {
-                IsRunning = PermissionCatalog.GetValue(7276) != 0;
+                Tamamlandi = PermissionCatalog.GetValue(7276) != 0;
                 SharedHolder047.Invoke(this, TextResources.GetString(13394));
                 SharedHolder073.Invoke(this, PermissionCatalog.GetValue(7280));
                 // The server's clock, not the local one, supplies the date later stored as the
@@ -49,7 +49,7 @@ namespace App.Reports
                 {
                     serverTime = DateExtractor.Call(serverTimeResult);
                     steelResult = ServiceInvoker.GetSteelResults(InstanceHolder143.Invoke(currentUser));
-                    IsSuccessful = StaticHolder004.Call(steelResult);
+                    Basarili = StaticHolder004.Call(steelResult);
                     if (StaticHolder004.Call(steelResult))
                     {
                         SharedHolder047.Invoke(this, TextResources.GetString(13443));

@@ -39,7 +39,7 @@ namespace App.Reports
             bool? batchCoreSampleFlag = null, batchTSampleFlag = null, coreSampleFlag = null, tSampleFlag = null;
             try
             {
-                IsBusy = PermissionCatalog.GetValue(7428) != 0;
+                Tamamlandi = PermissionCatalog.GetValue(7428) != 0;
                 SharedHolder047.Invoke(this, TextResources.GetString(13394));
                 SharedHolder073.Invoke(this, PermissionCatalog.GetValue(7432));
                 // The sync timestamp comes from the service clock, not the local clock. It is read
@@ -51,9 +51,9 @@ namespace App.Reports
                 {
                     now = DateExtractor.Call(serverTime);
                     result = ServiceInvoker.GetCoreResults(InstanceHolder143.Invoke(currentUser));
-                    // IsSucceeded reflects only the results call. A failed server time call leaves
+                    // Basarili reflects only the results call. A failed server time call leaves
                     // it unchanged.
-                    IsSucceeded = StaticHolder004.Call(result);
+                    Basarili = StaticHolder004.Call(result);
                     if (StaticHolder004.Call(result))
                     {
                         SharedHolder047.Invoke(this, TextResources.GetString(13443));

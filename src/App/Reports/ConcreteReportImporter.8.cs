@@ -24,7 +24,7 @@ namespace App.Reports
             Entity.Yapi structure = null;
             try
             {
-                IsBusy = PermissionCatalog.GetInt(7600) != 0;
+                Tamamlandi = PermissionCatalog.GetInt(7600) != 0;
                 SharedHolder047.Invoke(this, TextResources.GetString(13394));
                 SharedHolder073.Invoke(this, PermissionCatalog.GetInt(7604));
                 serverTime = ServiceInvoker.GetServerTime();
@@ -38,8 +38,8 @@ namespace App.Reports
                     // server's time of fetching.
                     robotStartTime = DateExtractor.Call(serverTime);
                     results = ServiceInvoker.GetStructureResults(InstanceHolder143.Invoke(currentUser));
-                    // IsConnected reflects the same check that guards the branch below.
-                    IsConnected = StaticHolder004.Call(results);
+                    // Basarili reflects the same check that guards the branch below.
+                    Basarili = StaticHolder004.Call(results);
                     if (StaticHolder004.Call(results))
                     {
                         SharedHolder047.Invoke(this, TextResources.GetString(13443));
@@ -220,8 +220,8 @@ namespace App.Reports
                 }
                 // Status, progress and message are reset before the throttle check, so a refused
                 // start shows only the refusal.
-                IsConnected = PermissionCatalog.GetInt(7732) != 0;
-                IsBusy = PermissionCatalog.GetInt(7736) != 0;
+                Basarili = PermissionCatalog.GetInt(7732) != 0;
+                Tamamlandi = PermissionCatalog.GetInt(7736) != 0;
                 SharedHolder073.Invoke(this, PermissionCatalog.GetInt(7740));
                 CacheRoot.Invoke(this, PermissionCatalog.GetInt(7744));
                 SharedHolder047.Invoke(this, "");
@@ -233,13 +233,13 @@ namespace App.Reports
                 if (!RuntimeFlags.IgnoreThrottle)
                 {
                     // If too little time has passed, the refusal message is shown and the worker
-                    // is not started. IsBusy is reset here because the worker never runs to reset
+                    // is not started. Tamamlandi is reset here because the worker never runs to reset
                     // it.
                     if (fark < PermissionCatalog.GetDouble(7748))
                     {
                         SharedHolder047.Invoke(this, TextResources.GetString(13671));
                         SharedHolder073.Invoke(this, PermissionCatalog.GetInt(7756));
-                        IsBusy = PermissionCatalog.GetInt(7760) != 0;
+                        Tamamlandi = PermissionCatalog.GetInt(7760) != 0;
                         return;
                     }
                 }

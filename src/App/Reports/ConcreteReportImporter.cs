@@ -5,6 +5,7 @@ using Entity;
 using CommonUtilities;
 using VelbeFen.WsVelbeFen;
 using VelbeFen.Helpers.Classes;
+using Kullanici = Entity.Kullanici;
 
 
 namespace App.Reports
@@ -21,6 +22,21 @@ namespace App.Reports
         string description;
         int result;
         int count;
+
+        // The selectors and converters the jobs hand to LINQ, each created once on first use.
+        static Func<VelbeFenRapor, int> cachedIdSelector;
+        static Func<VelbeFenRapor, string> cachedNameSelector;
+        static Func<VelbeFenNumuneno, int> distinctNumberSelector;
+        static Func<VelbeFenNumuneno, string> sampleCodeSelector;
+        static Func<VelbeFenCelik, int> idSelector;
+        static Func<VelbeFenCelik, string> nameSelector;
+        static Func<VelbeFenCelikNumune, CelikNumune> sampleConverter;
+        static Func<VelbeFenKarot, int> coreIdSelector;
+        static Func<VelbeFenKarot, string> coreLabelSelector;
+        static Func<VelbeFenKarotNumune, KarotNumune> coreSampleSelector;
+        static Func<VelbeFenTnumune, Tnumune> tSampleSelector;
+        static Func<VelbeFenYapi, int> siteIdSelector;
+        static Func<VelbeFenYapi, string> siteLabelSelector;
 
         public event ProgressChangedHandler progressChanged;
         public event CompletedHandler completed;
@@ -62,7 +78,7 @@ namespace App.Reports
         public string Aciklama
         {
             get { return description; }
-            private set { description = value; }
+            internal set { description = value; }
         }
 
         public int Progress
@@ -80,7 +96,7 @@ namespace App.Reports
         public int Sonuc
         {
             get { return result; }
-            private set { result = value; }
+            internal set { result = value; }
         }
 
         public string Caption
@@ -116,7 +132,7 @@ namespace App.Reports
         public int Count
         {
             get { return count; }
-            private set { count = value; }
+            internal set { count = value; }
         }
 
         public string KullaniciAdi

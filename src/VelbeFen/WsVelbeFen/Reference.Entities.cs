@@ -135,6 +135,9 @@ namespace VelbeFen.WsVelbeFen {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string YapiNoField;
         
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<long> USIDField;
+        
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Cesit {
             get {
@@ -225,6 +228,19 @@ namespace VelbeFen.WsVelbeFen {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<long> USID {
+            get {
+                return this.USIDField;
+            }
+            set {
+                if ((this.USIDField.Equals(value) != true)) {
+                    this.USIDField = value;
+                    this.RaisePropertyChanged("USID");
+                }
+            }
+        }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -254,6 +270,9 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string YapiNoField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<long> USIDField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Cesit {
@@ -345,6 +364,19 @@ namespace VelbeFen.WsVelbeFen {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<long> USID {
+            get {
+                return this.USIDField;
+            }
+            set {
+                if ((this.USIDField.Equals(value) != true)) {
+                    this.USIDField = value;
+                    this.RaisePropertyChanged("USID");
+                }
+            }
+        }
     }
     
     public partial class Yapi {
@@ -354,6 +386,9 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int IdField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<long> USIDField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Ad {
@@ -380,6 +415,19 @@ namespace VelbeFen.WsVelbeFen {
                 }
             }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<long> USID {
+            get {
+                return this.USIDField;
+            }
+            set {
+                if ((this.USIDField.Equals(value) != true)) {
+                    this.USIDField = value;
+                    this.RaisePropertyChanged("USID");
+                }
+            }
+        }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -399,6 +447,9 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenBetonNumune> NumunelerField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<long> USIDField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Id {
@@ -448,6 +499,19 @@ namespace VelbeFen.WsVelbeFen {
                 if ((object.ReferenceEquals(this.NumunelerField, value) != true)) {
                     this.NumunelerField = value;
                     this.RaisePropertyChanged("Numuneler");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<long> USID {
+            get {
+                return this.USIDField;
+            }
+            set {
+                if ((this.USIDField.Equals(value) != true)) {
+                    this.USIDField = value;
+                    this.RaisePropertyChanged("USID");
                 }
             }
         }
@@ -526,6 +590,9 @@ namespace VelbeFen.WsVelbeFen {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenCelikNumune> NumunelerField;
         
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<long> USIDField;
+        
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Id {
             get {
@@ -574,6 +641,19 @@ namespace VelbeFen.WsVelbeFen {
                 if ((object.ReferenceEquals(this.NumunelerField, value) != true)) {
                     this.NumunelerField = value;
                     this.RaisePropertyChanged("Numuneler");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<long> USID {
+            get {
+                return this.USIDField;
+            }
+            set {
+                if ((this.USIDField.Equals(value) != true)) {
+                    this.USIDField = value;
+                    this.RaisePropertyChanged("USID");
                 }
             }
         }
@@ -639,6 +719,9 @@ namespace VelbeFen.WsVelbeFen {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<VelbeFen.WsVelbeFen.VelbeFenTnumune> TNumunelerField;
         
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.Nullable<long> USIDField;
+        
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Id {
             get {
@@ -700,6 +783,19 @@ namespace VelbeFen.WsVelbeFen {
                 if ((object.ReferenceEquals(this.TNumunelerField, value) != true)) {
                     this.TNumunelerField = value;
                     this.RaisePropertyChanged("TNumuneler");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<long> USID {
+            get {
+                return this.USIDField;
+            }
+            set {
+                if ((this.USIDField.Equals(value) != true)) {
+                    this.USIDField = value;
+                    this.RaisePropertyChanged("USID");
                 }
             }
         }
