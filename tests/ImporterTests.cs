@@ -108,19 +108,20 @@ namespace VelbeFen.Tests
         }
 
         [Theory]
-        [InlineData((int)IslemTipi.LabrapX, "Labs", null)]
-        [InlineData((int)IslemTipi.SonuclarX, "Musteri", null)]
-        [InlineData((int)IslemTipi.ListeX, "Rapor", null)]
-        [InlineData((int)IslemTipi.RaporX, "Numuneno", null)]
-        [InlineData((int)IslemTipi.RaporXChart, "Yapi", null)]
-        [InlineData((int)IslemTipi.CubukGrafikX, "Beton", "BetonNumune")]
-        [InlineData((int)IslemTipi.CizgiGrafikX, "Celik", "CelikNumune")]
-        [InlineData((int)IslemTipi.PastaGrafikX, "Karot", "KarotNumune")]
-        public void TheJobStoresTheRemoteRecordsForTheUser(int job, string table, string sampleTable)
+        [InlineData(nameof(IslemTipi.LabrapX), "Labs", null)]
+        [InlineData(nameof(IslemTipi.SonuclarX), "Musteri", null)]
+        [InlineData(nameof(IslemTipi.ListeX), "Rapor", null)]
+        [InlineData(nameof(IslemTipi.RaporX), "Numuneno", null)]
+        [InlineData(nameof(IslemTipi.RaporXChart), "Yapi", null)]
+        [InlineData(nameof(IslemTipi.CubukGrafikX), "Beton", "BetonNumune")]
+        [InlineData(nameof(IslemTipi.CizgiGrafikX), "Celik", "CelikNumune")]
+        [InlineData(nameof(IslemTipi.PastaGrafikX), "Karot", "KarotNumune")]
+        public void TheJobStoresTheRemoteRecordsForTheUser(string job, string table, string sampleTable)
         {
-            Kullanici user = remote.Users[(IslemTipi)job];
+            var kind = (IslemTipi)Enum.Parse(typeof(IslemTipi), job);
+            Kullanici user = remote.Users[kind];
 
-            ConcreteReportImporter importer = Run((IslemTipi)job, user);
+            ConcreteReportImporter importer = Run(kind, user);
 
             Assert.True(importer.Basarili, importer.Aciklama);
             Assert.Equal(100, importer.Progress);
