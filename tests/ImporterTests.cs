@@ -169,8 +169,7 @@ namespace VelbeFen.Tests
             TestServiceHost.WithoutHost(() => importer = ImporterTests.Run(IslemTipi.SonuclarX, user));
 
             Assert.False(importer.Basarili);
-            Assert.False(string.IsNullOrEmpty(importer.Aciklama));
-            Assert.NotEqual(TextResources.GetString(13394), importer.Aciklama);
+            Assert.Equal(TextResources.GetString(13865), importer.Aciklama);
         }
     }
 }
