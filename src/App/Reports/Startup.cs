@@ -400,7 +400,7 @@ namespace App.Reports
             long? wrappedLogId = null;
             try
             {
-                MainForm.Instance.Notify(PermissionCatalog.GetValue(8224));
+                MainForm.Instance.ApplyState(PermissionCatalog.GetValue(8224));
                 // ExceptionObject is typed as object and need not be an Exception. Such values are
                 // converted to text and wrapped, so both branches log through the same call.
                 exception = ExceptionConverter.TryCast(ExceptionObjectReader.Execute(args));
@@ -439,7 +439,7 @@ namespace App.Reports
             long? logId = null;
             try
             {
-                MainForm.Instance.Notify(PermissionCatalog.GetValue(8244));
+                MainForm.Instance.ApplyState(PermissionCatalog.GetValue(8244));
                 Exception exception = Upland.Execute(args);
                 string source = TextResources.GetString(16074);
                 NullableLongResetter.SetDefault(ref logId);
