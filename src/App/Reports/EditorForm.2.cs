@@ -38,7 +38,7 @@ namespace App.Reports
                 }
 
 
-                popId = ShowProgress(TextResources.Get(1296));
+                popId = ShowWaitForm(TextResources.Get(1296));
 
                 InstanceHolder005.Call(SharedHolder132.Get(), SharedHolder072.Call(Tunnel.Get()));
                 InstanceHolder039.Call(SharedHolder132.Get());
@@ -128,21 +128,21 @@ namespace App.Reports
                 // user reload and the dialog result below are skipped.
                 if (Startup.IsRestarting)
                 {
-                    CloseProgress(popId, PermissionCatalog.Get(780));
+                    CloseWaitForm(popId, PermissionCatalog.Get(780));
                     AppRestarter.Restart(this);
                     return;
                 }
 
                 MainForm.Instance.LoadTree();
                 MainForm.Instance.LoadUsers();
-                CloseProgress(popId, PermissionCatalog.Get(784));
+                CloseWaitForm(popId, PermissionCatalog.Get(784));
                 InstanceHolder4.Get(this, (DialogResult)PermissionCatalog.Get(788));
             }
             catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h, popId, musteri, k, silinecekK, DirInfo, ex); throw; }
         }
 
         /// <summary>
-        /// Errors under the same key that row validation uses are cleared before the check. When
+        /// Only the errors under the key that row validation uses are kept for the check. When
         /// errors remain, the grid tab is brought forward and the errors are shown before
         /// returning.
         /// </summary>
@@ -226,7 +226,7 @@ namespace App.Reports
 
                 if (kull != null)
                 {
-                    popId = ShowProgress(TextResources.Get(1585));
+                    popId = ShowWaitForm(TextResources.Get(1585));
 
                     kullforsalt = SharedHolder134.Get();
                     SlotFern.Call(kullforsalt, SlotHolder31.Call(kull));
@@ -235,7 +235,7 @@ namespace App.Reports
                     reslt = ServiceInvoker.GetUserResult(InstanceHolder143.Get(kullforsalt));
                     // Progress is closed before the result is checked, so the early return below
                     // leaves no progress window open.
-                    CloseProgress(popId, PermissionCatalog.Get(816));
+                    CloseWaitForm(popId, PermissionCatalog.Get(816));
 
                     // A failed lookup puts the service's message on the row and stops; the row
                     // keeps its typed values.

@@ -82,7 +82,7 @@ namespace App.Reports
                 // opened with: Holder022 for the check boxes, SlotHolder80 for the spin field,
                 // EditPropertiesAccessor for the colour editors. A control added to this form
                 // therefore needs a matching entry in both lists.
-                StaticHolder050.Invoke(this.designComponent);
+                StaticHolder050.Invoke(this.validationProvider);
                 StaticHolder050.Invoke(this.mainTabs);
                 LayoutSuspender.Invoke(this.mainTabs);
                 LayoutSuspender.Invoke(this.generalTab);
@@ -493,7 +493,7 @@ namespace App.Reports
                 SlotHolder136.Invoke(SharedHolder052.Invoke(StaticHolder003.Invoke(this.editColumn)), PermissionCatalog.GetInt(1824) != 0);
                 Index.Invoke(Holder068.Invoke(StaticHolder003.Invoke(this.editColumn)), (global::DevExpress.Utils.HorzAlignment)PermissionCatalog.GetInt(1828));
                 SlotHolder92.Invoke(Holder068.Invoke(StaticHolder003.Invoke(this.editColumn)), (global::DevExpress.Utils.VertAlignment)PermissionCatalog.GetInt(1832));
-                SlotHolder136.Invoke(AppearanceOptionsAccessor.Invoke(SlotHolder25.Invoke(this.editColumn)), PermissionCatalog.GetInt(1836) != 0);
+                SlotHolder136.Invoke(AppearanceOptionsReader.Invoke(SlotHolder25.Invoke(this.editColumn)), PermissionCatalog.GetInt(1836) != 0);
                 Index.Invoke(Holder068.Invoke(SlotHolder25.Invoke(this.editColumn)), (global::DevExpress.Utils.HorzAlignment)PermissionCatalog.GetInt(1840));
                 SlotHolder92.Invoke(Holder068.Invoke(SlotHolder25.Invoke(this.editColumn)), (global::DevExpress.Utils.VertAlignment)PermissionCatalog.GetInt(1844));
                 Holder036.Invoke(this.editColumn, TextResources.GetString(3961));
@@ -597,15 +597,15 @@ namespace App.Reports
                 StaticHolder014.Call(this, new global::System.Drawing.SizeF(PermissionCatalog.GetSingle(2132), PermissionCatalog.GetSingle(2136)));
                 InstanceHolder1.Call(this, (global::System.Windows.Forms.AutoScaleMode)PermissionCatalog.GetInt(2140));
                 FormButtonHolder.Call(this, this.cancelButton);
-                ClientSizeHolder.Call(this, new global::System.Drawing.Size(PermissionCatalog.GetInt(2144), PermissionCatalog.GetInt(2148)));
+                ClientSizeSetter.InvokeDirect(this, new global::System.Drawing.Size(PermissionCatalog.GetInt(2144), PermissionCatalog.GetInt(2148)));
                 // These two adds fix the z-order of mainTabs and buttonPanel. WinForms lays out
                 // docked controls from the back of the z-order forward, so swapping the lines
                 // changes which docked control claims its edge first.
                 SlotHemlock.Invoke(SharedHolder084.Call(this), this.mainTabs);
                 SlotHemlock.Invoke(SharedHolder084.Call(this), this.buttonPanel);
-                FormFlagHolderA.Call(this, PermissionCatalog.GetInt(2152) != 0);
+                FormOptionSetter.InvokeDirect(this, PermissionCatalog.GetInt(2152) != 0);
                 SlotHolder14.Call(this, PermissionCatalog.GetInt(2156) != 0);
-                FormFlagHolderB.Call(this, PermissionCatalog.GetInt(2160) != 0);
+                FormSwitchSetter.InvokeDirect(this, PermissionCatalog.GetInt(2160) != 0);
                 Jetty.Invoke(this, new global::System.Drawing.Size(PermissionCatalog.GetInt(2164), PermissionCatalog.GetInt(2168)));
                 Cobalt.Call(this, TextResources.GetString(4359));
                 Holder113.Call(this, (global::System.Windows.Forms.FormStartPosition)PermissionCatalog.GetInt(2172));
@@ -615,7 +615,7 @@ namespace App.Reports
                 // form open by setting Cancel on its FormClosingEventArgs.
                 CommandRoot.Call(this, new global::System.Windows.Forms.FormClosingEventHandler(this.SaveUsersOnFormClosing));
                 StaticHolder027.Call(this, new global::System.EventHandler(this.LoadSkinList));
-                InitEnder.Invoke(this.designComponent);
+                InitEnder.Invoke(this.validationProvider);
                 InitEnder.Invoke(this.mainTabs);
                 // Closing runs in the same order as the opening, not reversed, so parents are
                 // closed before their children. Each LayoutResumer call takes a bool that is true

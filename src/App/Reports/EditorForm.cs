@@ -100,7 +100,7 @@ namespace App.Reports
             defaultUser = users.FirstOrDefault(CanReadUser);
             // The new-item row position depends on whether any readable user exists: catalog 2240
             // if one does, otherwise 2236.
-            SlotSage.Invoke(GridOptionsAccessor.Invoke(userGridView), (NewItemRowPosition)(defaultUser != null ? PermissionCatalog.GetValue(2240) : PermissionCatalog.GetValue(2236)));
+            SlotSage.Invoke(ViewOptionsAccessor.Invoke(userGridView), (NewItemRowPosition)(defaultUser != null ? PermissionCatalog.GetValue(2240) : PermissionCatalog.GetValue(2236)));
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace App.Reports
                 if (Startup.IsRestarting)
                 {
                     // The restart path returns early, so no DialogResult is set.
-                    RestartHelper.Call(this);
+                    AppRestarter.Restart(this);
                     return;
                 }
 

@@ -1,0 +1,324 @@
+namespace App.Reports {
+    using System;
+    using System.Collections.Generic;
+    using System.Diagnostics;
+    using System.IO;
+    using System.Linq;
+    using System.Reflection;
+    using System.Windows.Forms;
+    using DevExpress.LookAndFeel;
+    using DevExpress.Skins;
+    using DevExpress.XtraEditors;
+    using Entity;
+    using Microsoft.Win32;
+    using VelbeFen.WsVelbeFen;
+
+    // The editor window's jobs: skins, settings binding, users' fields and errors, restart.
+
+    internal sealed class Tunnel {
+
+        internal static UserLookAndFeel Call() { return UserLookAndFeel.Default; }
+
+        internal static UserLookAndFeel Invoke() { return Call(); }
+
+        internal static UserLookAndFeel Get() { return Call(); }
+    }
+
+    internal sealed class SharedHolder072 {
+
+        internal static string Invoke(UserLookAndFeel lookAndFeel) { return lookAndFeel.SkinName; }
+
+        internal static string Call(UserLookAndFeel lookAndFeel) { return Invoke(lookAndFeel); }
+
+        internal static string Execute(UserLookAndFeel lookAndFeel) { return Invoke(lookAndFeel); }
+    }
+
+    internal sealed class SharedHolder041 {
+
+        internal static void Invoke(UserLookAndFeel lookAndFeel, string skinName) { lookAndFeel.SetSkinStyle(skinName); }
+
+        internal static void Execute(UserLookAndFeel lookAndFeel, string skinName) { Invoke(lookAndFeel, skinName); }
+    }
+
+    internal sealed class SharedHolder016 {
+
+        internal static SkinManager Call() { return SkinManager.Default; }
+    }
+
+    internal sealed class SkinCollectionAccessor {
+
+        internal static SkinContainerCollection Invoke(SkinManager manager) { return manager.Skins; }
+    }
+
+    internal sealed class SharedHolder024 {
+
+        internal static IEnumerator<SkinContainer> Invoke(IEnumerable<SkinContainer> skins) { return skins.GetEnumerator(); }
+    }
+
+    internal sealed class InstanceHolder119 {
+
+        internal static SkinContainer Invoke(IEnumerator<SkinContainer> skins) { return skins.Current; }
+    }
+
+    internal sealed class SlotHolder17 {
+
+        internal static string Invoke(SkinContainer skin) { return skin.SkinName; }
+    }
+
+    /// <summary>
+    /// The stored skin: the program's settings file keeps the name the editor saved last.
+    /// </summary>
+    internal sealed class SharedHolder132 {
+
+        internal static Settings Call() { return Settings.Default; }
+
+        internal static Settings Invoke() { return Call(); }
+
+        internal static Settings Get() { return Call(); }
+    }
+
+    internal sealed class ConfigReader {
+
+        internal static string Invoke(Settings settings) { return settings.SkinName; }
+
+        internal static string Read(Settings settings) { return Invoke(settings); }
+
+        internal static string Execute(Settings settings) { return Invoke(settings); }
+    }
+
+    internal sealed class InstanceHolder005 {
+
+        internal static void Call(Settings settings, string skinName) { settings.SkinName = skinName; }
+    }
+
+    internal sealed class InstanceHolder039 {
+
+        internal static void Call(Settings settings) { settings.Save(); }
+    }
+
+    /// <summary>
+    /// The value, or the fallback when there is none.
+    /// </summary>
+    internal sealed class Formatter {
+
+        internal static string Combine(string value, string fallback) { return value ?? fallback; }
+
+        internal static string Format(string value, string fallback) { return Combine(value, fallback); }
+
+        internal static string Apply(string value, string fallback) { return Combine(value, fallback); }
+    }
+
+    internal sealed class ListRoot {
+
+        internal static string Call() { return Startup.SqlServerName; }
+    }
+
+    internal sealed class Zinc {
+
+        internal static Exception Get() { return new ArgumentOutOfRangeException(); }
+
+        internal static Exception Call() { return Get(); }
+    }
+
+    internal sealed class NullableIntResetter {
+
+        internal static void SetDefault(ref int? value) { value = default(int?); }
+    }
+
+    /// <summary>
+    /// Binds each editor of a group (and of the panels in it) to the property of the source that
+    /// bears the editor's name, replacing the editor's earlier bindings; an editor no property is
+    /// named after stays unbound. A null property list stands for all of T's properties.
+    /// </summary>
+    internal sealed class GroupLayoutBinder {
+
+        internal static void Bind<T>(Control group, T source, int? nullValue, bool formattingEnabled, bool updateOnChange) {
+            BindWithProperties(group, source, null, nullValue, formattingEnabled, updateOnChange);
+        }
+
+        internal static void BindWithProperties<T>(Control group, T source, List<PropertyInfo> properties, int? nullValue, bool formattingEnabled, bool updateOnChange) {
+            properties = properties ?? typeof(T).GetProperties().ToList();
+            foreach (Control control in group.Controls) {
+                BaseEdit edit = control as BaseEdit;
+                if (edit == null) {
+                    BindWithProperties(control, source, properties, nullValue, formattingEnabled, updateOnChange);
+                    continue;
+                }
+                edit.DataBindings.Clear();
+                PropertyInfo property = properties.Find(p => p.Name == edit.Name);
+                if (property != null)
+                    edit.DataBindings.Add("EditValue", source, property.Name, formattingEnabled, updateOnChange ? DataSourceUpdateMode.OnPropertyChanged : DataSourceUpdateMode.OnValidation, nullValue);
+            }
+        }
+    }
+
+    internal sealed class KullaniciTypeHandles {
+
+        internal static RuntimeTypeHandle GetTypeHandle() { return typeof(Kullanici).TypeHandle; }
+    }
+
+    internal sealed class SlotHolder20 {
+
+        /// <summary>
+        /// The users' grid shows the properties a row can set.
+        /// </summary>
+        internal static readonly Func<PropertyInfo, bool> CachedDelegate = property => property.CanWrite;
+    }
+
+    internal sealed class SlotHolder27 {
+
+        internal static int Invoke(Kullanici user) { return user.Turu ?? 0; }
+
+        internal static int Call(Kullanici user) { return Invoke(user); }
+    }
+
+    internal sealed class SlotHolder31 {
+
+        internal static string Call(Kullanici user) { return user.KulAdi; }
+
+        internal static string Get(Kullanici user) { return Call(user); }
+
+        internal static string Run(Kullanici user) { return Call(user); }
+    }
+
+    internal sealed class SlotHolder105 {
+
+        internal static string Call(Kullanici user) { return user.Sifre; }
+
+        internal static string Get(Kullanici user) { return Call(user); }
+    }
+
+    internal sealed class UserIdSelector {
+
+        internal static int Get(Kullanici user) { return user.Id; }
+    }
+
+    internal sealed class SlotFern {
+
+        internal static void Call(Kullanici user, string name) { user.KulAdi = name; }
+    }
+
+    internal sealed class InstanceHolder140 {
+
+        internal static void Call(Kullanici user, string password) { user.Sifre = password; }
+    }
+
+    internal sealed class SharedHolder050 {
+
+        internal static void Set(Kullanici user, DateTime? value) { user.SonIslemZamaniKarot = value; }
+    }
+
+    /// <summary>
+    /// A user not saved yet has no row key.
+    /// </summary>
+    internal sealed class StaticHolder121 {
+
+        internal static bool Call(Kullanici user) { return user.KayitId == 0; }
+
+        internal static bool Invoke(Kullanici user) { return Call(user); }
+    }
+
+    internal sealed class ResultValue {
+
+        internal static VelbeFenKullanici Call(SonucOfVelbeFenKullaniciD3WTrpqc result) { return result.Data; }
+    }
+
+    internal sealed class SlotRedwood {
+
+        internal static EnumsKullaniciTuru Call(VelbeFenKullanici user) { return user.TurEnum; }
+    }
+
+    internal sealed class EntityCloner {
+
+        internal static T Clone<T>(T item) where T : new() { return ObjectMapper.CopyProperties(new T(), item, new string[0]); }
+    }
+
+    /// <summary>
+    /// Clears records' errors: Clear the given keys of one record (all of them when none is
+    /// given), ClearAll every key but the given one on each record of a list, so that only the
+    /// errors the row validation sets are left.
+    /// </summary>
+    internal sealed class ErrorTracker {
+
+        internal static void Clear(CustomError record, string[] keys) { record.ClearErrors(keys); }
+
+        internal static void ClearAll<T>(IEnumerable<T> records, string key) where T : CustomError {
+            foreach (T record in records)
+                record.ClearErrors(record.ErrorKeys.Where(k => k != key).ToArray());
+        }
+    }
+
+    internal sealed class SharedHolder004 {
+
+        internal static string Call(Ayar settings) { return settings.Versiyon; }
+
+        internal static string Execute(Ayar settings) { return Call(settings); }
+    }
+
+    internal sealed class SlotHolder15 {
+
+        internal static void Call(Ayar settings, string version) { settings.Versiyon = version; }
+
+        internal static void Execute(Ayar settings, string version) { Call(settings, version); }
+    }
+
+    internal sealed class SharedHolder063 {
+
+        internal static bool Call(Ayar settings) { return settings.OtomatikAktarim; }
+    }
+
+    internal sealed class SlotHolder24 {
+
+        internal static string Get() { return Application.ExecutablePath; }
+    }
+
+    /// <summary>
+    /// The automatic transfer: while started, the program starts with the user's session (the
+    /// per-user Run entry holds its path), so its transfers run without being opened.
+    /// </summary>
+    internal sealed class BackgroundJob {
+
+        internal static readonly BackgroundJob Instance = new BackgroundJob();
+
+        private const string RunKey = @"Software\Microsoft\Windows\CurrentVersion\Run";
+
+        internal void Start(string executablePath) {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RunKey))
+                key.SetValue(Application.ProductName, executablePath);
+        }
+
+        internal void Stop() {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RunKey))
+                key.DeleteValue(Application.ProductName, false);
+        }
+    }
+
+    internal sealed class BackupFolder {
+
+        internal static string Get() { return Application.UserAppDataPath; }
+    }
+
+    internal sealed class Holder057 {
+
+        internal static FileInfo[] Call(DirectoryInfo directory) { return directory.GetFiles(); }
+    }
+
+    internal sealed class InstanceHolder018 {
+
+        internal static void Invoke(FileInfo file) { file.Delete(); }
+
+        internal static void Execute(FileInfo file) { Invoke(file); }
+    }
+
+    /// <summary>
+    /// Starts the program anew without the editor's switch, so it opens its main window, and
+    /// closes the editor that the restart opened.
+    /// </summary>
+    internal sealed class AppRestarter {
+
+        internal static void Restart(Form form) {
+            Process.Start(Application.ExecutablePath);
+            form.Close();
+        }
+    }
+}

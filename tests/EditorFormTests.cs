@@ -1,0 +1,143 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Reports;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Entity;
+using VelbeFen.Stubs;
+using VelbeFen.WsVelbeFen;
+using Xunit;
+
+namespace VelbeFen.Tests
+{
+    /// <summary>
+    /// The editor window as the program opens it, on the program's database: its users' grid, its
+    /// customers' list and its save button.
+    /// </summary>
+    public class EditorFormTests
+    {
+        private static T Field<T>(EditorForm form, string name)
+        {
+            return (T)typeof(EditorForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static EditorForm Open()
+        {
+            TestDatabase.EnsureSchema();
+            var form = new EditorForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static void Save(EditorForm form, params DialogResult[] answers)
+        {
+            using (new DialogCloser(answers))
+                Field<SimpleButton>(form, "saveButton").PerformClick();
+            Application.DoEvents();
+        }
+
+        private static long StoredUsers(string name)
+        {
+            return Convert.ToInt64(TestDatabase.Scalar("SELECT count(*) FROM \"Kullanici\" WHERE \"KulAdi\" = @p0", name));
+        }
+
+        /// <summary>Adds a row through the grid's new-item row, fills it and posts it.</summary>
+        private static void AddUserRow(EditorForm form, string name, string password)
+        {
+            GridView view = Field<GridView>(form, "userGridView");
+            view.AddNewRow();
+            view.SetRowCellValue(view.FocusedRowHandle, "KulAdi", name);
+            view.SetRowCellValue(view.FocusedRowHandle, "Sifre", password);
+            view.UpdateCurrentRow();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void OpensWithTheStoredUsersInTheGridAndTheCustomersInTheList()
+        {
+            string key = "editor-" + Guid.NewGuid().ToString("N");
+            TestDatabase.EnsureSchema();
+            UserService.Save(new Kullanici { KulAdi = key, Sifre = key }, TransactionHolder.Transaction);
+            CustomerService.Save(new Musteri { MusteriNo = key, Unvan = key });
+            try
+            {
+                using (EditorForm form = Open())
+                {
+                    var users = (IList)Field<GridControl>(form, "customerGrid").DataSource;
+                    Assert.Contains(users.Cast<Kullanici>(), user => user.KulAdi == key);
+                    var customers = (IList)Field<CheckedListBoxControl>(form, "customerList").DataSource;
+                    Assert.Contains(customers.Cast<Musteri>(), customer => customer.MusteriNo == key);
+                }
+            }
+            finally
+            {
+                TestDatabase.Execute("DELETE FROM \"Kullanici\" WHERE \"KulAdi\" = @p0; DELETE FROM \"Musteri\" WHERE \"MusteriNo\" = @p0", key);
+            }
+        }
+
+        [Fact]
+        public void SavingStoresAUserRowTheServiceAcceptsAndRefusesARowWithAnEmptyPassword()
+        {
+            string accepted = "editor-" + Guid.NewGuid().ToString("N");
+            string refused = "editor-" + Guid.NewGuid().ToString("N");
+            var data = new StandInData();
+            data.Users.Add(new StandInUser { Kullanici = new VelbeFenKullanici { KulAdi = accepted, Sifre = accepted } });
+            data.Users.Add(new StandInUser { Kullanici = new VelbeFenKullanici { KulAdi = refused, Sifre = refused } });
+            try
+            {
+                using (new TestServiceHost(data))
+                {
+                    // The refused row's lookup fails, so the save stops at the warning and stores
+                    // neither row.
+                    using (EditorForm form = Open())
+                    {
+                        AddUserRow(form, accepted, accepted);
+                        AddUserRow(form, refused, "");
+                        Save(form, DialogResult.OK);
+                        Assert.Equal(0, StoredUsers(accepted));
+                        Assert.Equal(0, StoredUsers(refused));
+                    }
+
+                    using (EditorForm form = Open())
+                    {
+                        AddUserRow(form, accepted, accepted);
+                        Save(form);
+                        Assert.Equal(1, StoredUsers(accepted));
+                    }
+                }
+            }
+            finally
+            {
+                TestDatabase.Execute("DELETE FROM \"Kullanici\" WHERE \"KulAdi\" IN (@p0, @p1)", accepted, refused);
+            }
+        }
+
+        [Fact]
+        public void SavingStoresAChangedSettingsField()
+        {
+            TestDatabase.EnsureSchema();
+            Ayar settings = SettingsProvider.Call();
+            string before = settings.KurulumDizini;
+            string changed = "editor-" + Guid.NewGuid().ToString("N");
+            try
+            {
+                using (EditorForm form = Open())
+                {
+                    settings.KurulumDizini = changed;
+                    Save(form);
+                }
+                Assert.Equal(changed, TestDatabase.Scalar("SELECT \"KurulumDizini\" FROM \"Ayar\""));
+            }
+            finally
+            {
+                settings.KurulumDizini = before;
+                SettingsService.Save(settings, TransactionHolder.Transaction);
+            }
+        }
+    }
+}
