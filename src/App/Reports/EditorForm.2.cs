@@ -9,6 +9,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Entity;
 using EntityHelper;
 using VelbeFen.WsVelbeFen;
+using Kullanici = Entity.Kullanici;
 
 namespace App.Reports
 {

@@ -12,6 +12,7 @@ namespace App.Reports {
     using Entity;
     using Microsoft.Win32;
     using VelbeFen.WsVelbeFen;
+    using Kullanici = Entity.Kullanici;
 
     // The editor window's jobs: skins, settings binding, users' fields and errors, restart.
 
