@@ -10,6 +10,7 @@ using Entity;
 using EntityHelper;
 using VelbeFen.WsVelbeFen;
 using Kullanici = Entity.Kullanici;
+using Musteri = Entity.Musteri;
 
 namespace App.Reports
 {
