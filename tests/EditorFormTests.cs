@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -7,10 +8,14 @@ using App.Reports;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Base;
 using Entity;
+using EntityHelper;
 using VelbeFen.Stubs;
 using VelbeFen.WsVelbeFen;
 using Xunit;
+using Kullanici = Entity.Kullanici;
+using Musteri = Entity.Musteri;
 
 namespace VelbeFen.Tests
 {
@@ -46,14 +51,20 @@ namespace VelbeFen.Tests
             return Convert.ToInt64(TestDatabase.Scalar("SELECT count(*) FROM \"Kullanici\" WHERE \"KulAdi\" = @p0", name));
         }
 
-        /// <summary>Adds a row through the grid's new-item row, fills it and posts it.</summary>
+        /// <summary>
+        /// Adds a filled row to the grid's users, as its new-item row does, and validates it as
+        /// the grid does when the row is posted. (Mono's DataGridView adds a second item when a
+        /// row is added to its list while its own new row shows, so that row is hidden meanwhile.)
+        /// </summary>
         private static void AddUserRow(EditorForm form, string name, string password)
         {
-            GridView view = Field<GridView>(form, "userGridView");
-            view.AddNewRow();
-            view.SetRowCellValue(view.FocusedRowHandle, "KulAdi", name);
-            view.SetRowCellValue(view.FocusedRowHandle, "Sifre", password);
-            view.UpdateCurrentRow();
+            GridControl grid = Field<GridControl>(form, "customerGrid");
+            grid.Controls.OfType<DataGridView>().Single().AllowUserToAddRows = false;
+            var users = (IList)grid.DataSource;
+            var user = new Kullanici { KulAdi = name, Sifre = password };
+            users.Add(user);
+            typeof(EditorForm).GetMethod("OnGridValidateRow", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { Field<GridView>(form, "userGridView"), new ValidateRowEventArgs(users.IndexOf(user), user) });
             Application.DoEvents();
         }
 

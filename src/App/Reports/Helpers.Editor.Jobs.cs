@@ -245,7 +245,8 @@ namespace App.Reports {
 
         internal static void ClearAll<T>(IEnumerable<T> records, string key) where T : CustomError {
             foreach (T record in records)
-                record.ClearErrors(record.ErrorKeys.Where(k => k != key).ToArray());
+                foreach (string other in record.ErrorKeys.Where(k => k != key))
+                    record.ClearErrors(new[] { other });
         }
     }
 
