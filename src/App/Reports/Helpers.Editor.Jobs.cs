@@ -67,51 +67,15 @@ namespace App.Reports {
     }
 
     /// <summary>
-    /// The stored skin: the program's settings file keeps the name the editor saved last.
-    /// </summary>
-    internal sealed class SharedHolder132 {
-
-        internal static Settings Call() { return Settings.Default; }
-
-        internal static Settings Invoke() { return Call(); }
-
-        internal static Settings Get() { return Call(); }
-    }
-
-    internal sealed class ConfigReader {
-
-        internal static string Invoke(Settings settings) { return settings.SkinName; }
-
-        internal static string Read(Settings settings) { return Invoke(settings); }
-
-        internal static string Execute(Settings settings) { return Invoke(settings); }
-    }
-
-    internal sealed class InstanceHolder005 {
-
-        internal static void Call(Settings settings, string skinName) { settings.SkinName = skinName; }
-    }
-
-    internal sealed class InstanceHolder039 {
-
-        internal static void Call(Settings settings) { settings.Save(); }
-    }
-
-    /// <summary>
-    /// The value, or the fallback when there is none.
+    /// The value as text, or the fallback when there is none.
     /// </summary>
     internal sealed class Formatter {
 
-        internal static string Combine(string value, string fallback) { return value ?? fallback; }
+        internal static string Combine(object value, string fallback) { return Convert.ToString(value ?? fallback); }
 
-        internal static string Format(string value, string fallback) { return Combine(value, fallback); }
+        internal static string Format(object value, string fallback) { return Combine(value, fallback); }
 
-        internal static string Apply(string value, string fallback) { return Combine(value, fallback); }
-    }
-
-    internal sealed class ListRoot {
-
-        internal static string Call() { return Startup.SqlServerName; }
+        internal static string Apply(object value, string fallback) { return Combine(value, fallback); }
     }
 
     internal sealed class Zinc {
