@@ -170,7 +170,7 @@ namespace App.Reports {
 
     internal sealed class SharedHolder050 {
 
-        internal static void Set(Kullanici user, DateTime? value) { user.SonIslemZamaniKarot = value; }
+        internal static void Set(Kullanici user, DateTime? value) { user.SonIslemZamaniNumuneNo = value; }
     }
 
     /// <summary>
