@@ -1,4 +1,5 @@
 namespace App.Reports {
+    using VelbeFen.Properties;
 
     // The editor window's stored skin (the program's settings file) and the server name its
     // toggle shows.
