@@ -13,6 +13,9 @@ namespace App.Reports
 {
     public partial class MainForm : BaseForm
     {
+        private Func<PropertyInfo, bool> numuneFilter, raporFilter;
+        private Func<PropertyInfo, string> numuneNameSelector, raporNameSelector;
+
         private void OnMasterFocusedRowChanged(object sender, FocusedRowChangedEventArgs args)
         {
             // Row handles below the catalog threshold clear the detail grid and load nothing, so
@@ -43,7 +46,7 @@ namespace App.Reports
                 return;
             }
             DeleteSelectedRecord();
-            if (SelectedMenuItem != null)
+            if (SelectedItem != null)
             {
                 // The detail layout is saved only when both the new and the previous row handles
                 // reach the threshold, so leaving a cleared grid saves nothing.
@@ -51,7 +54,7 @@ namespace App.Reports
                 {
                     if (args.PrevFocusedRowHandle >= PermissionCatalog.GetInt(3304))
                     {
-                        RefreshDetail(SelectedMenuItem.Id);
+                        RefreshDetail(SelectedItem.Id);
                     }
                 }
             }
@@ -85,7 +88,7 @@ namespace App.Reports
             gridView2.GroupSummary.Clear();
             gridView2.FormatConditions.Clear();
             gridView2.ClearSorting();
-            MenuItem menuItem = SelectedMenuItem;
+            MenuItem menuItem = SelectedItem;
             if (menuItem == null)
                 return;
             // The menu kind is shifted by a catalog offset. Results 0, 4 and 5 load nothing, and

@@ -10,6 +10,9 @@ namespace App.Reports
 {
     public partial class MainForm : BaseForm
     {
+        private static Func<BetonNumune, decimal> ConcreteAverageSelector;
+        private static Func<KarotNumune, decimal> CoreAverageSelector;
+
         private static bool IsUserValid(Kullanici user)
         {
             try

@@ -75,7 +75,7 @@ namespace App.Reports
             gridContextMenu = new System.Windows.Forms.ContextMenuStrip(components);
             gridMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             mainPanel = new DevExpress.XtraEditors.PanelControl();
-            ((System.ComponentModel.ISupportInitialize)(this.inheritedComponent)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.validationProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.linkRepository)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.progressRepository)).BeginInit();
@@ -111,9 +111,9 @@ namespace App.Reports
             mainPanel.SuspendLayout();
             SuspendLayout();
             // 
-            // defaultToolTipController
+            // toolTipController
             // 
-            defaultToolTipController.DefaultController.ToolTipStyle = (DevExpress.Utils.ToolTipStyle)PermissionCatalog.GetInt32(3948);
+            toolTipController.DefaultController.ToolTipStyle = (DevExpress.Utils.ToolTipStyle)PermissionCatalog.GetInt32(3948);
             // 
             // barManager
             // 
@@ -169,7 +169,7 @@ namespace App.Reports
             // statusBar is treated as the status bar and docked accordingly.
             barManager.StatusBar = statusBar;
             // Bar item tooltips go through the same controller whose style is set above.
-            barManager.ToolTipController = defaultToolTipController.DefaultController;
+            barManager.ToolTipController = toolTipController.DefaultController;
             // 
             // mainBar
             // 
@@ -426,7 +426,7 @@ namespace App.Reports
             // 
             // autoHideContainer
             // 
-            defaultToolTipController.SetAllowHtmlText(autoHideContainer, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(4520));
+            toolTipController.SetAllowHtmlText(autoHideContainer, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(4520));
             autoHideContainer.BackColor = System.Drawing.Color.FromArgb(PermissionCatalog.GetInt32(4524), PermissionCatalog.GetInt32(4528), PermissionCatalog.GetInt32(4532));
             // detailPanel goes in the auto-hide container rather than in the form's Controls.
             autoHideContainer.Controls.Add(detailPanel);
@@ -462,7 +462,7 @@ namespace App.Reports
             // 
             // rightDockContainer
             // 
-            defaultToolTipController.SetAllowHtmlText(rightDockContainer, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(4612));
+            toolTipController.SetAllowHtmlText(rightDockContainer, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(4612));
             rightDockContainer.Controls.Add(mainGrid);
             rightDockContainer.Location = new System.Drawing.Point(PermissionCatalog.GetInt32(4616), PermissionCatalog.GetInt32(4620));
             rightDockContainer.Name = TextResources.GetString(11166);
@@ -595,7 +595,7 @@ namespace App.Reports
             // 
             // leftDockContainer
             // 
-            defaultToolTipController.SetAllowHtmlText(leftDockContainer, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(4888));
+            toolTipController.SetAllowHtmlText(leftDockContainer, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(4888));
             leftDockContainer.Controls.Add(treeList);
             leftDockContainer.Location = new System.Drawing.Point(PermissionCatalog.GetInt32(4892), PermissionCatalog.GetInt32(4896));
             leftDockContainer.Name = TextResources.GetString(11628);
@@ -677,7 +677,7 @@ namespace App.Reports
             // 
             // filterDockContainer
             // 
-            defaultToolTipController.SetAllowHtmlText(filterDockContainer, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5092));
+            toolTipController.SetAllowHtmlText(filterDockContainer, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5092));
             // The buttons, date editors and label share this container, and their positions come
             // from the catalog values below.
             filterDockContainer.Controls.Add(refreshButton);
@@ -776,7 +776,7 @@ namespace App.Reports
             // 
             // reportDockContainer
             // 
-            defaultToolTipController.SetAllowHtmlText(reportDockContainer, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5316));
+            toolTipController.SetAllowHtmlText(reportDockContainer, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5316));
             reportDockContainer.Controls.Add(gridControl2);
             reportDockContainer.Location = new System.Drawing.Point(PermissionCatalog.GetInt32(5320), PermissionCatalog.GetInt32(5324));
             reportDockContainer.Name = TextResources.GetString(12156);
@@ -922,7 +922,7 @@ namespace App.Reports
             // 
             // trayMenu
             // 
-            defaultToolTipController.SetAllowHtmlText(trayMenu, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5648));
+            toolTipController.SetAllowHtmlText(trayMenu, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5648));
             System.Windows.Forms.ToolStripItem[] trayMenuItems = new System.Windows.Forms.ToolStripItem[PermissionCatalog.GetInt32(5652)];
             trayMenuItems[PermissionCatalog.GetInt32(5656)] = menuItem;
             trayMenuItems[PermissionCatalog.GetInt32(5660)] = exitMenuItem;
@@ -957,7 +957,7 @@ namespace App.Reports
             // 
             // gridContextMenu
             // 
-            defaultToolTipController.SetAllowHtmlText(gridContextMenu, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5704));
+            toolTipController.SetAllowHtmlText(gridContextMenu, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5704));
             System.Windows.Forms.ToolStripItem[] gridContextMenuItems = new System.Windows.Forms.ToolStripItem[PermissionCatalog.GetInt32(5708)];
             gridContextMenuItems[PermissionCatalog.GetInt32(5712)] = gridMenuItem;
             gridContextMenu.Items.AddRange(gridContextMenuItems);
@@ -973,7 +973,7 @@ namespace App.Reports
             // 
             // mainPanel
             // 
-            defaultToolTipController.SetAllowHtmlText(mainPanel, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5732));
+            toolTipController.SetAllowHtmlText(mainPanel, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5732));
             mainPanel.Controls.Add(gridControl);
             mainPanel.Dock = (System.Windows.Forms.DockStyle)PermissionCatalog.GetInt32(5736);
             mainPanel.Location = new System.Drawing.Point(PermissionCatalog.GetInt32(5740), PermissionCatalog.GetInt32(5744));
@@ -983,7 +983,7 @@ namespace App.Reports
             // 
             // MainForm
             // 
-            defaultToolTipController.SetAllowHtmlText(this, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5760));
+            toolTipController.SetAllowHtmlText(this, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5760));
             // Sizes above are scaled by the ratio of the current measure to these design values.
             // With design values of 6×13 and a running system that measures 12×26, every location
             // and size is doubled.
@@ -1024,7 +1024,7 @@ namespace App.Reports
             // Resize is also raised when the window is minimized or restored, not only on drag
             // resizing.
             Resize += new System.EventHandler(OnToggleCheckedState);
-            ((System.ComponentModel.ISupportInitialize)(this.inheritedComponent)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.validationProvider)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.linkRepository)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.progressRepository)).EndInit();

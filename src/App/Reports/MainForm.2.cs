@@ -237,7 +237,7 @@ namespace App.Reports
             {
                 // No alerts are shown once the main window is disposed. Null or empty messages are
                 // ignored.
-                if (Program.MainWindow.IsDisposed)
+                if (MainForm.Instance.IsDisposed)
                 {
                     return;
                 }
@@ -336,6 +336,33 @@ namespace App.Reports
             catch (Exception j)
             {
                 ErrorLogger.Report(j, this, e, h);
+                throw;
+            }
+        }
+
+        private void HandleFormLoad(object e, EventArgs h)
+        {
+            try
+            {
+                LoadTree();
+            }
+            catch (Exception i)
+            {
+                ErrorLogger.Report(i, this, e, h);
+                throw;
+            }
+        }
+
+        private void HandleFormShown(object e, EventArgs h)
+        {
+            try
+            {
+                LoadUsers();
+                SaveAllRows();
+            }
+            catch (Exception i)
+            {
+                ErrorLogger.Report(i, this, e, h);
                 throw;
             }
         }

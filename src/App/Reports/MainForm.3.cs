@@ -117,7 +117,7 @@ namespace App.Reports
                 firstItem.Id = nextId;
                 nextId = nextId + PermissionCatalog.GetInt(3120);
                 firstItem.Caption = TextResources.GetString(7090);
-                firstItem.ParentId = new int?(parentId);
+                firstItem.UstMenuId = new int?(parentId);
                 firstItem.Kind = (OptionKind)PermissionCatalog.GetInt(3124);
                 items.Add(firstItem);
 
@@ -125,7 +125,7 @@ namespace App.Reports
                 secondItem.Id = nextId;
                 nextId = nextId + PermissionCatalog.GetInt(3128);
                 secondItem.Caption = TextResources.GetString(7113);
-                secondItem.ParentId = new int?(parentId);
+                secondItem.UstMenuId = new int?(parentId);
                 secondItem.Kind = (OptionKind)PermissionCatalog.GetInt(3132);
                 items.Add(secondItem);
 
@@ -133,7 +133,7 @@ namespace App.Reports
                 thirdItem.Id = nextId;
                 nextId = nextId + PermissionCatalog.GetInt(3136);
                 thirdItem.Caption = TextResources.GetString(7138);
-                thirdItem.ParentId = new int?(parentId);
+                thirdItem.UstMenuId = new int?(parentId);
                 thirdItem.Kind = (OptionKind)PermissionCatalog.GetInt(3140);
                 items.Add(thirdItem);
 
@@ -197,11 +197,11 @@ namespace App.Reports
                 }
 
                 // The report refresh runs even when the new node is null or the filter row.
-                currentItem = CurrentItem;
+                currentItem = SelectedItem;
 
                 if (currentItem != null)
                 {
-                    currentItem.IsChecked = PermissionCatalog.GetInt(3144) != 0;
+                    currentItem.Focused = PermissionCatalog.GetInt(3144) != 0;
                     RefreshReport(PermissionCatalog.GetInt(3148) != 0);
                 }
             }

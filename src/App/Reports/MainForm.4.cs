@@ -33,7 +33,7 @@ namespace App.Reports
             try
             {
                 MatchClosure closure = new MatchClosure();
-                closure.Target = this.CurrentItem;
+                closure.Target = this.SelectedItem;
                 if (closure.Target == null)
                 {
                     return;
@@ -267,8 +267,8 @@ namespace App.Reports
                     SlotDusk.Invoke(this.trayIcon, SharedHolder020.Call());
                     Holder026.Invoke(this.filterItem, PermissionCatalog.GetInt(3284));
                     // Grid state and detail are refreshed before any entry is checked.
-                    this.RefreshGridState(InstanceHolder113.Invoke(this.CurrentItem));
-                    this.RefreshDetail(InstanceHolder113.Invoke(this.CurrentItem));
+                    this.RefreshGridState(InstanceHolder113.Invoke(this.SelectedItem));
+                    this.RefreshDetail(InstanceHolder113.Invoke(this.SelectedItem));
                     if (!Willow.Invoke(Quartz.Call()))
                     {
                         // The two SlotHolder41 and Cedar calls on the detail panel run only when

@@ -122,9 +122,9 @@ namespace App.Reports
         {
             
                 // Grid state and detail are kept only when a report is selected.
-                if (SelectedReport != null)
+                if (SelectedItem != null)
                 {
-                    var raporId = SelectedReport.ID;
+                    var raporId = SelectedItem.Id;
                     RefreshGridState(raporId);
                     RefreshDetail(raporId);
                 }
@@ -249,7 +249,7 @@ namespace App.Reports
         #region Private
         private void ShowConfirmDialog(bool isFromHomePage)
         {
-            var linkNamesForm = new LinkNamesForm();
+            var linkNamesForm = new AboutForm();
 
             // Both texts are filled with the current report title before the dialog is shown.
             linkNamesForm.IsCikis = string.Format(TextResources.Get(8906), reportTitle);

@@ -14,6 +14,31 @@ namespace App.Reports
     {
         #region bbRapor
 
+        /// <summary>
+        /// The days left of the licence, from the last check that reported them.
+        /// </summary>
+        public int LicenseAfterDay { get; private set; }
+
+        /// <summary>
+        /// Asks the licence service about the settings' licence. succeeded tells whether the
+        /// service answered with success; the result is null when it gave none.
+        /// </summary>
+        private LicenseResult CheckLicense(out bool? succeeded, Guid waitId)
+        {
+            SonucOfLicenseResult3TL8JiUO reply = null;
+            try
+            {
+                reply = ServiceInvoker.CheckLicense(CurrentSettings.Get());
+                succeeded = reply.sonucDurum;
+                return reply.sonuc;
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.ExceptionHandle(ex, this, waitId, reply);
+                throw;
+            }
+        }
+
         private void ValidateLicenseClick(object e, ItemClickEventArgs h)
         {
             Guid waitId = Guid.Empty;
@@ -185,11 +210,11 @@ namespace App.Reports
 
         private void ImportReportClick(object e, ItemClickEventArgs h)
         {
-            ImportReportDialog dialog = null;
+            LicenseForm dialog = null;
 
             try
             {
-                dialog = new ImportReportDialog();
+                dialog = new LicenseForm();
                 dialog.ShowDialog();
             }
             catch (Exception ex)
@@ -217,11 +242,11 @@ namespace App.Reports
 
         private void SettingsClick(object e, ItemClickEventArgs h)
         {
-            ReportForm dialog = null;
+            SettingsForm dialog = null;
 
             try
             {
-                dialog = new ReportForm();
+                dialog = new SettingsForm();
                 dialog.ShowDialog();
             }
             catch (Exception ex)
@@ -291,7 +316,7 @@ namespace App.Reports
 
             try
             {
-                menuItem = SelectedMenuItem;
+                menuItem = SelectedItem;
                 dialogResult = DialogService.Question(Lang.SelectedRecordQuestion);
 
                 if (dialogResult == DialogResult.Yes)

@@ -250,6 +250,13 @@ namespace App.Reports {
             }
         }
 
+        /// <summary>
+        /// Sets the program's state from a service reply; a nonzero state shows the toggle item.
+        /// </summary>
+        public void ApplyState(int state) {
+            AppState.IsActive = state != 0;
+        }
+
         void UpdateToggleVisibility() {
             try {
                 toggleButton.Visibility = !AppState.IsActive
