@@ -8,6 +8,10 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using Entity;
 using VelbeFen.WsVelbeFen;
+using Kullanici = Entity.Kullanici;
+using Numuneno = Entity.Numuneno;
+using Rapor = Entity.Rapor;
+using Yapi = Entity.Yapi;
 
 namespace App.Reports
 {

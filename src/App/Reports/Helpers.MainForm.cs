@@ -269,22 +269,22 @@ namespace App.Reports {
 
     internal sealed class InstanceHolder069 {
 
-        internal static void Invoke(PrmRapor parameters, string customerName) {
-            parameters.MusteriAdi = customerName;
+        internal static void Invoke(PrmRapor parameters, string name) {
+            parameters.CinsAdi = name;
         }
     }
 
     internal sealed class InstanceHolder049 {
 
-        internal static void Invoke(PrmNumuneno parameters, string customerName) {
-            parameters.MusteriAdi = customerName;
+        internal static void Invoke(PrmNumuneno parameters, string name) {
+            parameters.CesitAdi = name;
         }
     }
 
     internal sealed class Holder142 {
 
-        internal static void Invoke(PrmYapi parameters, string customerName) {
-            parameters.MusteriAdi = customerName;
+        internal static void Invoke(PrmYapi parameters, string name) {
+            parameters.Durum = name;
         }
     }
 
@@ -492,14 +492,14 @@ namespace App.Reports {
 
     internal sealed class Walnut {
 
-        internal static DevExpress.XtraGrid.Views.Base.ViewInfo.ObjectPainter Invoke(RowObjectCustomDrawEventArgs e) {
+        internal static DevExpress.Utils.Drawing.ObjectPainter Invoke(RowObjectCustomDrawEventArgs e) {
             return e.Painter;
         }
     }
 
     internal sealed class StaticHolder035 {
 
-        internal static void Invoke(DevExpress.XtraGrid.Views.Base.ViewInfo.ObjectPainter painter, DevExpress.XtraGrid.Views.Base.ViewInfo.ObjectInfoArgs info) {
+        internal static void Invoke(DevExpress.Utils.Drawing.ObjectPainter painter, DevExpress.Utils.Drawing.ObjectInfoArgs info) {
             painter.DrawObject(info);
         }
     }

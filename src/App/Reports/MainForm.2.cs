@@ -14,6 +14,7 @@ namespace App.Reports
     using System.Windows.Forms;
     using System.ServiceModel;
     using System.Collections;
+    using Kullanici = Entity.Kullanici;
 
     public partial class MainForm : BaseForm
     {
@@ -47,12 +48,12 @@ namespace App.Reports
                     {
                         h = (n.Current);
                         m = new VelbeFenKullanici();
-                        m.kulAdi = (h.KulAdi);
-                        m.sifre = (h.Sifre);
+                        m.KulAdi = (h.KulAdi);
+                        m.Sifre = (h.Sifre);
                         // Each user is checked against the web service. Only accepted users get
                         // importers, and a rejected user shows the service's message instead.
                         i = ServiceInvoker.GetUserResult(m);
-                        if (i.sonucDurum)
+                        if (i.IsOk)
                         {
                             // Every IslemTipi value gets its own importer, so N accepted users
                             // produce N times that many rows.
@@ -82,7 +83,7 @@ namespace App.Reports
                         else
                         {
                             ShowAlert(
-                                i.sonucStr,
+                                i.Message,
                                 PermissionCatalog.GetInt(2776) != 0);
                         }
                     }

@@ -29,8 +29,8 @@ namespace App.Reports
             try
             {
                 reply = ServiceInvoker.CheckLicense(CurrentSettings.Get());
-                succeeded = reply.sonucDurum;
-                return reply.sonuc;
+                succeeded = reply.IsOk;
+                return reply.Data;
             }
             catch (Exception ex)
             {

@@ -798,6 +798,9 @@ namespace VelbeFen.WsVelbeFen {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Karot = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Diger = 4,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
