@@ -346,8 +346,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject Appearance { get; }
         public int RowHandle { get; }
         public bool Handled { get; set; }
-        public DevExpress.Utils.Drawing.ObjectPainter Painter { get; } = new DevExpress.Utils.Drawing.ObjectPainter();
-        public DevExpress.Utils.Drawing.ObjectInfoArgs Info => new DevExpress.Utils.Drawing.ObjectInfoArgs(Graphics, Bounds, Appearance);
     }
 
     public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);

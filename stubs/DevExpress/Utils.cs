@@ -147,34 +147,6 @@ namespace DevExpress.Utils
     }
 }
 
-namespace DevExpress.Utils.Drawing
-{
-    /// <summary>What a painter draws on: the graphics, the bounds and the appearance.</summary>
-    public class ObjectInfoArgs
-    {
-        public ObjectInfoArgs(Graphics graphics, Rectangle bounds, AppearanceObject appearance)
-        {
-            Graphics = graphics;
-            Bounds = bounds;
-            Appearance = appearance;
-        }
-
-        public Graphics Graphics { get; }
-        public Rectangle Bounds { get; }
-        public AppearanceObject Appearance { get; }
-    }
-
-    /// <summary>Draws an element's default look: its back colour over its bounds.</summary>
-    public class ObjectPainter
-    {
-        public void DrawObject(ObjectInfoArgs e)
-        {
-            using (var brush = new SolidBrush(e.Appearance.BackColor.IsEmpty ? SystemColors.Control : e.Appearance.BackColor))
-                e.Graphics.FillRectangle(brush, e.Bounds);
-        }
-    }
-}
-
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }

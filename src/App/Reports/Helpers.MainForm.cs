@@ -492,14 +492,14 @@ namespace App.Reports {
 
     internal sealed class Walnut {
 
-        internal static DevExpress.Utils.Drawing.ObjectPainter Invoke(RowObjectCustomDrawEventArgs e) {
+        internal static DevExpress.XtraGrid.Views.Base.ViewInfo.ObjectPainter Invoke(RowObjectCustomDrawEventArgs e) {
             return e.Painter;
         }
     }
 
     internal sealed class StaticHolder035 {
 
-        internal static void Invoke(DevExpress.Utils.Drawing.ObjectPainter painter, DevExpress.Utils.Drawing.ObjectInfoArgs info) {
+        internal static void Invoke(DevExpress.XtraGrid.Views.Base.ViewInfo.ObjectPainter painter, DevExpress.XtraGrid.Views.Base.ViewInfo.ObjectInfoArgs info) {
             painter.DrawObject(info);
         }
     }

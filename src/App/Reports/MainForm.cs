@@ -193,6 +193,8 @@ namespace App.Reports {
             BuildLayout();
 
             var grafik = new SalesChartForm();
+            // A form is hosted inside mainPanel only once it is no longer a top-level window.
+            grafik.TopLevel = false;
             grafik.Visible = PermissionCatalog.GetValue(5896) != 0;
             grafik.Dock = (DockStyle)PermissionCatalog.GetValue(5900);
             // The chart shares the grid's data source object, so the chart and the grid read the
