@@ -5,7 +5,7 @@ namespace VelbeFen.Properties {
 
     /// <summary>
     /// The program's user settings: the row colours of the sample kinds, the institution the
-    /// program runs for and the main window's last state and bounds.
+    /// program runs for, the main window's last state and bounds and the skin the editor saved.
     /// </summary>
     internal sealed class Settings : ApplicationSettingsBase {
 
@@ -34,6 +34,13 @@ namespace VelbeFen.Properties {
         public Color CelikColor {
             get { return (Color)this["CelikColor"]; }
             set { this["CelikColor"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("Classic")]
+        public string SkinName {
+            get { return (string)this["SkinName"]; }
+            set { this["SkinName"] = value; }
         }
 
         [UserScopedSetting]

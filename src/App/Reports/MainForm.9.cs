@@ -167,7 +167,7 @@ namespace App.Reports
                 treeList.Visible = add;
                 barManager2.Visible = add;
 
-                barManager2.Selected = add;
+                barManager2.Enabled = add;
             }
             catch (Exception ex)
             {

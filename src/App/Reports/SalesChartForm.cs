@@ -39,6 +39,23 @@ public class SalesChartForm : BaseForm
         public string MusteriAdi { get; set; }
 
         public object DataSource { get; set; }
+
+        private bool isActive;
+
+        /// <summary>
+        /// The main window sets it when it shows the chart; true builds the chart again for the
+        /// customer and dates set.
+        /// </summary>
+        public bool IsActive
+        {
+            get { return isActive; }
+            set
+            {
+                isActive = value;
+                if (value)
+                    IslemleriFormdaYap();
+            }
+        }
         // Constructor
         public SalesChartForm()
         {

@@ -1,0 +1,236 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Reports;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using Entity;
+using VelbeFen.Stubs;
+using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+using MenuItem = App.Reports.MenuItem;
+
+namespace VelbeFen.Tests
+{
+    /// <summary>
+    /// The main window as MainForm.Instance builds it, over a local user, customer, report with
+    /// its samples and building the tests write, with the service stand-in knowing the user. The
+    /// steps run in order: the window's closing comes last.
+    /// </summary>
+    [TestCaseOrderer("VelbeFen.Tests.MainFormTests+StepOrderer", "VelbeFen.Tests")]
+    public class MainFormTests : IClassFixture<MainFormTests.Window>
+    {
+        private readonly Window window;
+
+        public MainFormTests(Window window)
+        {
+            this.window = window;
+        }
+
+        [Fact, Step(1)]
+        public void TheWindowOpensWithItsMenuTreeFromTheLocalData()
+        {
+            List<MenuItem> items = Field<List<MenuItem>>(window.Form, "items");
+            TreeList tree = Field<TreeList>(window.Form, "treeList");
+
+            // The root and its three headings (reports, sample numbers, buildings); a customer
+            // branch with its own headings only while no user may edit.
+            Assert.Equal(new[] { OptionKind.Rapor, OptionKind.Numuneno, OptionKind.Yapi }, items.Where(i => i.UstMenuId == items[0].Id).Select(i => i.Kind).ToArray());
+            MenuItem customer = items.SingleOrDefault(i => i.Caption == window.CustomerName);
+            Assert.Equal(!window.Form.Enabled, customer != null);
+            if (customer != null)
+                Assert.Equal(3, items.Count(i => i.UstMenuId == customer.Id));
+            Assert.Equal(items.Count, Enumerable.Range(0, items.Count).Count(id => tree.FindNodeByID(id) != null));
+            Assert.Same(items[0], tree.GetDataRecordByNode(tree.FocusedNode));
+        }
+
+        [Fact, Step(2)]
+        public void AMenuKindFillsTheReportGridAndAFocusedRowItsDetailGrid()
+        {
+            GridControl grid = Field<GridControl>(window.Form, "gridControl");
+            GridView view = Field<GridView>(window.Form, "gridView");
+            GridControl detail = Field<GridControl>(window.Form, "gridControl2");
+
+            Focus(OptionKind.Rapor);
+            var reports = Assert.IsType<List<Rapor>>(grid.DataSource);
+            int row = reports.FindIndex(r => r.Kod == window.ReportCode);
+            Assert.True(row >= 0);
+            Assert.True(grid.Visible);
+
+            // A report row loads its concrete samples, each showing the average of its row number.
+            view.FocusedRowHandle = row;
+            Call(window.Form, "LoadReport");
+            var samples = Assert.IsType<List<BetonNumune>>(detail.DataSource);
+            Assert.Equal(new decimal?[] { 10m, 20m }, samples.Select(s => s.Serit));
+            Assert.All(samples, s => Assert.Equal(15m, s.NumuneGir));
+
+            // A building row joins its sample numbers and reports by table names the program's
+            // hidden texts give: the load stops there, is reported, and the detail grid stays empty.
+            Focus(OptionKind.Yapi);
+            var buildings = Assert.IsType<List<Yapi>>(grid.DataSource);
+            view.FocusedRowHandle = buildings.FindIndex(y => y.YapiNo == window.BuildingNo);
+            using (var closer = new DialogCloser(DialogResult.OK))
+            {
+                Call(window.Form, "LoadReport");
+                Assert.Single(closer.Texts);
+            }
+            Assert.Null(detail.DataSource);
+        }
+
+        [Fact, Step(3)]
+        public void TheWindowStartsASyncWhoseRowsReachFullProgressAndShowTheirResult()
+        {
+            // Shown builds a row for each job of each user the service accepts and starts them.
+            List<ConcreteReportImporter> rows = window.WaitForRows();
+            Assert.Equal(Enum.GetValues(typeof(VelbeFen.Helpers.Classes.IslemTipi)).Length, rows.Count);
+            Assert.All(rows, r => Assert.Equal(100, r.Progress));
+            Assert.All(rows, r => Assert.Equal(r.Basarili ? 1 : 0, r.Sonuc));
+            Assert.Same(Field<BindingList<ConcreteReportImporter>>(window.Form, "rows"), Field<GridControl>(window.Form, "mainGrid").DataSource);
+            Assert.Equal(100m, Field<BarEditItem>(window.Form, "filterItem").EditValue);
+        }
+
+        [Fact, Step(4)]
+        public void TheRefreshTimersTickSavesAllRows()
+        {
+            List<ConcreteReportImporter> rows = window.WaitForRows();
+            var progress = Field<BarEditItem>(window.Form, "filterItem");
+            Timer timer = Field<Timer>(window.Form, "alertTimer");
+
+            // The tick resets the total progress and runs every row's check again; a row whose
+            // last run is too recent refuses with its message.
+            Call(timer, "OnTick", EventArgs.Empty);
+            Assert.Equal(0, Convert.ToInt32(progress.EditValue));
+            rows = window.WaitForRows();
+            Assert.All(rows, r => Assert.Equal(100, r.Progress));
+        }
+
+        [Fact, Step(5)]
+        public void ClosingTheWindowRunsItsClosingHandlers()
+        {
+            var closing = new List<CloseReason>();
+            window.Form.FormClosing += (sender, e) => closing.Add(e.CloseReason);
+            window.Form.Close();
+            Assert.Equal(new[] { CloseReason.UserClosing }, closing);
+            Assert.True(window.Form.IsDisposed);
+        }
+
+        private void Focus(OptionKind kind)
+        {
+            TreeList tree = Field<TreeList>(window.Form, "treeList");
+            List<MenuItem> items = Field<List<MenuItem>>(window.Form, "items");
+            MenuItem heading = items.First(i => i.Kind == kind && i.UstMenuId == items[0].Id);
+            tree.SetFocusedNode(tree.FindNodeByID(items.IndexOf(heading)));
+            Assert.True(heading.Focused);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static void Call(object owner, string name, params object[] arguments)
+        {
+            try
+            {
+                owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, arguments);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>
+        /// The local data, the service stand-in and the window opened over them.
+        /// </summary>
+        public sealed class Window : IDisposable
+        {
+            private readonly string suffix = Guid.NewGuid().ToString("N").Substring(0, 10);
+            private readonly TestServiceHost host;
+            private readonly Kullanici user;
+
+            public Window()
+            {
+                TestDatabase.EnsureSchema();
+                user = new Kullanici { KulAdi = "mf-" + suffix, Sifre = "pw-" + suffix, KullaniciAdi = "mf-" + suffix, Adi = "Main", Soyadi = "Form" };
+                UserService.Save(user, null);
+                CustomerName = "MF customer " + suffix;
+                CustomerService.Save(new Musteri { Unvan = CustomerName, KullaniciAdi = user.KullaniciAdi });
+                ReportCode = "R-" + suffix;
+                RecordBinder.Save(new Rapor { Kod = ReportCode, Cesit = (int)VelbeFen.WsVelbeFen.EnumsCesit.Beton, TesisId = 3, SubeNo = 1 });
+                var test = new Beton { Kod = ReportCode };
+                var samples = new[] { new BetonNumune { LabGruptNo = ReportCode, SiraNo = 3, Serit = 10m }, new BetonNumune { LabGruptNo = ReportCode, SiraNo = 3, Serit = 20m } };
+                ConcreteStore.Save(test, samples, TransactionHolder.Transaction);
+                ConcreteStore.SaveChanges(test, samples, ChangeStateKind.Transaction);
+                BuildingNo = "Y-" + suffix;
+                PlaceholderBinder.Save(new Yapi { YapiNo = BuildingNo, TesisId = 3 });
+                ItemBinder.Save(new Numuneno { Kod = "N-" + suffix, YapiNo = BuildingNo, TesisId = 3 });
+
+                var data = new StandInData();
+                data.Users.Add(new StandInUser { Kullanici = new VelbeFen.WsVelbeFen.VelbeFenKullanici { KulAdi = user.KulAdi, Sifre = user.Sifre, Adi = "Main" } });
+                host = new TestServiceHost(data);
+                Form = MainForm.Instance;
+                Form.Show();
+            }
+
+            public MainForm Form { get; }
+            public string CustomerName { get; }
+            public string ReportCode { get; }
+            public string BuildingNo { get; }
+
+            /// <summary>
+            /// Runs the window's messages until the rows of the test's user are idle and complete.
+            /// </summary>
+            internal List<ConcreteReportImporter> WaitForRows()
+            {
+                var watch = Stopwatch.StartNew();
+                while (true)
+                {
+                    Application.DoEvents();
+                    List<ConcreteReportImporter> rows = Field<BindingList<ConcreteReportImporter>>(Form, "rows").Where(r => r.KullaniciAdi == user.KullaniciAdi).ToList();
+                    if (rows.Count > 0 && rows.All(r => r.Tamamlandi && !r.IsBusy))
+                        return rows;
+                    Assert.True(watch.Elapsed < TimeSpan.FromSeconds(90), "the sync did not complete");
+                    System.Threading.Thread.Sleep(50);
+                }
+            }
+
+            public void Dispose()
+            {
+                if (!Form.IsDisposed)
+                    Form.Dispose();
+                host.Dispose();
+                TestDatabase.Execute("DELETE FROM \"Kullanici\" WHERE \"KulAdi\" = @p0; DELETE FROM \"Musteri\" WHERE \"Unvan\" = @p1; DELETE FROM \"Rapor\" WHERE \"Kod\" = @p2; DELETE FROM \"Beton\" WHERE \"Kod\" = @p2; DELETE FROM \"BetonNumune\" WHERE \"LabGruptNo\" = @p2; DELETE FROM \"Yapi\" WHERE \"YapiNo\" = @p3; DELETE FROM \"Numuneno\" WHERE \"YapiNo\" = @p3",
+                    user.KulAdi, CustomerName, ReportCode, BuildingNo);
+            }
+        }
+
+        [AttributeUsage(AttributeTargets.Method)]
+        public sealed class StepAttribute : Attribute
+        {
+            public StepAttribute(int number)
+            {
+                Number = number;
+            }
+
+            public int Number { get; }
+        }
+
+        /// <summary>Runs the tests in the order of their Step.</summary>
+        public sealed class StepOrderer : ITestCaseOrderer
+        {
+            public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
+            {
+                return testCases.OrderBy(c => c.TestMethod.Method.GetCustomAttributes(typeof(StepAttribute).AssemblyQualifiedName).Single().GetConstructorArguments().First());
+            }
+        }
+    }
+}
