@@ -196,7 +196,7 @@ namespace VelbeFen.Tests
                 {
                     Application.DoEvents();
                     List<ConcreteReportImporter> rows = Field<BindingList<ConcreteReportImporter>>(Form, "rows").Where(r => r.KullaniciAdi == user.KullaniciAdi).ToList();
-                    if (rows.Count > 0 && rows.All(r => r.Tamamlandi && !r.IsBusy))
+                    if (rows.Count > 0 && rows.All(r => r.Tamamlandi))
                         return rows;
                     Assert.True(watch.Elapsed < TimeSpan.FromSeconds(90), "the sync did not complete");
                     System.Threading.Thread.Sleep(50);

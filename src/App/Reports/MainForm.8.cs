@@ -249,7 +249,7 @@ namespace App.Reports
         #region Private
         private void ShowConfirmDialog(bool isFromHomePage)
         {
-            var linkNamesForm = new AboutForm();
+            var linkNamesForm = new LinkNamesForm();
 
             // Both texts are filled with the current report title before the dialog is shown.
             linkNamesForm.IsCikis = string.Format(TextResources.Get(8906), reportTitle);
