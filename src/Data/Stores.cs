@@ -210,6 +210,9 @@ namespace App.Reports
     internal sealed class SettingsReader
     {
         internal static Ayar Invoke() { return CurrentSettings.Get(); }
+
+        /// <summary>The start reads the domain's setup under this name.</summary>
+        internal static System.AppDomainSetup Execute(System.AppDomain domain) { return SharedHolder074.Execute(domain); }
     }
 }
 

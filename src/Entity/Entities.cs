@@ -20,7 +20,7 @@ namespace Entity
     /// user; the six SonIslemZamani* times are the user's last sync of each kind.
     /// </summary>
     [Serializable]
-    public class Kullanici : KayitEntity
+    public class Kullanici : CustomError
     {
         public int Id { get; set; }
         public string KulAdi { get; set; }

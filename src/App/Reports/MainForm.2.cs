@@ -14,6 +14,7 @@ namespace App.Reports
     using System.Windows.Forms;
     using System.ServiceModel;
     using System.Collections;
+    using Kullanici = Entity.Kullanici;
 
     public partial class MainForm : BaseForm
     {
@@ -47,12 +48,12 @@ namespace App.Reports
                     {
                         h = (n.Current);
                         m = new VelbeFenKullanici();
-                        m.kulAdi = (h.KulAdi);
-                        m.sifre = (h.Sifre);
+                        m.KulAdi = (h.KulAdi);
+                        m.Sifre = (h.Sifre);
                         // Each user is checked against the web service. Only accepted users get
                         // importers, and a rejected user shows the service's message instead.
                         i = ServiceInvoker.GetUserResult(m);
-                        if (i.sonucDurum)
+                        if (i.IsOk)
                         {
                             // Every IslemTipi value gets its own importer, so N accepted users
                             // produce N times that many rows.
@@ -64,8 +65,8 @@ namespace App.Reports
                                 {
                                     k = Convert.ToInt32(o.Current);
                                     l = new ConcreteReportImporter((VelbeFen.Helpers.Classes.IslemTipi)k, h);
-                                    l.ProgressChanged += new ConcreteReportImporter.ProgressChangedHandler(ApplyRowChange);
-                                    l.Completed += new ConcreteReportImporter.CompletedHandler(RefreshSummary);
+                                    l.progressChanged += new ConcreteReportImporter.ProgressChangedHandler(ApplyRowChange);
+                                    l.completed += new ConcreteReportImporter.CompletedHandler(RefreshSummary);
                                     rows.Add(l);
                                 }
                                 continue;
@@ -82,7 +83,7 @@ namespace App.Reports
                         else
                         {
                             ShowAlert(
-                                i.sonucStr,
+                                i.Message,
                                 PermissionCatalog.GetInt(2776) != 0);
                         }
                     }
@@ -147,7 +148,7 @@ namespace App.Reports
             {
                 if (!Enabled)
                 {
-                    if ((int)e.OperationType == PermissionCatalog.GetInt(2780))
+                    if ((int)e.Islem == PermissionCatalog.GetInt(2780))
                     {
                         LoadTree();
                     }
@@ -237,7 +238,7 @@ namespace App.Reports
             {
                 // No alerts are shown once the main window is disposed. Null or empty messages are
                 // ignored.
-                if (Program.MainWindow.IsDisposed)
+                if (MainForm.Instance.IsDisposed)
                 {
                     return;
                 }
@@ -336,6 +337,33 @@ namespace App.Reports
             catch (Exception j)
             {
                 ErrorLogger.Report(j, this, e, h);
+                throw;
+            }
+        }
+
+        private void HandleFormLoad(object e, EventArgs h)
+        {
+            try
+            {
+                LoadTree();
+            }
+            catch (Exception i)
+            {
+                ErrorLogger.Report(i, this, e, h);
+                throw;
+            }
+        }
+
+        private void HandleFormShown(object e, EventArgs h)
+        {
+            try
+            {
+                LoadUsers();
+                SaveAllRows();
+            }
+            catch (Exception i)
+            {
+                ErrorLogger.Report(i, this, e, h);
                 throw;
             }
         }

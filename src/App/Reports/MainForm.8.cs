@@ -122,9 +122,9 @@ namespace App.Reports
         {
             
                 // Grid state and detail are kept only when a report is selected.
-                if (SelectedReport != null)
+                if (SelectedItem != null)
                 {
-                    var raporId = SelectedReport.ID;
+                    var raporId = SelectedItem.Id;
                     RefreshGridState(raporId);
                     RefreshDetail(raporId);
                 }

@@ -193,6 +193,8 @@ namespace App.Reports {
             BuildLayout();
 
             var grafik = new SalesChartForm();
+            // A form is hosted inside mainPanel only once it is no longer a top-level window.
+            grafik.TopLevel = false;
             grafik.Visible = PermissionCatalog.GetValue(5896) != 0;
             grafik.Dock = (DockStyle)PermissionCatalog.GetValue(5900);
             // The chart shares the grid's data source object, so the chart and the grid read the
@@ -248,6 +250,13 @@ namespace App.Reports {
             if (instance == null) {
                 instance = this;
             }
+        }
+
+        /// <summary>
+        /// Sets the program's state from a service reply; a nonzero state shows the toggle item.
+        /// </summary>
+        public void ApplyState(int state) {
+            AppState.IsActive = state != 0;
         }
 
         void UpdateToggleVisibility() {
