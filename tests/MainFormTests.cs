@@ -33,6 +33,8 @@ namespace VelbeFen.Tests
         public MainFormTests(Window window)
         {
             this.window = window;
+            // As under Application.Run: the sync jobs report their completion to this thread.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
 
         [Fact, Step(1)]
@@ -92,7 +94,8 @@ namespace VelbeFen.Tests
             List<ConcreteReportImporter> rows = window.WaitForRows();
             Assert.Equal(Enum.GetValues(typeof(VelbeFen.Helpers.Classes.IslemTipi)).Length, rows.Count);
             Assert.All(rows, r => Assert.Equal(100, r.Progress));
-            Assert.All(rows, r => Assert.Equal(r.Basarili ? 1 : 0, r.Sonuc));
+            Assert.All(rows, r => Assert.True(r.Basarili));
+            Assert.All(rows, r => Assert.False(string.IsNullOrEmpty(r.Aciklama)));
             Assert.Same(Field<BindingList<ConcreteReportImporter>>(window.Form, "rows"), Field<GridControl>(window.Form, "mainGrid").DataSource);
             Assert.Equal(100m, Field<BarEditItem>(window.Form, "filterItem").EditValue);
         }
@@ -118,7 +121,7 @@ namespace VelbeFen.Tests
             var closing = new List<CloseReason>();
             window.Form.FormClosing += (sender, e) => closing.Add(e.CloseReason);
             window.Form.Close();
-            Assert.Equal(new[] { CloseReason.UserClosing }, closing);
+            Assert.Equal(new[] { CloseReason.UserClosing }, closing.ToArray());
             Assert.True(window.Form.IsDisposed);
         }
 
@@ -196,7 +199,7 @@ namespace VelbeFen.Tests
                 {
                     Application.DoEvents();
                     List<ConcreteReportImporter> rows = Field<BindingList<ConcreteReportImporter>>(Form, "rows").Where(r => r.KullaniciAdi == user.KullaniciAdi).ToList();
-                    if (rows.Count > 0 && rows.All(r => r.Tamamlandi && !r.IsBusy))
+                    if (rows.Count > 0 && rows.All(r => r.Tamamlandi && r.Progress == 100))
                         return rows;
                     Assert.True(watch.Elapsed < TimeSpan.FromSeconds(90), "the sync did not complete");
                     System.Threading.Thread.Sleep(50);

@@ -25,6 +25,30 @@ namespace App.Reports
 
 		#endregion
 
+		#region properties
+
+		/// <summary>
+		/// The texts and flags the main window hands the window when it opens it from a report link
+		/// or a licence notice.
+		/// </summary>
+		public string IsCikis { get; set; }
+
+		public string BekleyenIsCikis { get; set; }
+
+		public bool IsHomepageIconClicked { get; set; }
+
+		public bool IsHomepageLinkControlButtonClicked { get; set; }
+
+		public bool IsFromHomePage { get; set; }
+
+		/// <summary>
+		/// The error of a request that failed; the window shows a failed send itself and stays open,
+		/// so a window closed with OK sent its request.
+		/// </summary>
+		public Exception LastException { get; private set; }
+
+		#endregion
+
 		#region methods
 
 		protected override void Dispose( bool disposing )

@@ -35,7 +35,7 @@ namespace App.Reports
             {
                 // The flag becomes 0 or 1 before the comparison, so the catalog value must be 0 or
                 // 1. Any other value makes this return false for both flag states.
-                return (importer.Flag ? 1 : 0) == PermissionCatalog.GetInt(5864);
+                return (importer.Tamamlandi ? 1 : 0) == PermissionCatalog.GetInt(5864);
             }
             catch (Exception ex)
             {
@@ -48,7 +48,7 @@ namespace App.Reports
         {
             try
             {
-                return importer.Flag;
+                return importer.Tamamlandi;
             }
             catch (Exception ex)
             {
@@ -61,7 +61,7 @@ namespace App.Reports
         {
             try
             {
-                return (importer.SecondFlag ? 1 : 0) == PermissionCatalog.GetInt(5868);
+                return (importer.Basarili ? 1 : 0) == PermissionCatalog.GetInt(5868);
             }
             catch (Exception ex)
             {
@@ -74,11 +74,11 @@ namespace App.Reports
         {
             try
             {
-                // When the amount exceeds the catalog threshold, the result follows SecondFlag.
+                // When the amount exceeds the catalog threshold, the result follows Basarili.
                 // Otherwise it comes from a separate catalog entry and ignores the flag.
                 if (ShapeRoot.Call(importer) > PermissionCatalog.GetInt(5872))
                 {
-                    return importer.SecondFlag;
+                    return importer.Basarili;
                 }
                 return PermissionCatalog.GetInt(5876) != 0;
             }
@@ -93,7 +93,7 @@ namespace App.Reports
         {
             try
             {
-                return new TypedPair<string, IslemTipi>(StaticHolder043.Call(importer), importer.OperationType);
+                return new TypedPair<string, IslemTipi>(StaticHolder043.Call(importer), importer.Islem);
             }
             catch (Exception ex)
             {
@@ -106,7 +106,7 @@ namespace App.Reports
         {
             try
             {
-                return (importer.SecondFlag ? 1 : 0) == PermissionCatalog.GetInt(5880);
+                return (importer.Basarili ? 1 : 0) == PermissionCatalog.GetInt(5880);
             }
             catch (Exception ex)
             {

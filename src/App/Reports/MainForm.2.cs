@@ -65,8 +65,8 @@ namespace App.Reports
                                 {
                                     k = Convert.ToInt32(o.Current);
                                     l = new ConcreteReportImporter((VelbeFen.Helpers.Classes.IslemTipi)k, h);
-                                    l.ProgressChanged += new ConcreteReportImporter.ProgressChangedHandler(ApplyRowChange);
-                                    l.Completed += new ConcreteReportImporter.CompletedHandler(RefreshSummary);
+                                    l.progressChanged += new ConcreteReportImporter.ProgressChangedHandler(ApplyRowChange);
+                                    l.completed += new ConcreteReportImporter.CompletedHandler(RefreshSummary);
                                     rows.Add(l);
                                 }
                                 continue;
@@ -148,7 +148,7 @@ namespace App.Reports
             {
                 if (!Enabled)
                 {
-                    if ((int)e.OperationType == PermissionCatalog.GetInt(2780))
+                    if ((int)e.Islem == PermissionCatalog.GetInt(2780))
                     {
                         LoadTree();
                     }
