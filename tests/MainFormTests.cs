@@ -18,6 +18,11 @@ using Xunit.Abstractions;
 using Xunit.Sdk;
 using MenuItem = App.Reports.MenuItem;
 
+// The windows of the test classes share one display and one service host: the classes run one
+// at a time, the main window's last, since closing it ends the program.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("VelbeFen.Tests.MainFormTests+LastOrderer", "VelbeFen.Tests")]
+
 namespace VelbeFen.Tests
 {
     /// <summary>
@@ -180,6 +185,8 @@ namespace VelbeFen.Tests
                 var data = new StandInData();
                 data.Users.Add(new StandInUser { Kullanici = new VelbeFen.WsVelbeFen.VelbeFenKullanici { KulAdi = user.KulAdi, Sifre = user.Sifre, Adi = "Main" } });
                 host = new TestServiceHost(data);
+                // A window another test class built (the editor's save reloads it) is set aside.
+                typeof(MainForm).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
                 Form = MainForm.Instance;
                 Form.Show();
             }
@@ -225,6 +232,15 @@ namespace VelbeFen.Tests
             }
 
             public int Number { get; }
+        }
+
+        /// <summary>Runs the test classes by name, this one last.</summary>
+        public sealed class LastOrderer : ITestCollectionOrderer
+        {
+            public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+            {
+                return testCollections.OrderBy(c => c.DisplayName.EndsWith(typeof(MainFormTests).FullName)).ThenBy(c => c.DisplayName);
+            }
         }
 
         /// <summary>Runs the tests in the order of their Step.</summary>
