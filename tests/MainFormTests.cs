@@ -18,6 +18,11 @@ using Xunit.Abstractions;
 using Xunit.Sdk;
 using MenuItem = App.Reports.MenuItem;
 
+// The windows of the test classes share one display and one service host: the classes run one
+// at a time, the main window's last, since closing it ends the program.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("VelbeFen.Tests.MainFormTests+LastOrderer", "VelbeFen.Tests")]
+
 namespace VelbeFen.Tests
 {
     /// <summary>
@@ -33,6 +38,8 @@ namespace VelbeFen.Tests
         public MainFormTests(Window window)
         {
             this.window = window;
+            // As under Application.Run: the sync jobs report their completion to this thread.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
 
         [Fact, Step(1)]
@@ -92,7 +99,8 @@ namespace VelbeFen.Tests
             List<ConcreteReportImporter> rows = window.WaitForRows();
             Assert.Equal(Enum.GetValues(typeof(VelbeFen.Helpers.Classes.IslemTipi)).Length, rows.Count);
             Assert.All(rows, r => Assert.Equal(100, r.Progress));
-            Assert.All(rows, r => Assert.Equal(r.Basarili ? 1 : 0, r.Sonuc));
+            Assert.All(rows, r => Assert.True(r.Basarili));
+            Assert.All(rows, r => Assert.False(string.IsNullOrEmpty(r.Aciklama)));
             Assert.Same(Field<BindingList<ConcreteReportImporter>>(window.Form, "rows"), Field<GridControl>(window.Form, "mainGrid").DataSource);
             Assert.Equal(100m, Field<BarEditItem>(window.Form, "filterItem").EditValue);
         }
@@ -118,7 +126,7 @@ namespace VelbeFen.Tests
             var closing = new List<CloseReason>();
             window.Form.FormClosing += (sender, e) => closing.Add(e.CloseReason);
             window.Form.Close();
-            Assert.Equal(new[] { CloseReason.UserClosing }, closing);
+            Assert.Equal(new[] { CloseReason.UserClosing }, closing.ToArray());
             Assert.True(window.Form.IsDisposed);
         }
 
@@ -177,6 +185,8 @@ namespace VelbeFen.Tests
                 var data = new StandInData();
                 data.Users.Add(new StandInUser { Kullanici = new VelbeFen.WsVelbeFen.VelbeFenKullanici { KulAdi = user.KulAdi, Sifre = user.Sifre, Adi = "Main" } });
                 host = new TestServiceHost(data);
+                // A window another test class built (the editor's save reloads it) is set aside.
+                typeof(MainForm).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
                 Form = MainForm.Instance;
                 Form.Show();
             }
@@ -196,7 +206,7 @@ namespace VelbeFen.Tests
                 {
                     Application.DoEvents();
                     List<ConcreteReportImporter> rows = Field<BindingList<ConcreteReportImporter>>(Form, "rows").Where(r => r.KullaniciAdi == user.KullaniciAdi).ToList();
-                    if (rows.Count > 0 && rows.All(r => r.Tamamlandi))
+                    if (rows.Count > 0 && rows.All(r => r.Tamamlandi && r.Progress == 100))
                         return rows;
                     Assert.True(watch.Elapsed < TimeSpan.FromSeconds(90), "the sync did not complete");
                     System.Threading.Thread.Sleep(50);
@@ -222,6 +232,15 @@ namespace VelbeFen.Tests
             }
 
             public int Number { get; }
+        }
+
+        /// <summary>Runs the test classes by name, this one last.</summary>
+        public sealed class LastOrderer : ITestCollectionOrderer
+        {
+            public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+            {
+                return testCollections.OrderBy(c => c.DisplayName.EndsWith(typeof(MainFormTests).FullName)).ThenBy(c => c.DisplayName);
+            }
         }
 
         /// <summary>Runs the tests in the order of their Step.</summary>

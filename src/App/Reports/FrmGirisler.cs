@@ -74,7 +74,7 @@ namespace App.Reports
         {
             try
             {
-                // When the amount exceeds the catalog threshold, the result follows SecondFlag.
+                // When the amount exceeds the catalog threshold, the result follows Basarili.
                 // Otherwise it comes from a separate catalog entry and ignores the flag.
                 if (ShapeRoot.Call(importer) > PermissionCatalog.GetInt(5872))
                 {
