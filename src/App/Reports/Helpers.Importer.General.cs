@@ -130,8 +130,11 @@ namespace App.Reports {
 
     internal sealed class SharedHolder038 {
 
+        /// <summary>
+        /// The debug mode the start sets (InstanceHolder082) and logs.
+        /// </summary>
         internal static bool Invoke() {
-            return System.Diagnostics.Debugger.IsAttached;
+            return InstanceHolder082.DebugMode;
         }
     }
 
