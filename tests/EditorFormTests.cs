@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using App.Reports;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using Entity;
@@ -81,6 +82,8 @@ namespace VelbeFen.Tests
                 {
                     var users = (IList)Field<GridControl>(form, "customerGrid").DataSource;
                     Assert.Contains(users.Cast<Kullanici>(), user => user.KulAdi == key);
+                    // The users' columns come after the designer's delete button column.
+                    Assert.Contains(Field<GridColumn>(form, "editColumn"), Field<GridView>(form, "userGridView").Columns);
                     var customers = (IList)Field<CheckedListBoxControl>(form, "customerList").DataSource;
                     Assert.Contains(customers.Cast<Musteri>(), customer => customer.MusteriNo == key);
                 }

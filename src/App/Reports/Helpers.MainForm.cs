@@ -481,8 +481,11 @@ namespace App.Reports {
             return applied;
         }
 
+        /// <summary>
+        /// Adds a visible column for each property the filter takes, after the columns the view
+        /// already has (the editor's button columns).
+        /// </summary>
         internal static void Configure(GridView view, Type type, Func<PropertyInfo, bool> filter) {
-            view.Columns.Clear();
             foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(filter)) {
                 GridColumn column = view.Columns.AddField(property.Name);
                 column.Visible = true;
