@@ -1,10 +1,13 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using App.Reports;
 using DevExpress.XtraBars;
@@ -17,6 +20,7 @@ using Xunit;
 using Xunit.Abstractions;
 using Xunit.Sdk;
 using MenuItem = App.Reports.MenuItem;
+using Timer = System.Windows.Forms.Timer;
 
 // The windows of the test classes share one display and one service host: the classes run one
 // at a time, the main window's last, since closing it ends the program.
@@ -38,96 +42,109 @@ namespace VelbeFen.Tests
         public MainFormTests(Window window)
         {
             this.window = window;
-            // As under Application.Run: the sync jobs report their completion to this thread.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
 
         [Fact, Step(1)]
         public void TheWindowOpensWithItsMenuTreeFromTheLocalData()
         {
-            List<MenuItem> items = Field<List<MenuItem>>(window.Form, "items");
-            TreeList tree = Field<TreeList>(window.Form, "treeList");
+            window.Run(() =>
+            {
+                List<MenuItem> items = Field<List<MenuItem>>(window.Form, "items");
+                TreeList tree = Field<TreeList>(window.Form, "treeList");
 
-            // The root and its three headings (reports, sample numbers, buildings); a customer
-            // branch with its own headings only while no user may edit.
-            Assert.Equal(new[] { OptionKind.Rapor, OptionKind.Numuneno, OptionKind.Yapi }, items.Where(i => i.UstMenuId == items[0].Id).Select(i => i.Kind).ToArray());
-            MenuItem customer = items.SingleOrDefault(i => i.Caption == window.CustomerName);
-            Assert.Equal(!window.Form.Enabled, customer != null);
-            if (customer != null)
-                Assert.Equal(3, items.Count(i => i.UstMenuId == customer.Id));
-            Assert.Equal(items.Count, Enumerable.Range(0, items.Count).Count(id => tree.FindNodeByID(id) != null));
-            Assert.Same(items[0], tree.GetDataRecordByNode(tree.FocusedNode));
+                // The root and its three headings (reports, sample numbers, buildings); a customer
+                // branch with its own headings only while no user may edit.
+                Assert.Equal(new[] { OptionKind.Rapor, OptionKind.Numuneno, OptionKind.Yapi }, items.Where(i => i.UstMenuId == items[0].Id).Select(i => i.Kind).ToArray());
+                MenuItem customer = items.SingleOrDefault(i => i.Caption == window.CustomerName);
+                Assert.Equal(!window.Form.Enabled, customer != null);
+                if (customer != null)
+                    Assert.Equal(3, items.Count(i => i.UstMenuId == customer.Id));
+                Assert.Equal(items.Count, Enumerable.Range(0, items.Count).Count(id => tree.FindNodeByID(id) != null));
+                Assert.Same(items[0], tree.GetDataRecordByNode(tree.FocusedNode));
+            });
         }
 
         [Fact, Step(2)]
         public void AMenuKindFillsTheReportGridAndAFocusedRowItsDetailGrid()
         {
-            GridControl grid = Field<GridControl>(window.Form, "gridControl");
-            GridView view = Field<GridView>(window.Form, "gridView");
-            GridControl detail = Field<GridControl>(window.Form, "gridControl2");
-
-            Focus(OptionKind.Rapor);
-            var reports = Assert.IsType<List<Rapor>>(grid.DataSource);
-            int row = reports.FindIndex(r => r.Kod == window.ReportCode);
-            Assert.True(row >= 0);
-            Assert.True(grid.Visible);
-
-            // A report row loads its concrete samples, each showing the average of its row number.
-            view.FocusedRowHandle = row;
-            Call(window.Form, "LoadReport");
-            var samples = Assert.IsType<List<BetonNumune>>(detail.DataSource);
-            Assert.Equal(new decimal?[] { 10m, 20m }, samples.Select(s => s.Serit));
-            Assert.All(samples, s => Assert.Equal(15m, s.NumuneGir));
-
-            // A building row joins its sample numbers and reports by table names the program's
-            // hidden texts give: the load stops there, is reported, and the detail grid stays empty.
-            Focus(OptionKind.Yapi);
-            var buildings = Assert.IsType<List<Yapi>>(grid.DataSource);
-            view.FocusedRowHandle = buildings.FindIndex(y => y.YapiNo == window.BuildingNo);
-            using (var closer = new DialogCloser(DialogResult.OK))
+            window.Run(() =>
             {
+                GridControl grid = Field<GridControl>(window.Form, "gridControl");
+                GridView view = Field<GridView>(window.Form, "gridView");
+                GridControl detail = Field<GridControl>(window.Form, "gridControl2");
+
+                Focus(OptionKind.Rapor);
+                var reports = Assert.IsType<List<Rapor>>(grid.DataSource);
+                int row = reports.FindIndex(r => r.Kod == window.ReportCode);
+                Assert.True(row >= 0);
+                Assert.True(grid.Visible);
+
+                // A report row loads its concrete samples, each showing the average of its row number.
+                view.FocusedRowHandle = row;
                 Call(window.Form, "LoadReport");
-                Assert.Single(closer.Texts);
-            }
-            Assert.Null(detail.DataSource);
+                var samples = Assert.IsType<List<BetonNumune>>(detail.DataSource);
+                Assert.Equal(new decimal?[] { 10m, 20m }, samples.Select(s => s.Serit));
+                Assert.All(samples, s => Assert.Equal(15m, s.NumuneGir));
+
+                // A building row joins its sample numbers and reports by table names the program's
+                // hidden texts give: the load stops there, is reported, and the detail grid stays empty.
+                Focus(OptionKind.Yapi);
+                var buildings = Assert.IsType<List<Yapi>>(grid.DataSource);
+                view.FocusedRowHandle = buildings.FindIndex(y => y.YapiNo == window.BuildingNo);
+                using (var closer = new DialogCloser(DialogResult.OK))
+                {
+                    Call(window.Form, "LoadReport");
+                    Assert.Single(closer.Texts);
+                }
+                Assert.Null(detail.DataSource);
+            });
         }
 
         [Fact, Step(3)]
         public void TheWindowStartsASyncWhoseRowsReachFullProgressAndShowTheirResult()
         {
-            // Shown builds a row for each job of each user the service accepts and starts them.
-            List<ConcreteReportImporter> rows = window.WaitForRows();
-            Assert.Equal(Enum.GetValues(typeof(VelbeFen.Helpers.Classes.IslemTipi)).Length, rows.Count);
-            Assert.All(rows, r => Assert.Equal(100, r.Progress));
-            Assert.All(rows, r => Assert.True(r.Basarili));
-            Assert.All(rows, r => Assert.False(string.IsNullOrEmpty(r.Aciklama)));
-            Assert.Same(Field<BindingList<ConcreteReportImporter>>(window.Form, "rows"), Field<GridControl>(window.Form, "mainGrid").DataSource);
-            Assert.Equal(100m, Field<BarEditItem>(window.Form, "filterItem").EditValue);
+            window.Run(() =>
+            {
+                // Shown builds a row for each job of each user the service accepts and starts them.
+                List<ConcreteReportImporter> rows = window.WaitForRows();
+                Assert.Equal(Enum.GetValues(typeof(VelbeFen.Helpers.Classes.IslemTipi)).Length, rows.Count);
+                Assert.All(rows, r => Assert.Equal(100, r.Progress));
+                Assert.All(rows, r => Assert.True(r.Basarili));
+                Assert.All(rows, r => Assert.False(string.IsNullOrEmpty(r.Aciklama)));
+                Assert.Same(Field<BindingList<ConcreteReportImporter>>(window.Form, "rows"), Field<GridControl>(window.Form, "mainGrid").DataSource);
+                Assert.Equal(100m, Field<BarEditItem>(window.Form, "filterItem").EditValue);
+            });
         }
 
         [Fact, Step(4)]
         public void TheRefreshTimersTickSavesAllRows()
         {
-            List<ConcreteReportImporter> rows = window.WaitForRows();
-            var progress = Field<BarEditItem>(window.Form, "filterItem");
-            Timer timer = Field<Timer>(window.Form, "alertTimer");
+            window.Run(() =>
+            {
+                List<ConcreteReportImporter> rows = window.WaitForRows();
+                var progress = Field<BarEditItem>(window.Form, "filterItem");
+                Timer timer = Field<Timer>(window.Form, "alertTimer");
 
-            // The tick resets the total progress and runs every row's check again; a row whose
-            // last run is too recent refuses with its message.
-            Call(timer, "OnTick", EventArgs.Empty);
-            Assert.Equal(0, Convert.ToInt32(progress.EditValue));
-            rows = window.WaitForRows();
-            Assert.All(rows, r => Assert.Equal(100, r.Progress));
+                // The tick resets the total progress and runs every row's check again; a row whose
+                // last run is too recent refuses with its message.
+                Call(timer, "OnTick", EventArgs.Empty);
+                Assert.Equal(0, Convert.ToInt32(progress.EditValue));
+                rows = window.WaitForRows();
+                Assert.All(rows, r => Assert.Equal(100, r.Progress));
+            });
         }
 
         [Fact, Step(5)]
         public void ClosingTheWindowRunsItsClosingHandlers()
         {
-            var closing = new List<CloseReason>();
-            window.Form.FormClosing += (sender, e) => closing.Add(e.CloseReason);
-            window.Form.Close();
-            Assert.Equal(new[] { CloseReason.UserClosing }, closing.ToArray());
-            Assert.True(window.Form.IsDisposed);
+            window.Run(() =>
+            {
+                var closing = new List<CloseReason>();
+                window.Form.FormClosing += (sender, e) => closing.Add(e.CloseReason);
+                window.Form.Close();
+                Assert.Equal(new[] { CloseReason.UserClosing }, closing.ToArray());
+                Assert.True(window.Form.IsDisposed);
+            });
         }
 
         private void Focus(OptionKind kind)
@@ -157,16 +174,45 @@ namespace VelbeFen.Tests
         }
 
         /// <summary>
-        /// The local data, the service stand-in and the window opened over them.
+        /// The local data, the service stand-in and the window opened over them. The window lives
+        /// on a thread of its own, as on the program's main thread: the steps run there, and the
+        /// sync jobs report their completion to it.
         /// </summary>
         public sealed class Window : IDisposable
         {
             private readonly string suffix = Guid.NewGuid().ToString("N").Substring(0, 10);
-            private readonly TestServiceHost host;
-            private readonly Kullanici user;
+            private readonly BlockingCollection<Action> steps = new BlockingCollection<Action>();
+            private readonly Thread thread;
+            private TestServiceHost host;
+            private Kullanici user;
 
             public Window()
             {
+                thread = new Thread(() => { foreach (Action step in steps.GetConsumingEnumerable()) step(); });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                Run(Open);
+            }
+
+            /// <summary>Runs the step on the window's thread and rethrows what it throws.</summary>
+            public void Run(Action step)
+            {
+                ExceptionDispatchInfo error = null;
+                using (var done = new ManualResetEventSlim())
+                {
+                    steps.Add(() => { try { step(); } catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); } finally { done.Set(); } });
+                    done.Wait();
+                }
+                error?.Throw();
+            }
+
+            private void Open()
+            {
+                // Mono's Windows Forms posts every context's work to one control, made on the
+                // first thread that used a form; here it is made on the window's thread.
+                var poster = new Control();
+                poster.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, poster);
                 TestDatabase.EnsureSchema();
                 user = new Kullanici { KulAdi = "mf-" + suffix, Sifre = "pw-" + suffix, KullaniciAdi = "mf-" + suffix, Adi = "Main", Soyadi = "Form" };
                 UserService.Save(user, null);
@@ -191,10 +237,10 @@ namespace VelbeFen.Tests
                 Form.Show();
             }
 
-            public MainForm Form { get; }
-            public string CustomerName { get; }
-            public string ReportCode { get; }
-            public string BuildingNo { get; }
+            public MainForm Form { get; private set; }
+            public string CustomerName { get; private set; }
+            public string ReportCode { get; private set; }
+            public string BuildingNo { get; private set; }
 
             /// <summary>
             /// Runs the window's messages until the rows of the test's user are idle and complete.
@@ -209,15 +255,20 @@ namespace VelbeFen.Tests
                     if (rows.Count > 0 && rows.All(r => r.Tamamlandi && r.Progress == 100))
                         return rows;
                     Assert.True(watch.Elapsed < TimeSpan.FromSeconds(90), "the sync did not complete");
-                    System.Threading.Thread.Sleep(50);
+                    Thread.Sleep(50);
                 }
             }
 
             public void Dispose()
             {
-                if (!Form.IsDisposed)
-                    Form.Dispose();
-                host.Dispose();
+                Run(() =>
+                {
+                    if (Form != null && !Form.IsDisposed)
+                        Form.Dispose();
+                });
+                steps.CompleteAdding();
+                thread.Join();
+                host?.Dispose();
                 TestDatabase.Execute("DELETE FROM \"Kullanici\" WHERE \"KulAdi\" = @p0; DELETE FROM \"Musteri\" WHERE \"Unvan\" = @p1; DELETE FROM \"Rapor\" WHERE \"Kod\" = @p2; DELETE FROM \"Beton\" WHERE \"Kod\" = @p2; DELETE FROM \"BetonNumune\" WHERE \"LabGruptNo\" = @p2; DELETE FROM \"Yapi\" WHERE \"YapiNo\" = @p3; DELETE FROM \"Numuneno\" WHERE \"YapiNo\" = @p3",
                     user.KulAdi, CustomerName, ReportCode, BuildingNo);
             }

@@ -4,6 +4,7 @@ namespace App.Reports {
     using System.ServiceModel;
     using System.ServiceModel.Channels;
     using System.ServiceModel.Description;
+    using System.Threading;
     using Entity;
     using VelbeFen.WsLicenseService;
     using VelbeFen.WsVelbeFen;
@@ -74,108 +75,131 @@ namespace App.Reports {
         }
     }
 
+    /// <summary>
+    /// Runs a service call with no synchronization context on the calling thread. Mono's HTTP
+    /// client posts parts of the reply's handling to the context it finds there, so a call made on
+    /// a window's thread, which blocks until the reply, would stall until its timeout.
+    /// </summary>
+    internal static class ServiceCall {
+
+        internal static T Run<T>(Func<T> call) {
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return call();
+            }
+            finally {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        internal static void Run(Action call) {
+            Run<object>(() => { call(); return null; });
+        }
+    }
+
     internal sealed class StaticHolder015 {
 
         internal static SonucOfVelbeFenKullaniciD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
-            return client.Giris(user);
+            return ServiceCall.Run(() => client.Giris(user));
         }
     }
 
     internal sealed class LabQuery {
 
         internal static SonucOfArrayOfVelbeFenLabsD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
-            return client.LaboratuvarListesi(user);
+            return ServiceCall.Run(() => client.LaboratuvarListesi(user));
         }
     }
 
     internal sealed class StructureQuery {
 
         internal static SonucOfArrayOfVelbeFenYapiD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
-            return client.YapiListesi(user);
+            return ServiceCall.Run(() => client.YapiListesi(user));
         }
     }
 
     internal sealed class SteelQuery {
 
         internal static SonucOfArrayOfVelbeFenCelikD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
-            return client.CelikListesi(user);
+            return ServiceCall.Run(() => client.CelikListesi(user));
         }
     }
 
     internal sealed class InstanceHolder127 {
 
         internal static SonucOfArrayOfVelbeFenMusteriD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
-            return client.MusteriListesi(user);
+            return ServiceCall.Run(() => client.MusteriListesi(user));
         }
     }
 
     internal sealed class InstanceHolder075 {
 
         internal static SonucOfArrayOfVelbeFenNumunenoD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
-            return client.NumuneNoListesi(user);
+            return ServiceCall.Run(() => client.NumuneNoListesi(user));
         }
     }
 
     internal sealed class StaticHolder056 {
 
         internal static SonucOfArrayOfVelbeFenBetonD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
-            return client.BetonListesi(user);
+            return ServiceCall.Run(() => client.BetonListesi(user));
         }
     }
 
     internal sealed class SlotXylem {
 
         internal static SonucOfArrayOfVelbeFenKarotD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
-            return client.KarotListesi(user);
+            return ServiceCall.Run(() => client.KarotListesi(user));
         }
     }
 
     internal sealed class SharedHolder109 {
 
         internal static SonucOfArrayOfVelbeFenRaporD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
-            return client.RaporListesi(user);
+            return ServiceCall.Run(() => client.RaporListesi(user));
         }
     }
 
     internal sealed class Holder105 {
 
         internal static VelbeFen.WsVelbeFen.Sonuc Invoke(VelbeFenServicesClient client, Mesaj message) {
-            return client.MesajGonder(message);
+            return ServiceCall.Run(() => client.MesajGonder(message));
         }
     }
 
     internal sealed class SlotHaze {
 
         internal static SonucOfdateTime Invoke(CommonServicesClient client) {
-            return client.ServerTime();
+            return ServiceCall.Run(() => client.ServerTime());
         }
     }
 
     internal sealed class InstanceHolder078 {
 
         internal static SonucOfLicenseResult3TL8JiUO Invoke(LicenseServiceClient client, string appName, string makinaId, string musteriAdi, string icIp, string kullanilanVersiyon) {
-            return client.AutoActivate(appName, makinaId, musteriAdi, icIp, kullanilanVersiyon);
+            return ServiceCall.Run(() => client.AutoActivate(appName, makinaId, musteriAdi, icIp, kullanilanVersiyon));
         }
     }
 
     internal sealed class SlotXenon {
 
         internal static SonucOfLicenseResult3TL8JiUO Invoke(LicenseServiceClient client, string appName, string urunAnahtari, string makinaId, string musteriAdi, string icIp, string kullanilanVersiyon) {
-            return client.Activate(appName, urunAnahtari, makinaId, musteriAdi, icIp, kullanilanVersiyon);
+            return ServiceCall.Run(() => client.Activate(appName, urunAnahtari, makinaId, musteriAdi, icIp, kullanilanVersiyon));
         }
     }
 
     internal sealed class Holder132 {
 
         internal static SonucOfLicenseResult3TL8JiUO Invoke(LicenseServiceClient client, string appName, string musteriId, string urunAnahtari, string makinaId, string kullanilanVersiyon, int tip, string ekBilgi, string icIp, string makinaAdi) {
-            return client.CheckLicense(appName, musteriId, urunAnahtari, makinaId, kullanilanVersiyon, tip, ekBilgi, icIp, makinaAdi);
+            return ServiceCall.Run(() => client.CheckLicense(appName, musteriId, urunAnahtari, makinaId, kullanilanVersiyon, tip, ekBilgi, icIp, makinaAdi));
         }
     }
 
     internal sealed class LicenseLogSender {
 
         internal static void Invoke(LicenseServiceClient client, string urunAnahtari, string makinaId) {
-            client.UnRegister(urunAnahtari, makinaId);
+            ServiceCall.Run(() => client.UnRegister(urunAnahtari, makinaId));
         }
     }
 
