@@ -34,6 +34,9 @@ namespace VelbeFen.Tests
         private static EditorForm Open()
         {
             TestDatabase.EnsureSchema();
+            // The program opens the editor from its main window, whose handle the save's reload
+            // posts to.
+            Assert.NotEqual(IntPtr.Zero, MainForm.Instance.Handle);
             var form = new EditorForm();
             form.Show();
             Application.DoEvents();

@@ -73,7 +73,8 @@ namespace VelbeFen.Tests
                 var client = new CommonServicesClient(new BasicHttpBinding(), new EndpointAddress(address));
                 try
                 {
-                    client.ServerTime();
+                    // As the program's calls: a window's context on this thread would stall the reply.
+                    App.Reports.ServiceCall.Run(() => client.ServerTime());
                     client.Close();
                     return;
                 }
