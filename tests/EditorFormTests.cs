@@ -26,11 +26,6 @@ namespace VelbeFen.Tests
     /// </summary>
     public class EditorFormTests
     {
-        private static T Field<T>(EditorForm form, string name)
-        {
-            return (T)typeof(EditorForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         private static EditorForm Open()
         {
             TestDatabase.EnsureSchema();
@@ -46,7 +41,7 @@ namespace VelbeFen.Tests
         private static void Save(EditorForm form, params DialogResult[] answers)
         {
             using (new DialogCloser(answers))
-                Field<SimpleButton>(form, "saveButton").PerformClick();
+                FormsTests.Field<SimpleButton>(form, "saveButton").PerformClick();
             Application.DoEvents();
         }
 
@@ -62,13 +57,13 @@ namespace VelbeFen.Tests
         /// </summary>
         private static void AddUserRow(EditorForm form, string name, string password)
         {
-            GridControl grid = Field<GridControl>(form, "customerGrid");
+            GridControl grid = FormsTests.Field<GridControl>(form, "customerGrid");
             grid.Controls.OfType<DataGridView>().Single().AllowUserToAddRows = false;
             var users = (IList)grid.DataSource;
             var user = new Kullanici { KulAdi = name, Sifre = password };
             users.Add(user);
             typeof(EditorForm).GetMethod("OnGridValidateRow", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { Field<GridView>(form, "userGridView"), new ValidateRowEventArgs(users.IndexOf(user), user) });
+                .Invoke(form, new object[] { FormsTests.Field<GridView>(form, "userGridView"), new ValidateRowEventArgs(users.IndexOf(user), user) });
             Application.DoEvents();
         }
 
@@ -83,11 +78,11 @@ namespace VelbeFen.Tests
             {
                 using (EditorForm form = Open())
                 {
-                    var users = (IList)Field<GridControl>(form, "customerGrid").DataSource;
+                    var users = (IList)FormsTests.Field<GridControl>(form, "customerGrid").DataSource;
                     Assert.Contains(users.Cast<Kullanici>(), user => user.KulAdi == key);
                     // The users' columns come after the designer's delete button column.
-                    Assert.Contains(Field<GridColumn>(form, "editColumn"), Field<GridView>(form, "userGridView").Columns);
-                    var customers = (IList)Field<CheckedListBoxControl>(form, "customerList").DataSource;
+                    Assert.Contains(FormsTests.Field<GridColumn>(form, "editColumn"), FormsTests.Field<GridView>(form, "userGridView").Columns);
+                    var customers = (IList)FormsTests.Field<CheckedListBoxControl>(form, "customerList").DataSource;
                     Assert.Contains(customers.Cast<Musteri>(), customer => customer.MusteriNo == key);
                 }
             }

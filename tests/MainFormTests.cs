@@ -49,8 +49,8 @@ namespace VelbeFen.Tests
         {
             window.Run(() =>
             {
-                List<MenuItem> items = Field<List<MenuItem>>(window.Form, "items");
-                TreeList tree = Field<TreeList>(window.Form, "treeList");
+                List<MenuItem> items = FormsTests.Field<List<MenuItem>>(window.Form, "items");
+                TreeList tree = FormsTests.Field<TreeList>(window.Form, "treeList");
 
                 // The root and its three headings (reports, sample numbers, buildings); a customer
                 // branch with its own headings only while no user may edit.
@@ -69,9 +69,9 @@ namespace VelbeFen.Tests
         {
             window.Run(() =>
             {
-                GridControl grid = Field<GridControl>(window.Form, "gridControl");
-                GridView view = Field<GridView>(window.Form, "gridView");
-                GridControl detail = Field<GridControl>(window.Form, "gridControl2");
+                GridControl grid = FormsTests.Field<GridControl>(window.Form, "gridControl");
+                GridView view = FormsTests.Field<GridView>(window.Form, "gridView");
+                GridControl detail = FormsTests.Field<GridControl>(window.Form, "gridControl2");
 
                 Focus(OptionKind.Rapor);
                 var reports = Assert.IsType<List<Rapor>>(grid.DataSource);
@@ -111,8 +111,8 @@ namespace VelbeFen.Tests
                 Assert.All(rows, r => Assert.Equal(100, r.Progress));
                 Assert.All(rows, r => Assert.True(r.Basarili));
                 Assert.All(rows, r => Assert.False(string.IsNullOrEmpty(r.Aciklama)));
-                Assert.Same(Field<BindingList<ConcreteReportImporter>>(window.Form, "rows"), Field<GridControl>(window.Form, "mainGrid").DataSource);
-                Assert.Equal(100m, Field<BarEditItem>(window.Form, "filterItem").EditValue);
+                Assert.Same(FormsTests.Field<BindingList<ConcreteReportImporter>>(window.Form, "rows"), FormsTests.Field<GridControl>(window.Form, "mainGrid").DataSource);
+                Assert.Equal(100m, FormsTests.Field<BarEditItem>(window.Form, "filterItem").EditValue);
             });
         }
 
@@ -122,8 +122,8 @@ namespace VelbeFen.Tests
             window.Run(() =>
             {
                 List<ConcreteReportImporter> rows = window.WaitForRows();
-                var progress = Field<BarEditItem>(window.Form, "filterItem");
-                Timer timer = Field<Timer>(window.Form, "alertTimer");
+                var progress = FormsTests.Field<BarEditItem>(window.Form, "filterItem");
+                Timer timer = FormsTests.Field<Timer>(window.Form, "alertTimer");
 
                 // The tick resets the total progress and runs every row's check again; a row whose
                 // last run is too recent refuses with its message.
@@ -149,16 +149,11 @@ namespace VelbeFen.Tests
 
         private void Focus(OptionKind kind)
         {
-            TreeList tree = Field<TreeList>(window.Form, "treeList");
-            List<MenuItem> items = Field<List<MenuItem>>(window.Form, "items");
+            TreeList tree = FormsTests.Field<TreeList>(window.Form, "treeList");
+            List<MenuItem> items = FormsTests.Field<List<MenuItem>>(window.Form, "items");
             MenuItem heading = items.First(i => i.Kind == kind && i.UstMenuId == items[0].Id);
             tree.SetFocusedNode(tree.FindNodeByID(items.IndexOf(heading)));
             Assert.True(heading.Focused);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         private static void Call(object owner, string name, params object[] arguments)
@@ -251,7 +246,7 @@ namespace VelbeFen.Tests
                 while (true)
                 {
                     Application.DoEvents();
-                    List<ConcreteReportImporter> rows = Field<BindingList<ConcreteReportImporter>>(Form, "rows").Where(r => r.KullaniciAdi == user.KullaniciAdi).ToList();
+                    List<ConcreteReportImporter> rows = FormsTests.Field<BindingList<ConcreteReportImporter>>(Form, "rows").Where(r => r.KullaniciAdi == user.KullaniciAdi).ToList();
                     if (rows.Count > 0 && rows.All(r => r.Tamamlandi && r.Progress == 100))
                         return rows;
                     Assert.True(watch.Elapsed < TimeSpan.FromSeconds(90), "the sync did not complete");
