@@ -60,10 +60,13 @@ namespace VelbeFen.Tests
 
                 using (var form = new SalesChartForm { DteIlkTarih = first, DteSonTarih = last, MusteriAdi = customer })
                 {
-                    // Loading shows the first period: a series per distinct day amount.
+                    // Loading builds nothing; activating it, as the main window does, shows the
+                    // first period: a series per distinct day amount.
                     form.Show();
                     ChartControl chart = Field<ChartControl>(form, "AnaChart");
                     ComboBoxEdit period = Field<ComboBoxEdit>(form, "RaporPeriyoduCmb");
+                    Assert.Empty(chart.Series);
+                    form.IsActive = true;
                     Assert.Equal(new[] { "10", "15", "7" }, chart.Series.Select(s => s.Name));
                     Assert.Equal("Günlük Tutarlar", Assert.Single(chart.Titles).Text);
 

@@ -11,6 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using App.Reports;
 using DevExpress.XtraBars;
+using DevExpress.XtraCharts;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
@@ -61,6 +62,7 @@ namespace VelbeFen.Tests
                     Assert.Equal(3, items.Count(i => i.UstMenuId == customer.Id));
                 Assert.Equal(items.Count, Enumerable.Range(0, items.Count).Count(id => tree.FindNodeByID(id) != null));
                 Assert.Same(items[0], tree.GetDataRecordByNode(tree.FocusedNode));
+                Assert.Empty(window.OpeningDialogs);
             });
         }
 
@@ -117,24 +119,67 @@ namespace VelbeFen.Tests
         }
 
         [Fact, Step(4)]
-        public void TheRefreshTimersTickSavesAllRows()
+        public void TheRefreshTimersTickSavesAllRowsAndTheRootKeepsAnEmptyChart()
         {
             window.Run(() =>
             {
                 List<ConcreteReportImporter> rows = window.WaitForRows();
                 var progress = FormsTests.Field<BarEditItem>(window.Form, "filterItem");
                 Timer timer = FormsTests.Field<Timer>(window.Form, "alertTimer");
+                TreeList tree = FormsTests.Field<TreeList>(window.Form, "treeList");
+                SalesChartForm chart = FormsTests.Field<SalesChartForm>(window.Form, "barManager2");
 
-                // The tick resets the total progress and runs every row's check again; a row whose
-                // last run is too recent refuses with its message.
-                Call(timer, "OnTick", EventArgs.Empty);
-                Assert.Equal(0, Convert.ToInt32(progress.EditValue));
-                rows = window.WaitForRows();
-                Assert.All(rows, r => Assert.Equal(100, r.Progress));
+                // The root shows the chart with no customer: no series, no query, no dialog, also
+                // when the sync reloads the tree.
+                using (var closer = new DialogCloser(DialogResult.OK, DialogResult.OK, DialogResult.OK))
+                {
+                    tree.SetFocusedNode(tree.FindNodeByID(0));
+                    Assert.True(chart.Visible);
+
+                    // The tick resets the total progress and runs every row's check again; a row
+                    // whose last run is too recent refuses with its message.
+                    Call(timer, "OnTick", EventArgs.Empty);
+                    Assert.Equal(0, Convert.ToInt32(progress.EditValue));
+                    rows = window.WaitForRows();
+                    Assert.All(rows, r => Assert.Equal(100, r.Progress));
+                    Assert.Equal(0, tree.FocusedNode.Id);
+                    Assert.Empty(closer.Texts);
+                }
+                Assert.Empty(FormsTests.Field<ChartControl>(chart, "AnaChart").Series);
             });
         }
 
         [Fact, Step(5)]
+        public void ACustomerNodeShowsTheSalesChartOfItsAmounts()
+        {
+            window.Run(() =>
+            {
+                string column = "\"" + window.CustomerName + "\"";
+                int year = 1901 + new Random().Next(99);
+                TestDatabase.Execute("ALTER TABLE CikartTutarlariTablosu ADD COLUMN " + column + " numeric");
+                try
+                {
+                    foreach (int[] day in new[] { new[] { 3, 12 }, new[] { 4, 30 } })
+                        TestDatabase.Execute("INSERT INTO CikartTutarlariTablosu (Yil, Ay, Gun, Tarih, " + column + ") VALUES (@p0, 1, @p1, @p2, @p3)",
+                            year, day[0], new DateTime(year, 1, day[0]), day[1]);
+                    List<MenuItem> items = FormsTests.Field<List<MenuItem>>(window.Form, "items");
+                    TreeList tree = FormsTests.Field<TreeList>(window.Form, "treeList");
+                    using (var closer = new DialogCloser(DialogResult.OK))
+                    {
+                        tree.SetFocusedNode(tree.FindNodeByID(items.FindIndex(i => i.Caption == window.CustomerName)));
+                        Assert.Empty(closer.Texts);
+                    }
+                    ChartControl chart = FormsTests.Field<ChartControl>(FormsTests.Field<SalesChartForm>(window.Form, "barManager2"), "AnaChart");
+                    Assert.Equal(new[] { "12", "30" }, chart.Series.Select(s => s.Name));
+                }
+                finally
+                {
+                    TestDatabase.Execute("DELETE FROM CikartTutarlariTablosu WHERE Yil = @p0; ALTER TABLE CikartTutarlariTablosu DROP COLUMN " + column, year);
+                }
+            });
+        }
+
+        [Fact, Step(6)]
         public void ClosingTheWindowRunsItsClosingHandlers()
         {
             window.Run(() =>
@@ -229,10 +274,15 @@ namespace VelbeFen.Tests
                 // A window another test class built (the editor's save reloads it) is set aside.
                 typeof(MainForm).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
                 Form = MainForm.Instance;
-                Form.Show();
+                using (var closer = new DialogCloser(DialogResult.OK))
+                {
+                    Form.Show();
+                    OpeningDialogs = closer.Texts;
+                }
             }
 
             public MainForm Form { get; private set; }
+            public List<string> OpeningDialogs { get; private set; }
             public string CustomerName { get; private set; }
             public string ReportCode { get; private set; }
             public string BuildingNo { get; private set; }

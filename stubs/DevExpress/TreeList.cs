@@ -63,7 +63,7 @@ namespace DevExpress.XtraTreeList
             Nodes = new TreeListNodes();
             Columns = new TreeListColumnCollection();
             Controls.Add(View);
-            View.AfterSelect += (s, e) => SetFocused(e.Node?.Tag as TreeListNode);
+            View.AfterSelect += (s, e) => { if (updateLock == 0) SetFocused(e.Node?.Tag as TreeListNode); };
             Size = new System.Drawing.Size(200, 200);
         }
 
@@ -116,10 +116,12 @@ namespace DevExpress.XtraTreeList
 
         /// <summary>Builds a node for each record (its Id is the record's index), puts each under
         /// its parent record, or at the root when no record has its parent key, and focuses the
-        /// first node.</summary>
+        /// node of the focused node's Id, or the first node. The view's selection changes while
+        /// its nodes are rebuilt move no focus: only that last focus change is raised.</summary>
         void Populate()
         {
             if (updateLock > 0) return;
+            updateLock++;
             allNodes.Clear();
             Nodes.Items.Clear();
             View.Nodes.Clear();
@@ -146,6 +148,7 @@ namespace DevExpress.XtraTreeList
                     (parentNode?.ViewNode.Nodes ?? View.Nodes).Add(node.ViewNode);
                 }
             }
+            updateLock--;
             if (allNodes.Count == 0) SetFocused(null);
             else SetFocusedNode(focusedNode != null && focusedNode.Id < allNodes.Count ? allNodes[focusedNode.Id] : allNodes[0]);
         }

@@ -32,16 +32,11 @@ namespace App.Reports
         }
 
         /// <summary>
-        /// Raised after the Load event, so a form's work here sees what its Load handler set up.
+        /// A report form's work when the main window activates it (SalesChartForm.IsActive), so
+        /// it sees what its Load handler set up and what the main window handed it.
         /// </summary>
         protected virtual void OnLoad()
         {
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            OnLoad();
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ public class SalesChartForm : BaseForm
 
         /// <summary>
         /// The main window sets it when it shows the chart; true builds the chart again for the
-        /// customer and dates set.
+        /// customer and dates set. Without a customer (the root node) the chart stays empty.
         /// </summary>
         public bool IsActive
         {
@@ -52,8 +52,10 @@ public class SalesChartForm : BaseForm
             set
             {
                 isActive = value;
-                if (value)
-                    IslemleriFormdaYap();
+                AnaChart.Series.Clear();
+                AnaChart.Titles.Clear();
+                if (value && !string.IsNullOrEmpty(MusteriAdi))
+                    OnLoad();
             }
         }
         // Constructor
