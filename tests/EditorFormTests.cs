@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,6 +14,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using Entity;
 using EntityHelper;
+using VelbeFen.Properties;
 using VelbeFen.Stubs;
 using VelbeFen.WsVelbeFen;
 using Xunit;
@@ -150,6 +153,20 @@ namespace VelbeFen.Tests
                 settings.KurulumDizini = before;
                 SettingsService.Save(settings, TransactionHolder.Transaction);
             }
+        }
+
+        [Fact]
+        public void SavingTheSkinKeepsTheOtherSettingsAtTheirValues()
+        {
+            // A first run, with no settings file yet, that saves only the skin as the editor does.
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (string file in Directory.GetFiles(folder, "user.config", SearchOption.AllDirectories).Where(f => f.Contains(typeof(EditorFormTests).Assembly.GetName().Name)))
+                File.Delete(file);
+            var settings = new Settings();
+            InstanceHolder005.Call(settings, ConfigReader.Invoke(settings));
+            InstanceHolder039.Call(settings);
+            settings.Reload();
+            Assert.Equal(Color.LightSkyBlue, settings.KarotColor);
         }
     }
 }

@@ -15,6 +15,16 @@ namespace VelbeFen.Properties {
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Sets each setting to its own value first: Mono's provider saves a setting that was
+        /// neither read nor set with an empty value.
+        /// </summary>
+        public override void Save() {
+            foreach (SettingsProperty property in Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("LightSkyBlue")]
         public Color KarotColor {
