@@ -32,6 +32,7 @@ namespace VelbeFen.Tests
                 form.Show();
                 TextEdit userName = Field<TextEdit>(form, "txtUserName");
                 TextEdit password = Field<TextEdit>(form, "txtPassword");
+                Assert.True(((TextBox)password.Controls[0]).UseSystemPasswordChar);
                 password.EditValue = "secret";
                 userName.EditValue = "";
 

@@ -99,6 +99,28 @@ namespace VelbeFen.Tests
                     Assert.Single(closer.Texts);
                 }
                 Assert.Null(detail.DataSource);
+
+                // A load with no building row, one that fails on an unknown menu kind and one with
+                // no menu item close their wait forms.
+                var waitForms = FormsTests.Field<Dictionary<Guid, Form>>(window.Form, "waitForms");
+                grid.DataSource = null;
+                Call(window.Form, "LoadReport");
+                Assert.Empty(waitForms);
+                List<MenuItem> items = FormsTests.Field<List<MenuItem>>(window.Form, "items");
+                MenuItem heading = items.First(i => i.Kind == OptionKind.Yapi && i.UstMenuId == items[0].Id);
+                heading.Kind = (OptionKind)9;
+                try
+                {
+                    Assert.Throws<ArgumentOutOfRangeException>(() => Call(window.Form, "RefreshReport", false));
+                }
+                finally
+                {
+                    heading.Kind = OptionKind.Yapi;
+                }
+                Assert.Empty(waitForms);
+                FormsTests.Field<TreeList>(window.Form, "treeList").SetFocusedNode(null);
+                Call(window.Form, "LoadReport");
+                Assert.Empty(waitForms);
             });
         }
 

@@ -240,6 +240,7 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesChanged();
             Box.ReadOnly = Properties.ReadOnly;
             Box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
+            Box.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
             HorzAlignment alignment = Properties.Appearance.TextOptions.HAlignment;
             Box.TextAlign = alignment == HorzAlignment.Center ? HorizontalAlignment.Center : alignment == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
         }

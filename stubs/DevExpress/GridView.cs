@@ -210,7 +210,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
 
-        public int GetVisibleRowHandle(int listIndex) => IsDataRow(listIndex) ? listIndex : GridControl.InvalidRowHandle;
+        public int GetRowHandle(int listIndex) => IsDataRow(listIndex) ? listIndex : GridControl.InvalidRowHandle;
 
         public void RefreshRow(int rowHandle)
         {

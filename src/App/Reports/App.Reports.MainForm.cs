@@ -67,8 +67,8 @@ namespace App.Reports
 
         private void RefreshDetail(int menuId)
         {
-            // The layout is saved only once the grid control has a window handle.
-            if (gridControl.IsHandleCreated)
+            // The layout is saved only once the detail grid control has a window handle.
+            if (gridControl2.IsHandleCreated)
             {
                 GridLayoutHelper.SaveLayout(gridView2);
             }
@@ -94,7 +94,10 @@ namespace App.Reports
             gridView2.ClearSorting();
             MenuItem menuItem = SelectedItem;
             if (menuItem == null)
+            {
+                base.EndWait(operation, PermissionCatalog.GetInt(3364));
                 return;
+            }
             // The menu kind is shifted by a catalog offset. Results 0, 4 and 5 load nothing, and
             // any other value throws.
             switch ((int)menuItem.Kind - PermissionCatalog.GetInt(3312))
@@ -116,7 +119,7 @@ namespace App.Reports
                     break;
                 case 3:
                     var yapi = gridView.GetFocusedRow() as Yapi;
-                    if (yapi == null) return;
+                    if (yapi == null) break;
                     try
                     {
                         var numunenoQuery = new PrmNumuneno();
@@ -175,14 +178,15 @@ namespace App.Reports
 
                         gridView2.ViewCaption = TextResources.GetString(7348);
                         gridView2.OptionsView.ShowViewCaption = PermissionCatalog.GetInt(3336) != 0;
-                        if (!CanShowDetail(menuItem.Id))
-                        {
-                            gridView2.BestFitColumns();
-                        }
                         // DataMember names the parent table, so the grid shows samples at the top
                         // level with reports reached through the relation.
                         gridControl2.DataMember = TextResources.GetString(7221);
                         gridControl2.DataSource = dataSet;
+                        // The layout is restored once the binding has made the view's columns.
+                        if (!CanShowDetail(menuItem.Id))
+                        {
+                            gridView2.BestFitColumns();
+                        }
                     }
                     catch (Exception exc)
                     {

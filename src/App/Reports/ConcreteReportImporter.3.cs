@@ -106,7 +106,7 @@ namespace App.Reports
                                 // Each pass skips chunkIndex times a fixed step and takes a fixed
                                 // number of names. A long name list is therefore spread over
                                 // several parameter records of the same type and user.
-                                while (chunkIndex <= (int)StringArrayLengthReader.GetLength(reportNames) / PermissionCatalog.GetValue(6900))
+                                while (chunkIndex <= ((int)StringArrayLengthReader.GetLength(reportNames) - 1) / PermissionCatalog.GetValue(6900))
                                 {
                                     chunkNames = global::System.Linq.Enumerable.ToArray<string>(global::System.Linq.Enumerable.Take<string>(global::System.Linq.Enumerable.Skip<string>(reportNames, chunkIndex * PermissionCatalog.GetValue(6888)), PermissionCatalog.GetValue(6892)));
                                     newChunkParameter = StaticHolder018.Invoke();

@@ -100,7 +100,7 @@ namespace App.Reports
                                 numuneTanimlamalar.Length > PermissionCatalog.GetValue(7012))
                             {
                                 for (page = 0;
-                                     page <= numuneTanimlamalar.Length / PermissionCatalog.GetValue(7032);
+                                     page <= (numuneTanimlamalar.Length - 1) / PermissionCatalog.GetValue(7032);
                                      page++)
                                 {
                                     pageTanimlamalar = numuneTanimlamalar

@@ -140,7 +140,7 @@ namespace App.Reports
                 CloseWaitForm(popId, PermissionCatalog.Get(784));
                 InstanceHolder4.Get(this, (DialogResult)PermissionCatalog.Get(788));
             }
-            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h, popId, musteri, k, silinecekK, DirInfo, ex); throw; }
+            catch (Exception ex0)  { CloseWaitForm(popId, PermissionCatalog.Get(784)); ErrorLogger.Log(ex0, this, e, h, popId, musteri, k, silinecekK, DirInfo, ex); throw; }
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace App.Reports
                     userGridView.OptionsView.NewItemRowPosition = (NewItemRowPosition)((int)SlotRedwood.Call(ResultValue.Call(reslt)) == PermissionCatalog.Get(824) ? PermissionCatalog.Get(832) : PermissionCatalog.Get(828));
                 }
             }
-            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h, kull, popId, reslt, reval2, kullforsalt); throw; }
+            catch (Exception ex0)  { CloseWaitForm(popId, PermissionCatalog.Get(816)); ErrorLogger.Log(ex0, this, e, h, kull, popId, reslt, reval2, kullforsalt); throw; }
         }
 
         private void OnGridButtonPressed(object e, ButtonPressedEventArgs h)

@@ -308,9 +308,9 @@ namespace App.Reports
             int h = 0;
             try
             {
-                // The list index is converted to a visible row handle, because sorting or
-                // filtering can reorder the rows on screen.
-                h = mainGridView.GetVisibleRowHandle(e);
+                // The list index is converted to its row handle, because sorting or filtering
+                // can reorder the rows on screen.
+                h = mainGridView.GetRowHandle(e);
                 mainGridView.FocusedRowHandle = h;
                 mainGridView.RefreshRow(h);
             }

@@ -154,6 +154,7 @@ namespace App.Reports
             {
                 editorForm = new EditorForm();
                 editorForm.ShowDialog();
+                editorForm.Dispose();
             }
             catch (Exception ex)
             {

@@ -74,7 +74,8 @@ namespace App.Reports
                 OptionKind kind = closure.Target.Kind;
                 // The branch is the item's Kind minus a catalog offset. If the offset is k, a Kind
                 // of k+2 loads sample numbers. Offsets 0, 4 and 5 load nothing but still close the
-                // wait form. Any other offset throws, and the catch logs and rethrows it.
+                // wait form. Any other offset throws, and the catch closes the wait form, logs
+                // and rethrows it.
                 switch ((int)kind - PermissionCatalog.GetInt(3176))
                 {
                     case 1:
@@ -175,6 +176,7 @@ namespace App.Reports
             }
             catch (Exception exception)
             {
+                base.CloseWaitForm(guid, PermissionCatalog.GetInt(3192));
                 // Array size and slot indices all come from the catalog. Each slot must stay
                 // distinct, or a later value would overwrite an earlier one in the log.
                 object[] paramsArray = ObjectArrayFactory.CreateArray(PermissionCatalog.GetInt(3196));

@@ -260,6 +260,7 @@ namespace App.Reports
   
             var linkForm = linkNamesForm;
             var result = linkForm.ShowDialog();
+            linkForm.Dispose();
 
            // Any result other than Cancel counts as completion. LastException then decides between
            // the success and the failure message.

@@ -119,6 +119,7 @@ namespace App.Reports
                 frm = new LicenseForm();
 
                 DialogResult dialogResult = frm.ShowDialog();
+                frm.Dispose();
 
                 // A null Succeeded counts as failure, so editing is disabled.
                 if (frm.Succeeded != null &&
@@ -216,6 +217,7 @@ namespace App.Reports
             {
                 dialog = new LicenseForm();
                 dialog.ShowDialog();
+                dialog.Dispose();
             }
             catch (Exception ex)
             {
@@ -232,6 +234,7 @@ namespace App.Reports
             {
                 dialog = new AboutForm();
                 dialog.ShowDialog();
+                dialog.Dispose();
             }
             catch (Exception ex)
             {
@@ -248,6 +251,7 @@ namespace App.Reports
             {
                 dialog = new SettingsForm();
                 dialog.ShowDialog();
+                dialog.Dispose();
             }
             catch (Exception ex)
             {

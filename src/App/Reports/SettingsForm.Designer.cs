@@ -60,6 +60,7 @@ namespace App.Reports {
                 this.txtPassword.EnterMoveNextControl = (PermissionCatalog.GetInt32(6004) != 0);
                 this.txtPassword.Location = new Point(PermissionCatalog.GetInt32(6008), PermissionCatalog.GetInt32(6012));
                 this.txtPassword.Name = TextResources.GetString(12595);
+                this.txtPassword.Properties.UseSystemPasswordChar = true;
                 this.txtPassword.Size = new Size(PermissionCatalog.GetInt32(6016), PermissionCatalog.GetInt32(6020));
                 this.txtPassword.TabIndex = PermissionCatalog.GetInt32(6024);
 

@@ -289,11 +289,11 @@ namespace App.Reports
                 if (DirectoryExistsChecker.Execute(scriptDirectory))
                 {
                     FileInfo[] foundFiles = InstanceHolder011.Execute(scriptDirectory, TextResources.GetString(15749));
-                    // Files are ordered by their names as text, not by the number in them, so "10"
-                    // sorts ahead of "9". Lines are collected in this order and run as one batch,
-                    // so version order holds only while the names sort as text in the same order
-                    // as their numbers.
-                    scriptFiles = foundFiles.OrderBy(GetFileName).ToArray();
+                    // Files are ordered by the version number in their names (the field read
+                    // below), so "9" runs ahead of "10". Lines are collected in this order and run
+                    // as one batch.
+                    scriptFiles = foundFiles.OrderBy(file => ObjectMapper.ToNumber(SharedHolder061.Execute(GetFileName(file), new[] { (char)PermissionCatalog.GetValue(8112) })[PermissionCatalog.GetValue(8116)]))
+                        .ThenBy(GetFileName).ToArray();
                     scriptLines = StringListFactory.Invoke();
 
                     for (int index = PermissionCatalog.GetValue(8100); index < FileInfoArrayLengthReader.GetLength(scriptFiles); index += PermissionCatalog.GetValue(8132))
@@ -585,6 +585,11 @@ namespace App.Reports
                     error = ex;
                     NullableLongResetter.SetDefault(ref logId);
                     ErrorHandler.LogError(error, logId, LookupCache.Lookup);
+                }
+                finally
+                {
+                    if (key != null)
+                        key.Close();
                 }
             }
             catch (Exception e)
