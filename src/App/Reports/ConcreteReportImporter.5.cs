@@ -78,7 +78,7 @@ namespace App.Reports
 				{
 					// Long name lists are deleted in slices taken with Skip and Take rather than
 					// in one call.
-					for (int batch = PermissionCatalog.GetValue(7148); batch <= names.Length / PermissionCatalog.GetValue(7164); batch += PermissionCatalog.GetValue(7160))
+					for (int batch = PermissionCatalog.GetValue(7148); batch <= (names.Length - 1) / PermissionCatalog.GetValue(7164); batch += PermissionCatalog.GetValue(7160))
 					{
 						string[] batchNames = names.Skip(batch * PermissionCatalog.GetValue(7152)).Take(PermissionCatalog.GetValue(7156)).ToArray();
 						DeleteExisting(batchNames, matcher.expectedTypeId);

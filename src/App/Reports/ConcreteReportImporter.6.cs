@@ -114,7 +114,7 @@ namespace App.Reports
                                 // Skip, Take and this bound each read their own value, so they
                                 // must agree for the batches to cover every name exactly once. The
                                 // bound is inclusive, so a final partial batch still runs.
-                                while (batchIndex <= (int)StringArrayLengthReader.GetLength(steelNames) / PermissionCatalog.GetValue(7316))
+                                while (batchIndex <= ((int)StringArrayLengthReader.GetLength(steelNames) - 1) / PermissionCatalog.GetValue(7316))
                                 {
                                     batchNames = Enumerable.ToArray<string>(Enumerable.Take<string>(Enumerable.Skip<string>((IEnumerable<string>)steelNames, batchIndex * PermissionCatalog.GetValue(7304)), PermissionCatalog.GetValue(7308)));
                                     newBatchSteelParam = Holder106.Invoke();

@@ -115,7 +115,7 @@ namespace App.Reports
                             if (codes != null && (int)StringArrayLengthReader.GetLength(codes) > PermissionCatalog.GetValue(7448))
                             {
                                 batchIndex = PermissionCatalog.GetValue(7452);
-                                while (batchIndex <= (int)StringArrayLengthReader.GetLength(codes) / PermissionCatalog.GetValue(7468))
+                                while (batchIndex <= ((int)StringArrayLengthReader.GetLength(codes) - 1) / PermissionCatalog.GetValue(7468))
                                 {
                                     // Pass i takes a slice of codes that starts at i times the
                                     // step. Take returns only what remains, so the final slice may

@@ -102,7 +102,7 @@ namespace App.Reports
                                 // The batch offset, batch size, loop bound divisor and step all
                                 // come from PermissionCatalog. They must stay consistent for every
                                 // name to fall into exactly one batch.
-                                while (page <= (int)StringArrayLengthReader.GetLength(structureNames) / PermissionCatalog.GetInt(7640))
+                                while (page <= ((int)StringArrayLengthReader.GetLength(structureNames) - 1) / PermissionCatalog.GetInt(7640))
                                 {
                                     pageNames = structureNames.Skip(page * PermissionCatalog.GetInt(7628))
                                                               .Take(PermissionCatalog.GetInt(7632)).ToArray();
