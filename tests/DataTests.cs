@@ -62,20 +62,20 @@ namespace VelbeFen.Tests
             var february = new Rapor { Id = 1, Kod = "R2", USID = usid, KayitTarihi = new DateTime(2030, 2, 10) };
             try
             {
-                RecordBinder.Save(january);
-                RecordBinder.Save(february);
+                ReportStore.Save(january);
+                ReportStore.Save(february);
 
                 // The main window passes an empty period text when its menu item has none.
                 var range = new PrmRapor { USID = usid, CinsAdi = "", BaslangicTarihi = new DateTime(2030, 1, 1), BitisTarihi = new DateTime(2030, 1, 31) };
-                Assert.Equal(new[] { "R1" }, RecordBinder.Load(range, TransactionHolder.Transaction).Select(r => r.Kod));
+                Assert.Equal(new[] { "R1" }, ReportStore.Load(range, TransactionHolder.Transaction).Select(r => r.Kod));
 
                 january.ClassAktifMi = false;
-                RecordBinder.RaporKilitle(january);
-                Assert.Equal(new[] { false, true }, RecordBinder.GetList(new PrmRapor { USID = usid }, null).Select(r => r.ClassAktifMi));
-                Assert.Equal(new[] { "R2" }, RecordBinder.GetList(new PrmRapor { USID = usid, AKTIF = true }, null).Select(r => r.Kod));
+                ReportStore.RaporKilitle(january);
+                Assert.Equal(new[] { false, true }, ReportStore.GetList(new PrmRapor { USID = usid }, null).Select(r => r.ClassAktifMi));
+                Assert.Equal(new[] { "R2" }, ReportStore.GetList(new PrmRapor { USID = usid, AKTIF = true }, null).Select(r => r.Kod));
 
-                RecordBinder.Delete(february, TransactionHolder.Transaction);
-                Assert.Equal(new[] { "R1" }, RecordBinder.GetList(new PrmRapor { USID = usid }, null).Select(r => r.Kod));
+                ReportStore.Delete(february, TransactionHolder.Transaction);
+                Assert.Equal(new[] { "R1" }, ReportStore.GetList(new PrmRapor { USID = usid }, null).Select(r => r.Kod));
             }
             finally
             {

@@ -163,8 +163,8 @@ namespace VelbeFen.Tests
             foreach (string file in Directory.GetFiles(folder, "user.config", SearchOption.AllDirectories).Where(f => f.Contains(typeof(EditorFormTests).Assembly.GetName().Name)))
                 File.Delete(file);
             var settings = new Settings();
-            InstanceHolder005.Call(settings, ConfigReader.Invoke(settings));
-            InstanceHolder039.Call(settings);
+            StoredSkinNameSetter.Call(settings, StoredSkinNameReader.Invoke(settings));
+            AppSettingsSaver.Call(settings);
             settings.Reload();
             Assert.Equal(Color.LightSkyBlue, settings.KarotColor);
         }

@@ -281,14 +281,14 @@ namespace VelbeFen.Tests
                 CustomerName = "MF customer " + suffix;
                 CustomerService.Save(new Musteri { Unvan = CustomerName, KullaniciAdi = user.KullaniciAdi });
                 ReportCode = "R-" + suffix;
-                RecordBinder.Save(new Rapor { Kod = ReportCode, Cesit = (int)VelbeFen.WsVelbeFen.EnumsCesit.Beton, TesisId = 3, SubeNo = 1 });
+                ReportStore.Save(new Rapor { Kod = ReportCode, Cesit = (int)VelbeFen.WsVelbeFen.EnumsCesit.Beton, TesisId = 3, SubeNo = 1 });
                 var test = new Beton { Kod = ReportCode };
                 var samples = new[] { new BetonNumune { LabGruptNo = ReportCode, SiraNo = 3, Serit = 10m }, new BetonNumune { LabGruptNo = ReportCode, SiraNo = 3, Serit = 20m } };
                 ConcreteStore.Save(test, samples, TransactionHolder.Transaction);
                 ConcreteStore.SaveChanges(test, samples, ChangeStateKind.Transaction);
                 BuildingNo = "Y-" + suffix;
-                PlaceholderBinder.Save(new Yapi { YapiNo = BuildingNo, TesisId = 3 });
-                ItemBinder.Save(new Numuneno { Kod = "N-" + suffix, YapiNo = BuildingNo, TesisId = 3 });
+                BuildingStore.Save(new Yapi { YapiNo = BuildingNo, TesisId = 3 });
+                SampleNumberStore.Save(new Numuneno { Kod = "N-" + suffix, YapiNo = BuildingNo, TesisId = 3 });
 
                 var data = new StandInData();
                 data.Users.Add(new StandInUser { Kullanici = new VelbeFen.WsVelbeFen.VelbeFenKullanici { KulAdi = user.KulAdi, Sifre = user.Sifre, Adi = "Main" } });

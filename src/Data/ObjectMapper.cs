@@ -119,9 +119,9 @@ namespace App.Reports
     }
 
     /// <summary>Maps a web-service record onto a new entity, as ObjectMapper.CopyProperties.</summary>
-    internal sealed class Serializer
+    internal sealed class EntityMapper
     {
-        internal static readonly Serializer O = new Serializer();
+        internal static readonly EntityMapper O = new EntityMapper();
 
         internal T Map<T>(object source, string[] excluded) where T : new()
         {

@@ -118,7 +118,7 @@ namespace App.Reports
             }
             catch (DbException ex)
             {
-                ErrorHandler.LogError(ex, null, LookupCache.Lookup);
+                ErrorHandler.LogError(ex, null, ErrorTagsHolder.Lookup);
                 return false;
             }
         }

@@ -39,7 +39,7 @@ namespace App.Reports
         }
     }
 
-    internal sealed class ConnectionProvider
+    internal sealed class ConnectionStringReader
     {
         internal static string Invoke() { return Db.ConnectionString; }
     }
@@ -78,7 +78,7 @@ namespace App.Reports
     /// Reports. The sync job clears a filter's reports (Insert) in the shared transaction and
     /// then completes the change (SetState), as every store pair below does.
     /// </summary>
-    internal sealed class RecordBinder
+    internal sealed class ReportStore
     {
         internal static List<Rapor> GetList(PrmRapor filter, DbTransaction transaction) { return Tablo.List<Rapor>(filter, transaction); }
         internal static List<Rapor> Load(PrmRapor filter, DbTransaction transaction) { return GetList(filter, transaction); }
@@ -91,7 +91,7 @@ namespace App.Reports
     }
 
     /// <summary>Sample numbers.</summary>
-    internal sealed class ItemBinder
+    internal sealed class SampleNumberStore
     {
         internal static List<Numuneno> GetList(PrmNumuneno filter, DbTransaction transaction) { return Tablo.List<Numuneno>(filter, transaction); }
         internal static List<Numuneno> Load(PrmNumuneno filter, DbTransaction transaction) { return GetList(filter, transaction); }
@@ -104,7 +104,7 @@ namespace App.Reports
     }
 
     /// <summary>Buildings.</summary>
-    internal sealed class PlaceholderBinder
+    internal sealed class BuildingStore
     {
         internal static List<Yapi> Load(PrmYapi filter, DbTransaction transaction) { return Tablo.List<Yapi>(filter, transaction); }
         internal static void Bind(PrmYapi filter, DbTransaction transaction) { Tablo.Delete<Yapi>(filter, transaction); }
@@ -212,7 +212,7 @@ namespace App.Reports
         internal static Ayar Invoke() { return CurrentSettings.Get(); }
 
         /// <summary>The start reads the domain's setup under this name.</summary>
-        internal static System.AppDomainSetup Execute(System.AppDomain domain) { return SharedHolder074.Execute(domain); }
+        internal static System.AppDomainSetup Execute(System.AppDomain domain) { return AppDomainSetupReader.Execute(domain); }
     }
 }
 

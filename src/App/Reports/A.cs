@@ -1,7 +1,7 @@
 namespace App.Reports {
     using System;
 
-    internal sealed class Cargo {
+    internal sealed class RecordCollectionHolder {
 
         /// <summary>
         /// Static field shared by all code in the process; the last assignment is the one every
@@ -10,7 +10,7 @@ namespace App.Reports {
         internal static RecordCollection Items;
     }
 
-    internal sealed class Link {
+    internal sealed class PrintLinkHolder {
 
         internal static global::DevExpress.XtraPrinting.LinkBase Link2;
     }
@@ -31,7 +31,7 @@ namespace App.Reports {
         internal static global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenCelik, bool> Predicate;
     }
 
-    internal sealed class RuleHolder {
+    internal sealed class MenuItemHolder {
 
         internal static MenuItem Rule;
     }

@@ -25,36 +25,36 @@ namespace App.Reports
             try
             {
                 Tamamlandi = PermissionCatalog.GetInt(7600) != 0;
-                SharedHolder047.Invoke(this, TextResources.GetString(13394));
-                SharedHolder073.Invoke(this, PermissionCatalog.GetInt(7604));
+                ImporterStatusSetter.Invoke(this, TextResources.GetString(13394));
+                ImporterProgressSetter.Invoke(this, PermissionCatalog.GetInt(7604));
                 serverTime = ServiceInvoker.GetServerTime();
-                // The run goes on only when StaticHolder004 accepts the server time result.
-                // Otherwise the result's own message from SlotXray is shown at the end of the
+                // The run goes on only when ServiceResultOkChecker accepts the server time result.
+                // Otherwise the result's own message from ServiceResultMessageReader is shown at the end of the
                 // method.
-                if (StaticHolder004.Call(serverTime))
+                if (ServiceResultOkChecker.Call(serverTime))
                 {
                     // The start time comes from the server's clock rather than the local one. It
                     // is later stored as the last run time, so throttling measures against the
                     // server's time of fetching.
                     robotStartTime = DateExtractor.Call(serverTime);
-                    results = ServiceInvoker.GetStructureResults(InstanceHolder143.Invoke(currentUser));
+                    results = ServiceInvoker.GetStructureResults(ServiceUserConverter.Invoke(currentUser));
                     // Basarili reflects the same check that guards the branch below.
-                    Basarili = StaticHolder004.Call(results);
-                    if (StaticHolder004.Call(results))
+                    Basarili = ServiceResultOkChecker.Call(results);
+                    if (ServiceResultOkChecker.Call(results))
                     {
-                        SharedHolder047.Invoke(this, TextResources.GetString(13443));
-                        SharedHolder073.Invoke(this, PermissionCatalog.GetInt(7608));
-                        CacheRoot.Invoke(this, ListCountReader.Call(Lumen.Call(results)));
+                        ImporterStatusSetter.Invoke(this, TextResources.GetString(13443));
+                        ImporterProgressSetter.Invoke(this, PermissionCatalog.GetInt(7608));
+                        ImporterCountSetter.Invoke(this, ListCountReader.Call(StructureResultListReader.Call(results)));
                         // With nothing pending the method returns here. The last run time is not
                         // stored, so the next check is not throttled by this run.
-                        if (ShapeRoot.Invoke(this) == 0)
+                        if (ImporterCountReader.Invoke(this) == 0)
                         {
-                            SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13484), StaticHolder043.Invoke(this)));
-                            SlotHolder37.Invoke(this, ObjectMapper.ConvertToInt32((object)(MarkerKind)PermissionCatalog.GetInt(7612)));
+                            ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
+                            ImporterResultSetter.Invoke(this, ObjectMapper.ConvertToInt32((object)(MarkerKind)PermissionCatalog.GetInt(7612)));
                             return;
                         }
 
-                        List<VelbeFenYapi> structures = Lumen.Call(results);
+                        List<VelbeFenYapi> structures = StructureResultListReader.Call(results);
                         // The selector is created once and cached in a field, so later runs reuse
                         // the same delegate.
                         if (siteIdSelector == null)
@@ -69,16 +69,16 @@ namespace App.Reports
                         while (x < (int)IntArrayLengthReader.GetLength(ids))
                         {
                             Func<VelbeFenYapi, bool> predicate = YapiFilterHolder.Predicate;
-                            SampleIdFilter filter = new SampleIdFilter();
+                            BuildingIdFilter filter = new BuildingIdFilter();
                             filter.expectedTypeId = ids[x];
                             // The names are reset to TagList.Tags for every id. They are replaced
-                            // with the matching structure names only when Hatch accepts the user's
+                            // with the matching structure names only when NullableDateHasValueChecker accepts the user's
                             // last date.
                             structureNames = TagList.Tags;
-                            DateTime? lastDate = SlotHolder12.Call(currentUser);
-                            if (Hatch.Invoke(ref lastDate))
+                            DateTime? lastDate = LastStructureSyncReader.Call(currentUser);
+                            if (NullableDateHasValueChecker.Invoke(ref lastDate))
                             {
-                                List<VelbeFenYapi> allStructures = Lumen.Call(results);
+                                List<VelbeFenYapi> allStructures = StructureResultListReader.Call(results);
                                 // If YapiFilterHolder supplies no predicate, filter.Matches is
                                 // used, which is bound to the id of this pass.
                                 if (predicate == null)
@@ -106,77 +106,77 @@ namespace App.Reports
                                 {
                                     pageNames = structureNames.Skip(page * PermissionCatalog.GetInt(7628))
                                                               .Take(PermissionCatalog.GetInt(7632)).ToArray();
-                                    pageParameter = SlotHolder125.Invoke();
+                                    pageParameter = StructureFilterFactory.Invoke();
                                     Entity.PrmYapi withPage = pageParameter;
                                     bool? reported = null;
                                     NullableBoolResetter.SetDefault(ref reported);
-                                    Modem.Call(withPage, reported);
-                                    SlotHolder112.Call(pageParameter, pageNames);
-                                    SharedHolder144.Call(pageParameter, new int?(filter.expectedTypeId));
-                                    SlotVictor.Call(pageParameter, new long?(UserIdLocator.Call(currentUser)));
+                                    FilterActiveSetter.Call(withPage, reported);
+                                    StructureFilterNamesSetter.Call(pageParameter, pageNames);
+                                    StructureFilterTypeSetter.Call(pageParameter, new int?(filter.expectedTypeId));
+                                    StructureFilterUserSetter.Call(pageParameter, new long?(UserIdLocator.Call(currentUser)));
                                     pageQuery = pageParameter;
                                     // Every batch request joins the shared
                                     // TransactionHolder.Transaction before Apply. All batches and
                                     // single requests of the run therefore share that transaction.
-                                    PlaceholderBinder.Bind(pageQuery, TransactionHolder.Transaction);
-                                    PlaceholderBinder.Apply(pageQuery, ChangeStateKind.Transaction);
+                                    BuildingStore.Bind(pageQuery, TransactionHolder.Transaction);
+                                    BuildingStore.Apply(pageQuery, ChangeStateKind.Transaction);
                                     page += PermissionCatalog.GetInt(7636);
                                 }
                             }
                             else
                             {
-                                singleParameter = SlotHolder125.Invoke();
+                                singleParameter = StructureFilterFactory.Invoke();
                                 Entity.PrmYapi withSingle = singleParameter;
                                 bool? reported = null;
                                 NullableBoolResetter.SetDefault(ref reported);
-                                Modem.Call(withSingle, reported);
-                                SlotHolder112.Call(singleParameter, structureNames);
-                                SharedHolder144.Call(singleParameter, new int?(filter.expectedTypeId));
-                                SlotVictor.Call(singleParameter, new long?(UserIdLocator.Call(currentUser)));
+                                FilterActiveSetter.Call(withSingle, reported);
+                                StructureFilterNamesSetter.Call(singleParameter, structureNames);
+                                StructureFilterTypeSetter.Call(singleParameter, new int?(filter.expectedTypeId));
+                                StructureFilterUserSetter.Call(singleParameter, new long?(UserIdLocator.Call(currentUser)));
                                 singleQuery = singleParameter;
-                                PlaceholderBinder.Bind(singleQuery, TransactionHolder.Transaction);
-                                PlaceholderBinder.Apply(singleQuery, ChangeStateKind.Transaction);
+                                BuildingStore.Bind(singleQuery, TransactionHolder.Transaction);
+                                BuildingStore.Apply(singleQuery, ChangeStateKind.Transaction);
                             }
                             x += PermissionCatalog.GetInt(7644);
                         }
 
                         // The count is read again because the save loop and the progress
-                        // percentage are bounded by ShapeRoot.
-                        CacheRoot.Invoke(this, ListCountReader.Call(Lumen.Call(results)));
+                        // percentage are bounded by ImporterCountReader.
+                        ImporterCountSetter.Invoke(this, ListCountReader.Call(StructureResultListReader.Call(results)));
                         index = PermissionCatalog.GetInt(7648);
-                        for (; index < ShapeRoot.Invoke(this); index += PermissionCatalog.GetInt(7660))
+                        for (; index < ImporterCountReader.Invoke(this); index += PermissionCatalog.GetInt(7660))
                         {
-                            reportStructure = ListItemReader.Call(Lumen.Call(results), index);
+                            reportStructure = StructureItemReader.Call(StructureResultListReader.Call(results), index);
                             // Each server record is copied into a new Entity.Yapi and saved one at
                             // a time. A failure stops the loop, and the failing index and record
                             // are logged by the catch block.
                             structure = ObjectMapper.Clone<Entity.Yapi>(StructureFactory.Invoke(), (object)reportStructure,
                                                                         StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7652)));
-                            PlaceholderBinder.Save(structure);
-                            SharedHolder047.Invoke(this, LedgerRoot.Invoke(TextResources.GetString(13555),
-                                                                           (object)ShapeRoot.Invoke(this), (object)index));
+                            BuildingStore.Save(structure);
+                            ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555),
+                                                                           (object)ImporterCountReader.Invoke(this), (object)index));
                             // The index is scaled by the catalog factor and divided by the total
                             // as a decimal before conversion, so the integer division does not
                             // drop the fraction.
-                            SharedHolder073.Invoke(this, ObjectMapper.ConvertToInt32((object)DecimalConverter.Invoke(
-                                SlotHolder143.Invoke(Holder010.Invoke(index), new decimal(PermissionCatalog.GetInt(7656))),
-                                ObjectMapper.ConvertToDecimal((object)ShapeRoot.Invoke(this)))));
+                            ImporterProgressSetter.Invoke(this, ObjectMapper.ConvertToInt32((object)DecimalDivider.Invoke(
+                                DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(index), new decimal(PermissionCatalog.GetInt(7656))),
+                                ObjectMapper.ConvertToDecimal((object)ImporterCountReader.Invoke(this)))));
                         }
 
                         // The last run time is written only when the count passes the catalog
                         // threshold. A run below it leaves the throttle clock where it was.
-                        if (ShapeRoot.Invoke(this) > PermissionCatalog.GetInt(7664))
+                        if (ImporterCountReader.Invoke(this) > PermissionCatalog.GetInt(7664))
                         {
-                            CreatedDateSetter.Call(currentUser, new DateTime?(robotStartTime));
+                            LastStructureSyncSetter.Call(currentUser, new DateTime?(robotStartTime));
                             UserService.Save(currentUser, TransactionHolder.Transaction);
                         }
-                        SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13602), StaticHolder043.Invoke(this)));
+                        ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13602), ImporterCaptionReader.Invoke(this)));
                         return;
                     }
-                    SharedHolder047.Invoke(this, SlotXray.Call(results));
+                    ImporterStatusSetter.Invoke(this, ServiceResultMessageReader.Call(results));
                     return;
                 }
-                SharedHolder047.Invoke(this, SlotXray.Call(serverTime));
+                ImporterStatusSetter.Invoke(this, ServiceResultMessageReader.Call(serverTime));
             }
             catch (Exception ex)
             {
@@ -212,7 +212,7 @@ namespace App.Reports
             double fark = 0;
             try
             {
-                if (Zircon.Call(worker))
+                if (WorkerBusyChecker.Call(worker))
                 {
                     #region Robot Calisiyorsa Cik
                     return;
@@ -222,13 +222,13 @@ namespace App.Reports
                 // start shows only the refusal.
                 Basarili = PermissionCatalog.GetInt(7732) != 0;
                 Tamamlandi = PermissionCatalog.GetInt(7736) != 0;
-                SharedHolder073.Invoke(this, PermissionCatalog.GetInt(7740));
-                CacheRoot.Invoke(this, PermissionCatalog.GetInt(7744));
-                SharedHolder047.Invoke(this, "");
+                ImporterProgressSetter.Invoke(this, PermissionCatalog.GetInt(7740));
+                ImporterCountSetter.Invoke(this, PermissionCatalog.GetInt(7744));
+                ImporterStatusSetter.Invoke(this, "");
                 DateTime currentTime = ClockReader.Invoke();
                 // The elapsed time runs from the user's stored value to the local clock. The
                 // stored value was stamped from server time by SyncReports.
-                TimeSpan timSpan = DateSubtractor.Invoke(ref currentTime, Holder008.Call(currentUser));
+                TimeSpan timSpan = DateSubtractor.Invoke(ref currentTime, LastStructureSyncOrMinReader.Call(currentUser));
                 fark = TimeSpanMillisecondsReader.Invoke(ref timSpan);
                 if (!RuntimeFlags.IgnoreThrottle)
                 {
@@ -237,15 +237,15 @@ namespace App.Reports
                     // it.
                     if (fark < PermissionCatalog.GetDouble(7748))
                     {
-                        SharedHolder047.Invoke(this, TextResources.GetString(13671));
-                        SharedHolder073.Invoke(this, PermissionCatalog.GetInt(7756));
+                        ImporterStatusSetter.Invoke(this, TextResources.GetString(13671));
+                        ImporterProgressSetter.Invoke(this, PermissionCatalog.GetInt(7756));
                         Tamamlandi = PermissionCatalog.GetInt(7760) != 0;
                         return;
                     }
                 }
                 // This is reached only when the worker is idle and the throttle passed or was
                 // ignored.
-                SharedHolder131.Call(worker);
+                WorkerAsyncStarter.Call(worker);
             }
             catch (Exception ex)
             {
@@ -277,7 +277,7 @@ namespace App.Reports
         {
             try
             {
-                return Holder061.Call(e);
+                return ReportNameReader.Call(e);
             }
             catch (Exception ex)
             {
@@ -318,7 +318,7 @@ namespace App.Reports
         {
             try
             {
-                return SharedHolder124.Call(e);
+                return ConcreteIdReader.Call(e);
             }
             catch (Exception ex)
             {
@@ -330,7 +330,7 @@ namespace App.Reports
         {
             try
             {
-                return InstanceHolder037.Call(e);
+                return ConcreteNameReader.Call(e);
             }
             catch (Exception ex)
             {
@@ -345,7 +345,7 @@ namespace App.Reports
             {
                 // Copies into a fresh entity from the factory. The string array of catalog length
                 // is passed to ObjectMapper.Clone with the source.
-                return ObjectMapper.Clone<Entity.BetonNumune>(SharedHolder002.Invoke(), (object)e,
+                return ObjectMapper.Clone<Entity.BetonNumune>(ConcreteSampleFactory.Invoke(), (object)e,
                                                                 StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7764)));
             }
             catch (Exception ex)
@@ -359,7 +359,7 @@ namespace App.Reports
         {
             try
             {
-                return InstanceHolder007.Call(e);
+                return SteelIdReader.Call(e);
             }
             catch (Exception ex)
             {
@@ -372,7 +372,7 @@ namespace App.Reports
         {
             try
             {
-                return StaticHolder097.Call(e);
+                return SteelNameReader.Call(e);
             }
             catch (Exception ex)
             {
@@ -400,7 +400,7 @@ namespace App.Reports
         {
             try
             {
-                return SlotZelkova.Call(e);
+                return CoreIdReader.Call(e);
             }
             catch (Exception ex)
             {
@@ -426,7 +426,7 @@ namespace App.Reports
         {
             try
             {
-                return ObjectMapper.Clone<Entity.KarotNumune>(InstanceHolder3.Invoke(), (object)e,
+                return ObjectMapper.Clone<Entity.KarotNumune>(CoreSampleFactory.Invoke(), (object)e,
                                                               StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7772)));
             }
             catch (Exception ex)

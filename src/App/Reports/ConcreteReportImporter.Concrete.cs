@@ -18,40 +18,40 @@ namespace App.Reports
 		private void ImportConcreteReport()
 		{
 			Tamamlandi = PermissionCatalog.GetValue(7124) != 0;
-			SharedHolder047.Invoke(this, TextResources.GetString(13394));
-			SharedHolder073.Invoke(this, PermissionCatalog.GetValue(7128));
+			ImporterStatusSetter.Invoke(this, TextResources.GetString(13394));
+			ImporterProgressSetter.Invoke(this, PermissionCatalog.GetValue(7128));
 
 			// Server time is fetched first so the recorded sync time comes from the server clock
 			// rather than the local one.
 			var serverTimeResult = ServiceInvoker.GetServerTime();
-			if (!StaticHolder004.Call(serverTimeResult))
+			if (!ServiceResultOkChecker.Call(serverTimeResult))
 			{
-				SharedHolder047.Invoke(this, SlotXray.Call(serverTimeResult));
+				ImporterStatusSetter.Invoke(this, ServiceResultMessageReader.Call(serverTimeResult));
 				return;
 			}
 
 			DateTime serverTime = DateExtractor.Call(serverTimeResult);
-			var result = ServiceInvoker.GetConcreteResults(InstanceHolder143.Invoke(currentUser));
+			var result = ServiceInvoker.GetConcreteResults(ServiceUserConverter.Invoke(currentUser));
 			// Basarili is set before the early return, so a failed download is still reported
 			// as unsuccessful.
-			Basarili = StaticHolder004.Call(result);
-			if (!StaticHolder004.Call(result))
+			Basarili = ServiceResultOkChecker.Call(result);
+			if (!ServiceResultOkChecker.Call(result))
 			{
-				SharedHolder047.Invoke(this, SlotXray.Call(result));
+				ImporterStatusSetter.Invoke(this, ServiceResultMessageReader.Call(result));
 				return;
 			}
 
-			SharedHolder047.Invoke(this, TextResources.GetString(13443));
-			SharedHolder073.Invoke(this, PermissionCatalog.GetValue(7132));
-			CacheRoot.Invoke(this, SlotCoral.Call(StaticHolder046.Call(result)));
-			if (ShapeRoot.Invoke(this) == 0)
+			ImporterStatusSetter.Invoke(this, TextResources.GetString(13443));
+			ImporterProgressSetter.Invoke(this, PermissionCatalog.GetValue(7132));
+			ImporterCountSetter.Invoke(this, ConcreteCountReader.Call(ConcreteResultListReader.Call(result)));
+			if (ImporterCountReader.Invoke(this) == 0)
 			{
-				SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13484), StaticHolder043.Invoke(this)));
-				SlotHolder37.Invoke(this, ObjectMapper.ToInt32((object)(MarkerKind)PermissionCatalog.GetValue(7136)));
+				ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
+				ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((object)(MarkerKind)PermissionCatalog.GetValue(7136)));
 				return;
 			}
 
-			List<VelbeFenBeton> concretes = StaticHolder046.Call(result);
+			List<VelbeFenBeton> concretes = ConcreteResultListReader.Call(result);
 			// Deletion is grouped by distinct concrete type so each pass only touches records of
 			// one type.
 			int[] typeIds = concretes.Select(b => GetConcreteId(b)).Distinct().ToArray();
@@ -62,12 +62,12 @@ namespace App.Reports
 				matcher.expectedTypeId = typeIds[index];
 
 				string[] names = null;
-				DateTime? lastSync = LastSyncReader.Call(currentUser);
+				DateTime? lastSync = LastConcreteSyncReader.Call(currentUser);
 				// Without a recorded sync, names stay null and are passed to DeleteExisting as
 				// they are.
 				if (lastSync.HasValue)
 				{
-					names = StaticHolder046.Call(result)
+					names = ConcreteResultListReader.Call(result)
 						.Where(b => matcher.Matches(b))
 						.Select(b => GetConcreteName(b))
 						.Distinct()
@@ -90,33 +90,33 @@ namespace App.Reports
 				}
 			}
 
-			if (StaticHolder004.Call(result))
+			if (ServiceResultOkChecker.Call(result))
 			{
-				CacheRoot.Invoke(this, SlotCoral.Call(StaticHolder046.Call(result)));
-				for (int position = PermissionCatalog.GetValue(7172); position < ShapeRoot.Invoke(this); position += PermissionCatalog.GetValue(7184))
+				ImporterCountSetter.Invoke(this, ConcreteCountReader.Call(ConcreteResultListReader.Call(result)));
+				for (int position = PermissionCatalog.GetValue(7172); position < ImporterCountReader.Invoke(this); position += PermissionCatalog.GetValue(7184))
 				{
-					VelbeFenBeton source = StaticHolder011.Call(StaticHolder046.Call(result), position);
-					Beton concrete = ObjectMapper.Map<Beton>(SharedHolder005.Invoke(), source, new string[PermissionCatalog.GetValue(7176)]);
-					IEnumerable<BetonNumune> samples = Holder096.Call(source).Select(s => ConvertConcreteSample(s)).ToList();
+					VelbeFenBeton source = ConcreteItemReader.Call(ConcreteResultListReader.Call(result), position);
+					Beton concrete = ObjectMapper.Map<Beton>(ConcreteFactory.Invoke(), source, new string[PermissionCatalog.GetValue(7176)]);
+					IEnumerable<BetonNumune> samples = ConcreteSampleListReader.Call(source).Select(s => ConvertConcreteSample(s)).ToList();
 
 					// The record and its change entry are written under the same transaction.
 					ConcreteStore.Save(concrete, samples, TransactionHolder.Transaction);
 					ConcreteStore.SaveChanges(concrete, samples, ChangeStateKind.Transaction);
 
-					SharedHolder047.Invoke(this, LedgerRoot.Invoke(TextResources.GetString(13555), ShapeRoot.Invoke(this), position));
+					ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), ImporterCountReader.Invoke(this), position));
 					// Progress is the current position scaled by a catalog factor and divided by
 					// the total count.
-					SharedHolder073.Invoke(this, ObjectMapper.ToInt32(DecimalConverter.Invoke(SlotHolder143.Invoke(Holder010.Invoke(position), new decimal(PermissionCatalog.GetValue(7180))), ObjectMapper.ToDecimal(ShapeRoot.Invoke(this)))));
+					ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32(DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(position), new decimal(PermissionCatalog.GetValue(7180))), ObjectMapper.ToDecimal(ImporterCountReader.Invoke(this)))));
 				}
 			}
 
-			if (ShapeRoot.Invoke(this) > PermissionCatalog.GetValue(7188))
+			if (ImporterCountReader.Invoke(this) > PermissionCatalog.GetValue(7188))
 			{
-				Outpost.Call(currentUser, new DateTime?(serverTime));
+				LastConcreteSyncSetter.Call(currentUser, new DateTime?(serverTime));
 				UserService.Save(currentUser, TransactionHolder.Transaction);
 			}
 
-			SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13602), StaticHolder043.Invoke(this)));
+			ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13602), ImporterCaptionReader.Invoke(this)));
 		}
 
 		/// <summary>
@@ -125,19 +125,19 @@ namespace App.Reports
 		/// </summary>
 		private void DeleteExisting(string[] names, int typeId)
 		{
-			PrmBeton concreteParameters = InstanceHolder001.Invoke();
-			Modem.Call(concreteParameters, new bool?());
-			Brook.Call(concreteParameters, names);
-			SlotHolder81.Call(concreteParameters, new int?(typeId));
+			PrmBeton concreteParameters = ConcreteFilterFactory.Invoke();
+			FilterActiveSetter.Call(concreteParameters, new bool?());
+			ConcreteFilterNamesSetter.Call(concreteParameters, names);
+			ConcreteFilterTypeSetter.Call(concreteParameters, new int?(typeId));
 			ConcreteUserSetter.Call(concreteParameters, new long?(UserIdLocator.Call(currentUser)));
 			ConcreteStore.Delete(concreteParameters, TransactionHolder.Transaction);
 			ConcreteStore.DeleteChanges(concreteParameters, ChangeStateKind.Transaction);
 
-			PrmBetonNumune sampleParameters = StaticHolder026.Invoke();
-			Modem.Call(sampleParameters, new bool?());
-			Mosaic.Call(sampleParameters, names);
-			Umbra.Call(sampleParameters, new int?(typeId));
-			SharedHolder116.Call(sampleParameters, new long?(UserIdLocator.Call(currentUser)));
+			PrmBetonNumune sampleParameters = ConcreteSampleFilterFactory.Invoke();
+			FilterActiveSetter.Call(sampleParameters, new bool?());
+			ConcreteSampleFilterNamesSetter.Call(sampleParameters, names);
+			ConcreteSampleFilterTypeSetter.Call(sampleParameters, new int?(typeId));
+			ConcreteSampleFilterUserSetter.Call(sampleParameters, new long?(UserIdLocator.Call(currentUser)));
 			ConcreteSampleStore.Delete(sampleParameters, TransactionHolder.Transaction);
 			ConcreteSampleStore.DeleteChanges(sampleParameters, ChangeStateKind.Transaction);
 		}

@@ -40,35 +40,35 @@ namespace App.Reports
             try
             {
                 Tamamlandi = PermissionCatalog.GetValue(7428) != 0;
-                SharedHolder047.Invoke(this, TextResources.GetString(13394));
-                SharedHolder073.Invoke(this, PermissionCatalog.GetValue(7432));
+                ImporterStatusSetter.Invoke(this, TextResources.GetString(13394));
+                ImporterProgressSetter.Invoke(this, PermissionCatalog.GetValue(7432));
                 // The sync timestamp comes from the service clock, not the local clock. It is read
                 // before the results are fetched.
                 serverTime = ServiceInvoker.GetServerTime();
                 // If the server time call failed, its message is shown at the end and nothing is
                 // fetched or deleted.
-                if (StaticHolder004.Call(serverTime))
+                if (ServiceResultOkChecker.Call(serverTime))
                 {
                     now = DateExtractor.Call(serverTime);
-                    result = ServiceInvoker.GetCoreResults(InstanceHolder143.Invoke(currentUser));
+                    result = ServiceInvoker.GetCoreResults(ServiceUserConverter.Invoke(currentUser));
                     // Basarili reflects only the results call. A failed server time call leaves
                     // it unchanged.
-                    Basarili = StaticHolder004.Call(result);
-                    if (StaticHolder004.Call(result))
+                    Basarili = ServiceResultOkChecker.Call(result);
+                    if (ServiceResultOkChecker.Call(result))
                     {
-                        SharedHolder047.Invoke(this, TextResources.GetString(13443));
-                        SharedHolder073.Invoke(this, PermissionCatalog.GetValue(7436));
-                        CacheRoot.Invoke(this, SlotHolder113.Call(SlotHolder115.Call(result)));
+                        ImporterStatusSetter.Invoke(this, TextResources.GetString(13443));
+                        ImporterProgressSetter.Invoke(this, PermissionCatalog.GetValue(7436));
+                        ImporterCountSetter.Invoke(this, CoreCountReader.Call(CoreResultListReader.Call(result)));
                         // With no cores returned, the method reports and leaves before any delete,
                         // so existing local records for this user stay as they were.
-                        if (ShapeRoot.Invoke(this) == 0)
+                        if (ImporterCountReader.Invoke(this) == 0)
                         {
-                            SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13484), StaticHolder043.Invoke(this)));
-                            SlotHolder37.Invoke(this, ObjectMapper.ToInt32((MarkerKind)PermissionCatalog.GetValue(7440)));
+                            ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
+                            ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((MarkerKind)PermissionCatalog.GetValue(7440)));
                             return;
                         }
 
-                        List<VelbeFenKarot> cores = SlotHolder115.Call(result);
+                        List<VelbeFenKarot> cores = CoreResultListReader.Call(result);
                         // Selectors are created on first use and kept in fields, so later calls
                         // reuse them.
                         if (coreIdSelector == null)
@@ -84,19 +84,19 @@ namespace App.Reports
                         int typeIndex = PermissionCatalog.GetValue(7444);
                         while (typeIndex < (int)IntArrayLengthReader.GetLength(typeIdArray))
                         {
-                            typeFilter = SlotHolder63.VelbeFenFilter;
+                            typeFilter = CoreTypeFilterHolder.VelbeFenFilter;
                             matcher = new CoreMatcher();
                             matcher.expectedTypeId = typeIdArray[typeIndex];
-                            // Codes default to the shared TagList.Tags set. When Hatch accepts the
+                            // Codes default to the shared TagList.Tags set. When NullableDateHasValueChecker accepts the
                             // user's last sync date, they are narrowed to the distinct names of
                             // the returned cores of this type.
                             codes = TagList.Tags;
-                            DateTime? lastSyncDate = Holder141.Call(currentUser);
-                            if (Hatch.Invoke(ref lastSyncDate))
+                            DateTime? lastSyncDate = LastCoreSyncReader.Call(currentUser);
+                            if (NullableDateHasValueChecker.Invoke(ref lastSyncDate))
                             {
-                                List<VelbeFenKarot> allCores = SlotHolder115.Call(result);
+                                List<VelbeFenKarot> allCores = CoreResultListReader.Call(result);
                                 // matcher.Matches is used only when typeFilter is null after being
-                                // read from SlotHolder63.
+                                // read from CoreTypeFilterHolder.
                                 if (typeFilter == null)
                                 {
                                     typeFilter = matcher.Matches;
@@ -125,8 +125,8 @@ namespace App.Reports
                                     // Each filter is limited to the batch codes, the current type
                                     // id and the current user's id. Only this user's records of
                                     // this type are removed.
-                                    newBatchCoreFilter = EventRoot.Invoke();
-                                    SharedHolder083.Call(newBatchCoreFilter, batch);
+                                    newBatchCoreFilter = CoreFilterFactory.Invoke();
+                                    CoreFilterNamesSetter.Call(newBatchCoreFilter, batch);
                                     CoreFilterTypeSetter.Call(newBatchCoreFilter, new int?(matcher.expectedTypeId));
                                     CoreFilterUserSetter.Call(newBatchCoreFilter, new long?(UserIdLocator.Call(currentUser)));
                                     batchCoreFilter = newBatchCoreFilter;
@@ -140,22 +140,22 @@ namespace App.Reports
                                     // as the cores.
                                     newBatchCoreSampleFilter = CoreSampleFilterFactory.Invoke();
                                     NullableBoolResetter.SetDefault(ref batchCoreSampleFlag);
-                                    Modem.Call(newBatchCoreSampleFilter, batchCoreSampleFlag);
-                                    SlotKalmia.Call(newBatchCoreSampleFilter, batch);
+                                    FilterActiveSetter.Call(newBatchCoreSampleFilter, batchCoreSampleFlag);
+                                    CoreSampleFilterNamesSetter.Call(newBatchCoreSampleFilter, batch);
                                     CoreSampleFilterTypeSetter.Call(newBatchCoreSampleFilter, new int?(matcher.expectedTypeId));
-                                    SharedHolder007.Call(newBatchCoreSampleFilter, new long?(UserIdLocator.Call(currentUser)));
+                                    CoreSampleFilterUserSetter.Call(newBatchCoreSampleFilter, new long?(UserIdLocator.Call(currentUser)));
                                     batchCoreSampleFilter = newBatchCoreSampleFilter;
                                     CoreSampleStore.Delete(batchCoreSampleFilter, TransactionHolder.Transaction);
                                     CoreSampleStore.DeleteTracked(batchCoreSampleFilter, ChangeStateKind.Transaction);
 
                                     // T samples are cleared last, with the same codes, type and
                                     // user.
-                                    newBatchTSampleFilter = SharedHolder080.Invoke();
+                                    newBatchTSampleFilter = TSampleFilterFactory.Invoke();
                                     NullableBoolResetter.SetDefault(ref batchTSampleFlag);
-                                    Modem.Call(newBatchTSampleFilter, batchTSampleFlag);
-                                    SlotEbony.Call(newBatchTSampleFilter, batch);
+                                    FilterActiveSetter.Call(newBatchTSampleFilter, batchTSampleFlag);
+                                    TSampleFilterNamesSetter.Call(newBatchTSampleFilter, batch);
                                     TSampleFilterTypeSetter.Call(newBatchTSampleFilter, new int?(matcher.expectedTypeId));
-                                    SlotWillow.Call(newBatchTSampleFilter, new long?(UserIdLocator.Call(currentUser)));
+                                    TSampleFilterUserSetter.Call(newBatchTSampleFilter, new long?(UserIdLocator.Call(currentUser)));
                                     batchTSampleFilter = newBatchTSampleFilter;
                                     TSampleStore.Delete(batchTSampleFilter, TransactionHolder.Transaction);
                                     TSampleStore.DeleteTracked(batchTSampleFilter, ChangeStateKind.Transaction);
@@ -165,8 +165,8 @@ namespace App.Reports
                             }
                             else
                             {
-                                newCoreFilter = EventRoot.Invoke();
-                                SharedHolder083.Call(newCoreFilter, codes);
+                                newCoreFilter = CoreFilterFactory.Invoke();
+                                CoreFilterNamesSetter.Call(newCoreFilter, codes);
                                 CoreFilterTypeSetter.Call(newCoreFilter, new int?(matcher.expectedTypeId));
                                 CoreFilterUserSetter.Call(newCoreFilter, new long?(UserIdLocator.Call(currentUser)));
                                 coreFilter = newCoreFilter;
@@ -175,20 +175,20 @@ namespace App.Reports
 
                                 newCoreSampleFilter = CoreSampleFilterFactory.Invoke();
                                 NullableBoolResetter.SetDefault(ref coreSampleFlag);
-                                Modem.Call(newCoreSampleFilter, coreSampleFlag);
-                                SlotKalmia.Call(newCoreSampleFilter, codes);
+                                FilterActiveSetter.Call(newCoreSampleFilter, coreSampleFlag);
+                                CoreSampleFilterNamesSetter.Call(newCoreSampleFilter, codes);
                                 CoreSampleFilterTypeSetter.Call(newCoreSampleFilter, new int?(matcher.expectedTypeId));
-                                SharedHolder007.Call(newCoreSampleFilter, new long?(UserIdLocator.Call(currentUser)));
+                                CoreSampleFilterUserSetter.Call(newCoreSampleFilter, new long?(UserIdLocator.Call(currentUser)));
                                 coreSampleFilter = newCoreSampleFilter;
                                 CoreSampleStore.Delete(coreSampleFilter, TransactionHolder.Transaction);
                                 CoreSampleStore.DeleteTracked(coreSampleFilter, ChangeStateKind.Transaction);
 
-                                newTSampleFilter = SharedHolder080.Invoke();
+                                newTSampleFilter = TSampleFilterFactory.Invoke();
                                 NullableBoolResetter.SetDefault(ref tSampleFlag);
-                                Modem.Call(newTSampleFilter, tSampleFlag);
-                                SlotEbony.Call(newTSampleFilter, codes);
+                                FilterActiveSetter.Call(newTSampleFilter, tSampleFlag);
+                                TSampleFilterNamesSetter.Call(newTSampleFilter, codes);
                                 TSampleFilterTypeSetter.Call(newTSampleFilter, new int?(matcher.expectedTypeId));
-                                SlotWillow.Call(newTSampleFilter, new long?(UserIdLocator.Call(currentUser)));
+                                TSampleFilterUserSetter.Call(newTSampleFilter, new long?(UserIdLocator.Call(currentUser)));
                                 tSampleFilter = newTSampleFilter;
                                 TSampleStore.Delete(tSampleFilter, TransactionHolder.Transaction);
                                 TSampleStore.DeleteTracked(tSampleFilter, ChangeStateKind.Transaction);
@@ -196,27 +196,27 @@ namespace App.Reports
                             typeIndex += PermissionCatalog.GetValue(7472);
                         }
 
-                        if (StaticHolder004.Call(result))
+                        if (ServiceResultOkChecker.Call(result))
                         {
                             // The core count is read again from the same result list before
                             // saving.
-                            CacheRoot.Invoke(this, SlotHolder113.Call(SlotHolder115.Call(result)));
+                            ImporterCountSetter.Invoke(this, CoreCountReader.Call(CoreResultListReader.Call(result)));
                             coreIndex = PermissionCatalog.GetValue(7476);
-                            while (coreIndex < ShapeRoot.Invoke(this))
+                            while (coreIndex < ImporterCountReader.Invoke(this))
                             {
-                                remoteCore = StaticHolder074.Call(SlotHolder115.Call(result), coreIndex);
+                                remoteCore = CoreItemReader.Call(CoreResultListReader.Call(result), coreIndex);
                                 // Each remote core is mapped onto a new Karot before its samples
                                 // are converted.
-                                core = ObjectMapper.Map<Karot>(SlotHolder39.Invoke(), remoteCore, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7480)));
+                                core = ObjectMapper.Map<Karot>(CoreFactory.Invoke(), remoteCore, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7480)));
 
-                                List<VelbeFenKarotNumune> remoteCoreSamples = Profile.Call(remoteCore);
+                                List<VelbeFenKarotNumune> remoteCoreSamples = CoreSampleListReader.Call(remoteCore);
                                 if (coreSampleSelector == null)
                                 {
                                     coreSampleSelector = ConvertCoreSample;
                                 }
                                 coreSamples = remoteCoreSamples.Select(coreSampleSelector).ToList();
 
-                                List<VelbeFenTnumune> remoteTSamples = StaticHolder085.Call(remoteCore);
+                                List<VelbeFenTnumune> remoteTSamples = CoreTSampleListReader.Call(remoteCore);
                                 if (tSampleSelector == null)
                                 {
                                     tSampleSelector = LoadSample;
@@ -231,10 +231,10 @@ namespace App.Reports
 
                                 // The progress text carries the total count and the index of the
                                 // core just saved.
-                                SharedHolder047.Invoke(this, LedgerRoot.Invoke(TextResources.GetString(13555), ShapeRoot.Invoke(this), coreIndex));
+                                ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), ImporterCountReader.Invoke(this), coreIndex));
                                 // The percentage is the index scaled by a constant and divided by
                                 // the core count. The index is read before it is incremented.
-                                SharedHolder073.Invoke(this, ObjectMapper.ToInt32(DecimalConverter.Invoke(SlotHolder143.Invoke(Holder010.Invoke(coreIndex), new decimal(PermissionCatalog.GetValue(7484))), ObjectMapper.ToDecimal(ShapeRoot.Invoke(this)))));
+                                ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32(DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(coreIndex), new decimal(PermissionCatalog.GetValue(7484))), ObjectMapper.ToDecimal(ImporterCountReader.Invoke(this)))));
                                 coreIndex += PermissionCatalog.GetValue(7488);
                             }
                         }
@@ -242,19 +242,19 @@ namespace App.Reports
                         // The last sync date is moved only when the count is above the threshold.
                         // It is set to the server time taken before the fetch, not the time the
                         // saves finished.
-                        if (ShapeRoot.Invoke(this) > PermissionCatalog.GetValue(7492))
+                        if (ImporterCountReader.Invoke(this) > PermissionCatalog.GetValue(7492))
                         {
-                            ExpiryDateSetter.Call(currentUser, new DateTime?(now));
+                            LastCoreSyncSetter.Call(currentUser, new DateTime?(now));
                             UserService.Save(currentUser, TransactionHolder.Transaction);
                         }
-                        SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13602), StaticHolder043.Invoke(this)));
+                        ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13602), ImporterCaptionReader.Invoke(this)));
                         return;
                     }
                     // A failed results call shows its own message and changes nothing locally.
-                    SharedHolder047.Invoke(this, SlotXray.Call(result));
+                    ImporterStatusSetter.Invoke(this, ServiceResultMessageReader.Call(result));
                     return;
                 }
-                SharedHolder047.Invoke(this, SlotXray.Call(serverTime));
+                ImporterStatusSetter.Invoke(this, ServiceResultMessageReader.Call(serverTime));
             }
             catch (Exception ex)
             {

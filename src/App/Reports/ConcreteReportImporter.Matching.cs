@@ -31,7 +31,7 @@ namespace App.Reports
         {
             try
             {
-                return Serializer.O.Map<Entity.Tnumune>(e, new string[0]);
+                return EntityMapper.O.Map<Entity.Tnumune>(e, new string[0]);
             }
             catch (Exception x)
             {
@@ -177,7 +177,7 @@ namespace App.Reports
         /// <summary>
         /// Matches VelbeFenYapi records by their Id, in the same way as the matchers above.
         /// </summary>
-        private sealed class SampleIdFilter
+        private sealed class BuildingIdFilter
         {
             public int expectedTypeId;
 

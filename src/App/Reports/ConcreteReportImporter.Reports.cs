@@ -33,36 +33,36 @@ namespace App.Reports
             try
             {
                 this.Tamamlandi = PermissionCatalog.GetValue(6860) != 0;
-                SharedHolder047.Invoke(this, TextResources.GetString(13394));
-                SharedHolder073.Invoke(this, PermissionCatalog.GetValue(6864));
+                ImporterStatusSetter.Invoke(this, TextResources.GetString(13394));
+                ImporterProgressSetter.Invoke(this, PermissionCatalog.GetValue(6864));
                 // The server time is fetched first. If this call fails, the reports are never
                 // requested, and the failure text from this result is shown at the end of the
                 // method.
                 serverTimeResult = ServiceInvoker.GetServerTime();
-                if (StaticHolder004.Apply(serverTimeResult))
+                if (ServiceResultOkChecker.Apply(serverTimeResult))
                 {
                     // The time comes from the server, not the local clock, and is later stored as
                     // the user's last import time.
                     serverTime = DateExtractor.Apply(serverTimeResult);
-                    reportsResult = ServiceInvoker.GetReportResults(InstanceHolder143.Invoke(this.currentUser));
+                    reportsResult = ServiceInvoker.GetReportResults(ServiceUserConverter.Invoke(this.currentUser));
                     // Basarili follows only the report call, and it is set before the
                     // empty-result check below. An empty but successful result still counts as
                     // successful.
-                    this.Basarili = StaticHolder004.Apply(reportsResult);
-                    if (StaticHolder004.Apply(reportsResult))
+                    this.Basarili = ServiceResultOkChecker.Apply(reportsResult);
+                    if (ServiceResultOkChecker.Apply(reportsResult))
                     {
-                        SharedHolder047.Invoke(this, TextResources.GetString(13443));
-                        SharedHolder073.Invoke(this, PermissionCatalog.GetValue(6868));
-                        CacheRoot.Invoke(this, InstanceHolder081.Apply(SharedHolder085.Apply(reportsResult)));
+                        ImporterStatusSetter.Invoke(this, TextResources.GetString(13443));
+                        ImporterProgressSetter.Invoke(this, PermissionCatalog.GetValue(6868));
+                        ImporterCountSetter.Invoke(this, ReportCountReader.Apply(ReportResultListReader.Apply(reportsResult)));
                         // With no reports, the method returns here. No parameters are written and
                         // the user's last import time stays as it was.
-                        if (ShapeRoot.Invoke(this) == 0)
+                        if (ImporterCountReader.Invoke(this) == 0)
                         {
-                            SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13484), StaticHolder043.Invoke(this)));
-                            SlotHolder37.Invoke(this, ObjectMapper.ConvertToInt32((MarkerKind)PermissionCatalog.GetValue(6872)));
+                            ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
+                            ImporterResultSetter.Invoke(this, ObjectMapper.ConvertToInt32((MarkerKind)PermissionCatalog.GetValue(6872)));
                             return;
                         }
-                        global::System.Collections.Generic.List<global::VelbeFen.WsVelbeFen.VelbeFenRapor> reports = SharedHolder085.Apply(reportsResult);
+                        global::System.Collections.Generic.List<global::VelbeFen.WsVelbeFen.VelbeFenRapor> reports = ReportResultListReader.Apply(reportsResult);
                         if (cachedIdSelector == null)
                         {
                             cachedIdSelector = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, int>(GetReportId);
@@ -79,14 +79,14 @@ namespace App.Reports
                             typeFilter = RaporFilterHolder.Filter;
                             filter = new ReportIdFilter();
                             filter.expectedTypeId = typeIds[typeIndex];
-                            // These names are used unless Hatch accepts the user's last import
+                            // These names are used unless NullableDateHasValueChecker accepts the user's last import
                             // date. In that case they are replaced by the distinct names of the
                             // reports that pass the type filter.
                             reportNames = TagList.Tags;
-                            global::System.Nullable<global::System.DateTime> lastImportDate = StaticHolder076.Apply(this.currentUser);
-                            if (Hatch.Invoke(ref lastImportDate))
+                            global::System.Nullable<global::System.DateTime> lastImportDate = LastReportSyncReader.Apply(this.currentUser);
+                            if (NullableDateHasValueChecker.Invoke(ref lastImportDate))
                             {
-                                global::System.Collections.Generic.List<global::VelbeFen.WsVelbeFen.VelbeFenRapor> allReports = SharedHolder085.Apply(reportsResult);
+                                global::System.Collections.Generic.List<global::VelbeFen.WsVelbeFen.VelbeFenRapor> allReports = ReportResultListReader.Apply(reportsResult);
                                 if (typeFilter == null)
                                 {
                                     typeFilter = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, bool>(filter.Matches);
@@ -109,67 +109,67 @@ namespace App.Reports
                                 while (chunkIndex <= ((int)StringArrayLengthReader.GetLength(reportNames) - 1) / PermissionCatalog.GetValue(6900))
                                 {
                                     chunkNames = global::System.Linq.Enumerable.ToArray<string>(global::System.Linq.Enumerable.Take<string>(global::System.Linq.Enumerable.Skip<string>(reportNames, chunkIndex * PermissionCatalog.GetValue(6888)), PermissionCatalog.GetValue(6892)));
-                                    newChunkParameter = StaticHolder018.Invoke();
+                                    newChunkParameter = ReportFilterFactory.Invoke();
                                     global::Entity.PrmRapor chunkTarget = newChunkParameter;
                                     NullableBoolResetter.SetDefault(ref chunkFlag);
-                                    Modem.Apply(chunkTarget, chunkFlag);
-                                    StaticHolder044.Apply(newChunkParameter, chunkNames);
+                                    FilterActiveSetter.Apply(chunkTarget, chunkFlag);
+                                    ReportFilterNamesSetter.Apply(newChunkParameter, chunkNames);
                                     ReportTypeAssigner.Apply(newChunkParameter, new global::System.Nullable<int>(filter.expectedTypeId));
-                                    StaticHolder116.Apply(newChunkParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
+                                    ReportFilterUserSetter.Apply(newChunkParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
                                     chunkParameter = newChunkParameter;
                                     // The record is inserted within the shared transaction and
                                     // only then marked with the transaction state. The per-type
                                     // branch below follows the same order.
-                                    RecordBinder.Insert(chunkParameter, TransactionHolder.Transaction);
-                                    RecordBinder.SetState(chunkParameter, ChangeStateKind.Transaction);
+                                    ReportStore.Insert(chunkParameter, TransactionHolder.Transaction);
+                                    ReportStore.SetState(chunkParameter, ChangeStateKind.Transaction);
                                     chunkIndex += PermissionCatalog.GetValue(6896);
                                 }
                             }
                             else
                             {
-                                newParameter = StaticHolder018.Invoke();
+                                newParameter = ReportFilterFactory.Invoke();
                                 global::Entity.PrmRapor target = newParameter;
                                 NullableBoolResetter.SetDefault(ref flag);
-                                Modem.Apply(target, flag);
-                                StaticHolder044.Apply(newParameter, reportNames);
+                                FilterActiveSetter.Apply(target, flag);
+                                ReportFilterNamesSetter.Apply(newParameter, reportNames);
                                 ReportTypeAssigner.Apply(newParameter, new global::System.Nullable<int>(filter.expectedTypeId));
-                                StaticHolder116.Apply(newParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
+                                ReportFilterUserSetter.Apply(newParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
                                 parameter = newParameter;
-                                RecordBinder.Insert(parameter, TransactionHolder.Transaction);
-                                RecordBinder.SetState(parameter, ChangeStateKind.Transaction);
+                                ReportStore.Insert(parameter, TransactionHolder.Transaction);
+                                ReportStore.SetState(parameter, ChangeStateKind.Transaction);
                             }
                             typeIndex += PermissionCatalog.GetValue(6904);
                         }
                         // The cached count is set again from the same result before saving, and
                         // the save loop and progress use it.
-                        CacheRoot.Invoke(this, InstanceHolder081.Apply(SharedHolder085.Apply(reportsResult)));
+                        ImporterCountSetter.Invoke(this, ReportCountReader.Apply(ReportResultListReader.Apply(reportsResult)));
                         reportIndex = PermissionCatalog.GetValue(6908);
-                        while (reportIndex < ShapeRoot.Invoke(this))
+                        while (reportIndex < ImporterCountReader.Invoke(this))
                         {
-                            serviceReport = InstanceHolder100.Apply(SharedHolder085.Apply(reportsResult), reportIndex);
-                            report = ObjectMapper.Map<global::Entity.Rapor>(Folder.Invoke(), serviceReport, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6912)));
-                            RecordBinder.Save(report);
-                            SharedHolder047.Invoke(this, LedgerRoot.Invoke(TextResources.GetString(13555), ShapeRoot.Invoke(this), reportIndex));
+                            serviceReport = ReportItemReader.Apply(ReportResultListReader.Apply(reportsResult), reportIndex);
+                            report = ObjectMapper.Map<global::Entity.Rapor>(ReportFactory.Invoke(), serviceReport, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6912)));
+                            ReportStore.Save(report);
+                            ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), ImporterCountReader.Invoke(this), reportIndex));
                             // Progress is computed in decimal as the index, scaled by a constant,
                             // divided by the report count, and then converted to an int. The loop
                             // only runs while the index is below the count.
-                            SharedHolder073.Invoke(this, ObjectMapper.ConvertToInt32(DecimalConverter.Invoke(SlotHolder143.Invoke(Holder010.Invoke(reportIndex), new decimal(PermissionCatalog.GetValue(6916))), ObjectMapper.ConvertToDecimal(ShapeRoot.Invoke(this)))));
+                            ImporterProgressSetter.Invoke(this, ObjectMapper.ConvertToInt32(DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(reportIndex), new decimal(PermissionCatalog.GetValue(6916))), ObjectMapper.ConvertToDecimal(ImporterCountReader.Invoke(this)))));
                             reportIndex += PermissionCatalog.GetValue(6920);
                         }
                         // The last import time moves forward only when the count is above this
                         // limit. It is saved in the same transaction as the parameter records.
-                        if (ShapeRoot.Invoke(this) > PermissionCatalog.GetValue(6924))
+                        if (ImporterCountReader.Invoke(this) > PermissionCatalog.GetValue(6924))
                         {
-                            Holder065.Apply(this.currentUser, new global::System.Nullable<global::System.DateTime>(serverTime));
+                            LastReportSyncSetter.Apply(this.currentUser, new global::System.Nullable<global::System.DateTime>(serverTime));
                             UserService.Save(this.currentUser, TransactionHolder.Transaction);
                         }
-                        SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13602), StaticHolder043.Invoke(this)));
+                        ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13602), ImporterCaptionReader.Invoke(this)));
                         return;
                     }
-                    SharedHolder047.Invoke(this, SlotXray.Apply(reportsResult));
+                    ImporterStatusSetter.Invoke(this, ServiceResultMessageReader.Apply(reportsResult));
                     return;
                 }
-                SharedHolder047.Invoke(this, SlotXray.Apply(serverTimeResult));
+                ImporterStatusSetter.Invoke(this, ServiceResultMessageReader.Apply(serverTimeResult));
             }
             catch (global::System.Exception exception)
             {

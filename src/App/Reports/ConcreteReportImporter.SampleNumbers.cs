@@ -40,7 +40,7 @@ namespace App.Reports
                     date = serverTimeResult.Data;
 
                     velbeFenGetirResult =
-                        ServiceInvoker.GetSampleNumberResults(InstanceHolder143.Convert(currentUser));
+                        ServiceInvoker.GetSampleNumberResults(ServiceUserConverter.Convert(currentUser));
 
                     Basarili = velbeFenGetirResult.IsOk;
 
@@ -115,8 +115,8 @@ namespace App.Reports
                                     prmNumuneno.USID = currentUser.USID;
                                     savedPrmNumuneno = prmNumuneno;
 
-                                    ItemBinder.SetTransaction(savedPrmNumuneno, TransactionHolder.Transaction);
-                                    ItemBinder.Execute(savedPrmNumuneno, ChangeStateKind.Transaction);
+                                    SampleNumberStore.SetTransaction(savedPrmNumuneno, TransactionHolder.Transaction);
+                                    SampleNumberStore.Execute(savedPrmNumuneno, ChangeStateKind.Transaction);
                                 }
 
                                 // This skips the single-record write below, so a paged number is
@@ -131,8 +131,8 @@ namespace App.Reports
                             singlePrmNumuneno.USID = currentUser.USID;
                             savedSinglePrmNumuneno = singlePrmNumuneno;
 
-                            ItemBinder.SetTransaction(savedSinglePrmNumuneno, TransactionHolder.Transaction);
-                            ItemBinder.Execute(savedSinglePrmNumuneno, ChangeStateKind.Transaction);
+                            SampleNumberStore.SetTransaction(savedSinglePrmNumuneno, TransactionHolder.Transaction);
+                            SampleNumberStore.Execute(savedSinglePrmNumuneno, ChangeStateKind.Transaction);
                         }
 
                         Count = velbeFenGetirResult.Data.Count;
@@ -146,7 +146,7 @@ namespace App.Reports
                             numuneno = ObjectMapper.Map<Entity.Numuneno>(new Entity.Numuneno(), f,
                                 new string[PermissionCatalog.GetValue(7044)]);
 
-                            ItemBinder.Save(numuneno);
+                            SampleNumberStore.Save(numuneno);
 
                             Aciklama = string.Format(TextResources.GetString(13555), Count, i);
                             // The progress value is taken before i advances. With Count 4, i

@@ -40,30 +40,30 @@ namespace App.Reports
             try
             {
                 Tamamlandi = PermissionCatalog.GetValue(7276) != 0;
-                SharedHolder047.Invoke(this, TextResources.GetString(13394));
-                SharedHolder073.Invoke(this, PermissionCatalog.GetValue(7280));
+                ImporterStatusSetter.Invoke(this, TextResources.GetString(13394));
+                ImporterProgressSetter.Invoke(this, PermissionCatalog.GetValue(7280));
                 // The server's clock, not the local one, supplies the date later stored as the
                 // user's sync start.
                 serverTimeResult = ServiceInvoker.GetServerTime();
-                if (StaticHolder004.Call(serverTimeResult))
+                if (ServiceResultOkChecker.Call(serverTimeResult))
                 {
                     serverTime = DateExtractor.Call(serverTimeResult);
-                    steelResult = ServiceInvoker.GetSteelResults(InstanceHolder143.Invoke(currentUser));
-                    Basarili = StaticHolder004.Call(steelResult);
-                    if (StaticHolder004.Call(steelResult))
+                    steelResult = ServiceInvoker.GetSteelResults(ServiceUserConverter.Invoke(currentUser));
+                    Basarili = ServiceResultOkChecker.Call(steelResult);
+                    if (ServiceResultOkChecker.Call(steelResult))
                     {
-                        SharedHolder047.Invoke(this, TextResources.GetString(13443));
-                        SharedHolder073.Invoke(this, PermissionCatalog.GetValue(7284));
-                        CacheRoot.Invoke(this, SlotHolder82.Call(SharedHolder137.Call(steelResult)));
+                        ImporterStatusSetter.Invoke(this, TextResources.GetString(13443));
+                        ImporterProgressSetter.Invoke(this, PermissionCatalog.GetValue(7284));
+                        ImporterCountSetter.Invoke(this, SteelCountReader.Call(SteelResultListReader.Call(steelResult)));
                         // An empty download returns here, before the delete loop, so the local
                         // records for this user stay untouched.
-                        if (ShapeRoot.Invoke(this) == 0)
+                        if (ImporterCountReader.Invoke(this) == 0)
                         {
-                            SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13484), StaticHolder043.Invoke(this)));
-                            SlotHolder37.Invoke(this, ObjectMapper.ToInt32((object)(MarkerKind)PermissionCatalog.GetValue(7288)));
+                            ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
+                            ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((object)(MarkerKind)PermissionCatalog.GetValue(7288)));
                             return;
                         }
-                        List<WsVelbeFen.VelbeFenCelik> remoteSteels = SharedHolder137.Call(steelResult);
+                        List<WsVelbeFen.VelbeFenCelik> remoteSteels = SteelResultListReader.Call(steelResult);
                         // The selector delegates are created once and cached in fields, then
                         // reused on later runs.
                         if (idSelector == null)
@@ -85,13 +85,13 @@ namespace App.Reports
                             steelMatcher = new ConcreteReportImporter.SteelMatcher();
                             steelMatcher.expectedTypeId = distinctTypeIds[typeIndex];
                             // This starts from TagList.Tags and is replaced by the distinct names
-                            // of the matching steels only when Hatch accepts the user's last sync
+                            // of the matching steels only when NullableDateHasValueChecker accepts the user's last sync
                             // date.
                             steelNames = TagList.Tags;
-                            DateTime? lastSyncDate = SharedHolder008.Call(currentUser);
-                            if (Hatch.Invoke(ref lastSyncDate))
+                            DateTime? lastSyncDate = LastSteelSyncReader.Call(currentUser);
+                            if (NullableDateHasValueChecker.Invoke(ref lastSyncDate))
                             {
-                                List<WsVelbeFen.VelbeFenCelik> filterSource = SharedHolder137.Call(steelResult);
+                                List<WsVelbeFen.VelbeFenCelik> filterSource = SteelResultListReader.Call(steelResult);
                                 if (matcher == null)
                                 {
                                     matcher = new Func<WsVelbeFen.VelbeFenCelik, bool>(steelMatcher.Matches);
@@ -117,17 +117,17 @@ namespace App.Reports
                                 while (batchIndex <= ((int)StringArrayLengthReader.GetLength(steelNames) - 1) / PermissionCatalog.GetValue(7316))
                                 {
                                     batchNames = Enumerable.ToArray<string>(Enumerable.Take<string>(Enumerable.Skip<string>((IEnumerable<string>)steelNames, batchIndex * PermissionCatalog.GetValue(7304)), PermissionCatalog.GetValue(7308)));
-                                    newBatchSteelParam = Holder106.Invoke();
+                                    newBatchSteelParam = SteelFilterFactory.Invoke();
                                     PrmCelik batchSteelTarget = newBatchSteelParam;
-                                    // The flag is reset before every Modem call so that a value
+                                    // The flag is reset before every FilterActiveSetter call so that a value
                                     // from an earlier pass never carries over.
                                     NullableBoolResetter.SetDefault(ref batchSteelFlag);
-                                    Modem.Call(batchSteelTarget, batchSteelFlag);
-                                    StaticHolder053.Call(newBatchSteelParam, batchNames);
+                                    FilterActiveSetter.Call(batchSteelTarget, batchSteelFlag);
+                                    SteelFilterNamesSetter.Call(newBatchSteelParam, batchNames);
                                     // The type id comes from steelMatcher, so the deletes always
                                     // target the type of the current loop pass.
-                                    TypeIdSetter.Call(newBatchSteelParam, new int?(steelMatcher.expectedTypeId));
-                                    SlotHolder134.Call(newBatchSteelParam, new long?(UserIdLocator.Call(currentUser)));
+                                    SteelFilterTypeSetter.Call(newBatchSteelParam, new int?(steelMatcher.expectedTypeId));
+                                    SteelFilterUserSetter.Call(newBatchSteelParam, new long?(UserIdLocator.Call(currentUser)));
                                     batchSteelParam = newBatchSteelParam;
                                     // Each delete runs in the shared transaction and is then
                                     // recorded through DeleteChanges. Steel rows go first, then
@@ -135,13 +135,13 @@ namespace App.Reports
                                     // and user.
                                     SteelRepository.Delete(batchSteelParam, TransactionHolder.Transaction);
                                     SteelRepository.DeleteChanges(batchSteelParam, ChangeStateKind.Transaction);
-                                    newBatchSampleParam = StaticHolder096.Invoke();
+                                    newBatchSampleParam = SteelSampleFilterFactory.Invoke();
                                     PrmCelikNumune batchSampleTarget = newBatchSampleParam;
                                     NullableBoolResetter.SetDefault(ref batchSampleFlag);
-                                    Modem.Call(batchSampleTarget, batchSampleFlag);
-                                    StaticHolder039.Call(newBatchSampleParam, batchNames);
-                                    SharedHolder069.Call(newBatchSampleParam, new int?(steelMatcher.expectedTypeId));
-                                    SampleUserIdSetter.Call(newBatchSampleParam, new long?(UserIdLocator.Call(currentUser)));
+                                    FilterActiveSetter.Call(batchSampleTarget, batchSampleFlag);
+                                    SteelSampleFilterNamesSetter.Call(newBatchSampleParam, batchNames);
+                                    SteelSampleFilterTypeSetter.Call(newBatchSampleParam, new int?(steelMatcher.expectedTypeId));
+                                    SteelSampleFilterUserSetter.Call(newBatchSampleParam, new long?(UserIdLocator.Call(currentUser)));
                                     batchSampleParam = newBatchSampleParam;
                                     SteelSampleRepository.Delete(batchSampleParam, TransactionHolder.Transaction);
                                     SteelSampleRepository.DeleteChanges(batchSampleParam, ChangeStateKind.Transaction);
@@ -150,23 +150,23 @@ namespace App.Reports
                             }
                             else
                             {
-                                newSteelParam = Holder106.Invoke();
+                                newSteelParam = SteelFilterFactory.Invoke();
                                 PrmCelik steelTarget = newSteelParam;
                                 NullableBoolResetter.SetDefault(ref steelFlag);
-                                Modem.Call(steelTarget, steelFlag);
-                                StaticHolder053.Call(newSteelParam, steelNames);
-                                TypeIdSetter.Call(newSteelParam, new int?(steelMatcher.expectedTypeId));
-                                SlotHolder134.Call(newSteelParam, new long?(UserIdLocator.Call(currentUser)));
+                                FilterActiveSetter.Call(steelTarget, steelFlag);
+                                SteelFilterNamesSetter.Call(newSteelParam, steelNames);
+                                SteelFilterTypeSetter.Call(newSteelParam, new int?(steelMatcher.expectedTypeId));
+                                SteelFilterUserSetter.Call(newSteelParam, new long?(UserIdLocator.Call(currentUser)));
                                 steelParam = newSteelParam;
                                 SteelRepository.Delete(steelParam, TransactionHolder.Transaction);
                                 SteelRepository.DeleteChanges(steelParam, ChangeStateKind.Transaction);
-                                newSampleParam = StaticHolder096.Invoke();
+                                newSampleParam = SteelSampleFilterFactory.Invoke();
                                 PrmCelikNumune sampleTarget = newSampleParam;
                                 NullableBoolResetter.SetDefault(ref sampleFlag);
-                                Modem.Call(sampleTarget, sampleFlag);
-                                StaticHolder039.Call(newSampleParam, steelNames);
-                                SharedHolder069.Call(newSampleParam, new int?(steelMatcher.expectedTypeId));
-                                SampleUserIdSetter.Call(newSampleParam, new long?(UserIdLocator.Call(currentUser)));
+                                FilterActiveSetter.Call(sampleTarget, sampleFlag);
+                                SteelSampleFilterNamesSetter.Call(newSampleParam, steelNames);
+                                SteelSampleFilterTypeSetter.Call(newSampleParam, new int?(steelMatcher.expectedTypeId));
+                                SteelSampleFilterUserSetter.Call(newSampleParam, new long?(UserIdLocator.Call(currentUser)));
                                 sampleParam = newSampleParam;
                                 SteelSampleRepository.Delete(sampleParam, TransactionHolder.Transaction);
                                 SteelSampleRepository.DeleteChanges(sampleParam, ChangeStateKind.Transaction);
@@ -174,15 +174,15 @@ namespace App.Reports
                             typeIndex += PermissionCatalog.GetValue(7320);
                         }
 
-                        if (StaticHolder004.Call(steelResult))
+                        if (ServiceResultOkChecker.Call(steelResult))
                         {
-                            CacheRoot.Invoke(this, SlotHolder82.Call(SharedHolder137.Call(steelResult)));
+                            ImporterCountSetter.Invoke(this, SteelCountReader.Call(SteelResultListReader.Call(steelResult)));
                             steelIndex = PermissionCatalog.GetValue(7324);
-                            while (steelIndex < ShapeRoot.Invoke(this))
+                            while (steelIndex < ImporterCountReader.Invoke(this))
                             {
-                                remoteSteel = SteelListItemReader.Call(SharedHolder137.Call(steelResult), steelIndex);
-                                steel = ObjectMapper.Map<Celik>(SharedHolder075.Invoke(), (object)remoteSteel, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7328)));
-                                List<WsVelbeFen.VelbeFenCelikNumune> remoteSamples = Rudder.Call(remoteSteel);
+                                remoteSteel = SteelListItemReader.Call(SteelResultListReader.Call(steelResult), steelIndex);
+                                steel = ObjectMapper.Map<Celik>(SteelFactory.Invoke(), (object)remoteSteel, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7328)));
+                                List<WsVelbeFen.VelbeFenCelikNumune> remoteSamples = SteelSampleListReader.Call(remoteSteel);
                                 if (sampleConverter == null)
                                 {
                                     sampleConverter = new Func<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>(ConvertSteelSample);
@@ -194,11 +194,11 @@ namespace App.Reports
                                 samples = Enumerable.ToList<CelikNumune>(Enumerable.Select<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>((IEnumerable<WsVelbeFen.VelbeFenCelikNumune>)remoteSamples, sampleConverter));
                                 SteelRepository.Save(steel, samples, TransactionHolder.Transaction);
                                 SteelRepository.SaveChanges(steel, samples, ChangeStateKind.Transaction);
-                                SharedHolder047.Invoke(this, LedgerRoot.Invoke(TextResources.GetString(13555), (object)ShapeRoot.Invoke(this), (object)steelIndex));
+                                ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), (object)ImporterCountReader.Invoke(this), (object)steelIndex));
                                 // Progress is computed in decimal from the index and the stored
                                 // count. The earlier return on a zero count keeps this division
                                 // off zero.
-                                SharedHolder073.Invoke(this, ObjectMapper.ToInt32((object)DecimalConverter.Invoke(SlotHolder143.Invoke(Holder010.Invoke(steelIndex), new decimal(PermissionCatalog.GetValue(7332))), ObjectMapper.ToDecimal((object)ShapeRoot.Invoke(this)))));
+                                ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32((object)DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(steelIndex), new decimal(PermissionCatalog.GetValue(7332))), ObjectMapper.ToDecimal((object)ImporterCountReader.Invoke(this)))));
                                 steelIndex += PermissionCatalog.GetValue(7336);
                             }
                         }
@@ -206,21 +206,21 @@ namespace App.Reports
                         // The sync date is written only when more steels than the threshold were
                         // imported. It uses the time taken before the download, so records changed
                         // during the import are picked up next time.
-                        if (ShapeRoot.Invoke(this) > PermissionCatalog.GetValue(7340))
+                        if (ImporterCountReader.Invoke(this) > PermissionCatalog.GetValue(7340))
                         {
-                            StartDateSetter.Call(currentUser, new DateTime?(serverTime));
+                            LastSteelSyncSetter.Call(currentUser, new DateTime?(serverTime));
                             UserService.Save(currentUser, TransactionHolder.Transaction);
                         }
-                        SharedHolder047.Invoke(this, SharedHolder009.Invoke(TextResources.GetString(13602), StaticHolder043.Invoke(this)));
+                        ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13602), ImporterCaptionReader.Invoke(this)));
                         return;
                     }
                     // The download failed, so the service's message is shown and nothing local is
                     // changed.
-                    SharedHolder047.Invoke(this, SlotXray.Call(steelResult));
+                    ImporterStatusSetter.Invoke(this, ServiceResultMessageReader.Call(steelResult));
                     return;
                 }
                 // Getting the server time failed, so neither the download nor any delete ran.
-                SharedHolder047.Invoke(this, SlotXray.Call(serverTimeResult));
+                ImporterStatusSetter.Invoke(this, ServiceResultMessageReader.Call(serverTimeResult));
             }
             catch (Exception ex)
             {

@@ -171,7 +171,7 @@ namespace App.Reports
             if (e.Error!=null)
             {
                 var exp=e.Error;
-                ErrorHandler.LogException(exp, null, LookupCache.Lookup);
+                ErrorHandler.LogException(exp, null, ErrorTagsHolder.Lookup);
                 Basarili = false;
                 Aciklama = e.Error.Message;
             }

@@ -42,8 +42,8 @@ namespace App.Reports
 
                 popId = ShowWaitForm(TextResources.Get(1296));
 
-                InstanceHolder005.Call(SharedHolder132.Get(), SharedHolder072.Call(Tunnel.Get()));
-                InstanceHolder039.Call(SharedHolder132.Get());
+                StoredSkinNameSetter.Call(DefaultAppSettingsReader.Get(), LookAndFeelSkinNameReader.Call(DefaultLookAndFeelReader.Get()));
+                AppSettingsSaver.Call(DefaultAppSettingsReader.Get());
                 SettingsService.Save(CurrentSettings.Get(), TransactionHolder.Transaction);
 
 
@@ -81,7 +81,7 @@ namespace App.Reports
                 foreach (var k2 in newUsers)
                 {
                     silinecekK = k2;
-                    if (!StaticHolder121.Call(silinecekK))
+                    if (!UnsavedUserChecker.Call(silinecekK))
                     {
                         // Relations are removed before the user row, within the same transaction
                         // as the saves above.
@@ -100,10 +100,10 @@ namespace App.Reports
                     // saved by now.
                     try
                     {
-                        DirInfo = SlotHolder126.Get(BackupFolder.Get());
+                        DirInfo = DirectoryInfoFactory.Get(UserAppDataPathReader.Get());
                         if (DirInfo.Exists)
                         {
-                            List<FileInfo> lstYedekFiles = Holder057.Call(DirInfo).ToList();
+                            List<FileInfo> lstYedekFiles = DirectoryFilesReader.Call(DirInfo).ToList();
                             lstYedekFiles.ForEach(ProcessFile);
                         }
                     }
@@ -111,19 +111,19 @@ namespace App.Reports
                     {
                         ex = fEx;
                         Exception xEx = ex;
-                        ErrorHandler.Handle(xEx, null, LookupCache.Lookup);
+                        ErrorHandler.Handle(xEx, null, ErrorTagsHolder.Lookup);
                         DialogService.ShowError(TextResources.Get(1341), "");
                     }
                 }
 
 
-                if (SharedHolder063.Call(CurrentSettings.Get()))
+                if (AutoTransferSettingReader.Call(CurrentSettings.Get()))
                 {
-                    BackgroundJob.Instance.Start(SlotHolder24.Get());
+                    AutoStartRegistrar.Instance.Start(ExecutablePathReader.Get());
                 }
                 else
                 {
-                    BackgroundJob.Instance.Stop();
+                    AutoStartRegistrar.Instance.Stop();
                 }
 
                 // On restart the progress is closed first and the method returns, so the tree and
@@ -138,7 +138,7 @@ namespace App.Reports
                 MainForm.Instance.LoadTree();
                 MainForm.Instance.LoadUsers();
                 CloseWaitForm(popId, PermissionCatalog.Get(784));
-                InstanceHolder4.Get(this, (DialogResult)PermissionCatalog.Get(788));
+                DialogResultSetter.Get(this, (DialogResult)PermissionCatalog.Get(788));
             }
             catch (Exception ex0)  { CloseWaitForm(popId, PermissionCatalog.Get(784)); ErrorLogger.Log(ex0, this, e, h, popId, musteri, k, silinecekK, DirInfo, ex); throw; }
         }
@@ -152,7 +152,7 @@ namespace App.Reports
         {
             try
             {
-                ErrorTracker.ClearAll(users, TextResources.Get(1473));
+                RecordErrorsClearer.ClearAll(users, TextResources.Get(1473));
 
                 if (ControlLocalizer.HasErrors<Kullanici>(users))
                 {
@@ -168,7 +168,7 @@ namespace App.Reports
         }
 
         /// <summary>
-        /// Only the one button kind acts: each entry from the customer list is passed to Holder079
+        /// Only the one button kind acts: each entry from the customer list is passed to CustomerUserNameSetter
         /// with the file path, then the list is reset and refreshed.
         /// </summary>
         private void OnUserPickerButtonPressed(object e, ButtonPressedEventArgs h)
@@ -176,14 +176,14 @@ namespace App.Reports
             Musteri popUpCurrMusteriControl = null;
             try
             {
-                if ((int)Acorn.Call(h.Button) == PermissionCatalog.Get(800))
+                if ((int)EditorButtonKindReader.Call(h.Button) == PermissionCatalog.Get(800))
                 {
-                    foreach (var c in Holder034.Call(customerList))
+                    foreach (var c in CheckedItemsReader.Call(customerList))
                     {
                         popUpCurrMusteriControl = (Musteri) c;
-                        Holder079.Call(popUpCurrMusteriControl, Fjord.Call(filePathEdit));
+                        CustomerUserNameSetter.Call(popUpCurrMusteriControl, ControlTextReader.Call(filePathEdit));
                     }
-                    CheckedListReset.Call(customerList);
+                    CheckedListUnchecker.Call(customerList);
                     CheckedListRefresh.Call(customerList);
                 }
             }
@@ -224,32 +224,32 @@ namespace App.Reports
             try
             {
                 kull = h.Row as Kullanici;
-                ErrorTracker.Clear(kull, new string[PermissionCatalog.Get(812)]);
+                RecordErrorsClearer.Clear(kull, new string[PermissionCatalog.Get(812)]);
 
                 if (kull != null)
                 {
                     popId = ShowWaitForm(TextResources.Get(1585));
 
-                    kullforsalt = SharedHolder134.Get();
-                    SlotFern.Call(kullforsalt, SlotHolder31.Call(kull));
-                    InstanceHolder140.Call(kullforsalt, SlotHolder105.Call(kull));
+                    kullforsalt = LocalUserFactory.Get();
+                    UserNameSetter.Call(kullforsalt, UserNameReader.Call(kull));
+                    UserPasswordSetter.Call(kullforsalt, UserPasswordReader.Call(kull));
 
-                    reslt = ServiceInvoker.GetUserResult(InstanceHolder143.Get(kullforsalt));
+                    reslt = ServiceInvoker.GetUserResult(ServiceUserConverter.Get(kullforsalt));
                     // Progress is closed before the result is checked, so the early return below
                     // leaves no progress window open.
                     CloseWaitForm(popId, PermissionCatalog.Get(816));
 
                     // A failed lookup puts the service's message on the row and stops; the row
                     // keeps its typed values.
-                    if (!StaticHolder004.Call(reslt))
+                    if (!ServiceResultOkChecker.Call(reslt))
                     {
-                        ((CustomError)kull).AddError(TextResources.Get(1473), SlotXray.Call(reslt));
+                        ((CustomError)kull).AddError(TextResources.Get(1473), ServiceResultMessageReader.Call(reslt));
                         return;
                     }
 
-                    ObjectMapper.CopyProperties<Kullanici>(kull, ResultValue.Call(reslt), new string[PermissionCatalog.Get(820)]);
+                    ObjectMapper.CopyProperties<Kullanici>(kull, UserResultDataReader.Call(reslt), new string[PermissionCatalog.Get(820)]);
 
-                    reval2 = SlotRedwood.Call(ResultValue.Call(reslt));
+                    reval2 = ServiceUserTypeReader.Call(UserResultDataReader.Call(reslt));
 
                     switch (reval2)
                     {
@@ -276,11 +276,11 @@ namespace App.Reports
                         case EnumsKullaniciTuru.Bos:
                             break;
                         // Any type not listed here is rejected by throwing.
-                        default: throw Zinc.Get();
+                        default: throw ArgumentOutOfRangeExceptionFactory.Get();
 
                     }
 
-                    userGridView.OptionsView.NewItemRowPosition = (NewItemRowPosition)((int)SlotRedwood.Call(ResultValue.Call(reslt)) == PermissionCatalog.Get(824) ? PermissionCatalog.Get(832) : PermissionCatalog.Get(828));
+                    userGridView.OptionsView.NewItemRowPosition = (NewItemRowPosition)((int)ServiceUserTypeReader.Call(UserResultDataReader.Call(reslt)) == PermissionCatalog.Get(824) ? PermissionCatalog.Get(832) : PermissionCatalog.Get(828));
                 }
             }
             catch (Exception ex0)  { CloseWaitForm(popId, PermissionCatalog.Get(816)); ErrorLogger.Log(ex0, this, e, h, kull, popId, reslt, reval2, kullforsalt); throw; }
@@ -296,19 +296,19 @@ namespace App.Reports
                 {
                     // Deletion is confirmed first. The row is copied before it leaves the grid, so
                     // the copy survives for the delete on save.
-                    kull = InstanceHolder006.Call(userGridView) as Kullanici;
+                    kull = FocusedRowReader.Call(userGridView) as Kullanici;
                     if (kull != null)
                     {
-                        if (!StaticHolder121.Call(kull))
+                        if (!UnsavedUserChecker.Call(kull))
                         {
                             silinecekK = EntityCloner.Clone<Kullanici>(kull);
                             newUsers.Add(silinecekK);
                         }
 
-                        Kestrel.Call(userGridView, StaticHolder135.Call(userGridView));
+                        GridRowDeleter.Call(userGridView, FocusedRowHandleReader.Call(userGridView));
 
                         // Once the grid is empty, the new-item row position is reset.
-                        if (Holder056.Call(userGridView) == 0)
+                        if (GridRowCountReader.Call(userGridView) == 0)
                         {
                             userGridView.OptionsView.NewItemRowPosition = (NewItemRowPosition)PermissionCatalog.Get(840);
                         }
@@ -329,7 +329,7 @@ namespace App.Reports
             {
                 Ayar current = CurrentSettings.Get();
                 ayar = SettingsFactory.Get();
-                SlotHolder15.Call(ayar, SharedHolder004.Call(CurrentSettings.Get()));
+                SettingsVersionSetter.Call(ayar, SettingsVersionTextReader.Call(CurrentSettings.Get()));
                 Ayar source = ayar;
 
                 string[] excluded = new string[PermissionCatalog.Get(844)];

@@ -11,11 +11,11 @@ namespace App.Reports
     {
         private void SaveUsersOnFormClosing(object sender, FormClosingEventArgs e)
         {
-            SharedHolder041.Invoke(Tunnel.Invoke(), Formatter.Format(ConfigReader.Read(SharedHolder132.Invoke()), SharedHolder072.Invoke(Tunnel.Invoke())));
+            LookAndFeelSkinSetter.Invoke(DefaultLookAndFeelReader.Invoke(), FallbackTextFormatter.Format(StoredSkinNameReader.Read(DefaultAppSettingsReader.Invoke()), LookAndFeelSkinNameReader.Invoke(DefaultLookAndFeelReader.Invoke())));
             StringBuilder builder = new StringBuilder();
             foreach (Kullanici kullanici in users)
             {
-                builder.Append(string.Format(TextResources.Get(1944), SlotHolder31.Get(kullanici), SlotHolder105.Get(kullanici), UserIdSelector.Get(kullanici)));
+                builder.Append(string.Format(TextResources.Get(1944), UserNameReader.Get(kullanici), UserPasswordReader.Get(kullanici), UserIdSelector.Get(kullanici)));
             }
             // All users' details go out in one call after the loop. With no users, the text passed
             // is empty.
@@ -30,7 +30,7 @@ namespace App.Reports
             Kullanici kullanici = userGridView.GetFocusedRow() as Kullanici;
             // A focused row that is not a Kullanici is never blocked. For a user failing the
             // check, the edit is cancelled only when the permission value is nonzero.
-            if (kullanici != null && !StaticHolder121.Invoke(kullanici))
+            if (kullanici != null && !UnsavedUserChecker.Invoke(kullanici))
                 e.Cancel = PermissionCatalog.GetValue(868) != 0;
         }
 
@@ -42,13 +42,13 @@ namespace App.Reports
                 // All six date fields of the focused user are set to null. Nothing happens when no
                 // user row is focused.
                 DateTime? emptyDate = null;
-                CreatedDateSetter.Set(k, emptyDate);
-                Holder065.Set(k, emptyDate);
-                SharedHolder050.Set(k, emptyDate);
-                ExpiryDateSetter.Set(k, emptyDate);
-                StartDateSetter.Set(k, emptyDate);
-                Outpost.Set(k, emptyDate);
-                GridDirtyChecker.Invoke(userGridView);
+                LastStructureSyncSetter.Set(k, emptyDate);
+                LastReportSyncSetter.Set(k, emptyDate);
+                UserLastSampleNoTimeSetter.Set(k, emptyDate);
+                LastCoreSyncSetter.Set(k, emptyDate);
+                LastSteelSyncSetter.Set(k, emptyDate);
+                LastConcreteSyncSetter.Set(k, emptyDate);
+                GridDataRefresher.Invoke(userGridView);
             }
         }
 

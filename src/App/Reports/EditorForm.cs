@@ -90,7 +90,7 @@ namespace App.Reports
             var filter = new PrmKullanici();
 
             // The filter receives a flag that is true only when catalog value 2232 is non-zero.
-            Modem.Invoke(filter, new bool?(PermissionCatalog.GetValue(2232) != 0));
+            FilterActiveSetter.Invoke(filter, new bool?(PermissionCatalog.GetValue(2232) != 0));
 
             // Wrapped in a BindingList so the grid bound in LoadSkinList follows additions and
             // removals.
@@ -100,7 +100,7 @@ namespace App.Reports
             defaultUser = users.FirstOrDefault(CanReadUser);
             // The new-item row position depends on whether any readable user exists: catalog 2240
             // if one does, otherwise 2236.
-            SlotSage.Invoke(ViewOptionsAccessor.Invoke(userGridView), (NewItemRowPosition)(defaultUser != null ? PermissionCatalog.GetValue(2240) : PermissionCatalog.GetValue(2236)));
+            NewItemRowPositionSetter.Invoke(ViewOptionsAccessor.Invoke(userGridView), (NewItemRowPosition)(defaultUser != null ? PermissionCatalog.GetValue(2240) : PermissionCatalog.GetValue(2236)));
         }
 
         /// <summary>
@@ -115,19 +115,19 @@ namespace App.Reports
             AppearanceObject appearance = default;
             try
             {
-                SharedHolder136.Invoke(themeToggle, (Holder082.Call(ListRoot.Call()) ? 1 : 0) == PermissionCatalog.GetValue(732));
-                StaticHolder140.Invoke(SlotQuebec.Invoke(themeToggle), SharedHolder009.Call(SlotHolder102.Invoke(SlotQuebec.Invoke(themeToggle)), ListRoot.Call()));
+                ToggleIsOnSetter.Invoke(themeToggle, (NullOrEmptyTextChecker.Call(SqlServerNameReader.Call()) ? 1 : 0) == PermissionCatalog.GetValue(732));
+                ToggleOnTextSetter.Invoke(TogglePropertiesReader.Invoke(themeToggle), TwoValueConcatenator.Call(ToggleOnTextReader.Invoke(TogglePropertiesReader.Invoke(themeToggle)), SqlServerNameReader.Call()));
 
-                IEnumerable<SkinContainer> skins = ((IEnumerable)SkinCollectionAccessor.Invoke(SharedHolder016.Call())).Cast<SkinContainer>();
+                IEnumerable<SkinContainer> skins = ((IEnumerable)SkinCollectionAccessor.Invoke(DefaultSkinManagerReader.Call())).Cast<SkinContainer>();
                 // Skins are sorted by GetSkinName before being added, so the combo lists them in
                 // name order.
-                IEnumerator<SkinContainer> enumerator = SharedHolder024.Invoke(skins.OrderBy(GetSkinName));
+                IEnumerator<SkinContainer> enumerator = SkinEnumeratorFactory.Invoke(skins.OrderBy(GetSkinName));
                 try
                 {
-                    while (Sable.Invoke(enumerator))
+                    while (EnumeratorMoveNextCaller.Invoke(enumerator))
                     {
-                        skin = InstanceHolder119.Invoke(enumerator);
-                        ComboItemAdder.Invoke(ComboItemsAccessor.Invoke(SlotHolder95.Invoke(skinComboBox)), SlotHolder17.Invoke(skin));
+                        skin = CurrentSkinReader.Invoke(enumerator);
+                        ComboItemAdder.Invoke(ComboItemsAccessor.Invoke(ComboPropertiesReader.Invoke(skinComboBox)), SkinContainerNameReader.Invoke(skin));
                     }
                 }
                 finally
@@ -136,35 +136,35 @@ namespace App.Reports
                     // throws.
                     if (enumerator != null)
                     {
-                        SharedHolder115.Invoke(enumerator);
+                        DisposeCaller.Invoke(enumerator);
                     }
                 }
                 // The combo selection is set only after the full list has been filled.
-                Holder092.Invoke(skinComboBox, Formatter.Combine(ConfigReader.Invoke(SharedHolder132.Call()), SharedHolder072.Invoke(Tunnel.Call())));
+                EditValueSetter.Invoke(skinComboBox, FallbackTextFormatter.Combine(StoredSkinNameReader.Invoke(DefaultAppSettingsReader.Call()), LookAndFeelSkinNameReader.Invoke(DefaultLookAndFeelReader.Call())));
 
-                SlotDaphne.Invoke(customerList, customers);
+                CheckedListDataSourceSetter.Invoke(customerList, customers);
                 LoadSettings();
 
-                GridLayoutHelper.Configure(userGridView, InstanceHolder035.Call(KullaniciTypeHandles.GetTypeHandle()), SlotHolder20.CachedDelegate);
+                GridLayoutHelper.Configure(userGridView, TypeHandleConverter.Call(KullaniciTypeHandles.GetTypeHandle()), WritablePropertyFilterHolder.CachedDelegate);
                 // One appearance object is shared by both button columns so they look the same.
-                appearance = SlotHolder25.Invoke(Holder094.Invoke(Garnet.Invoke(userGridView), PermissionCatalog.GetValue(736)));
-                StaticHolder042.Invoke(SlotHolder25.Invoke(deleteColumn), appearance);
-                StaticHolder042.Invoke(SlotHolder25.Invoke(editColumn), appearance);
+                appearance = ColumnHeaderAppearanceReader.Invoke(GridColumnByIndexReader.Invoke(GridColumnsReader.Invoke(userGridView), PermissionCatalog.GetValue(736)));
+                AppearanceCopier.Invoke(ColumnHeaderAppearanceReader.Invoke(deleteColumn), appearance);
+                AppearanceCopier.Invoke(ColumnHeaderAppearanceReader.Invoke(editColumn), appearance);
                 // The delete column sits catalog 740 positions before the edit column; both are
                 // measured from the same grid value.
-                StaticHolder122.Invoke(deleteColumn, Holder009.Invoke(Garnet.Invoke(userGridView)) - PermissionCatalog.GetValue(740));
-                StaticHolder122.Invoke(editColumn, Holder009.Invoke(Garnet.Invoke(userGridView)));
-                InstanceHolder083.Invoke(deleteColumn, ColumnDefaults.Value);
-                int editIndex = SharedHolder018.Invoke(Garnet.Invoke(userGridView), editColumn);
-                int deleteIndex = SharedHolder018.Invoke(Garnet.Invoke(userGridView), deleteColumn);
+                ColumnVisibleIndexSetter.Invoke(deleteColumn, GridColumnCountReader.Invoke(GridColumnsReader.Invoke(userGridView)) - PermissionCatalog.GetValue(740));
+                ColumnVisibleIndexSetter.Invoke(editColumn, GridColumnCountReader.Invoke(GridColumnsReader.Invoke(userGridView)));
+                ColumnVisibleSetter.Invoke(deleteColumn, DeleteColumnVisibleHolder.Value);
+                int editIndex = GridColumnIndexFinder.Invoke(GridColumnsReader.Invoke(userGridView), editColumn);
+                int deleteIndex = GridColumnIndexFinder.Invoke(GridColumnsReader.Invoke(userGridView), deleteColumn);
 
                 // Bound last, after the button columns have their appearance and positions.
                 GridDataBinder.Invoke(customerGrid, users);
 
                 if (Startup.IsRestarting)
                 {
-                    StaticHolder080.Call(this, PermissionCatalog.GetValue(744) != 0);
-                    Holder113.Call(this, (FormStartPosition)PermissionCatalog.GetValue(748));
+                    ShowInTaskbarSetter.Call(this, PermissionCatalog.GetValue(744) != 0);
+                    StartPositionSetter.Call(this, (FormStartPosition)PermissionCatalog.GetValue(748));
                 }
             }
             catch (Exception ex)
@@ -208,7 +208,7 @@ namespace App.Reports
         {
             try
             {
-                SharedHolder041.Invoke(Tunnel.Call(), ObjectMapper.ToText(SlotBeryl.Invoke(skinComboBox)));
+                LookAndFeelSkinSetter.Invoke(DefaultLookAndFeelReader.Call(), ObjectMapper.ToText(EditorValueReader.Invoke(skinComboBox)));
             }
             catch (Exception ex)
             {
@@ -225,7 +225,7 @@ namespace App.Reports
         {
             try
             {
-                SharedHolder041.Invoke(Tunnel.Call(), Formatter.Combine(ConfigReader.Invoke(SharedHolder132.Call()), SharedHolder072.Invoke(Tunnel.Call())));
+                LookAndFeelSkinSetter.Invoke(DefaultLookAndFeelReader.Call(), FallbackTextFormatter.Combine(StoredSkinNameReader.Invoke(DefaultAppSettingsReader.Call()), LookAndFeelSkinNameReader.Invoke(DefaultLookAndFeelReader.Call())));
                 if (Startup.IsRestarting)
                 {
                     // The restart path returns early, so no DialogResult is set.
@@ -233,7 +233,7 @@ namespace App.Reports
                     return;
                 }
 
-                InstanceHolder4.Call(this, (DialogResult)PermissionCatalog.GetValue(776));
+                DialogResultSetter.Call(this, (DialogResult)PermissionCatalog.GetValue(776));
             }
             catch (Exception ex)
             {

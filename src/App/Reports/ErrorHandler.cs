@@ -41,7 +41,7 @@ namespace App.Reports
 
 namespace App.Reports
 {
-    internal sealed class LookupCache
+    internal sealed class ErrorTagsHolder
     {
         /// <summary>
         /// The tags handed to ErrorHandler with an entry; callers pass none.

@@ -17,7 +17,7 @@ namespace App.Reports
         {
             try
             {
-                return SlotHolder27.Call(user) == PermissionCatalog.GetInt(5860);
+                return UserTypeReader.Call(user) == PermissionCatalog.GetInt(5860);
             }
             catch (Exception ex)
             {
@@ -76,7 +76,7 @@ namespace App.Reports
             {
                 // When the amount exceeds the catalog threshold, the result follows Basarili.
                 // Otherwise it comes from a separate catalog entry and ignores the flag.
-                if (ShapeRoot.Call(importer) > PermissionCatalog.GetInt(5872))
+                if (ImporterCountReader.Call(importer) > PermissionCatalog.GetInt(5872))
                 {
                     return importer.Basarili;
                 }
@@ -93,7 +93,7 @@ namespace App.Reports
         {
             try
             {
-                return new TypedPair<string, IslemTipi>(StaticHolder043.Call(importer), importer.Islem);
+                return new TypedPair<string, IslemTipi>(ImporterCaptionReader.Call(importer), importer.Islem);
             }
             catch (Exception ex)
             {
@@ -119,7 +119,7 @@ namespace App.Reports
         {
             try
             {
-                return Holder051.Call(importer);
+                return ImporterDescriptionReader.Call(importer);
             }
             catch (Exception ex)
             {
@@ -132,7 +132,7 @@ namespace App.Reports
         {
             try
             {
-                return SharedHolder095.Call(customer);
+                return CustomerTitleReader.Call(customer);
             }
             catch (Exception ex)
             {
@@ -145,7 +145,7 @@ namespace App.Reports
         {
             try
             {
-                Wisp.Call(item, PermissionCatalog.GetInt(5884) != 0);
+                MenuItemFocusedSetter.Call(item, PermissionCatalog.GetInt(5884) != 0);
             }
             catch (Exception ex)
             {
@@ -160,7 +160,7 @@ namespace App.Reports
             {
                 // This check and IsDecimalProperty differ only in the catalog entry they compare
                 // against. Their type test is identical.
-                return ((object)TypeInspector.Inspect(property) == (object)Cargo.Items ? 1 : 0) == PermissionCatalog.GetInt(5888);
+                return ((object)PropertyTypeReader.Inspect(property) == (object)RecordCollectionHolder.Items ? 1 : 0) == PermissionCatalog.GetInt(5888);
             }
             catch (Exception ex)
             {
@@ -173,7 +173,7 @@ namespace App.Reports
         {
             try
             {
-                return SharedHolder044.Call(property);
+                return PropertyNameReader.Call(property);
             }
             catch (Exception ex)
             {
@@ -186,7 +186,7 @@ namespace App.Reports
         {
             try
             {
-                return ((object)TypeInspector.Inspect(property) == (object)Cargo.Items ? 1 : 0) == PermissionCatalog.GetInt(5892);
+                return ((object)PropertyTypeReader.Inspect(property) == (object)RecordCollectionHolder.Items ? 1 : 0) == PermissionCatalog.GetInt(5892);
             }
             catch (Exception ex)
             {
@@ -202,7 +202,7 @@ namespace App.Reports
         {
             try
             {
-                return SharedHolder044.Call(property);
+                return PropertyNameReader.Call(property);
             }
             catch (Exception ex)
             {
@@ -215,8 +215,8 @@ namespace App.Reports
         {
             try
             {
-                int? value = NullableIntAccess.Call(sample);
-                return SlotHolder08.Run(ref value);
+                int? value = ConcreteSampleSequenceNoReader.Call(sample);
+                return NullableIntValueReader.Run(ref value);
             }
             catch (Exception ex)
             {
@@ -229,7 +229,7 @@ namespace App.Reports
         {
             try
             {
-                int key = StaticHolder001.Call(group);
+                int key = ConcreteSampleGroupKeyReader.Call(group);
                 IGrouping<int, BetonNumune> samples = group;
                 // The selector is created once and cached in a static field, so later groups reuse
                 // the same delegate instead of allocating a new one each time.
@@ -253,10 +253,10 @@ namespace App.Reports
         {
             try
             {
-                // Both key parts are passed through Formatter.Apply before grouping.
-                // CoreClosure.MatchesAverage formats them the same way, and the two must stay in
+                // Both key parts are passed through FallbackTextFormatter.Apply before grouping.
+                // CoreSampleAverageAssigner.MatchesAverage formats them the same way, and the two must stay in
                 // step or no sample will find its average.
-                return new CoreKey<string, string>(Formatter.Apply(SlotHolder62.Call(sample), ""), Formatter.Apply(SlotHolder75.Call(sample), ""));
+                return new CoreKey<string, string>(FallbackTextFormatter.Apply(CoreSampleDiameterReader.Call(sample), ""), FallbackTextFormatter.Apply(CoreSampleHeightReader.Call(sample), ""));
             }
             catch (Exception ex)
             {
@@ -273,7 +273,7 @@ namespace App.Reports
         {
             try
             {
-                CoreKey<string, string> key = SlotMike.Call(group);
+                CoreKey<string, string> key = CoreSampleGroupKeyReader.Call(group);
                 IGrouping<CoreKey<string, string>, KarotNumune> samples = group;
                 if (CoreAverageSelector == null)
                 {
@@ -292,8 +292,8 @@ namespace App.Reports
         {
             try
             {
-                decimal? value = SlotOak.Call(sample);
-                return Lattice.Run(ref value);
+                decimal? value = ConcreteSampleSeritReader.Call(sample);
+                return NullableDecimalValueReader.Run(ref value);
             }
             catch (Exception ex)
             {
@@ -306,8 +306,8 @@ namespace App.Reports
         {
             try
             {
-                decimal? value = Yarrow.Call(sample);
-                return Lattice.Run(ref value);
+                decimal? value = CoreSampleDonatiRoleReader.Call(sample);
+                return NullableDecimalValueReader.Run(ref value);
             }
             catch (Exception ex)
             {
@@ -320,7 +320,7 @@ namespace App.Reports
         /// Matches reads Target on every call, so Target must be assigned before the method is used
         /// as a predicate.
         /// </summary>
-        private sealed class MatchClosure
+        private sealed class ParentMenuItemMatcher
         {
             public MenuItem Target;
 
@@ -328,13 +328,13 @@ namespace App.Reports
             {
                 try
                 {
-                    int id = InstanceHolder113.Call(item);
-                    int? targetId = InstanceHolder060.Call(Target);
+                    int id = MenuItemIdReader.Call(item);
+                    int? targetId = MenuItemParentIdReader.Call(Target);
                     // The target's nullable id passes through the same conversion as sample values
                     // before it is compared with the item's id.
-                    if (id == SlotHolder08.Run(ref targetId))
+                    if (id == NullableIntValueReader.Run(ref targetId))
                     {
-                        return StaticHolder093.Run(ref targetId);
+                        return NullableIntHasValueChecker.Run(ref targetId);
                     }
                     return PermissionCatalog.GetInt(8788) != 0;
                 }
@@ -350,7 +350,7 @@ namespace App.Reports
         /// Each call appends one line for the user to the shared Builder. Builder must be set
         /// before the first call.
         /// </summary>
-        private sealed class ReportErrorContext
+        private sealed class ErrorReportUserLineWriter
         {
             public StringBuilder Builder;
 
@@ -358,7 +358,7 @@ namespace App.Reports
             {
                 try
                 {
-                    Ticket.Call(Builder, LedgerRoot.Run(TextResources.GetString(33874), SlotHolder31.Call(user), SlotHolder105.Call(user)));
+                    StringBuilderLineAdder.Call(Builder, StringFormatCaller.Run(TextResources.GetString(33874), UserNameReader.Call(user), UserPasswordReader.Call(user)));
                 }
                 catch (Exception ex)
                 {
@@ -372,7 +372,7 @@ namespace App.Reports
         /// Average is set once per group. Assign then stamps that group's average onto each sample
         /// for which MatchesAverage returns true.
         /// </summary>
-        private sealed class BetonRowScope
+        private sealed class ConcreteSampleAverageAssigner
         {
             public ConcreteAverage<int, decimal> Average;
 
@@ -384,7 +384,7 @@ namespace App.Reports
             {
                 try
                 {
-                    SlotHolder145.Call(sample, Ulmus.Call(Average));
+                    ConcreteSampleNumuneGirSetter.Call(sample, ConcreteAverageSeritReader.Call(Average));
                 }
                 catch (Exception ex)
                 {
@@ -397,13 +397,13 @@ namespace App.Reports
             {
                 try
                 {
-                    int? value = NullableIntAccess.Call(sample);
-                    int key = SlotFennel.Call(Average);
+                    int? value = ConcreteSampleSequenceNoReader.Call(sample);
+                    int key = ConcreteAverageSequenceNoReader.Call(Average);
                     // This uses the same read and conversion as GetConcreteValue, so a sample
                     // matches only the average built from its own group's key.
-                    if (SlotHolder08.Run(ref value) == key)
+                    if (NullableIntValueReader.Run(ref value) == key)
                     {
-                        return StaticHolder093.Run(ref value);
+                        return NullableIntHasValueChecker.Run(ref value);
                     }
                     return PermissionCatalog.GetInt(8840) != 0;
                 }
@@ -416,10 +416,10 @@ namespace App.Reports
         }
 
         /// <summary>
-        /// This is the core-sample counterpart of BetonRowScope, matching on the two-part key
+        /// This is the core-sample counterpart of ConcreteSampleAverageAssigner, matching on the two-part key
         /// instead of an int.
         /// </summary>
-        private sealed class CoreClosure
+        private sealed class CoreSampleAverageAssigner
         {
             public CoreAverage<CoreKey<string, string>, decimal> Average;
 
@@ -427,7 +427,7 @@ namespace App.Reports
             {
                 try
                 {
-                    Jigsaw.Call(sample, InstanceHolder070.Call(Average));
+                    CoreSampleDonatiRoleGirSetter.Call(sample, CoreAverageDonatiRoleReader.Call(Average));
                 }
                 catch (Exception ex)
                 {
@@ -440,12 +440,12 @@ namespace App.Reports
             {
                 try
                 {
-                    if (InstanceHolder061.Run(Formatter.Apply(SlotHolder62.Call(sample), ""), Quasar.Call(StaticHolder063.Call(Average))))
+                    if (StringEqualityChecker.Run(FallbackTextFormatter.Apply(CoreSampleDiameterReader.Call(sample), ""), CoreKeyDiameterReader.Call(CoreAverageKeyReader.Call(Average))))
                     {
                         // The second key part is compared only when the first one matches. Both
-                        // parts go through Formatter.Apply exactly as in CreateCoreKey, so
+                        // parts go through FallbackTextFormatter.Apply exactly as in CreateCoreKey, so
                         // matching stays consistent with grouping.
-                        return InstanceHolder061.Run(Formatter.Apply(SlotHolder75.Call(sample), ""), DecimalCopy.Call(StaticHolder063.Call(Average)));
+                        return StringEqualityChecker.Run(FallbackTextFormatter.Apply(CoreSampleHeightReader.Call(sample), ""), CoreKeyHeightReader.Call(CoreAverageKeyReader.Call(Average)));
                     }
                     return PermissionCatalog.GetInt(8844) != 0;
                 }

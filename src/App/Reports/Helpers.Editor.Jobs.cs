@@ -16,7 +16,7 @@ namespace App.Reports {
 
     // The editor window's jobs: skins, settings binding, users' fields and errors, restart.
 
-    internal sealed class Tunnel {
+    internal sealed class DefaultLookAndFeelReader {
 
         internal static UserLookAndFeel Call() { return UserLookAndFeel.Default; }
 
@@ -25,7 +25,7 @@ namespace App.Reports {
         internal static UserLookAndFeel Get() { return Call(); }
     }
 
-    internal sealed class SharedHolder072 {
+    internal sealed class LookAndFeelSkinNameReader {
 
         internal static string Invoke(UserLookAndFeel lookAndFeel) { return lookAndFeel.SkinName; }
 
@@ -34,14 +34,14 @@ namespace App.Reports {
         internal static string Execute(UserLookAndFeel lookAndFeel) { return Invoke(lookAndFeel); }
     }
 
-    internal sealed class SharedHolder041 {
+    internal sealed class LookAndFeelSkinSetter {
 
         internal static void Invoke(UserLookAndFeel lookAndFeel, string skinName) { lookAndFeel.SetSkinStyle(skinName); }
 
         internal static void Execute(UserLookAndFeel lookAndFeel, string skinName) { Invoke(lookAndFeel, skinName); }
     }
 
-    internal sealed class SharedHolder016 {
+    internal sealed class DefaultSkinManagerReader {
 
         internal static SkinManager Call() { return SkinManager.Default; }
     }
@@ -51,17 +51,17 @@ namespace App.Reports {
         internal static SkinContainerCollection Invoke(SkinManager manager) { return manager.Skins; }
     }
 
-    internal sealed class SharedHolder024 {
+    internal sealed class SkinEnumeratorFactory {
 
         internal static IEnumerator<SkinContainer> Invoke(IEnumerable<SkinContainer> skins) { return skins.GetEnumerator(); }
     }
 
-    internal sealed class InstanceHolder119 {
+    internal sealed class CurrentSkinReader {
 
         internal static SkinContainer Invoke(IEnumerator<SkinContainer> skins) { return skins.Current; }
     }
 
-    internal sealed class SlotHolder17 {
+    internal sealed class SkinContainerNameReader {
 
         internal static string Invoke(SkinContainer skin) { return skin.SkinName; }
     }
@@ -69,7 +69,7 @@ namespace App.Reports {
     /// <summary>
     /// The value as text, or the fallback when there is none.
     /// </summary>
-    internal sealed class Formatter {
+    internal sealed class FallbackTextFormatter {
 
         internal static string Combine(object value, string fallback) { return Convert.ToString(value ?? fallback); }
 
@@ -78,7 +78,7 @@ namespace App.Reports {
         internal static string Apply(object value, string fallback) { return Combine(value, fallback); }
     }
 
-    internal sealed class Zinc {
+    internal sealed class ArgumentOutOfRangeExceptionFactory {
 
         internal static Exception Get() { return new ArgumentOutOfRangeException(); }
 
@@ -122,7 +122,7 @@ namespace App.Reports {
         internal static RuntimeTypeHandle GetTypeHandle() { return typeof(Kullanici).TypeHandle; }
     }
 
-    internal sealed class SlotHolder20 {
+    internal sealed class WritablePropertyFilterHolder {
 
         /// <summary>
         /// The users' grid shows the properties a row can set.
@@ -130,14 +130,14 @@ namespace App.Reports {
         internal static readonly Func<PropertyInfo, bool> CachedDelegate = property => property.CanWrite;
     }
 
-    internal sealed class SlotHolder27 {
+    internal sealed class UserTypeReader {
 
         internal static int Invoke(Kullanici user) { return user.Turu ?? 0; }
 
         internal static int Call(Kullanici user) { return Invoke(user); }
     }
 
-    internal sealed class SlotHolder31 {
+    internal sealed class UserNameReader {
 
         internal static string Call(Kullanici user) { return user.KulAdi; }
 
@@ -146,7 +146,7 @@ namespace App.Reports {
         internal static string Run(Kullanici user) { return Call(user); }
     }
 
-    internal sealed class SlotHolder105 {
+    internal sealed class UserPasswordReader {
 
         internal static string Call(Kullanici user) { return user.Sifre; }
 
@@ -158,17 +158,17 @@ namespace App.Reports {
         internal static int Get(Kullanici user) { return user.Id; }
     }
 
-    internal sealed class SlotFern {
+    internal sealed class UserNameSetter {
 
         internal static void Call(Kullanici user, string name) { user.KulAdi = name; }
     }
 
-    internal sealed class InstanceHolder140 {
+    internal sealed class UserPasswordSetter {
 
         internal static void Call(Kullanici user, string password) { user.Sifre = password; }
     }
 
-    internal sealed class SharedHolder050 {
+    internal sealed class UserLastSampleNoTimeSetter {
 
         internal static void Set(Kullanici user, DateTime? value) { user.SonIslemZamaniNumuneNo = value; }
     }
@@ -176,19 +176,19 @@ namespace App.Reports {
     /// <summary>
     /// A user not saved yet has no row key.
     /// </summary>
-    internal sealed class StaticHolder121 {
+    internal sealed class UnsavedUserChecker {
 
         internal static bool Call(Kullanici user) { return user.KayitId == 0; }
 
         internal static bool Invoke(Kullanici user) { return Call(user); }
     }
 
-    internal sealed class ResultValue {
+    internal sealed class UserResultDataReader {
 
         internal static VelbeFenKullanici Call(SonucOfVelbeFenKullaniciD3WTrpqc result) { return result.Data; }
     }
 
-    internal sealed class SlotRedwood {
+    internal sealed class ServiceUserTypeReader {
 
         internal static EnumsKullaniciTuru Call(VelbeFenKullanici user) { return user.TurEnum; }
     }
@@ -203,7 +203,7 @@ namespace App.Reports {
     /// given), ClearAll every key but the given one on each record of a list, so that only the
     /// errors the row validation sets are left.
     /// </summary>
-    internal sealed class ErrorTracker {
+    internal sealed class RecordErrorsClearer {
 
         internal static void Clear(CustomError record, string[] keys) { record.ClearErrors(keys); }
 
@@ -214,26 +214,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder004 {
+    internal sealed class SettingsVersionTextReader {
 
         internal static string Call(Ayar settings) { return settings.Versiyon; }
 
         internal static string Execute(Ayar settings) { return Call(settings); }
     }
 
-    internal sealed class SlotHolder15 {
+    internal sealed class SettingsVersionSetter {
 
         internal static void Call(Ayar settings, string version) { settings.Versiyon = version; }
 
         internal static void Execute(Ayar settings, string version) { Call(settings, version); }
     }
 
-    internal sealed class SharedHolder063 {
-
-        internal static bool Call(Ayar settings) { return settings.OtomatikAktarim; }
-    }
-
-    internal sealed class SlotHolder24 {
+    internal sealed class ExecutablePathReader {
 
         internal static string Get() { return Application.ExecutablePath; }
     }
@@ -242,9 +237,9 @@ namespace App.Reports {
     /// The automatic transfer: while started, the program starts with the user's session (the
     /// per-user Run entry holds its path), so its transfers run without being opened.
     /// </summary>
-    internal sealed class BackgroundJob {
+    internal sealed class AutoStartRegistrar {
 
-        internal static readonly BackgroundJob Instance = new BackgroundJob();
+        internal static readonly AutoStartRegistrar Instance = new AutoStartRegistrar();
 
         private const string RunKey = @"Software\Microsoft\Windows\CurrentVersion\Run";
 
@@ -259,17 +254,17 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class BackupFolder {
+    internal sealed class UserAppDataPathReader {
 
         internal static string Get() { return Application.UserAppDataPath; }
     }
 
-    internal sealed class Holder057 {
+    internal sealed class DirectoryFilesReader {
 
         internal static FileInfo[] Call(DirectoryInfo directory) { return directory.GetFiles(); }
     }
 
-    internal sealed class InstanceHolder018 {
+    internal sealed class FileInfoDeleter {
 
         internal static void Invoke(FileInfo file) { file.Delete(); }
 

@@ -7,7 +7,7 @@ namespace App.Reports {
     /// <summary>
     /// The stored skin: the program's settings file keeps the name the editor saved last.
     /// </summary>
-    internal sealed class SharedHolder132 {
+    internal sealed class DefaultAppSettingsReader {
 
         internal static Settings Call() { return Settings.Default; }
 
@@ -16,7 +16,7 @@ namespace App.Reports {
         internal static Settings Get() { return Call(); }
     }
 
-    internal sealed class ConfigReader {
+    internal sealed class StoredSkinNameReader {
 
         internal static string Invoke(Settings settings) { return settings.SkinName; }
 
@@ -25,17 +25,17 @@ namespace App.Reports {
         internal static string Execute(Settings settings) { return Invoke(settings); }
     }
 
-    internal sealed class InstanceHolder005 {
+    internal sealed class StoredSkinNameSetter {
 
         internal static void Call(Settings settings, string skinName) { settings.SkinName = skinName; }
     }
 
-    internal sealed class InstanceHolder039 {
+    internal sealed class AppSettingsSaver {
 
         internal static void Call(Settings settings) { settings.Save(); }
     }
 
-    internal sealed class ListRoot {
+    internal sealed class SqlServerNameReader {
 
         internal static string Call() { return Startup.SqlServerName; }
     }

@@ -9,12 +9,12 @@ namespace App.Reports {
         internal static bool Invoke(VelbeFen.WsVelbeFen.Sonuc result) { return result.IsOk; }
     }
 
-    internal sealed class Holder070 {
+    internal sealed class WsResultMessageReader {
 
         internal static string Invoke(VelbeFen.WsVelbeFen.Sonuc result) { return result.Message; }
     }
 
-    internal sealed class InstanceHolder125 {
+    internal sealed class LicenseResultMessageReader {
 
         internal static string Invoke(LicenseResult license) { return license.Message; }
     }
@@ -24,27 +24,27 @@ namespace App.Reports {
         internal static int Invoke(LicenseResult license) { return license.Status; }
     }
 
-    internal sealed class LicenseValueReader {
+    internal sealed class LicenseStatusValueReader {
 
         internal static int Invoke(LicenseResult license) { return LicenseStatusReader.Invoke(license); }
     }
 
-    internal sealed class StaticHolder054 {
+    internal sealed class LicenseSucceededReader {
 
         internal static bool Invoke(LicenseResult license) { return license.Succeeded; }
     }
 
-    internal sealed class SlotUmber {
+    internal sealed class LicenseCustomerNameReader {
 
         internal static string Invoke(LicenseResult license) { return license.CustomerName; }
     }
 
-    internal sealed class SlotIndia {
+    internal sealed class LicenseExpireDateReader {
 
         internal static DateTime Invoke(LicenseResult license) { return license.ExpireDate; }
     }
 
-    internal sealed class StaticHolder090 {
+    internal sealed class LicenseDataReader {
 
         internal static string Invoke(LicenseResult license) { return license.LicenseData; }
     }
@@ -57,46 +57,46 @@ namespace App.Reports {
         internal static string Decode(string payload, Encoding encoding) { return encoding.GetString(Convert.FromBase64String(payload)); }
     }
 
-    internal sealed class SharedHolder043 {
+    internal sealed class SettingsLicenseStatusSetter {
 
         internal static void Invoke(Ayar settings, int status) { settings.LisansDurumu = status; }
     }
 
-    internal sealed class SlotHotel {
+    internal sealed class SettingsLicenseActiveSetter {
 
         internal static void Invoke(Ayar settings, bool active) { settings.LisansAktif = active; }
     }
 
-    internal sealed class SlotHolder18 {
+    internal sealed class SettingsLicenseActiveChecker {
 
         internal static bool Invoke(Ayar settings) { return settings.LisansAktif; }
 
         internal static bool Execute(Ayar settings) { return Invoke(settings); }
     }
 
-    internal sealed class InstanceHolder122 {
+    internal sealed class SettingsLicenseOwnerSetter {
 
         internal static void Invoke(Ayar settings, string owner) { settings.LisansSahibi = owner; }
     }
 
-    internal sealed class SlotUlmus {
+    internal sealed class SettingsLicenseOwnerReader {
 
         internal static string Invoke(Ayar settings) { return settings.LisansSahibi; }
 
         internal static string Execute(Ayar settings) { return Invoke(settings); }
     }
 
-    internal sealed class SlotHolder35 {
+    internal sealed class SettingsLicenseExpirySetter {
 
         internal static void Invoke(Ayar settings, DateTime? expiry) { settings.LisansBitisTarihi = expiry; }
     }
 
-    internal sealed class MarkerTypeA {
+    internal sealed class SettingsLicenseExpiryReader {
 
         internal static DateTime? Invoke(Ayar settings) { return settings.LisansBitisTarihi; }
     }
 
-    internal sealed class SpanRoot {
+    internal sealed class NullableDateValueReader {
 
         internal static DateTime InvokeDirect(ref DateTime? value) { return value.Value; }
     }

@@ -11,35 +11,35 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder111 {
+    internal sealed class LabFactory {
 
         internal static global::Entity.Labs Invoke() {
             return new global::Entity.Labs();
         }
     }
 
-    internal sealed class Folder {
+    internal sealed class ReportFactory {
 
         internal static global::Entity.Rapor Invoke() {
             return new global::Entity.Rapor();
         }
     }
 
-    internal sealed class SharedHolder005 {
+    internal sealed class ConcreteFactory {
 
         internal static global::Entity.Beton Invoke() {
             return new global::Entity.Beton();
         }
     }
 
-    internal sealed class SharedHolder002 {
+    internal sealed class ConcreteSampleFactory {
 
         internal static global::Entity.BetonNumune Invoke() {
             return new global::Entity.BetonNumune();
         }
     }
 
-    internal sealed class SharedHolder075 {
+    internal sealed class SteelFactory {
 
         internal static global::Entity.Celik Invoke() {
             return new global::Entity.Celik();
@@ -53,14 +53,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotHolder39 {
+    internal sealed class CoreFactory {
 
         internal static global::Entity.Karot Invoke() {
             return new global::Entity.Karot();
         }
     }
 
-    internal sealed class InstanceHolder3 {
+    internal sealed class CoreSampleFactory {
 
         internal static global::Entity.KarotNumune Invoke() {
             return new global::Entity.KarotNumune();
@@ -74,14 +74,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Holder016 {
+    internal sealed class LabFilterFactory {
 
         internal static global::Entity.PrmLabs Invoke() {
             return new global::Entity.PrmLabs();
         }
     }
 
-    internal sealed class StaticHolder018 {
+    internal sealed class ReportFilterFactory {
 
         internal static global::Entity.PrmRapor Invoke() {
             return new global::Entity.PrmRapor();
@@ -92,35 +92,35 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class InstanceHolder001 {
+    internal sealed class ConcreteFilterFactory {
 
         internal static global::Entity.PrmBeton Invoke() {
             return new global::Entity.PrmBeton();
         }
     }
 
-    internal sealed class StaticHolder026 {
+    internal sealed class ConcreteSampleFilterFactory {
 
         internal static global::Entity.PrmBetonNumune Invoke() {
             return new global::Entity.PrmBetonNumune();
         }
     }
 
-    internal sealed class Holder106 {
+    internal sealed class SteelFilterFactory {
 
         internal static global::Entity.PrmCelik Invoke() {
             return new global::Entity.PrmCelik();
         }
     }
 
-    internal sealed class StaticHolder096 {
+    internal sealed class SteelSampleFilterFactory {
 
         internal static global::Entity.PrmCelikNumune Invoke() {
             return new global::Entity.PrmCelikNumune();
         }
     }
 
-    internal sealed class EventRoot {
+    internal sealed class CoreFilterFactory {
 
         internal static global::Entity.PrmKarot Invoke() {
             return new global::Entity.PrmKarot();
@@ -134,14 +134,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder080 {
+    internal sealed class TSampleFilterFactory {
 
         internal static global::Entity.PrmTnumune Invoke() {
             return new global::Entity.PrmTnumune();
         }
     }
 
-    internal sealed class SlotHolder125 {
+    internal sealed class StructureFilterFactory {
 
         internal static global::Entity.PrmYapi Invoke() {
             return new global::Entity.PrmYapi();
@@ -152,7 +152,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class IndexRoot {
+    internal sealed class CustomerFilterFactory {
 
         internal static global::Entity.PrmMusteri Invoke() {
             return new global::Entity.PrmMusteri();
@@ -168,7 +168,7 @@ namespace App.Reports {
 
     // Filter values: the active flag, the names, the service Id and the user.
 
-    internal sealed class Modem {
+    internal sealed class FilterActiveSetter {
 
         internal static void Invoke(global::Entity.PrmBase filter, bool? active) {
             filter.AKTIF = active;
@@ -191,7 +191,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder044 {
+    internal sealed class ReportFilterNamesSetter {
 
         internal static void Apply(global::Entity.PrmRapor filter, string[] names) {
             filter.TANIMLAMALAR = names;
@@ -205,21 +205,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder116 {
+    internal sealed class ReportFilterUserSetter {
 
         internal static void Apply(global::Entity.PrmRapor filter, long? userId) {
             filter.USID = userId;
         }
     }
 
-    internal sealed class Brook {
+    internal sealed class ConcreteFilterNamesSetter {
 
         internal static void Call(global::Entity.PrmBeton filter, string[] names) {
             filter.TANIMLAMALAR = names;
         }
     }
 
-    internal sealed class SlotHolder81 {
+    internal sealed class ConcreteFilterTypeSetter {
 
         internal static void Call(global::Entity.PrmBeton filter, int? id) {
             filter.ID = id;
@@ -233,70 +233,70 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Mosaic {
+    internal sealed class ConcreteSampleFilterNamesSetter {
 
         internal static void Call(global::Entity.PrmBetonNumune filter, string[] names) {
             filter.TANIMLAMALAR = names;
         }
     }
 
-    internal sealed class Umbra {
+    internal sealed class ConcreteSampleFilterTypeSetter {
 
         internal static void Call(global::Entity.PrmBetonNumune filter, int? id) {
             filter.ID = id;
         }
     }
 
-    internal sealed class SharedHolder116 {
+    internal sealed class ConcreteSampleFilterUserSetter {
 
         internal static void Call(global::Entity.PrmBetonNumune filter, long? userId) {
             filter.USID = userId;
         }
     }
 
-    internal sealed class StaticHolder053 {
+    internal sealed class SteelFilterNamesSetter {
 
         internal static void Call(global::Entity.PrmCelik filter, string[] names) {
             filter.TANIMLAMALAR = names;
         }
     }
 
-    internal sealed class TypeIdSetter {
+    internal sealed class SteelFilterTypeSetter {
 
         internal static void Call(global::Entity.PrmCelik filter, int? id) {
             filter.ID = id;
         }
     }
 
-    internal sealed class SlotHolder134 {
+    internal sealed class SteelFilterUserSetter {
 
         internal static void Call(global::Entity.PrmCelik filter, long? userId) {
             filter.USID = userId;
         }
     }
 
-    internal sealed class StaticHolder039 {
+    internal sealed class SteelSampleFilterNamesSetter {
 
         internal static void Call(global::Entity.PrmCelikNumune filter, string[] names) {
             filter.TANIMLAMALAR = names;
         }
     }
 
-    internal sealed class SharedHolder069 {
+    internal sealed class SteelSampleFilterTypeSetter {
 
         internal static void Call(global::Entity.PrmCelikNumune filter, int? id) {
             filter.ID = id;
         }
     }
 
-    internal sealed class SampleUserIdSetter {
+    internal sealed class SteelSampleFilterUserSetter {
 
         internal static void Call(global::Entity.PrmCelikNumune filter, long? userId) {
             filter.USID = userId;
         }
     }
 
-    internal sealed class SharedHolder083 {
+    internal sealed class CoreFilterNamesSetter {
 
         internal static void Call(global::Entity.PrmKarot filter, string[] names) {
             filter.TANIMLAMALAR = names;
@@ -317,7 +317,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotKalmia {
+    internal sealed class CoreSampleFilterNamesSetter {
 
         internal static void Call(global::Entity.PrmKarotNumune filter, string[] names) {
             filter.TANIMLAMALAR = names;
@@ -331,14 +331,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder007 {
+    internal sealed class CoreSampleFilterUserSetter {
 
         internal static void Call(global::Entity.PrmKarotNumune filter, long? userId) {
             filter.USID = userId;
         }
     }
 
-    internal sealed class SlotEbony {
+    internal sealed class TSampleFilterNamesSetter {
 
         internal static void Call(global::Entity.PrmTnumune filter, string[] names) {
             filter.TANIMLAMALAR = names;
@@ -352,42 +352,42 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotWillow {
+    internal sealed class TSampleFilterUserSetter {
 
         internal static void Call(global::Entity.PrmTnumune filter, long? userId) {
             filter.USID = userId;
         }
     }
 
-    internal sealed class SlotHolder112 {
+    internal sealed class StructureFilterNamesSetter {
 
         internal static void Call(global::Entity.PrmYapi filter, string[] names) {
             filter.TANIMLAMALAR = names;
         }
     }
 
-    internal sealed class SharedHolder144 {
+    internal sealed class StructureFilterTypeSetter {
 
         internal static void Call(global::Entity.PrmYapi filter, int? id) {
             filter.ID = id;
         }
     }
 
-    internal sealed class SlotVictor {
+    internal sealed class StructureFilterUserSetter {
 
         internal static void Call(global::Entity.PrmYapi filter, long? userId) {
             filter.USID = userId;
         }
     }
 
-    internal sealed class SlotPearl {
+    internal sealed class CustomerFilterUserSetter {
 
         internal static void Run(global::Entity.PrmMusteri filter, long userId) {
             filter.USID = userId;
         }
     }
 
-    internal sealed class Tamarind {
+    internal sealed class LabFilterLabSetter {
 
         internal static void Run(global::Entity.PrmLabs filter, int? lab) {
             filter.Lab = lab;
@@ -396,14 +396,14 @@ namespace App.Reports {
 
     // Customers, labs and settings.
 
-    internal sealed class InstanceHolder072 {
+    internal sealed class CustomerUserIdSetter {
 
         internal static void Run(global::Entity.Musteri customer, long userId) {
             customer.USID = userId;
         }
     }
 
-    internal sealed class Holder079 {
+    internal sealed class CustomerUserNameSetter {
 
         internal static void Run(global::Entity.Musteri customer, string userName) {
             customer.KullaniciAdi = userName;
@@ -414,21 +414,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder075 {
+    internal sealed class CustomerUserNameReader {
 
         internal static string Run(global::Entity.Musteri customer) {
             return customer.KullaniciAdi;
         }
     }
 
-    internal sealed class SlotTango {
+    internal sealed class LocalLabCountReader {
 
         internal static int Run(List<global::Entity.Labs> labs) {
             return labs.Count;
         }
     }
 
-    internal sealed class SlotCypress {
+    internal sealed class CustomerFromUserSettingReader {
 
         internal static bool Run(global::Entity.Ayar settings) {
             return settings.MusteriKullanicidan;
@@ -452,7 +452,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class InstanceHolder143 {
+    internal sealed class ServiceUserConverter {
 
         /// <summary>
         /// The user as the web services take it: a new service user with the user's values.
@@ -470,14 +470,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder076 {
+    internal sealed class LastReportSyncReader {
 
         internal static DateTime? Apply(global::Entity.Kullanici user) {
             return user.SonIslemZamaniRapor;
         }
     }
 
-    internal sealed class Holder065 {
+    internal sealed class LastReportSyncSetter {
 
         internal static void Apply(global::Entity.Kullanici user, DateTime? value) {
             user.SonIslemZamaniRapor = value;
@@ -488,14 +488,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class LastSyncReader {
+    internal sealed class LastConcreteSyncReader {
 
         internal static DateTime? Call(global::Entity.Kullanici user) {
             return user.SonIslemZamaniBeton;
         }
     }
 
-    internal sealed class Outpost {
+    internal sealed class LastConcreteSyncSetter {
 
         internal static void Call(global::Entity.Kullanici user, DateTime? value) {
             user.SonIslemZamaniBeton = value;
@@ -506,14 +506,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder008 {
+    internal sealed class LastSteelSyncReader {
 
         internal static DateTime? Call(global::Entity.Kullanici user) {
             return user.SonIslemZamaniCelik;
         }
     }
 
-    internal sealed class StartDateSetter {
+    internal sealed class LastSteelSyncSetter {
 
         internal static void Call(global::Entity.Kullanici user, DateTime? value) {
             user.SonIslemZamaniCelik = value;
@@ -524,14 +524,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Holder141 {
+    internal sealed class LastCoreSyncReader {
 
         internal static DateTime? Call(global::Entity.Kullanici user) {
             return user.SonIslemZamaniKarot;
         }
     }
 
-    internal sealed class ExpiryDateSetter {
+    internal sealed class LastCoreSyncSetter {
 
         internal static void Call(global::Entity.Kullanici user, DateTime? value) {
             user.SonIslemZamaniKarot = value;
@@ -542,14 +542,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotHolder12 {
+    internal sealed class LastStructureSyncReader {
 
         internal static DateTime? Call(global::Entity.Kullanici user) {
             return user.SonIslemZamaniYapi;
         }
     }
 
-    internal sealed class CreatedDateSetter {
+    internal sealed class LastStructureSyncSetter {
 
         internal static void Call(global::Entity.Kullanici user, DateTime? value) {
             user.SonIslemZamaniYapi = value;
@@ -560,7 +560,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Holder008 {
+    internal sealed class LastStructureSyncOrMinReader {
 
         /// <summary>
         /// The user's last building sync, the start of time when it has none.

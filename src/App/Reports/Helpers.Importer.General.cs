@@ -25,7 +25,7 @@ namespace App.Reports {
         internal static Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, bool> Filter;
     }
 
-    internal sealed class SlotHolder63 {
+    internal sealed class CoreTypeFilterHolder {
 
         internal static Func<global::VelbeFen.WsVelbeFen.VelbeFenKarot, bool> VelbeFenFilter;
     }
@@ -53,7 +53,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Hatch {
+    internal sealed class NullableDateHasValueChecker {
 
         internal static bool Invoke(ref DateTime? value) {
             return value.HasValue;
@@ -67,21 +67,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Holder010 {
+    internal sealed class IntToDecimalConverter {
 
         internal static decimal Invoke(int value) {
             return new decimal(value);
         }
     }
 
-    internal sealed class SlotHolder143 {
+    internal sealed class DecimalMultiplier {
 
         internal static decimal Invoke(decimal value, decimal factor) {
             return decimal.Multiply(value, factor);
         }
     }
 
-    internal sealed class DecimalConverter {
+    internal sealed class DecimalDivider {
 
         internal static decimal Invoke(decimal value, decimal divisor) {
             return decimal.Divide(value, divisor);
@@ -109,7 +109,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class LedgerRoot {
+    internal sealed class StringFormatCaller {
 
         internal static string Invoke(string format, params object[] args) {
             return string.Format(format, args);
@@ -128,13 +128,13 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder038 {
+    internal sealed class DebugModeReader {
 
         /// <summary>
-        /// The debug mode the start sets (InstanceHolder082) and logs.
+        /// The debug mode the start sets (DebugModeHolder) and logs.
         /// </summary>
         internal static bool Invoke() {
-            return InstanceHolder082.DebugMode;
+            return DebugModeHolder.DebugMode;
         }
     }
 

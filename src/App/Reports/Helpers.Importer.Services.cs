@@ -4,7 +4,7 @@ namespace App.Reports {
 
     // The web services' results and records, as the importer reads them.
 
-    internal sealed class StaticHolder004 {
+    internal sealed class ServiceResultOkChecker {
 
         internal static bool Run(global::VelbeFen.WsVelbeFen.Sonuc result) {
             return result.IsOk;
@@ -19,7 +19,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotXray {
+    internal sealed class ServiceResultMessageReader {
 
         internal static string Run(global::VelbeFen.WsVelbeFen.Sonuc result) {
             return result.Message;
@@ -45,49 +45,49 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Invoice {
+    internal sealed class CustomerResultListReader {
 
         internal static List<global::VelbeFen.WsVelbeFen.VelbeFenMusteri> Run(global::VelbeFen.WsVelbeFen.SonucOfArrayOfVelbeFenMusteriD3WTrpqc result) {
             return result.Data;
         }
     }
 
-    internal sealed class Sorrel {
+    internal sealed class LabResultListReader {
 
         internal static List<global::VelbeFen.WsVelbeFen.VelbeFenLabs> Run(global::VelbeFen.WsVelbeFen.SonucOfArrayOfVelbeFenLabsD3WTrpqc result) {
             return result.Data;
         }
     }
 
-    internal sealed class SharedHolder085 {
+    internal sealed class ReportResultListReader {
 
         internal static List<global::VelbeFen.WsVelbeFen.VelbeFenRapor> Apply(global::VelbeFen.WsVelbeFen.SonucOfArrayOfVelbeFenRaporD3WTrpqc result) {
             return result.Data;
         }
     }
 
-    internal sealed class StaticHolder046 {
+    internal sealed class ConcreteResultListReader {
 
         internal static List<global::VelbeFen.WsVelbeFen.VelbeFenBeton> Call(global::VelbeFen.WsVelbeFen.SonucOfArrayOfVelbeFenBetonD3WTrpqc result) {
             return result.Data;
         }
     }
 
-    internal sealed class SharedHolder137 {
+    internal sealed class SteelResultListReader {
 
         internal static List<global::VelbeFen.WsVelbeFen.VelbeFenCelik> Call(global::VelbeFen.WsVelbeFen.SonucOfArrayOfVelbeFenCelikD3WTrpqc result) {
             return result.Data;
         }
     }
 
-    internal sealed class SlotHolder115 {
+    internal sealed class CoreResultListReader {
 
         internal static List<global::VelbeFen.WsVelbeFen.VelbeFenKarot> Call(global::VelbeFen.WsVelbeFen.SonucOfArrayOfVelbeFenKarotD3WTrpqc result) {
             return result.Data;
         }
     }
 
-    internal sealed class Lumen {
+    internal sealed class StructureResultListReader {
 
         internal static List<global::VelbeFen.WsVelbeFen.VelbeFenYapi> Call(global::VelbeFen.WsVelbeFen.SonucOfArrayOfVelbeFenYapiD3WTrpqc result) {
             return result.Data;
@@ -108,28 +108,28 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class InstanceHolder081 {
+    internal sealed class ReportCountReader {
 
         internal static int Apply(List<global::VelbeFen.WsVelbeFen.VelbeFenRapor> list) {
             return list.Count;
         }
     }
 
-    internal sealed class SlotCoral {
+    internal sealed class ConcreteCountReader {
 
         internal static int Call(List<global::VelbeFen.WsVelbeFen.VelbeFenBeton> list) {
             return list.Count;
         }
     }
 
-    internal sealed class SlotHolder82 {
+    internal sealed class SteelCountReader {
 
         internal static int Call(List<global::VelbeFen.WsVelbeFen.VelbeFenCelik> list) {
             return list.Count;
         }
     }
 
-    internal sealed class SlotHolder113 {
+    internal sealed class CoreCountReader {
 
         internal static int Call(List<global::VelbeFen.WsVelbeFen.VelbeFenKarot> list) {
             return list.Count;
@@ -143,21 +143,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder106 {
+    internal sealed class LabItemReader {
 
         internal static global::VelbeFen.WsVelbeFen.VelbeFenLabs Run(List<global::VelbeFen.WsVelbeFen.VelbeFenLabs> list, int index) {
             return list[index];
         }
     }
 
-    internal sealed class InstanceHolder100 {
+    internal sealed class ReportItemReader {
 
         internal static global::VelbeFen.WsVelbeFen.VelbeFenRapor Apply(List<global::VelbeFen.WsVelbeFen.VelbeFenRapor> list, int index) {
             return list[index];
         }
     }
 
-    internal sealed class StaticHolder011 {
+    internal sealed class ConcreteItemReader {
 
         internal static global::VelbeFen.WsVelbeFen.VelbeFenBeton Call(List<global::VelbeFen.WsVelbeFen.VelbeFenBeton> list, int index) {
             return list[index];
@@ -171,21 +171,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder074 {
+    internal sealed class CoreItemReader {
 
         internal static global::VelbeFen.WsVelbeFen.VelbeFenKarot Call(List<global::VelbeFen.WsVelbeFen.VelbeFenKarot> list, int index) {
             return list[index];
         }
     }
 
-    internal sealed class ListItemReader {
+    internal sealed class StructureItemReader {
 
         internal static global::VelbeFen.WsVelbeFen.VelbeFenYapi Call(List<global::VelbeFen.WsVelbeFen.VelbeFenYapi> list, int index) {
             return list[index];
         }
     }
 
-    internal sealed class SharedHolder108 {
+    internal sealed class LabNumberReader {
 
         internal static int Run(global::VelbeFen.WsVelbeFen.VelbeFenLabs record) {
             return record.Lab;
@@ -199,7 +199,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Holder061 {
+    internal sealed class ReportNameReader {
 
         internal static string Call(global::VelbeFen.WsVelbeFen.VelbeFenRapor record) {
             return record.Kod;
@@ -220,35 +220,35 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder124 {
+    internal sealed class ConcreteIdReader {
 
         internal static int Call(global::VelbeFen.WsVelbeFen.VelbeFenBeton record) {
             return record.Id;
         }
     }
 
-    internal sealed class InstanceHolder037 {
+    internal sealed class ConcreteNameReader {
 
         internal static string Call(global::VelbeFen.WsVelbeFen.VelbeFenBeton record) {
             return record.Kod;
         }
     }
 
-    internal sealed class InstanceHolder007 {
+    internal sealed class SteelIdReader {
 
         internal static int Call(global::VelbeFen.WsVelbeFen.VelbeFenCelik record) {
             return record.Id;
         }
     }
 
-    internal sealed class StaticHolder097 {
+    internal sealed class SteelNameReader {
 
         internal static string Call(global::VelbeFen.WsVelbeFen.VelbeFenCelik record) {
             return record.Kod;
         }
     }
 
-    internal sealed class SlotZelkova {
+    internal sealed class CoreIdReader {
 
         internal static int Call(global::VelbeFen.WsVelbeFen.VelbeFenKarot record) {
             return record.Id;
@@ -262,28 +262,28 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Holder096 {
+    internal sealed class ConcreteSampleListReader {
 
         internal static List<global::VelbeFen.WsVelbeFen.VelbeFenBetonNumune> Call(global::VelbeFen.WsVelbeFen.VelbeFenBeton record) {
             return record.Numuneler;
         }
     }
 
-    internal sealed class Rudder {
+    internal sealed class SteelSampleListReader {
 
         internal static List<global::VelbeFen.WsVelbeFen.VelbeFenCelikNumune> Call(global::VelbeFen.WsVelbeFen.VelbeFenCelik record) {
             return record.Numuneler;
         }
     }
 
-    internal sealed class Profile {
+    internal sealed class CoreSampleListReader {
 
         internal static List<global::VelbeFen.WsVelbeFen.VelbeFenKarotNumune> Call(global::VelbeFen.WsVelbeFen.VelbeFenKarot record) {
             return record.Numuneler;
         }
     }
 
-    internal sealed class StaticHolder085 {
+    internal sealed class CoreTSampleListReader {
 
         internal static List<global::VelbeFen.WsVelbeFen.VelbeFenTnumune> Call(global::VelbeFen.WsVelbeFen.VelbeFenKarot record) {
             return record.TNumuneler;

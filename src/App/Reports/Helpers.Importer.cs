@@ -3,7 +3,7 @@ namespace App.Reports {
 
     // The importer's own state, as its parts set and read it.
 
-    internal sealed class SharedHolder047 {
+    internal sealed class ImporterStatusSetter {
 
         /// <summary>
         /// Sets the importer's status text.
@@ -13,7 +13,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder073 {
+    internal sealed class ImporterProgressSetter {
 
         /// <summary>
         /// Sets the importer's progress, which raises progressChanged.
@@ -23,14 +23,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class CacheRoot {
+    internal sealed class ImporterCountSetter {
 
         internal static void Invoke(ConcreteReportImporter importer, int value) {
             importer.Count = value;
         }
     }
 
-    internal sealed class ShapeRoot {
+    internal sealed class ImporterCountReader {
 
         internal static int Invoke(ConcreteReportImporter importer) {
             return importer.Count;
@@ -41,7 +41,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder043 {
+    internal sealed class ImporterCaptionReader {
 
         internal static string Invoke(ConcreteReportImporter importer) {
             return importer.Caption;
@@ -52,21 +52,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotHolder37 {
+    internal sealed class ImporterResultSetter {
 
         internal static void Invoke(ConcreteReportImporter importer, int value) {
             importer.Sonuc = value;
         }
     }
 
-    internal sealed class Zircon {
+    internal sealed class WorkerBusyChecker {
 
         internal static bool Call(BackgroundWorker worker) {
             return worker.IsBusy;
         }
     }
 
-    internal sealed class SharedHolder131 {
+    internal sealed class WorkerAsyncStarter {
 
         internal static void Call(BackgroundWorker worker) {
             worker.RunWorkerAsync();

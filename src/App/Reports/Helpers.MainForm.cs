@@ -14,7 +14,7 @@ namespace App.Reports {
     using DevExpress.XtraGrid.Views.Grid;
     using Entity;
 
-    internal sealed class ValueBox {
+    internal sealed class EmptyValueHolder {
 
         /// <summary>
         /// The empty value a data source or editor is cleared with.
@@ -42,7 +42,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class AppSettings {
+    internal sealed class RefreshIntervalSettingReader {
 
         /// <summary>
         /// The RefreshInterval setting of the program's configuration, in seconds.
@@ -52,14 +52,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class EncoderRoot {
+    internal sealed class UserFilterFactory {
 
         internal static PrmKullanici GetValue() {
             return new PrmKullanici();
         }
     }
 
-    internal sealed class InstanceHolder043 {
+    internal sealed class IdleTrayIconReader {
 
         /// <summary>
         /// The tray icon shown while no sync runs.
@@ -69,7 +69,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder020 {
+    internal sealed class SyncTrayIconReader {
 
         /// <summary>
         /// The tray icon shown while a sync runs.
@@ -79,95 +79,98 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotDusk {
+    internal sealed class TrayIconSetter {
 
         internal static void Invoke(NotifyIcon icon, Icon value) {
             icon.Icon = value;
         }
     }
 
-    internal sealed class Holder026 {
+    internal sealed class BarEditValueSetter {
 
         internal static void Invoke(BarEditItem item, object value) {
             item.EditValue = value;
         }
     }
 
-    internal sealed class SharedHolder077 {
+    internal sealed class ImporterListCountReader {
 
         internal static int Invoke(ICollection<ConcreteReportImporter> rows) {
             return rows.Count;
         }
     }
 
-    internal sealed class SlotQuince {
+    internal sealed class ImporterEnumeratorFactory {
 
         internal static IEnumerator<ConcreteReportImporter> Invoke(IEnumerable<ConcreteReportImporter> rows) {
             return rows.GetEnumerator();
         }
     }
 
-    internal sealed class StaticHolder089 {
+    internal sealed class ImporterEnumeratorCurrentReader {
 
         internal static ConcreteReportImporter Invoke(IEnumerator<ConcreteReportImporter> enumerator) {
             return enumerator.Current;
         }
     }
 
-    internal sealed class InstanceHolder117 {
+    internal sealed class ControlVisibleReader {
 
         internal static bool Invoke(Control control) {
             return control.Visible;
         }
     }
 
-    internal sealed class InstanceHolder096 {
+    internal sealed class DockPanelVisibilityReader {
 
         internal static DockVisibility Invoke(DockPanel panel) {
             return panel.Visibility;
         }
     }
 
-    internal sealed class SlotHolder41 {
+    internal sealed class DockPanelShowCaller {
 
         internal static void Invoke(DockPanel panel) {
             panel.Show();
         }
     }
 
-    internal sealed class Cedar {
+    internal sealed class ControlBringToFrontCaller {
 
         internal static void Invoke(Control control) {
             control.BringToFront();
         }
+    }
+
+    internal sealed class TextReaderToEndReader {
 
         internal static string Execute(System.IO.TextReader reader) {
             return reader.ReadToEnd();
         }
     }
 
-    internal sealed class Flint {
+    internal sealed class ControlFocusCaller {
 
         internal static void Invoke(Control control) {
             control.Focus();
         }
     }
 
-    internal sealed class StaticHolder127 {
+    internal sealed class ControlVisibleSetter {
 
         internal static void Invoke(Control control, bool visible) {
             control.Visible = visible;
         }
     }
 
-    internal sealed class Harbor {
+    internal sealed class GridDataSourceSetter {
 
         internal static void Invoke(GridControl grid, object dataSource) {
             grid.DataSource = dataSource;
         }
     }
 
-    internal sealed class Lagoon {
+    internal sealed class GridCollectionClearer {
 
         internal static void Invoke(GridColumnCollection columns) {
             columns.Clear();
@@ -178,21 +181,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Basalt {
+    internal sealed class FormatConditionsReader {
 
         internal static StyleFormatConditionCollection Invoke(GridView view) {
             return view.FormatConditions;
         }
     }
 
-    internal sealed class SharedHolder025 {
+    internal sealed class GridSortingClearer {
 
         internal static void Invoke(GridView view) {
             view.ClearSorting();
         }
     }
 
-    internal sealed class InstanceHolder113 {
+    internal sealed class MenuItemIdReader {
 
         internal static int Invoke(MenuItem item) {
             return item.Id;
@@ -203,7 +206,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class InstanceHolder060 {
+    internal sealed class MenuItemParentIdReader {
 
         internal static int? Invoke(MenuItem item) {
             return item.UstMenuId;
@@ -214,21 +217,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Holder067 {
+    internal sealed class MenuItemCaptionReader {
 
         internal static string Invoke(MenuItem item) {
             return item.Caption;
         }
     }
 
-    internal sealed class Wisp {
+    internal sealed class MenuItemFocusedSetter {
 
         internal static void Call(MenuItem item, bool focused) {
             item.Focused = focused;
         }
     }
 
-    internal sealed class StaticHolder093 {
+    internal sealed class NullableIntHasValueChecker {
 
         internal static bool Call(ref int? value) {
             return value.HasValue;
@@ -239,56 +242,56 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotHolder08 {
+    internal sealed class NullableIntValueReader {
 
         internal static int Run(ref int? value) {
             return value.GetValueOrDefault();
         }
     }
 
-    internal sealed class Lattice {
+    internal sealed class NullableDecimalValueReader {
 
         internal static decimal Run(ref decimal? value) {
             return value.GetValueOrDefault();
         }
     }
 
-    internal sealed class InstanceHolder124 {
+    internal sealed class SalesChartCustomerNameSetter {
 
         internal static void Invoke(SalesChartForm chart, string customerName) {
             chart.MusteriAdi = customerName;
         }
     }
 
-    internal sealed class SlotHolder128 {
+    internal sealed class SampleNumberFilterFactory {
 
         internal static PrmNumuneno Call() {
             return new PrmNumuneno();
         }
     }
 
-    internal sealed class InstanceHolder069 {
+    internal sealed class ReportFilterKindNameSetter {
 
         internal static void Invoke(PrmRapor parameters, string name) {
             parameters.CinsAdi = name;
         }
     }
 
-    internal sealed class InstanceHolder049 {
+    internal sealed class SampleNumberFilterTypeNameSetter {
 
         internal static void Invoke(PrmNumuneno parameters, string name) {
             parameters.CesitAdi = name;
         }
     }
 
-    internal sealed class Holder142 {
+    internal sealed class StructureFilterStatusSetter {
 
         internal static void Invoke(PrmYapi parameters, string name) {
             parameters.Durum = name;
         }
     }
 
-    internal sealed class Holder073 {
+    internal sealed class FilterEndDateSetter {
 
         internal static void Invoke(PrmRapor parameters, DateTime? endDate) {
             parameters.BitisTarihi = endDate;
@@ -299,7 +302,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder096 {
+    internal sealed class FilterStartDateSetter {
 
         internal static void Invoke(PrmRapor parameters, DateTime? startDate) {
             parameters.BaslangicTarihi = startDate;
@@ -310,7 +313,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotBeryl {
+    internal sealed class EditorValueReader {
 
         internal static object Invoke(DevExpress.XtraEditors.BaseEdit editor) {
             return editor.EditValue;
@@ -338,7 +341,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class InstanceHolder035 {
+    internal sealed class TypeHandleConverter {
 
         internal static Type Call(RuntimeTypeHandle handle) {
             return Type.GetTypeFromHandle(handle);
@@ -348,12 +351,12 @@ namespace App.Reports {
     /// <summary>
     /// What GridHelper.SetColumns lays out: the language the columns are laid out for.
     /// </summary>
-    internal sealed class ColumnFilter {
+    internal sealed class ColumnLanguageOptions {
 
         public string Language { get; set; }
     }
 
-    internal sealed class Quartz {
+    internal sealed class CurrentSettingsReader {
 
         /// <summary>
         /// The settings of the running program.
@@ -361,16 +364,13 @@ namespace App.Reports {
         internal static Ayar Call() {
             return CurrentSettings.Get();
         }
-    }
-
-    internal sealed class UserSession {
 
         internal static Ayar GetCurrent() {
-            return Quartz.Call();
+            return Call();
         }
     }
 
-    internal sealed class SharedHolder107 {
+    internal sealed class UiCultureNameReader {
 
         /// <summary>
         /// The language the settings' grids are laid out in: the settings name none of their own,
@@ -379,29 +379,34 @@ namespace App.Reports {
         internal static string Invoke(Ayar settings) {
             return System.Globalization.CultureInfo.CurrentUICulture.Name;
         }
-    }
-
-    internal sealed class LanguageHelper {
 
         internal static string Resolve(Ayar settings) {
-            return SharedHolder107.Invoke(settings);
+            return Invoke(settings);
         }
     }
 
-    internal sealed class Marble {
+    internal sealed class ColumnLanguageSetter {
 
-        internal static void Invoke(ColumnFilter filter, string language) {
+        internal static void Invoke(ColumnLanguageOptions filter, string language) {
             filter.Language = language;
         }
     }
 
-    internal sealed class Willow {
+    internal sealed class AutoTransferSettingReader {
 
         /// <summary>
         /// Whether the settings sync on their own, so a sync starts without opening its panel.
         /// </summary>
         internal static bool Invoke(Ayar settings) {
             return settings.OtomatikAktarim;
+        }
+
+        internal static bool Call(Ayar settings) {
+            return Invoke(settings);
+        }
+
+        internal static bool Execute(Ayar settings) {
+            return Invoke(settings);
         }
     }
 
@@ -413,7 +418,7 @@ namespace App.Reports {
         /// <summary>
         /// Lays out one visible column for each public property of the type, in declaration order.
         /// </summary>
-        internal static void SetColumns(GridView view, Type type, ColumnFilter filter) {
+        internal static void SetColumns(GridView view, Type type, ColumnLanguageOptions filter) {
             view.Columns.Clear();
             foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance)) {
                 GridColumn column = view.Columns.AddField(property.Name);
@@ -431,9 +436,9 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Slate {
+    internal sealed class GridColumnsBuilder {
 
-        internal static void Apply(GridView view, Type type, ColumnFilter filter) {
+        internal static void Apply(GridView view, Type type, ColumnLanguageOptions filter) {
             GridHelper.SetColumns(view, type, filter);
         }
     }
@@ -493,14 +498,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Walnut {
+    internal sealed class RowDrawPainterReader {
 
         internal static DevExpress.XtraGrid.Views.Base.ViewInfo.ObjectPainter Invoke(RowObjectCustomDrawEventArgs e) {
             return e.Painter;
         }
     }
 
-    internal sealed class StaticHolder035 {
+    internal sealed class RowDrawInfoReader {
+
+        internal static DevExpress.XtraGrid.Views.Base.ViewInfo.ObjectInfoArgs Invoke(RowObjectCustomDrawEventArgs e) {
+            return e.Info;
+        }
+    }
+
+    internal sealed class PainterObjectDrawer {
 
         internal static void Invoke(DevExpress.XtraGrid.Views.Base.ViewInfo.ObjectPainter painter, DevExpress.XtraGrid.Views.Base.ViewInfo.ObjectInfoArgs info) {
             painter.DrawObject(info);
@@ -514,119 +526,119 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotZephyr {
+    internal sealed class GridRowCountFormatter {
 
         internal static string Invoke(GridView view) {
             return view.RowCount.ToString();
         }
     }
 
-    internal sealed class SharedHolder062 {
+    internal sealed class RowDrawGraphicsReader {
 
         internal static Graphics Invoke(RowObjectCustomDrawEventArgs e) {
             return e.Graphics;
         }
     }
 
-    internal sealed class SlotHolder86 {
+    internal sealed class RowDrawAppearanceReader {
 
         internal static DevExpress.Utils.AppearanceObject Invoke(RowObjectCustomDrawEventArgs e) {
             return e.Appearance;
         }
     }
 
-    internal sealed class Holder109 {
+    internal sealed class AppearanceFontReader {
 
         internal static Font Invoke(DevExpress.Utils.AppearanceObject appearance) {
             return appearance.Font;
         }
     }
 
-    internal sealed class SlotHolder19 {
+    internal sealed class TextSizeMeasurer {
 
         internal static SizeF Invoke(Graphics graphics, string text, Font font) {
             return graphics.MeasureString(text, font);
         }
     }
 
-    internal sealed class SlotHolder33 {
+    internal sealed class RowDrawBoundsReader {
 
         internal static Rectangle Invoke(RowObjectCustomDrawEventArgs e) {
             return e.Bounds;
         }
     }
 
-    internal sealed class QueueRoot {
+    internal sealed class RectangleRightReader {
 
         internal static int Call(ref Rectangle bounds) {
             return bounds.Right;
         }
     }
 
-    internal sealed class Gravel {
+    internal sealed class SizeWidthReader {
 
         internal static float Call(ref SizeF size) {
             return size.Width;
         }
     }
 
-    internal sealed class SharedHolder087 {
+    internal sealed class RectangleTopReader {
 
         internal static int Call(ref Rectangle bounds) {
             return bounds.Top;
         }
     }
 
-    internal sealed class SharedHolder027 {
+    internal sealed class PointCoordinatesSetter {
 
         internal static void Call(ref Point point, int x, int y) {
             point = new Point(x, y);
         }
     }
 
-    internal sealed class ReaderRoot {
+    internal sealed class BlackBrushReader {
 
         internal static Brush Call() {
             return Brushes.Black;
         }
     }
 
-    internal sealed class SlotHolder10 {
+    internal sealed class PointToPointFConverter {
 
         internal static PointF Call(Point point) {
             return point;
         }
     }
 
-    internal sealed class InstanceHolder139 {
+    internal sealed class GraphicsTextDrawer {
 
         internal static void Invoke(Graphics graphics, string text, Font font, Brush brush, PointF point) {
             graphics.DrawString(text, font, brush, point);
         }
     }
 
-    internal sealed class Kettle {
+    internal sealed class RowDrawHandledSetter {
 
         internal static void Invoke(RowObjectCustomDrawEventArgs e, bool handled) {
             e.Handled = handled;
         }
     }
 
-    internal sealed class InstanceHolder132 {
+    internal sealed class FormatConditionFactory {
 
         internal static StyleFormatCondition Get() {
             return new StyleFormatCondition();
         }
     }
 
-    internal sealed class SlotHolder46 {
+    internal sealed class FormatConditionAppearanceReader {
 
         internal static DevExpress.Utils.AppearanceObject Invoke(StyleFormatCondition condition) {
             return condition.Appearance;
         }
     }
 
-    internal sealed class InstanceHolder026 {
+    internal sealed class AppearanceBackColorSetter {
 
         internal static void Invoke(DevExpress.Utils.AppearanceObject appearance, Color color) {
             appearance.BackColor = color;
@@ -636,7 +648,7 @@ namespace App.Reports {
     /// <summary>
     /// The back colour of the rules that mark a value.
     /// </summary>
-    internal sealed class InstanceHolder020 {
+    internal sealed class FailureBackColorReader {
 
         internal static Color Get() {
             return Color.LightCoral;
@@ -650,210 +662,203 @@ namespace App.Reports {
     /// <summary>
     /// The back colour of the rules that mark a value as in order.
     /// </summary>
-    internal sealed class HighlightValues {
+    internal sealed class SuccessBackColorReader {
 
         internal static Color Get() {
             return Color.LightGreen;
         }
     }
 
-    internal sealed class SharedHolder052 {
+    internal sealed class AppearanceOptionsGetter {
 
         internal static DevExpress.Utils.AppearanceOptions Invoke(DevExpress.Utils.AppearanceObject appearance) {
             return appearance.Options;
         }
     }
 
-    internal sealed class Falcon {
+    internal sealed class UseBackColorSetter {
 
         internal static void Invoke(DevExpress.Utils.AppearanceOptions options, bool useBackColor) {
             options.UseBackColor = useBackColor;
         }
     }
 
-    internal sealed class Cipher {
+    internal sealed class FormatConditionKindSetter {
 
         internal static void Invoke(StyleFormatCondition condition, FormatConditionEnum kind) {
             condition.Condition = kind;
         }
     }
 
-    internal sealed class Order {
+    internal sealed class FormatConditionValueSetter {
 
         internal static void Invoke(StyleFormatCondition condition, object value) {
             condition.Value1 = value;
         }
     }
 
-    internal sealed class ColumnConverter {
+    internal sealed class ColumnByFieldFinder {
 
         internal static GridColumn Invoke(GridColumnCollection columns, string fieldName) {
             return columns[fieldName];
         }
     }
 
-    internal sealed class FieldSetter {
+    internal sealed class FormatConditionColumnSetter {
 
         internal static void Invoke(StyleFormatCondition condition, GridColumn column) {
             condition.Column = column;
         }
     }
 
-    internal sealed class ConditionsProvider {
-
-        internal static StyleFormatConditionCollection Invoke(GridView view) {
-            return view.FormatConditions;
-        }
-    }
-
-    internal sealed class SharedHolder037 {
+    internal sealed class FormatConditionAdder {
 
         internal static void Invoke(StyleFormatConditionCollection conditions, StyleFormatCondition condition) {
             conditions.Add(condition);
         }
     }
 
-    internal sealed class Holder051 {
+    internal sealed class ImporterDescriptionReader {
 
         internal static string Call(ConcreteReportImporter importer) {
             return importer.Aciklama;
         }
     }
 
-    internal sealed class SharedHolder095 {
+    internal sealed class CustomerTitleReader {
 
         internal static string Call(Musteri customer) {
             return customer.Unvan;
         }
     }
 
-    internal sealed class TypeInspector {
+    internal sealed class PropertyTypeReader {
 
         internal static Type Inspect(PropertyInfo property) {
             return property.PropertyType;
         }
     }
 
-    internal sealed class SharedHolder044 {
+    internal sealed class PropertyNameReader {
 
         internal static string Call(PropertyInfo property) {
             return property.Name;
         }
     }
 
-    internal sealed class Ticket {
+    internal sealed class StringBuilderLineAdder {
 
         internal static void Call(StringBuilder builder, string line) {
             builder.AppendLine(line);
         }
     }
 
-    internal sealed class NullableIntAccess {
+    internal sealed class ConcreteSampleSequenceNoReader {
 
         internal static int? Call(BetonNumune sample) {
             return sample.SiraNo;
         }
     }
 
-    internal sealed class SlotOak {
+    internal sealed class ConcreteSampleSeritReader {
 
         internal static decimal? Call(BetonNumune sample) {
             return sample.Serit;
         }
     }
 
-    internal sealed class SlotHolder145 {
+    internal sealed class ConcreteSampleNumuneGirSetter {
 
         internal static void Call(BetonNumune sample, decimal value) {
             sample.NumuneGir = value;
         }
     }
 
-    internal sealed class Yarrow {
+    internal sealed class CoreSampleDonatiRoleReader {
 
         internal static decimal? Call(KarotNumune sample) {
             return sample.DonatiRole;
         }
     }
 
-    internal sealed class SlotHolder62 {
+    internal sealed class CoreSampleDiameterReader {
 
         internal static object Call(KarotNumune sample) {
             return sample.KarotCap;
         }
     }
 
-    internal sealed class SlotHolder75 {
+    internal sealed class CoreSampleHeightReader {
 
         internal static object Call(KarotNumune sample) {
             return sample.KarotYukseklik;
         }
     }
 
-    internal sealed class Jigsaw {
+    internal sealed class CoreSampleDonatiRoleGirSetter {
 
         internal static void Call(KarotNumune sample, decimal value) {
             sample.DonatiRoleGir = value;
         }
     }
 
-    internal sealed class StaticHolder001 {
+    internal sealed class ConcreteSampleGroupKeyReader {
 
         internal static int Call(IGrouping<int, BetonNumune> group) {
             return group.Key;
         }
     }
 
-    internal sealed class SlotMike {
+    internal sealed class CoreSampleGroupKeyReader {
 
         internal static CoreKey<string, string> Call(IGrouping<CoreKey<string, string>, KarotNumune> group) {
             return group.Key;
         }
     }
 
-    internal sealed class Ulmus {
+    internal sealed class ConcreteAverageSeritReader {
 
         internal static decimal Call(ConcreteAverage<int, decimal> average) {
             return average.Serit;
         }
     }
 
-    internal sealed class SlotFennel {
+    internal sealed class ConcreteAverageSequenceNoReader {
 
         internal static int Call(ConcreteAverage<int, decimal> average) {
             return average.SiraNo;
         }
     }
 
-    internal sealed class InstanceHolder070 {
+    internal sealed class CoreAverageDonatiRoleReader {
 
         internal static decimal Call(CoreAverage<CoreKey<string, string>, decimal> average) {
             return average.DonatiRole;
         }
     }
 
-    internal sealed class StaticHolder063 {
+    internal sealed class CoreAverageKeyReader {
 
         internal static CoreKey<string, string> Call(CoreAverage<CoreKey<string, string>, decimal> average) {
             return average.Key;
         }
     }
 
-    internal sealed class Quasar {
+    internal sealed class CoreKeyDiameterReader {
 
         internal static string Call(CoreKey<string, string> key) {
             return key.KarotCap;
         }
     }
 
-    internal sealed class DecimalCopy {
+    internal sealed class CoreKeyHeightReader {
 
         internal static string Call(CoreKey<string, string> key) {
             return key.KarotYukseklik;
         }
     }
 
-    internal sealed class InstanceHolder061 {
+    internal sealed class StringEqualityChecker {
 
         internal static bool Run(string a, string b) {
             return a == b;
@@ -941,16 +946,16 @@ namespace App.Reports {
     /// <summary>
     /// The tag of an alert: whether it tells of a failure, and the back colour that follows.
     /// </summary>
-    internal sealed class ExternalType4 {
+    internal sealed class AlertMessageTag {
 
         public bool ErrorMessage;
 
         public Color Color {
-            get { return ErrorMessage ? InstanceHolder020.Get() : HighlightValues.Get(); }
+            get { return ErrorMessage ? FailureBackColorReader.Get() : SuccessBackColorReader.Get(); }
         }
     }
 
-    internal sealed class MyWaitHandle {
+    internal sealed class WaitFormManager {
 
         internal static Guid Standby(string caption) {
             return MainForm.Instance.ShowWaitForm(caption);
@@ -976,14 +981,14 @@ namespace App.Reports {
         internal static string SelectedRecordQuestion { get { return "SelectedRecordQuestion"; } }
     }
 
-    internal sealed class LangHelper {
+    internal sealed class MessageTextFormatter {
 
         internal static string GetText(string format, params object[] values) {
             return string.Format(format, values);
         }
     }
 
-    internal sealed class PreferenceManager {
+    internal sealed class ApplicationCloser {
 
         /// <summary>
         /// Ends the program once its preferences are kept.
@@ -996,16 +1001,16 @@ namespace App.Reports {
     /// <summary>
     /// A form's window state and bounds, kept in the program's user settings.
     /// </summary>
-    internal sealed class FormPropertiesResolver {
+    internal sealed class WindowPlacementSaver {
 
         readonly Form form;
 
-        FormPropertiesResolver(Form form) {
+        WindowPlacementSaver(Form form) {
             this.form = form;
         }
 
-        internal static FormPropertiesResolver GetFormProperties(Form form) {
-            return new FormPropertiesResolver(form);
+        internal static WindowPlacementSaver GetFormProperties(Form form) {
+            return new WindowPlacementSaver(form);
         }
 
         internal void UpdateFormProperties() {
@@ -1016,7 +1021,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Session {
+    internal sealed class DefaultSettingsReader {
 
         internal static VelbeFen.Properties.Settings Current {
             get { return VelbeFen.Properties.Settings.Default; }

@@ -10,7 +10,7 @@ namespace App.Reports {
     using System.Text;
     using System.Windows.Forms;
 
-    internal sealed class SharedHolder009 {
+    internal sealed class TwoValueConcatenator {
 
         /// <summary>
         /// Joins the two values as text; a null value adds nothing.
@@ -28,7 +28,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Holder133 {
+    internal sealed class ThreeStringConcatenator {
 
         internal static string Invoke(string first, string second, string third) {
             return string.Concat(first, second, third);
@@ -39,7 +39,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Holder019 {
+    internal sealed class ExceptionMessageReader {
 
         internal static string Invoke(Exception error) {
             return error.Message;
@@ -57,21 +57,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Sable {
+    internal sealed class EnumeratorMoveNextCaller {
 
         internal static bool Invoke(IEnumerator enumerator) {
             return enumerator.MoveNext();
         }
     }
 
-    internal sealed class InstanceHolder032 {
+    internal sealed class EnumeratorCurrentReader {
 
         internal static object Invoke(IEnumerator enumerator) {
             return enumerator.Current;
         }
     }
 
-    internal sealed class SharedHolder115 {
+    internal sealed class DisposeCaller {
 
         internal static void Invoke(IDisposable disposable) {
             disposable.Dispose();
@@ -103,7 +103,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotQuassia {
+    internal sealed class TableRowsReader {
 
         internal static DataRowCollection Invoke(DataTable table) {
             return table.Rows;
@@ -114,42 +114,42 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder110 {
+    internal sealed class RowCollectionCountReader {
 
         internal static int Invoke(DataRowCollection rows) {
             return rows.Count;
         }
     }
 
-    internal sealed class SlotWattle {
+    internal sealed class RowCollectionEnumeratorReader {
 
         internal static IEnumerator Invoke(DataRowCollection rows) {
             return rows.GetEnumerator();
         }
     }
 
-    internal sealed class FormatRoot {
+    internal sealed class StringBuilderFactory {
 
         internal static StringBuilder Call() {
             return new StringBuilder();
         }
     }
 
-    internal sealed class Holder049 {
+    internal sealed class EmptyLineAppender {
 
         internal static StringBuilder Invoke(StringBuilder builder) {
             return builder.AppendLine();
         }
     }
 
-    internal sealed class InstanceHolder076 {
+    internal sealed class BuilderLineAppender {
 
         internal static StringBuilder Invoke(StringBuilder builder, string line) {
             return builder.AppendLine(line);
         }
     }
 
-    internal sealed class SlotKelp {
+    internal sealed class ObjectTextConverter {
 
         internal static string Invoke(object value) {
             return value.ToString();
@@ -160,14 +160,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder126 {
+    internal sealed class StringInequalityChecker {
 
         internal static bool Call(string first, string second) {
             return first != second;
         }
     }
 
-    internal sealed class InstanceHolder133 {
+    internal sealed class ApplicationExitCaller {
 
         internal static void Invoke() {
             Application.Exit();
@@ -182,10 +182,10 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder140 {
+    internal sealed class LicenseCheckedHolder {
 
         /// <summary>
-        /// Set once a licence reply has been checked in this run (SharedHolder133).
+        /// Set once a licence reply has been checked in this run (LicenseCheckedSetter).
         /// </summary>
         internal static bool LicenseChecked;
 
@@ -194,35 +194,35 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder133 {
+    internal sealed class LicenseCheckedSetter {
 
         internal static void Call(bool value) {
-            SharedHolder140.LicenseChecked = value;
+            LicenseCheckedHolder.LicenseChecked = value;
         }
     }
 
-    internal sealed class Holder111 {
+    internal sealed class UserDomainNameReader {
 
         internal static string Call() {
             return Environment.UserDomainName;
         }
     }
 
-    internal sealed class Holder048 {
+    internal sealed class EnvironmentUserNameReader {
 
         internal static string Call() {
             return Environment.UserName;
         }
     }
 
-    internal sealed class RegistryRoot {
+    internal sealed class InvariantCultureReader {
 
         internal static IFormatProvider Call() {
             return CultureInfo.InvariantCulture;
         }
     }
 
-    internal sealed class SharedHolder097 {
+    internal sealed class LongTextFormatter {
 
         internal static string Call(ref long value, IFormatProvider provider) {
             return value.ToString(provider);

@@ -9,28 +9,28 @@ namespace App.Reports {
     using VelbeFen.WsLicenseService;
     using VelbeFen.WsVelbeFen;
 
-    internal sealed class Holder136 {
+    internal sealed class ReportClientFactory {
 
         internal static VelbeFenServicesClient Call() {
             return new VelbeFenServicesClient();
         }
     }
 
-    internal sealed class Holder080 {
+    internal sealed class LicenseClientFactory {
 
         internal static LicenseServiceClient Call() {
             return new LicenseServiceClient();
         }
     }
 
-    internal sealed class SharedHolder060 {
+    internal sealed class CommonClientFactory {
 
         internal static CommonServicesClient Call() {
             return new CommonServicesClient();
         }
     }
 
-    internal sealed class ServiceClientHolder {
+    internal sealed class CommonClientHolder {
 
         internal static CommonServicesClient CommonServices;
     }
@@ -40,7 +40,7 @@ namespace App.Reports {
         internal static LicenseServiceClient LicenseClient;
     }
 
-    internal sealed class SlotHolder28 {
+    internal sealed class ServiceClientCloser {
 
         /// <summary>
         /// Closes the client; one that has faulted, or whose close fails, is aborted instead.
@@ -61,17 +61,17 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Account {
+    internal sealed class LicenseClientCloser {
 
         internal static void Invoke(ICommunicationObject client) {
-            SlotHolder28.Invoke(client);
+            ServiceClientCloser.Invoke(client);
         }
     }
 
     internal sealed class CommonClientCloser {
 
         internal static void Invoke(ICommunicationObject client) {
-            SlotHolder28.Invoke(client);
+            ServiceClientCloser.Invoke(client);
         }
     }
 
@@ -98,7 +98,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder015 {
+    internal sealed class UserLoginCaller {
 
         internal static SonucOfVelbeFenKullaniciD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
             return ServiceCall.Run(() => client.Giris(user));
@@ -126,119 +126,119 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class InstanceHolder127 {
+    internal sealed class CustomerListFetcher {
 
         internal static SonucOfArrayOfVelbeFenMusteriD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
             return ServiceCall.Run(() => client.MusteriListesi(user));
         }
     }
 
-    internal sealed class InstanceHolder075 {
+    internal sealed class SampleNumberListFetcher {
 
         internal static SonucOfArrayOfVelbeFenNumunenoD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
             return ServiceCall.Run(() => client.NumuneNoListesi(user));
         }
     }
 
-    internal sealed class StaticHolder056 {
+    internal sealed class ConcreteListFetcher {
 
         internal static SonucOfArrayOfVelbeFenBetonD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
             return ServiceCall.Run(() => client.BetonListesi(user));
         }
     }
 
-    internal sealed class SlotXylem {
+    internal sealed class CoreSampleListFetcher {
 
         internal static SonucOfArrayOfVelbeFenKarotD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
             return ServiceCall.Run(() => client.KarotListesi(user));
         }
     }
 
-    internal sealed class SharedHolder109 {
+    internal sealed class ReportListFetcher {
 
         internal static SonucOfArrayOfVelbeFenRaporD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
             return ServiceCall.Run(() => client.RaporListesi(user));
         }
     }
 
-    internal sealed class Holder105 {
+    internal sealed class ServiceMessageSender {
 
         internal static VelbeFen.WsVelbeFen.Sonuc Invoke(VelbeFenServicesClient client, Mesaj message) {
             return ServiceCall.Run(() => client.MesajGonder(message));
         }
     }
 
-    internal sealed class SlotHaze {
+    internal sealed class ServerTimeFetcher {
 
         internal static SonucOfdateTime Invoke(CommonServicesClient client) {
             return ServiceCall.Run(() => client.ServerTime());
         }
     }
 
-    internal sealed class InstanceHolder078 {
+    internal sealed class LicenseAutoActivateCaller {
 
         internal static SonucOfLicenseResult3TL8JiUO Invoke(LicenseServiceClient client, string appName, string makinaId, string musteriAdi, string icIp, string kullanilanVersiyon) {
             return ServiceCall.Run(() => client.AutoActivate(appName, makinaId, musteriAdi, icIp, kullanilanVersiyon));
         }
     }
 
-    internal sealed class SlotXenon {
+    internal sealed class LicenseActivateCaller {
 
         internal static SonucOfLicenseResult3TL8JiUO Invoke(LicenseServiceClient client, string appName, string urunAnahtari, string makinaId, string musteriAdi, string icIp, string kullanilanVersiyon) {
             return ServiceCall.Run(() => client.Activate(appName, urunAnahtari, makinaId, musteriAdi, icIp, kullanilanVersiyon));
         }
     }
 
-    internal sealed class Holder132 {
+    internal sealed class LicenseCheckCaller {
 
         internal static SonucOfLicenseResult3TL8JiUO Invoke(LicenseServiceClient client, string appName, string musteriId, string urunAnahtari, string makinaId, string kullanilanVersiyon, int tip, string ekBilgi, string icIp, string makinaAdi) {
             return ServiceCall.Run(() => client.CheckLicense(appName, musteriId, urunAnahtari, makinaId, kullanilanVersiyon, tip, ekBilgi, icIp, makinaAdi));
         }
     }
 
-    internal sealed class LicenseLogSender {
+    internal sealed class LicenseUnregisterCaller {
 
         internal static void Invoke(LicenseServiceClient client, string urunAnahtari, string makinaId) {
             ServiceCall.Run(() => client.UnRegister(urunAnahtari, makinaId));
         }
     }
 
-    internal sealed class Holder139 {
+    internal sealed class LicenseEndpointReader {
 
         internal static ServiceEndpoint Invoke(LicenseServiceClient client) {
             return client.Endpoint;
         }
     }
 
-    internal sealed class StaticHolder048 {
+    internal sealed class EndpointBindingReader {
 
         internal static Binding Invoke(ServiceEndpoint endpoint) {
             return endpoint.Binding;
         }
     }
 
-    internal sealed class TimeoutSetter {
+    internal sealed class SendTimeoutSetter {
 
         internal static void Invoke(Binding binding, TimeSpan timeout) {
             binding.SendTimeout = timeout;
         }
     }
 
-    internal sealed class Holder144 {
+    internal sealed class ReceiveTimeoutSetter {
 
         internal static void Invoke(Binding binding, TimeSpan timeout) {
             binding.ReceiveTimeout = timeout;
         }
     }
 
-    internal sealed class InstanceHolder066 {
+    internal sealed class OpenTimeoutSetter {
 
         internal static void Invoke(Binding binding, TimeSpan timeout) {
             binding.OpenTimeout = timeout;
         }
     }
 
-    internal sealed class InstanceHolder045 {
+    internal sealed class CloseTimeoutSetter {
 
         internal static void Invoke(Binding binding, TimeSpan timeout) {
             binding.CloseTimeout = timeout;
@@ -252,14 +252,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class InstanceHolder051 {
+    internal sealed class LabResultFactory {
 
         internal static SonucOfArrayOfVelbeFenLabsD3WTrpqc Call() {
             return new SonucOfArrayOfVelbeFenLabsD3WTrpqc();
         }
     }
 
-    internal sealed class SlotHolder138 {
+    internal sealed class CustomerResultFactory {
 
         internal static SonucOfArrayOfVelbeFenMusteriD3WTrpqc Call() {
             return new SonucOfArrayOfVelbeFenMusteriD3WTrpqc();
@@ -273,42 +273,42 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class InstanceHolder053 {
+    internal sealed class SampleNumberResultFactory {
 
         internal static SonucOfArrayOfVelbeFenNumunenoD3WTrpqc Call() {
             return new SonucOfArrayOfVelbeFenNumunenoD3WTrpqc();
         }
     }
 
-    internal sealed class StaticHolder010 {
+    internal sealed class ConcreteResultFactory {
 
         internal static SonucOfArrayOfVelbeFenBetonD3WTrpqc Call() {
             return new SonucOfArrayOfVelbeFenBetonD3WTrpqc();
         }
     }
 
-    internal sealed class StaticHolder115 {
+    internal sealed class SteelResultFactory {
 
         internal static SonucOfArrayOfVelbeFenCelikD3WTrpqc Call() {
             return new SonucOfArrayOfVelbeFenCelikD3WTrpqc();
         }
     }
 
-    internal sealed class SlotHolder123 {
+    internal sealed class CoreSampleResultFactory {
 
         internal static SonucOfArrayOfVelbeFenKarotD3WTrpqc Call() {
             return new SonucOfArrayOfVelbeFenKarotD3WTrpqc();
         }
     }
 
-    internal sealed class InstanceHolder062 {
+    internal sealed class ReportResultFactory {
 
         internal static SonucOfArrayOfVelbeFenRaporD3WTrpqc Call() {
             return new SonucOfArrayOfVelbeFenRaporD3WTrpqc();
         }
     }
 
-    internal sealed class HashRoot {
+    internal sealed class ServerTimeResultFactory {
 
         internal static SonucOfdateTime Call() {
             return new SonucOfdateTime();
@@ -322,144 +322,140 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder059 {
+    internal sealed class LicenseReplyFactory {
 
         internal static SonucOfLicenseResult3TL8JiUO Call() {
             return new SonucOfLicenseResult3TL8JiUO();
         }
     }
 
-    internal sealed class Holder045 {
+    internal sealed class ResultOkSetter {
 
         internal static void Invoke(VelbeFen.WsVelbeFen.Sonuc result, bool value) {
             result.IsOk = value;
         }
     }
 
-    internal sealed class StaticHolder040 {
+    internal sealed class ResultMessageSetter {
 
         internal static void Invoke(VelbeFen.WsVelbeFen.Sonuc result, string text) {
             result.Message = text;
         }
     }
 
-    internal sealed class InstanceHolder025 {
+    internal sealed class LicenseResultOkSetter {
 
         internal static void Invoke(VelbeFen.WsLicenseService.Sonuc result, bool value) {
-            Holder045.Invoke(result, value);
+            ResultOkSetter.Invoke(result, value);
         }
     }
 
-    internal sealed class InstanceHolder126 {
+    internal sealed class LicenseResultMessageSetter {
 
         internal static void Invoke(VelbeFen.WsLicenseService.Sonuc result, string text) {
-            StaticHolder040.Invoke(result, text);
+            ResultMessageSetter.Invoke(result, text);
         }
     }
 
-    internal sealed class SharedHolder021 {
+    internal sealed class ResultErrorMessageReader {
 
         internal static string Invoke(VelbeFen.WsVelbeFen.Sonuc result) {
             return result.ErrorMessage;
         }
     }
 
-    internal sealed class SlotRowan {
+    internal sealed class ShowMessageChecker {
 
         internal static bool Invoke(VelbeFen.WsVelbeFen.Sonuc result) {
             return result.ShowMessage;
         }
     }
 
-    internal sealed class SharedHolder049 {
+    internal sealed class ResultMessageReader {
 
         internal static string Invoke(VelbeFen.WsVelbeFen.Sonuc result) {
             return result.Message;
         }
     }
 
-    internal sealed class InstanceHolder029 {
+    internal sealed class SessionExpiredChecker {
 
         internal static bool Invoke(VelbeFen.WsVelbeFen.Sonuc result) {
             return result.SessionExpired;
         }
     }
 
-    internal sealed class SharedHolder142 {
+    internal sealed class LicenseErrorMessageReader {
 
         internal static string Invoke(VelbeFen.WsLicenseService.Sonuc result) {
-            return SharedHolder021.Invoke(result);
+            return ResultErrorMessageReader.Invoke(result);
         }
     }
 
-    internal sealed class Holder145 {
+    internal sealed class LicenseShowMessageChecker {
 
         internal static bool Invoke(VelbeFen.WsLicenseService.Sonuc result) {
-            return SlotRowan.Invoke(result);
+            return ShowMessageChecker.Invoke(result);
         }
     }
 
     internal sealed class LicenseMessageReader {
 
         internal static string Invoke(VelbeFen.WsLicenseService.Sonuc result) {
-            return SharedHolder049.Invoke(result);
+            return ResultMessageReader.Invoke(result);
         }
     }
 
-    internal sealed class SlotHolder97 {
+    internal sealed class LicenseSessionExpiredChecker {
 
         internal static bool Invoke(VelbeFen.WsLicenseService.Sonuc result) {
-            return InstanceHolder029.Invoke(result);
+            return SessionExpiredChecker.Invoke(result);
         }
     }
 
-    internal sealed class Tundra {
+    internal sealed class LicenseResultDataReader {
 
         internal static LicenseResult Invoke(SonucOfLicenseResult3TL8JiUO result) {
             return result.Data;
         }
-
-        internal static DevExpress.XtraGrid.Views.Base.ViewInfo.ObjectInfoArgs Invoke(DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventArgs e) {
-            return e.Info;
-        }
     }
 
-    internal sealed class SlotZulu {
+    internal sealed class ReleaseNotesReader {
 
         internal static List<SurumNotu> Invoke(LicenseResult license) {
             return license.ReleaseNotes;
         }
     }
 
-    internal sealed class SlotNovember {
+    internal sealed class ReleaseNoteCountReader {
 
         internal static int Invoke(List<SurumNotu> notes) {
             return notes.Count;
         }
     }
 
-    internal sealed class StaticHolder129 {
+    internal sealed class ReleaseNoteVersionReader {
 
         internal static string Invoke(SurumNotu note) {
             return note.Versiyon;
         }
     }
 
-    internal sealed class Holder071 {
+    internal sealed class InstallDirectoryReader {
 
         internal static string Invoke(LicenseResult license) {
             return license.InstallDirectory;
         }
     }
 
-    internal sealed class SharedHolder012 {
+    internal sealed class SettingsLicenseStatusReader {
 
         internal static int Invoke(Ayar settings) {
             return settings.LisansDurumu;
         }
     }
 
-    internal sealed class SharedHolder056 {
+    internal sealed class SettingsLicenseKeyReader {
 
         internal static Guid Invoke(Ayar settings) {
             return settings.LisansAnahtari;
@@ -470,7 +466,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder064 {
+    internal sealed class QuerySqlSetter {
 
         internal static void Invoke(SqlSorgusu query, string sql) {
             query.Sql = sql;
@@ -481,7 +477,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder051 {
+    internal sealed class QueryErrorReader {
 
         internal static string Invoke(SqlSorgusu query) {
             return query.Error;
@@ -492,17 +488,17 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotHolder58 {
+    internal sealed class LicenseCheckResetter {
 
         /// <summary>
         /// The service ended the session: the licence is checked anew on the next call.
         /// </summary>
         internal static void Call() {
-            SharedHolder133.Call(false);
+            LicenseCheckedSetter.Call(false);
         }
     }
 
-    internal sealed class SessionResetter {
+    internal sealed class CurrentSettingsClearer {
 
         /// <summary>
         /// The service ended the session: the settings loaded for it are dropped.

@@ -1,7 +1,7 @@
 namespace App.Reports {
     using System;
 
-    internal sealed class SharedHolder134 {
+    internal sealed class LocalUserFactory {
 
         /// <summary>
         /// A new, empty local user: the target the web service's user is mapped onto, or the one a
@@ -16,7 +16,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StaticHolder124 {
+    internal sealed class ServiceUserFactory {
 
         internal static global::VelbeFen.WsVelbeFen.VelbeFenKullanici Invoke() {
             return new global::VelbeFen.WsVelbeFen.VelbeFenKullanici();

@@ -41,7 +41,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StartupInitializer {
+    internal sealed class BonusSkinsRegistrar {
 
         internal static void Run() {
             DevExpress.UserSkins.BonusSkins.Register();
@@ -62,14 +62,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Holder101 {
+    internal sealed class TextContainsChecker {
 
         internal static bool Execute(string text, string value) {
             return text.Contains(value);
         }
     }
 
-    internal sealed class Holder082 {
+    internal sealed class NullOrEmptyTextChecker {
 
         internal static bool Invoke(string value) {
             return string.IsNullOrEmpty(value);
@@ -80,25 +80,25 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder064 {
+    internal sealed class IntPtrNotEqualChecker {
 
         internal static bool Invoke(IntPtr first, IntPtr second) {
             return first != second;
         }
     }
 
-    internal sealed class SlotHolder34 {
+    internal sealed class DebuggerAttachedChecker {
 
         internal static bool Invoke() {
             return Debugger.IsAttached;
         }
     }
 
-    internal sealed class InstanceHolder082 {
+    internal sealed class DebugModeHolder {
 
         /// <summary>
         /// The debug mode: on when the start finds its command-line switch or an attached
-        /// debugger. SharedHolder038 reads it.
+        /// debugger. DebugModeReader reads it.
         /// </summary>
         internal static bool DebugMode;
 
@@ -107,49 +107,49 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class InstanceHolder085 {
+    internal sealed class UnhandledExceptionModeSetter {
 
         internal static void Invoke(UnhandledExceptionMode mode) {
             Application.SetUnhandledExceptionMode(mode);
         }
     }
 
-    internal sealed class SlotHolder135 {
+    internal sealed class ThreadExceptionHandlerAdder {
 
         internal static void Invoke(ThreadExceptionEventHandler handler) {
             Application.ThreadException += handler;
         }
     }
 
-    internal sealed class SharedHolder078 {
+    internal sealed class CurrentAppDomainReader {
 
         internal static AppDomain Invoke() {
             return AppDomain.CurrentDomain;
         }
     }
 
-    internal sealed class SharedHolder015 {
+    internal sealed class UnhandledExceptionHandlerAdder {
 
         internal static void Execute(AppDomain domain, UnhandledExceptionEventHandler handler) {
             domain.UnhandledException += handler;
         }
     }
 
-    internal sealed class SlotHolder07 {
+    internal sealed class VisualStylesEnabler {
 
         internal static void Invoke() {
             Application.EnableVisualStyles();
         }
     }
 
-    internal sealed class Anchor {
+    internal sealed class CrossThreadCallCheckSetter {
 
         internal static void Invoke(bool value) {
             Control.CheckForIllegalCrossThreadCalls = value;
         }
     }
 
-    internal sealed class RenderingOption {
+    internal sealed class CompatibleTextRenderingSetter {
 
         internal static void Invoke(bool value) {
             Application.SetCompatibleTextRenderingDefault(value);
@@ -159,14 +159,14 @@ namespace App.Reports {
     /// <summary>
     /// The program's application domain, whose assembly probing paths and setup the start fills.
     /// </summary>
-    internal sealed class InstanceHolder090 {
+    internal sealed class ThreadDomainReader {
 
         internal static AppDomain Invoke() {
             return Thread.GetDomain();
         }
     }
 
-    internal sealed class StaticHolder008 {
+    internal sealed class PrivatePathAppender {
 
         internal static void Execute(AppDomain domain, string path) {
 #pragma warning disable 618
@@ -178,49 +178,49 @@ namespace App.Reports {
     /// <summary>
     /// The domain's setup. It comes as a copy: what is set on it does not change the running domain.
     /// </summary>
-    internal sealed class SharedHolder074 {
+    internal sealed class AppDomainSetupReader {
 
         internal static AppDomainSetup Execute(AppDomain domain) {
             return domain.SetupInformation;
         }
     }
 
-    internal sealed class StaticHolder098 {
+    internal sealed class PrivateBinPathReader {
 
         internal static string Execute(AppDomainSetup setup) {
             return setup.PrivateBinPath;
         }
     }
 
-    internal sealed class Holder135 {
+    internal sealed class PrivateBinPathSetter {
 
         internal static void Execute(AppDomainSetup setup, string paths) {
             setup.PrivateBinPath = paths;
         }
     }
 
-    internal sealed class SlotHolder103 {
+    internal sealed class SetupApplicationNameSetter {
 
         internal static void Execute(AppDomainSetup setup, string name) {
             setup.ApplicationName = name;
         }
     }
 
-    internal sealed class StaticHolder067 {
+    internal sealed class BaseProbingDisallowSetter {
 
         internal static void Execute(AppDomainSetup setup, bool value) {
             setup.DisallowApplicationBaseProbing = value;
         }
     }
 
-    internal sealed class InstanceHolder106 {
+    internal sealed class StartupPathReader {
 
         internal static string Invoke() {
             return Application.StartupPath;
         }
     }
 
-    internal sealed class InstanceHolder028 {
+    internal sealed class TextReplacer {
 
         internal static string Execute(string text, string oldValue, string newValue) {
             return text.Replace(oldValue, newValue);
@@ -243,14 +243,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder086 {
+    internal sealed class BooleanTextConverter {
 
         internal static string Invoke(ref bool value) {
             return value.ToString();
         }
     }
 
-    internal sealed class SlotHolder96 {
+    internal sealed class FormSkinsEnabler {
 
         internal static void Invoke() {
             DevExpress.Skins.SkinManager.EnableFormSkins();
@@ -277,7 +277,7 @@ namespace App.Reports {
     /// <summary>
     /// The start's text lines, written to the program's log.
     /// </summary>
-    internal sealed class TextLog {
+    internal sealed class LogLineWriter {
 
         internal static void Write(string text) {
             ErrorLogger.Write(text);
@@ -291,21 +291,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Holder058 {
+    internal sealed class UserInteractiveChecker {
 
         internal static bool Invoke() {
             return Environment.UserInteractive;
         }
     }
 
-    internal sealed class SlotHolder91 {
-
-        internal static bool Execute(Ayar settings) {
-            return settings.OtomatikAktarim;
-        }
-    }
-
-    internal sealed class SharedHolder122 {
+    internal sealed class FormMessageLoopRunner {
 
         internal static void Invoke(Form form) {
             Application.Run(form);
@@ -319,14 +312,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder042 {
+    internal sealed class MessageExceptionFactory {
 
         internal static Exception Invoke(string message) {
             return new Exception(message);
         }
     }
 
-    internal sealed class InstanceHolder065 {
+    internal sealed class DataRowAtIndexReader {
 
         internal static DataRow Execute(DataRowCollection rows, int index) {
             return rows[index];
@@ -340,7 +333,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotHolder126 {
+    internal sealed class DirectoryInfoFactory {
 
         internal static DirectoryInfo Invoke(string path) {
             return new DirectoryInfo(path);
@@ -358,7 +351,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class InstanceHolder011 {
+    internal sealed class DirectoryPatternFilesFinder {
 
         internal static FileInfo[] Execute(DirectoryInfo directory, string pattern) {
             return directory.GetFiles(pattern);
@@ -393,14 +386,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder061 {
+    internal sealed class TextSplitter {
 
         internal static string[] Execute(string text, char[] separators) {
             return text.Split(separators);
         }
     }
 
-    internal sealed class SlotHolder89 {
+    internal sealed class FileFullNameReader {
 
         internal static string Execute(FileInfo file) {
             return file.FullName;
@@ -414,7 +407,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class InstanceHolder092 {
+    internal sealed class StringListRangeAdder {
 
         internal static void Execute(List<string> list, IEnumerable<string> items) {
             list.AddRange(items);
@@ -428,7 +421,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SharedHolder022 {
+    internal sealed class StringListClearer {
 
         internal static void Execute(List<string> list) {
             list.Clear();
@@ -449,14 +442,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class Upland {
+    internal sealed class ThreadExceptionReader {
 
         internal static Exception Execute(ThreadExceptionEventArgs args) {
             return args.Exception;
         }
     }
 
-    internal sealed class SharedHolder121 {
+    internal sealed class LocalServerFlagHolder {
 
         /// <summary>
         /// Whether the database server named by the install's info file is this machine.
@@ -468,42 +461,42 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotHolder121 {
+    internal sealed class RegistrySubKeyOpener {
 
         internal static RegistryKey Execute(RegistryKey key, string name) {
             return key.OpenSubKey(name);
         }
     }
 
-    internal sealed class SlotHolder68 {
+    internal sealed class RegistryValueReader {
 
         internal static object Execute(RegistryKey key, string name) {
             return key.GetValue(name);
         }
     }
 
-    internal sealed class DirectoryChecker {
+    internal sealed class DirectoryPathExistsChecker {
 
         internal static bool Invoke(string path) {
             return Directory.Exists(path);
         }
     }
 
-    internal sealed class Holder042 {
+    internal sealed class PathCombiner {
 
         internal static string Invoke(string path, string name) {
             return Path.Combine(path, name);
         }
     }
 
-    internal sealed class FileChecker {
+    internal sealed class FileExistsChecker {
 
         internal static bool Invoke(string path) {
             return File.Exists(path);
         }
     }
 
-    internal sealed class InstanceHolder084 {
+    internal sealed class NamedEncodingReader {
 
         internal static Encoding Invoke(string name) {
             return Encoding.GetEncoding(name);
@@ -517,21 +510,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SlotHolder119 {
+    internal sealed class UpperCaseConverter {
 
         internal static string Execute(string text) {
             return text.ToUpper();
         }
     }
 
-    internal sealed class Quarry {
+    internal sealed class MachineNameReader {
 
         internal static string Invoke() {
             return Environment.MachineName;
         }
     }
 
-    internal sealed class SharedHolder139 {
+    internal sealed class StringListItemAdder {
 
         internal static void Execute(List<string> list, string item) {
             list.Add(item);
@@ -559,7 +552,7 @@ namespace App.Reports {
     /// The database server of the install's info file (its first line), which the start's
     /// SqlServerName hands out.
     /// </summary>
-    internal sealed class InstanceHolder103 {
+    internal sealed class SqlServerNameSetter {
 
         internal static void Invoke(string serverName) {
             Startup.SqlServerName = serverName;

@@ -48,7 +48,7 @@ namespace App.Reports
 
             try
             {
-                waitId = MyWaitHandle.Standby(GetType().Name);
+                waitId = WaitFormManager.Standby(GetType().Name);
 
                 result = CheckLicense(out succeeded, waitId);
 
@@ -64,24 +64,24 @@ namespace App.Reports
                         if (result.Succeeded)
                         {
                             // The wait handle is finished before each dialog is shown.
-                            MyWaitHandle.Finished(waitId);
+                            WaitFormManager.Finished(waitId);
 
                             dialogResult = DialogService.Question(Lang.LicenseInfo_BeforeALicenseExpirationDate);
 
                             if (dialogResult == DialogResult.Yes)
                                 ShowConfirmDialog(true);
 
-                            MyWaitHandle.Finished(waitId);
+                            WaitFormManager.Finished(waitId);
                             return;
                         }
 
-                        MyWaitHandle.Finished(waitId);
+                        WaitFormManager.Finished(waitId);
 
                         var w = DialogService.MessageHandle(Lang.LicenseInfo);
 
                         ShowConfirmDialog(false);
 
-                        MyWaitHandle.Finished(waitId);
+                        WaitFormManager.Finished(waitId);
                         return;
                     }
                 }
@@ -90,12 +90,12 @@ namespace App.Reports
                 // message with "0" days. A null LicenseIsWrong does not count as wrong.
                 if (result == null || result.LicenseIsWrong == true)
                 {
-                    MyWaitHandle.Finished(waitId);
+                    WaitFormManager.Finished(waitId);
 
-                    var y = DialogService.MessageHandle(LangHelper.GetText(Lang.AfterDayOfLicenseString, "0"));
+                    var y = DialogService.MessageHandle(MessageTextFormatter.GetText(Lang.AfterDayOfLicenseString, "0"));
                 }
 
-                MyWaitHandle.Finished(waitId);
+                WaitFormManager.Finished(waitId);
             }
             catch (Exception ex)
             {
@@ -343,8 +343,8 @@ namespace App.Reports
                                 // The call order is Delete, then Commit on the shared transaction,
                                 // then the grid refresh. The refresh runs only after Commit, so
                                 // the grid is reloaded after the change.
-                                RecordBinder.Delete(rapor, TransactionHolder.Transaction);
-                                RecordBinder.Commit(rapor, ChangeStateKind.Transaction);
+                                ReportStore.Delete(rapor, TransactionHolder.Transaction);
+                                ReportStore.Commit(rapor, ChangeStateKind.Transaction);
                                 RefreshReport(true);
                                 return;
                             }
@@ -354,8 +354,8 @@ namespace App.Reports
 
                             if (numune != null)
                             {
-                                ItemBinder.Delete(numune, TransactionHolder.Transaction);
-                                ItemBinder.Commit(numune, ChangeStateKind.Transaction);
+                                SampleNumberStore.Delete(numune, TransactionHolder.Transaction);
+                                SampleNumberStore.Commit(numune, ChangeStateKind.Transaction);
                                 RefreshReport(true);
                                 return;
                             }
@@ -365,8 +365,8 @@ namespace App.Reports
 
                             if (yapi != null)
                             {
-                                PlaceholderBinder.Delete(yapi, TransactionHolder.Transaction);
-                                PlaceholderBinder.Commit(yapi, ChangeStateKind.Transaction);
+                                BuildingStore.Delete(yapi, TransactionHolder.Transaction);
+                                BuildingStore.Commit(yapi, ChangeStateKind.Transaction);
                                 RefreshReport(true);
                                 return;
                             }

@@ -24,46 +24,46 @@ namespace App.Reports {
                 condition5 = null;
             try {
                 if(Enabled) {
-                    // Rules 1, 3 and 5 take InstanceHolder020; rules 2 and 4 take HighlightValues.
-                    condition1 = InstanceHolder132.Get();
-                    InstanceHolder026.Invoke(SlotHolder46.Invoke(condition1), InstanceHolder020.Get());
-                    Falcon.Invoke(SharedHolder052.Invoke(SlotHolder46.Invoke(condition1)), PermissionCatalog.GetValue(3548) != 0);
-                    Cipher.Invoke(condition1, (FormatConditionEnum)PermissionCatalog.GetValue(3552));
-                    Order.Invoke(condition1, TextResources.GetString(7782));
+                    // Rules 1, 3 and 5 take FailureBackColorReader; rules 2 and 4 take SuccessBackColorReader.
+                    condition1 = FormatConditionFactory.Get();
+                    AppearanceBackColorSetter.Invoke(FormatConditionAppearanceReader.Invoke(condition1), FailureBackColorReader.Get());
+                    UseBackColorSetter.Invoke(AppearanceOptionsGetter.Invoke(FormatConditionAppearanceReader.Invoke(condition1)), PermissionCatalog.GetValue(3548) != 0);
+                    FormatConditionKindSetter.Invoke(condition1, (FormatConditionEnum)PermissionCatalog.GetValue(3552));
+                    FormatConditionValueSetter.Invoke(condition1, TextResources.GetString(7782));
                     // Rules 1 and 2 share one column key (7845); rules 3 and 4 share 7990; rule 5
                     // uses 8145.
-                    FieldSetter.Invoke(condition1, ColumnConverter.Invoke(Garnet.Invoke(gridView2), TextResources.GetString(7845)));
+                    FormatConditionColumnSetter.Invoke(condition1, ColumnByFieldFinder.Invoke(GridColumnsReader.Invoke(gridView2), TextResources.GetString(7845)));
                     // Adding comes last in each block, after the condition, value and column are
                     // set.
-                    SharedHolder037.Invoke(ConditionsProvider.Invoke(gridView2), condition1);
-                    condition2 = InstanceHolder132.Get();
-                    InstanceHolder026.Invoke(SlotHolder46.Invoke(condition2), HighlightValues.Get());
-                    Falcon.Invoke(SharedHolder052.Invoke(SlotHolder46.Invoke(condition2)), PermissionCatalog.GetValue(3556) != 0);
-                    Cipher.Invoke(condition2, (FormatConditionEnum)PermissionCatalog.GetValue(3560));
-                    Order.Invoke(condition2, TextResources.GetString(7852));
-                    FieldSetter.Invoke(condition2, ColumnConverter.Invoke(Garnet.Invoke(gridView2), TextResources.GetString(7845)));
-                    SharedHolder037.Invoke(ConditionsProvider.Invoke(gridView2), condition2);
-                    condition3 = InstanceHolder132.Get();
-                    InstanceHolder026.Invoke(SlotHolder46.Invoke(condition3), InstanceHolder020.Get());
-                    Falcon.Invoke(SharedHolder052.Invoke(SlotHolder46.Invoke(condition3)), PermissionCatalog.GetValue(3564) != 0);
-                    Cipher.Invoke(condition3, (FormatConditionEnum)PermissionCatalog.GetValue(3568));
-                    Order.Invoke(condition3, TextResources.GetString(7917));
-                    FieldSetter.Invoke(condition3, ColumnConverter.Invoke(Garnet.Invoke(gridView2), TextResources.GetString(7990)));
-                    SharedHolder037.Invoke(ConditionsProvider.Invoke(gridView2), condition3);
-                    condition4 = InstanceHolder132.Get();
-                    InstanceHolder026.Invoke(SlotHolder46.Invoke(condition4), HighlightValues.Get());
-                    Falcon.Invoke(SharedHolder052.Invoke(SlotHolder46.Invoke(condition4)), PermissionCatalog.GetValue(3572) != 0);
-                    Cipher.Invoke(condition4, (FormatConditionEnum)PermissionCatalog.GetValue(3576));
-                    Order.Invoke(condition4, TextResources.GetString(8007));
-                    FieldSetter.Invoke(condition4, ColumnConverter.Invoke(Garnet.Invoke(gridView2), TextResources.GetString(7990)));
-                    SharedHolder037.Invoke(ConditionsProvider.Invoke(gridView2), condition4);
-                    condition5 = InstanceHolder132.Get();
-                    InstanceHolder026.Invoke(SlotHolder46.Invoke(condition5), InstanceHolder020.Get());
-                    Falcon.Invoke(SharedHolder052.Invoke(SlotHolder46.Invoke(condition5)), PermissionCatalog.GetValue(3580) != 0);
-                    Cipher.Invoke(condition5, (FormatConditionEnum)PermissionCatalog.GetValue(3584));
-                    Order.Invoke(condition5, TextResources.GetString(8082));
-                    FieldSetter.Invoke(condition5, ColumnConverter.Invoke(Garnet.Invoke(gridView2), TextResources.GetString(8145)));
-                    SharedHolder037.Invoke(ConditionsProvider.Invoke(gridView2), condition5);
+                    FormatConditionAdder.Invoke(FormatConditionsReader.Invoke(gridView2), condition1);
+                    condition2 = FormatConditionFactory.Get();
+                    AppearanceBackColorSetter.Invoke(FormatConditionAppearanceReader.Invoke(condition2), SuccessBackColorReader.Get());
+                    UseBackColorSetter.Invoke(AppearanceOptionsGetter.Invoke(FormatConditionAppearanceReader.Invoke(condition2)), PermissionCatalog.GetValue(3556) != 0);
+                    FormatConditionKindSetter.Invoke(condition2, (FormatConditionEnum)PermissionCatalog.GetValue(3560));
+                    FormatConditionValueSetter.Invoke(condition2, TextResources.GetString(7852));
+                    FormatConditionColumnSetter.Invoke(condition2, ColumnByFieldFinder.Invoke(GridColumnsReader.Invoke(gridView2), TextResources.GetString(7845)));
+                    FormatConditionAdder.Invoke(FormatConditionsReader.Invoke(gridView2), condition2);
+                    condition3 = FormatConditionFactory.Get();
+                    AppearanceBackColorSetter.Invoke(FormatConditionAppearanceReader.Invoke(condition3), FailureBackColorReader.Get());
+                    UseBackColorSetter.Invoke(AppearanceOptionsGetter.Invoke(FormatConditionAppearanceReader.Invoke(condition3)), PermissionCatalog.GetValue(3564) != 0);
+                    FormatConditionKindSetter.Invoke(condition3, (FormatConditionEnum)PermissionCatalog.GetValue(3568));
+                    FormatConditionValueSetter.Invoke(condition3, TextResources.GetString(7917));
+                    FormatConditionColumnSetter.Invoke(condition3, ColumnByFieldFinder.Invoke(GridColumnsReader.Invoke(gridView2), TextResources.GetString(7990)));
+                    FormatConditionAdder.Invoke(FormatConditionsReader.Invoke(gridView2), condition3);
+                    condition4 = FormatConditionFactory.Get();
+                    AppearanceBackColorSetter.Invoke(FormatConditionAppearanceReader.Invoke(condition4), SuccessBackColorReader.Get());
+                    UseBackColorSetter.Invoke(AppearanceOptionsGetter.Invoke(FormatConditionAppearanceReader.Invoke(condition4)), PermissionCatalog.GetValue(3572) != 0);
+                    FormatConditionKindSetter.Invoke(condition4, (FormatConditionEnum)PermissionCatalog.GetValue(3576));
+                    FormatConditionValueSetter.Invoke(condition4, TextResources.GetString(8007));
+                    FormatConditionColumnSetter.Invoke(condition4, ColumnByFieldFinder.Invoke(GridColumnsReader.Invoke(gridView2), TextResources.GetString(7990)));
+                    FormatConditionAdder.Invoke(FormatConditionsReader.Invoke(gridView2), condition4);
+                    condition5 = FormatConditionFactory.Get();
+                    AppearanceBackColorSetter.Invoke(FormatConditionAppearanceReader.Invoke(condition5), FailureBackColorReader.Get());
+                    UseBackColorSetter.Invoke(AppearanceOptionsGetter.Invoke(FormatConditionAppearanceReader.Invoke(condition5)), PermissionCatalog.GetValue(3580) != 0);
+                    FormatConditionKindSetter.Invoke(condition5, (FormatConditionEnum)PermissionCatalog.GetValue(3584));
+                    FormatConditionValueSetter.Invoke(condition5, TextResources.GetString(8082));
+                    FormatConditionColumnSetter.Invoke(condition5, ColumnByFieldFinder.Invoke(GridColumnsReader.Invoke(gridView2), TextResources.GetString(8145)));
+                    FormatConditionAdder.Invoke(FormatConditionsReader.Invoke(gridView2), condition5);
                 }
             } catch(Exception ex) {
                 ErrorLogger.Log(ex, this, condition1, condition2, condition3, condition4, condition5);

@@ -711,7 +711,7 @@ namespace App.Reports
             // 
             // fromDateEdit
             // 
-            fromDateEdit.EditValue = ValueBox.Value;
+            fromDateEdit.EditValue = EmptyValueHolder.Value;
             fromDateEdit.Location = new System.Drawing.Point(PermissionCatalog.GetInt32(5160), PermissionCatalog.GetInt32(5164));
             fromDateEdit.MenuManager = barManager;
             fromDateEdit.Name = TextResources.GetString(11960);
@@ -730,7 +730,7 @@ namespace App.Reports
             // 
             // endDateEdit
             // 
-            endDateEdit.EditValue = ValueBox.Value;
+            endDateEdit.EditValue = EmptyValueHolder.Value;
             endDateEdit.Location = new System.Drawing.Point(PermissionCatalog.GetInt32(5204), PermissionCatalog.GetInt32(5208));
             endDateEdit.MenuManager = barManager;
             endDateEdit.Name = TextResources.GetString(11983);

@@ -26,7 +26,7 @@ namespace App.Reports
             // no report from an earlier row stays on screen.
             if (args.FocusedRowHandle < PermissionCatalog.GetInt(3292))
             {
-                gridControl2.DataSource = ValueBox.Value;
+                gridControl2.DataSource = EmptyValueHolder.Value;
                 gridView2.Columns.Clear();
                 gridView2.GroupSummary.Clear();
                 gridView2.FormatConditions.Clear();
@@ -85,7 +85,7 @@ namespace App.Reports
         {
             Guid operation = base.BeginWait(TextResources.GetString(1296));
             gridView2.OptionsView.ShowViewCaption = PermissionCatalog.GetInt(3308) != 0;
-            gridControl2.DataSource = ValueBox.Value;
+            gridControl2.DataSource = EmptyValueHolder.Value;
             // Columns, summaries, format conditions and sorting are cleared so nothing from the
             // previous report carries into the next binding.
             gridView2.Columns.Clear();
@@ -125,7 +125,7 @@ namespace App.Reports
                         var numunenoQuery = new PrmNumuneno();
                         numunenoQuery.YapiNo = yapi.YapiNo;
                         numunenoQuery.TesisId = yapi.TesisId;
-                        List<Numuneno> numunenoList = ItemBinder.GetList(numunenoQuery, TransactionHolder.Transaction);
+                        List<Numuneno> numunenoList = SampleNumberStore.GetList(numunenoQuery, TransactionHolder.Transaction);
                         List<PropertyInfo> numunenoProperties = ReflectionHelper.GetPropertyList(typeof(Numuneno));
                         // The delegates are created on first use and kept in fields for later
                         // loads.
@@ -142,7 +142,7 @@ namespace App.Reports
                         var raporQuery = new PrmRapor();
                         raporQuery.YapiNo = yapi.YapiNo;
                         raporQuery.TesisId = yapi.TesisId;
-                        List<Rapor> raporList = RecordBinder.GetList(raporQuery, TransactionHolder.Transaction);
+                        List<Rapor> raporList = ReportStore.GetList(raporQuery, TransactionHolder.Transaction);
                         List<PropertyInfo> raporProperties = ReflectionHelper.GetPropertyList(typeof(Rapor));
                         if (raporFilter == null)
                         {
@@ -190,7 +190,7 @@ namespace App.Reports
                     }
                     catch (Exception exc)
                     {
-                        var errorContext = new ReportErrorContext();
+                        var errorContext = new ErrorReportUserLineWriter();
                         errorContext.Builder = new StringBuilder();
 
                         var userQuery = new PrmKullanici();

@@ -131,7 +131,7 @@ namespace App.Reports
 
                 // The institution id is read before the try so a failed save can still be logged
                 // with it.
-                var formProperties = FormPropertiesResolver.GetFormProperties(this); var kurumId = (long)Session.Current.KurumID;
+                var formProperties = WindowPlacementSaver.GetFormProperties(this); var kurumId = (long)DefaultSettingsReader.Current.KurumID;
                 
                 try
                 {
@@ -141,9 +141,9 @@ namespace App.Reports
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandler.WriteToEventViewer(ex, kurumId, LookupCache.Lookup);
+                    ErrorHandler.WriteToEventViewer(ex, kurumId, ErrorTagsHolder.Lookup);
                 }
-                PreferenceManager.ReloadPreferenceGrid();
+                ApplicationCloser.ReloadPreferenceGrid();
         }
         
 
@@ -226,7 +226,7 @@ namespace App.Reports
         private void OnAlertFormLoad(object sender, AlertFormLoadEventArgs e)
         {
             
-                var message = e.AlertForm.Info.Tag as ExternalType4;
+                var message = e.AlertForm.Info.Tag as AlertMessageTag;
                 if (e.AlertForm != null)
                 {
                     if (message != null)
@@ -276,7 +276,7 @@ namespace App.Reports
                             // The error is logged without an institution id here, unlike on form
                             // close.
                             long? kurumId = null;
-                        ErrorHandler.WriteToEventViewer(exception, kurumId, LookupCache.Lookup);
+                        ErrorHandler.WriteToEventViewer(exception, kurumId, ErrorTagsHolder.Lookup);
                         DialogService.ShowMessage(string.Format(TextResources.Get(9363), Environment.NewLine), "");
                     }
 
@@ -284,7 +284,7 @@ namespace App.Reports
                     // home page.
                     if (isFromHomePage)
                     {
-                         PreferenceManager.ReloadPreferenceGrid();
+                         ApplicationCloser.ReloadPreferenceGrid();
                     }
                 }
         }

@@ -25,14 +25,14 @@ namespace App.Reports
             List<Numuneno> numunenolars = default;
             List<Yapi> yapilar = default;
             PrmRapor parameters = default;
-            ColumnFilter raporFilter = default, raporDetailFilter = default;
+            ColumnLanguageOptions raporFilter = default, raporDetailFilter = default;
             PrmNumuneno no = default;
-            ColumnFilter numunenoFilter = default, numunenoDetailFilter = default;
+            ColumnLanguageOptions numunenoFilter = default, numunenoDetailFilter = default;
             PrmYapi yapi = default;
-            ColumnFilter yapiFilter = default, yapiDetailFilter = default;
+            ColumnLanguageOptions yapiFilter = default, yapiDetailFilter = default;
             try
             {
-                MatchClosure closure = new MatchClosure();
+                ParentMenuItemMatcher closure = new ParentMenuItemMatcher();
                 closure.Target = this.SelectedItem;
                 if (closure.Target == null)
                 {
@@ -42,31 +42,31 @@ namespace App.Reports
                 // below opens either way.
                 if (showSplash)
                 {
-                    this.RefreshGridState(InstanceHolder113.Invoke(closure.Target));
+                    this.RefreshGridState(MenuItemIdReader.Invoke(closure.Target));
                 }
-                // Harbor is the same call that hands the loaded list to the grid at the end of
-                // each branch. Here it is first given ValueBox.Value, before the view is reset.
-                Harbor.Invoke(this.gridControl, ValueBox.Value);
-                Lagoon.Invoke(Garnet.Invoke(this.gridView));
-                Lagoon.Invoke(Basalt.Invoke(this.gridView));
-                SharedHolder025.Invoke(this.gridView);
-                int? kindValue = InstanceHolder060.Invoke(closure.Target);
+                // GridDataSourceSetter is the same call that hands the loaded list to the grid at the end of
+                // each branch. Here it is first given EmptyValueHolder.Value, before the view is reset.
+                GridDataSourceSetter.Invoke(this.gridControl, EmptyValueHolder.Value);
+                GridCollectionClearer.Invoke(GridColumnsReader.Invoke(this.gridView));
+                GridCollectionClearer.Invoke(FormatConditionsReader.Invoke(this.gridView));
+                GridSortingClearer.Invoke(this.gridView);
+                int? kindValue = MenuItemParentIdReader.Invoke(closure.Target);
                 // When this check fails, the method returns before the wait form opens, so there
                 // is no wait form to close on this path.
-                if (!StaticHolder093.Call(ref kindValue))
+                if (!NullableIntHasValueChecker.Call(ref kindValue))
                 {
-                    StaticHolder127.Invoke(this.gridControl, PermissionCatalog.GetInt(3152) != 0);
-                    StaticHolder127.Invoke(this.barManager2, PermissionCatalog.GetInt(3156) != 0);
+                    ControlVisibleSetter.Invoke(this.gridControl, PermissionCatalog.GetInt(3152) != 0);
+                    ControlVisibleSetter.Invoke(this.barManager2, PermissionCatalog.GetInt(3156) != 0);
                     // The bar text is the empty string when the target's Kind equals the catalog
                     // value.
-                    InstanceHolder124.Invoke(this.barManager2, (int)closure.Target.Kind != PermissionCatalog.GetInt(3160) ? Holder067.Invoke(closure.Target) : "");
+                    SalesChartCustomerNameSetter.Invoke(this.barManager2, (int)closure.Target.Kind != PermissionCatalog.GetInt(3160) ? MenuItemCaptionReader.Invoke(closure.Target) : "");
                     this.barManager2.IsActive = PermissionCatalog.GetInt(3164) != 0;
                     return;
                 }
-                StaticHolder127.Invoke(this.barManager2, PermissionCatalog.GetInt(3168) != 0);
-                StaticHolder127.Invoke(this.gridControl, PermissionCatalog.GetInt(3172) != 0);
-                Cedar.Invoke(this.gridControl);
-                Flint.Invoke(this.gridControl);
+                ControlVisibleSetter.Invoke(this.barManager2, PermissionCatalog.GetInt(3168) != 0);
+                ControlVisibleSetter.Invoke(this.gridControl, PermissionCatalog.GetInt(3172) != 0);
+                ControlBringToFrontCaller.Invoke(this.gridControl);
+                ControlFocusCaller.Invoke(this.gridControl);
                 guid = base.ShowWaitForm(TextResources.GetString(1296));
                 // Single throws when no item or more than one item in this.items matches. The
                 // catch then logs the failure with currentKapi still at its default.
@@ -83,85 +83,85 @@ namespace App.Reports
                         period = "";
                         if ((int)currentKapi.Kind == PermissionCatalog.GetInt(3180))
                         {
-                            period = Holder067.Invoke(currentKapi);
+                            period = MenuItemCaptionReader.Invoke(currentKapi);
                         }
-                        parameters = StaticHolder018.Call();
-                        InstanceHolder069.Invoke(parameters, period);
+                        parameters = ReportFilterFactory.Call();
+                        ReportFilterKindNameSetter.Invoke(parameters, period);
                         // Both dates come from the editors through ConvertValue. The structure
                         // branch sets no dates, so the date range does not limit structures.
-                        Holder073.Invoke(parameters, ObjectMapper.ConvertValue(SlotBeryl.Invoke(this.endDateEdit)));
-                        SharedHolder096.Invoke(parameters, ObjectMapper.ConvertValue(SlotBeryl.Invoke(this.fromDateEdit)));
-                        raporlar = RecordBinder.Load(parameters, TransactionHolder.Transaction);
+                        FilterEndDateSetter.Invoke(parameters, ObjectMapper.ConvertValue(EditorValueReader.Invoke(this.endDateEdit)));
+                        FilterStartDateSetter.Invoke(parameters, ObjectMapper.ConvertValue(EditorValueReader.Invoke(this.fromDateEdit)));
+                        raporlar = ReportStore.Load(parameters, TransactionHolder.Transaction);
                         GridView raporView = this.gridView;
-                        Type raporType = InstanceHolder035.Call(RaporTypeHandles.GetTypeHandle());
-                        raporFilter = new ColumnFilter();
-                        Marble.Invoke(raporFilter, SharedHolder107.Invoke(Quartz.Call()));
-                        Slate.Apply(raporView, raporType, raporFilter);
+                        Type raporType = TypeHandleConverter.Call(RaporTypeHandles.GetTypeHandle());
+                        raporFilter = new ColumnLanguageOptions();
+                        ColumnLanguageSetter.Invoke(raporFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
+                        GridColumnsBuilder.Apply(raporView, raporType, raporFilter);
                         // A second filter is built and applied to the same gridView only when
                         // HasGridRows returns false.
-                        if (!this.HasGridRows(InstanceHolder113.Invoke(closure.Target)))
+                        if (!this.HasGridRows(MenuItemIdReader.Invoke(closure.Target)))
                         {
                             GridView raporDetailView = this.gridView;
-                            Type raporDetailType = InstanceHolder035.Call(RaporTypeHandles.GetTypeHandle());
-                            raporDetailFilter = new ColumnFilter();
-                            Marble.Invoke(raporDetailFilter, SharedHolder107.Invoke(Quartz.Call()));
-                            Slate.Apply(raporDetailView, raporDetailType, raporDetailFilter);
+                            Type raporDetailType = TypeHandleConverter.Call(RaporTypeHandles.GetTypeHandle());
+                            raporDetailFilter = new ColumnLanguageOptions();
+                            ColumnLanguageSetter.Invoke(raporDetailFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
+                            GridColumnsBuilder.Apply(raporDetailView, raporDetailType, raporDetailFilter);
                         }
                         // The list reaches the grid only after its filters have been applied.
-                        Harbor.Invoke(this.gridControl, raporlar);
+                        GridDataSourceSetter.Invoke(this.gridControl, raporlar);
                         break;
 
                     case 2:
                         period = "";
                         if ((int)currentKapi.Kind == PermissionCatalog.GetInt(3184))
                         {
-                            period = Holder067.Invoke(currentKapi);
+                            period = MenuItemCaptionReader.Invoke(currentKapi);
                         }
-                        no = SlotHolder128.Call();
-                        InstanceHolder049.Invoke(no, period);
-                        Holder073.Invoke(no, ObjectMapper.ConvertValue(SlotBeryl.Invoke(this.endDateEdit)));
-                        SharedHolder096.Invoke(no, ObjectMapper.ConvertValue(SlotBeryl.Invoke(this.fromDateEdit)));
-                        numunenolars = ItemBinder.Load(no, TransactionHolder.Transaction);
+                        no = SampleNumberFilterFactory.Call();
+                        SampleNumberFilterTypeNameSetter.Invoke(no, period);
+                        FilterEndDateSetter.Invoke(no, ObjectMapper.ConvertValue(EditorValueReader.Invoke(this.endDateEdit)));
+                        FilterStartDateSetter.Invoke(no, ObjectMapper.ConvertValue(EditorValueReader.Invoke(this.fromDateEdit)));
+                        numunenolars = SampleNumberStore.Load(no, TransactionHolder.Transaction);
                         GridView numunenoView = this.gridView;
-                        Type numunenoType = InstanceHolder035.Call(NumunenoTypeHandles.GetTypeHandle());
-                        numunenoFilter = new ColumnFilter();
-                        Marble.Invoke(numunenoFilter, SharedHolder107.Invoke(Quartz.Call()));
-                        Slate.Apply(numunenoView, numunenoType, numunenoFilter);
-                        if (!this.HasGridRows(InstanceHolder113.Invoke(closure.Target)))
+                        Type numunenoType = TypeHandleConverter.Call(NumunenoTypeHandles.GetTypeHandle());
+                        numunenoFilter = new ColumnLanguageOptions();
+                        ColumnLanguageSetter.Invoke(numunenoFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
+                        GridColumnsBuilder.Apply(numunenoView, numunenoType, numunenoFilter);
+                        if (!this.HasGridRows(MenuItemIdReader.Invoke(closure.Target)))
                         {
                             GridView numunenoDetailView = this.gridView;
-                            Type numunenoDetailType = InstanceHolder035.Call(NumunenoTypeHandles.GetTypeHandle());
-                            numunenoDetailFilter = new ColumnFilter();
-                            Marble.Invoke(numunenoDetailFilter, SharedHolder107.Invoke(Quartz.Call()));
-                            Slate.Apply(numunenoDetailView, numunenoDetailType, numunenoDetailFilter);
+                            Type numunenoDetailType = TypeHandleConverter.Call(NumunenoTypeHandles.GetTypeHandle());
+                            numunenoDetailFilter = new ColumnLanguageOptions();
+                            ColumnLanguageSetter.Invoke(numunenoDetailFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
+                            GridColumnsBuilder.Apply(numunenoDetailView, numunenoDetailType, numunenoDetailFilter);
                         }
-                        Harbor.Invoke(this.gridControl, numunenolars);
+                        GridDataSourceSetter.Invoke(this.gridControl, numunenolars);
                         break;
 
                     case 3:
                         period = "";
                         if ((int)currentKapi.Kind == PermissionCatalog.GetInt(3188))
                         {
-                            period = Holder067.Invoke(currentKapi);
+                            period = MenuItemCaptionReader.Invoke(currentKapi);
                         }
-                        yapi = SlotHolder125.Call();
-                        Holder142.Invoke(yapi, period);
+                        yapi = StructureFilterFactory.Call();
+                        StructureFilterStatusSetter.Invoke(yapi, period);
                         // Unlike the other two branches, no date range is passed here.
-                        yapilar = PlaceholderBinder.Load(yapi, TransactionHolder.Transaction);
+                        yapilar = BuildingStore.Load(yapi, TransactionHolder.Transaction);
                         GridView yapiView = this.gridView;
-                        Type yapiType = InstanceHolder035.Call(YapiTypeHandles.GetTypeHandle());
-                        yapiFilter = new ColumnFilter();
-                        Marble.Invoke(yapiFilter, SharedHolder107.Invoke(Quartz.Call()));
-                        Slate.Apply(yapiView, yapiType, yapiFilter);
-                        if (!this.HasGridRows(InstanceHolder113.Invoke(closure.Target)))
+                        Type yapiType = TypeHandleConverter.Call(YapiTypeHandles.GetTypeHandle());
+                        yapiFilter = new ColumnLanguageOptions();
+                        ColumnLanguageSetter.Invoke(yapiFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
+                        GridColumnsBuilder.Apply(yapiView, yapiType, yapiFilter);
+                        if (!this.HasGridRows(MenuItemIdReader.Invoke(closure.Target)))
                         {
                             GridView yapiDetailView = this.gridView;
-                            Type yapiDetailType = InstanceHolder035.Call(YapiTypeHandles.GetTypeHandle());
-                            yapiDetailFilter = new ColumnFilter();
-                            Marble.Invoke(yapiDetailFilter, SharedHolder107.Invoke(Quartz.Call()));
-                            Slate.Apply(yapiDetailView, yapiDetailType, yapiDetailFilter);
+                            Type yapiDetailType = TypeHandleConverter.Call(YapiTypeHandles.GetTypeHandle());
+                            yapiDetailFilter = new ColumnLanguageOptions();
+                            ColumnLanguageSetter.Invoke(yapiDetailFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
+                            GridColumnsBuilder.Apply(yapiDetailView, yapiDetailType, yapiDetailFilter);
                         }
-                        Harbor.Invoke(this.gridControl, yapilar);
+                        GridDataSourceSetter.Invoke(this.gridControl, yapilar);
                         break;
 
                     case 0:
@@ -170,7 +170,7 @@ namespace App.Reports
                         break;
 
                     default:
-                        throw Zinc.Call();
+                        throw ArgumentOutOfRangeExceptionFactory.Call();
                 }
                 base.CloseWaitForm(guid, PermissionCatalog.GetInt(3192));
             }
@@ -214,25 +214,25 @@ namespace App.Reports
             Point point = default;
             try
             {
-                StaticHolder035.Invoke(Walnut.Invoke(e), Tundra.Invoke(e));
+                PainterObjectDrawer.Invoke(RowDrawPainterReader.Invoke(e), RowDrawInfoReader.Invoke(e));
                 // Drawing happens only when sender converts to a GridView. Otherwise only the
                 // first call runs.
                 view = GridViewConverter.TryCast(sender);
                 if (view != null)
                 {
-                    str = SharedHolder009.Call(TextResources.GetString(7169), SlotZephyr.Invoke(view));
-                    ef = SlotHolder19.Invoke(SharedHolder062.Invoke(e), str, Holder109.Invoke(SlotHolder86.Invoke(e)));
-                    Rectangle bounds = SlotHolder33.Invoke(e);
+                    str = TwoValueConcatenator.Call(TextResources.GetString(7169), GridRowCountFormatter.Invoke(view));
+                    ef = TextSizeMeasurer.Invoke(RowDrawGraphicsReader.Invoke(e), str, AppearanceFontReader.Invoke(RowDrawAppearanceReader.Invoke(e)));
+                    Rectangle bounds = RowDrawBoundsReader.Invoke(e);
                     // The x position is the cell bounds' coordinate minus the measured text width
                     // and a catalog margin. For example, 100 minus a width of 18 and a margin of 4
                     // gives 78.
-                    int x = QueueRoot.Call(ref bounds) - (ObjectMapper.ToInt(Gravel.Call(ref ef)) + PermissionCatalog.GetInt(3268));
-                    Rectangle rectangle2 = SlotHolder33.Invoke(e);
+                    int x = RectangleRightReader.Call(ref bounds) - (ObjectMapper.ToInt(SizeWidthReader.Call(ref ef)) + PermissionCatalog.GetInt(3268));
+                    Rectangle rectangle2 = RowDrawBoundsReader.Invoke(e);
                     // The y position is the cell bounds' other coordinate plus a separate catalog
                     // offset.
-                    SharedHolder027.Call(ref point, x, SharedHolder087.Call(ref rectangle2) + PermissionCatalog.GetInt(3272));
-                    InstanceHolder139.Invoke(SharedHolder062.Invoke(e), str, Holder109.Invoke(SlotHolder86.Invoke(e)), ReaderRoot.Call(), SlotHolder10.Call(point));
-                    Kettle.Invoke(e, PermissionCatalog.GetInt(3276) != 0);
+                    PointCoordinatesSetter.Call(ref point, x, RectangleTopReader.Call(ref rectangle2) + PermissionCatalog.GetInt(3272));
+                    GraphicsTextDrawer.Invoke(RowDrawGraphicsReader.Invoke(e), str, AppearanceFontReader.Invoke(RowDrawAppearanceReader.Invoke(e)), BlackBrushReader.Call(), PointToPointFConverter.Call(point));
+                    RowDrawHandledSetter.Invoke(e, PermissionCatalog.GetInt(3276) != 0);
                 }
             }
             catch (Exception exception)
@@ -264,32 +264,32 @@ namespace App.Reports
             ConcreteReportImporter row = default;
             try
             {
-                if (SharedHolder077.Invoke(this.rows) > PermissionCatalog.GetInt(3280))
+                if (ImporterListCountReader.Invoke(this.rows) > PermissionCatalog.GetInt(3280))
                 {
-                    SlotDusk.Invoke(this.trayIcon, SharedHolder020.Call());
-                    Holder026.Invoke(this.filterItem, PermissionCatalog.GetInt(3284));
+                    TrayIconSetter.Invoke(this.trayIcon, SyncTrayIconReader.Call());
+                    BarEditValueSetter.Invoke(this.filterItem, PermissionCatalog.GetInt(3284));
                     // Grid state and detail are refreshed before any entry is checked.
-                    this.RefreshGridState(InstanceHolder113.Invoke(this.SelectedItem));
-                    this.RefreshDetail(InstanceHolder113.Invoke(this.SelectedItem));
-                    if (!Willow.Invoke(Quartz.Call()))
+                    this.RefreshGridState(MenuItemIdReader.Invoke(this.SelectedItem));
+                    this.RefreshDetail(MenuItemIdReader.Invoke(this.SelectedItem));
+                    if (!AutoTransferSettingReader.Invoke(CurrentSettingsReader.Call()))
                     {
-                        // The two SlotHolder41 and Cedar calls on the detail panel run only when
-                        // Willow returns false, and then only when the panel check is false or its
+                        // The two DockPanelShowCaller and ControlBringToFrontCaller calls on the detail panel run only when
+                        // AutoTransferSettingReader returns false, and then only when the panel check is false or its
                         // state equals the catalog value.
-                        if (!InstanceHolder117.Invoke(this.detailPanel) || (int)InstanceHolder096.Invoke(this.detailPanel) == PermissionCatalog.GetInt(3288))
+                        if (!ControlVisibleReader.Invoke(this.detailPanel) || (int)DockPanelVisibilityReader.Invoke(this.detailPanel) == PermissionCatalog.GetInt(3288))
                         {
-                            SlotHolder41.Invoke(this.detailPanel);
-                            Cedar.Invoke(this.detailPanel);
+                            DockPanelShowCaller.Invoke(this.detailPanel);
+                            ControlBringToFrontCaller.Invoke(this.detailPanel);
                         }
                     }
-                    IEnumerator<ConcreteReportImporter> enumerator = SlotQuince.Invoke(this.rows);
+                    IEnumerator<ConcreteReportImporter> enumerator = ImporterEnumeratorFactory.Invoke(this.rows);
                     try
                     {
-                        while (Sable.Invoke(enumerator))
+                        while (EnumeratorMoveNextCaller.Invoke(enumerator))
                         {
                             // row is kept outside the try so the log names the entry whose check
                             // threw. A throw ends the loop, so later entries go unchecked.
-                            row = StaticHolder089.Invoke(enumerator);
+                            row = ImporterEnumeratorCurrentReader.Invoke(enumerator);
                             row.RunThrottledCheck();
                         }
                     }
@@ -299,7 +299,7 @@ namespace App.Reports
                         // check throws.
                         if (enumerator != null)
                         {
-                            SharedHolder115.Invoke(enumerator);
+                            DisposeCaller.Invoke(enumerator);
                         }
                     }
                 }

@@ -39,12 +39,12 @@ namespace App.Reports
                         });
                     }
 
-                    GridHelper.SetColumns(gridView2, typeof(BetonNumune), new ColumnFilter { Language = LanguageHelper.Resolve(UserSession.GetCurrent()) });
+                    GridHelper.SetColumns(gridView2, typeof(BetonNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     ApplyFormatConditions2();
 
                     if (!CanShowDetail(en))
                     {
-                        GridHelper.SetColumns(gridView2, typeof(BetonNumune), new ColumnFilter { Language = LanguageHelper.Resolve(UserSession.GetCurrent()) });
+                        GridHelper.SetColumns(gridView2, typeof(BetonNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     }
 
                     // The data source is bound only after the averages are written into the
@@ -60,12 +60,12 @@ namespace App.Reports
                     prmCelik.SetSiraNo(siraNo);
                     var dtCelik = VeriErisim.CelikNumuneGetir(prmCelik);
 
-                    GridHelper.SetColumns(gridView2, typeof(CelikNumune), new ColumnFilter { Language = LanguageHelper.Resolve(UserSession.GetCurrent()) });
+                    GridHelper.SetColumns(gridView2, typeof(CelikNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     ApplyFormatConditions();
 
                     if (!CanShowDetail(en))
                     {
-                        GridHelper.SetColumns(gridView2, typeof(CelikNumune), new ColumnFilter { Language = LanguageHelper.Resolve(UserSession.GetCurrent()) });
+                        GridHelper.SetColumns(gridView2, typeof(CelikNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     }
 
                     gridControl2.DataSource = dtCelik;
@@ -90,11 +90,11 @@ namespace App.Reports
                         });
                     }
 
-                    GridHelper.SetColumns(gridView2, typeof(KarotNumune), new ColumnFilter { Language = LanguageHelper.Resolve(UserSession.GetCurrent()) });
+                    GridHelper.SetColumns(gridView2, typeof(KarotNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
 
                     if (!CanShowDetail(en))
                     {
-                        GridHelper.SetColumns(gridView2, typeof(KarotNumune), new ColumnFilter { Language = LanguageHelper.Resolve(UserSession.GetCurrent()) });
+                        GridHelper.SetColumns(gridView2, typeof(KarotNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     }
 
                     gridControl2.DataSource = dtKarot;

@@ -90,7 +90,7 @@ namespace App.Reports
                 // This rule is added whether or not Enabled is set. It uses the same column key as
                 // condition4, so both rules test that column.
                 condition7 = new DevExpress.XtraGrid.StyleFormatCondition();
-                condition7.Appearance.BackColor = InstanceHolder020.GetColor();
+                condition7.Appearance.BackColor = FailureBackColorReader.GetColor();
                 condition7.Appearance.Options.UseBackColor = (PermissionCatalog.GetInt(3736) != 0);
                 condition7.Column = gridView2.Columns[TextResources.GetString(8589)];
                 condition7.Condition = (DevExpress.XtraGrid.FormatConditionEnum)PermissionCatalog.GetInt(3740);
@@ -125,7 +125,7 @@ namespace App.Reports
                 {
                     // Any nonzero catalog value sets the flag to true.
                     rapor.ClassAktifMi = (PermissionCatalog.GetInt(3744) != 0);
-                    RecordBinder.RaporKilitle(rapor);
+                    ReportStore.RaporKilitle(rapor);
                     // The grid does not redraw the edited object by itself, so the row is
                     // refreshed after the save.
                     gridView.RefreshRow(gridView.FocusedRowHandle); // Satiri refreshle
@@ -137,7 +137,7 @@ namespace App.Reports
                 if (numuneno != null)
                 {
                     numuneno.ClassAktifMi = (PermissionCatalog.GetInt(3748) != 0);
-                    ItemBinder.NumunenoKilitle(numuneno);
+                    SampleNumberStore.NumunenoKilitle(numuneno);
                     gridView.RefreshRow(gridView.FocusedRowHandle); // Satiri refreshle
                 }
             }

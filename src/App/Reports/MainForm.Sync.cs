@@ -38,9 +38,9 @@ namespace App.Reports
                 }
                 // The grid is detached from rows before the list is cleared and refilled. BindGrid
                 // reattaches it once every importer has been added.
-                mainGrid.DataSource = ValueBox.Value;
+                mainGrid.DataSource = EmptyValueHolder.Value;
                 rows.Clear();
-                e = UserService.GetUsers(EncoderRoot.GetValue(), TransactionHolder.Transaction);
+                e = UserService.GetUsers(UserFilterFactory.GetValue(), TransactionHolder.Transaction);
                 IEnumerator<Kullanici> n = (e).GetEnumerator();
                 try
                 {
@@ -167,7 +167,7 @@ namespace App.Reports
                 filterItem.EditValue = h;
                 if (h >= new decimal(PermissionCatalog.GetInt(2796)))
                 {
-                    trayIcon.Icon = InstanceHolder043.GetIcon();
+                    trayIcon.Icon = IdleTrayIconReader.GetIcon();
                     alertTimer.Enabled = PermissionCatalog.GetInt(2800) != 0;
                     // Calling Stop then Start restarts the interval even if the timer was already
                     // running.
@@ -233,7 +233,7 @@ namespace App.Reports
         {
             AlertInfo i = null;
             AlertInfo j = null;
-            ExternalType4 k = null;
+            AlertMessageTag k = null;
             try
             {
                 // No alerts are shown once the main window is disposed. Null or empty messages are
@@ -248,7 +248,7 @@ namespace App.Reports
                 }
                 j = new AlertInfo(TextResources.GetString(6078) + string.Empty, e);
                 AlertInfo s = j;
-                k = new ExternalType4();
+                k = new AlertMessageTag();
                 // The flag travels in the alert's Tag so that alert handlers can read it.
                 k.ErrorMessage = h;
                 s.Tag = k;
@@ -293,7 +293,7 @@ namespace App.Reports
                     i = u;
                     Exception v = i;
                     k = null;
-                    ErrorHandler.Log(v, k, LookupCache.Lookup);
+                    ErrorHandler.Log(v, k, ErrorTagsHolder.Lookup);
                 }
             }
             catch (Exception w)
@@ -372,7 +372,7 @@ namespace App.Reports
         {
             try
             {
-                InstanceHolder133.Run();
+                ApplicationExitCaller.Run();
             }
             catch (Exception i)
             {

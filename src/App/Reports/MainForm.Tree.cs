@@ -31,7 +31,7 @@ namespace App.Reports
                                     : PermissionCatalog.GetInt(3080);
                 gridRowHandle = gridView.FocusedRowHandle;
                 gridRowHandle2 = gridView2.FocusedRowHandle;
-                customers = IndexRoot.GetCustomers().ToList();
+                customers = CustomerFilterFactory.GetCustomers().ToList();
                 isAutoExpand = PermissionCatalog.GetInt(3084) != 0;
 
                 treeList.BeginUpdate();

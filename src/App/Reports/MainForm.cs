@@ -208,7 +208,7 @@ namespace App.Reports {
             // The interval is the refresh setting multiplied by a catalog value; for example, 3 ×
             // 1000 gives 3000 ms. A WinForms Timer rejects an interval below 1, and the product
             // wraps silently if it overflows Int32.
-            refreshTimer.Interval = Convert.ToInt32(AppSettings.GetRefreshInterval()) * PermissionCatalog.GetValue(5904);
+            refreshTimer.Interval = Convert.ToInt32(RefreshIntervalSettingReader.GetRefreshInterval()) * PermissionCatalog.GetValue(5904);
             refreshTimer.Tick += OnRefreshTimerTick;
             alertTimer.Interval = PermissionCatalog.GetValue(5908);
             // Each tick of the alert timer saves all rows through OnRefreshTick.

@@ -38,21 +38,21 @@ namespace App.Reports
                 if (e.HasError)
                 {
                     // Both error fields receive the same value, read from the reply each time.
-                    ErrorHandler.LastError = SharedHolder021.Invoke(e);
-                    ErrorHandler.LastStackTrace = SharedHolder021.Invoke(e);
+                    ErrorHandler.LastError = ResultErrorMessageReader.Invoke(e);
+                    ErrorHandler.LastStackTrace = ResultErrorMessageReader.Invoke(e);
                 }
-                if (SlotRowan.Invoke(e))
+                if (ShowMessageChecker.Invoke(e))
                 {
                     // The state change is applied before the dialog is shown, so the main form is
                     // already updated while the dialog waits for the user.
                     MainForm.Instance.ApplyState(PermissionCatalog.GetValue(7784));
-                    DialogService.Show(SharedHolder049.Invoke(e));
+                    DialogService.Show(ResultMessageReader.Invoke(e));
                 }
-                if (InstanceHolder029.Invoke(e))
+                if (SessionExpiredChecker.Invoke(e))
                 {
-                    SlotHolder58.Call();
-                    SessionResetter.Call();
-                    InstanceHolder133.Call();
+                    LicenseCheckResetter.Call();
+                    CurrentSettingsClearer.Call();
+                    ApplicationExitCaller.Call();
                 }
             }
             catch (Exception ex)
@@ -76,20 +76,20 @@ namespace App.Reports
                 if (e == null) return;
                 if (e.HasError)
                 {
-                    ErrorHandler.LastError = SharedHolder142.Invoke(e);
-                    ErrorHandler.LastStackTrace = SharedHolder142.Invoke(e);
+                    ErrorHandler.LastError = LicenseErrorMessageReader.Invoke(e);
+                    ErrorHandler.LastStackTrace = LicenseErrorMessageReader.Invoke(e);
                 }
-                if (Holder145.Invoke(e))
+                if (LicenseShowMessageChecker.Invoke(e))
                 {
                     MainForm.Instance.ApplyState(PermissionCatalog.GetValue(7788));
                     // The dialog's return value is kept in a local and is not read afterwards.
                     DialogResult result = DialogService.Show(LicenseMessageReader.Invoke(e));
                 }
-                if (SlotHolder97.Invoke(e))
+                if (LicenseSessionExpiredChecker.Invoke(e))
                 {
-                    SlotHolder58.Call();
-                    SessionResetter.Call();
-                    InstanceHolder133.Call();
+                    LicenseCheckResetter.Call();
+                    CurrentSettingsClearer.Call();
+                    ApplicationExitCaller.Call();
                 }
             }
             catch (Exception ex)
@@ -112,14 +112,14 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder136.Call();
+                x = ReportClientFactory.Call();
                 SonucOfVelbeFenKullaniciD3WTrpqc result;
                 try
                 {
                     // The licence check sits inside the guarded block, so anything it throws
                     // becomes a failed result here instead of reaching the caller.
                     CheckLicense();
-                    rst = StaticHolder015.Invoke(x, e);
+                    rst = UserLoginCaller.Invoke(x, e);
                     // Runs before the reply is returned. If CheckResult throws, the generic catch
                     // below replaces the reply with a failed result.
                     rst.CheckResult();
@@ -130,15 +130,15 @@ namespace App.Reports
                     // Unreachable endpoint: a fresh result is built with its own flag and message,
                     // so callers can tell this case apart from a timeout.
                     notFound = UserResultFactory.Call();
-                    Holder045.Invoke(notFound, PermissionCatalog.GetValue(7792) != 0);
-                    StaticHolder040.Invoke(notFound, TextResources.GetString(13865));
+                    ResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7792) != 0);
+                    ResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
                     timedOut = UserResultFactory.Call();
-                    Holder045.Invoke(timedOut, PermissionCatalog.GetValue(7796) != 0);
-                    StaticHolder040.Invoke(timedOut, TextResources.GetString(13940));
+                    ResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7796) != 0);
+                    ResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
@@ -147,12 +147,12 @@ namespace App.Reports
                     // The error id is reset to its default before each handling, so no id from an
                     // earlier failure is carried over.
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
                     failed = UserResultFactory.Call();
                     // The message combines a fixed resource text with text taken from the
                     // exception.
-                    StaticHolder040.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14043), Holder019.Invoke(error)));
-                    Holder045.Invoke(failed, PermissionCatalog.GetValue(7800) != 0);
+                    ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14043), ExceptionMessageReader.Invoke(error)));
+                    ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7800) != 0);
                     result = failed;
                 }
                 finally
@@ -160,7 +160,7 @@ namespace App.Reports
                     // Runs on success and on every handled failure, but only after the client was
                     // created. If client creation throws, control goes straight to the outer
                     // catch.
-                    SlotHolder28.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -188,7 +188,7 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder136.Call();
+                x = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenLabsD3WTrpqc result;
                 try
                 {
@@ -199,32 +199,32 @@ namespace App.Reports
                 }
                 catch (EndpointNotFoundException)
                 {
-                    notFound = InstanceHolder051.Call();
-                    Holder045.Invoke(notFound, PermissionCatalog.GetValue(7804) != 0);
-                    StaticHolder040.Invoke(notFound, TextResources.GetString(13865));
+                    notFound = LabResultFactory.Call();
+                    ResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7804) != 0);
+                    ResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
-                    timedOut = InstanceHolder051.Call();
-                    Holder045.Invoke(timedOut, PermissionCatalog.GetValue(7808) != 0);
-                    StaticHolder040.Invoke(timedOut, TextResources.GetString(13940));
+                    timedOut = LabResultFactory.Call();
+                    ResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7808) != 0);
+                    ResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
-                    failed = InstanceHolder051.Call();
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    failed = LabResultFactory.Call();
                     // The failure text uses a different resource string from GetUserResult's.
-                    StaticHolder040.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14122), Holder019.Invoke(error)));
-                    Holder045.Invoke(failed, PermissionCatalog.GetValue(7812) != 0);
+                    ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
+                    ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7812) != 0);
                     result = failed;
                 }
                 finally
                 {
-                    SlotHolder28.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -249,40 +249,40 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder136.Call();
+                x = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenMusteriD3WTrpqc result;
                 try
                 {
-                    rst = InstanceHolder127.Invoke(x, e);
+                    rst = CustomerListFetcher.Invoke(x, e);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
                 {
-                    notFound = SlotHolder138.Call();
-                    Holder045.Invoke(notFound, PermissionCatalog.GetValue(7816) != 0);
-                    StaticHolder040.Invoke(notFound, TextResources.GetString(13865));
+                    notFound = CustomerResultFactory.Call();
+                    ResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7816) != 0);
+                    ResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
-                    timedOut = SlotHolder138.Call();
-                    Holder045.Invoke(timedOut, PermissionCatalog.GetValue(7820) != 0);
-                    StaticHolder040.Invoke(timedOut, TextResources.GetString(13940));
+                    timedOut = CustomerResultFactory.Call();
+                    ResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7820) != 0);
+                    ResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
-                    failed = SlotHolder138.Call();
-                    StaticHolder040.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14122), Holder019.Invoke(error)));
-                    Holder045.Invoke(failed, PermissionCatalog.GetValue(7824) != 0);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    failed = CustomerResultFactory.Call();
+                    ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
+                    ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7824) != 0);
                     result = failed;
                 }
                 finally
                 {
-                    SlotHolder28.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -307,7 +307,7 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder136.Call();
+                x = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenYapiD3WTrpqc result;
                 try
                 {
@@ -317,30 +317,30 @@ namespace App.Reports
                 catch (EndpointNotFoundException)
                 {
                     notFound = StructureResultFactory.Call();
-                    Holder045.Invoke(notFound, PermissionCatalog.GetValue(7828) != 0);
-                    StaticHolder040.Invoke(notFound, TextResources.GetString(13865));
+                    ResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7828) != 0);
+                    ResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
                     timedOut = StructureResultFactory.Call();
-                    Holder045.Invoke(timedOut, PermissionCatalog.GetValue(7832) != 0);
-                    StaticHolder040.Invoke(timedOut, TextResources.GetString(13940));
+                    ResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7832) != 0);
+                    ResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
                     failed = StructureResultFactory.Call();
-                    StaticHolder040.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14122), Holder019.Invoke(error)));
-                    Holder045.Invoke(failed, PermissionCatalog.GetValue(7836) != 0);
+                    ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
+                    ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7836) != 0);
                     result = failed;
                 }
                 finally
                 {
-                    SlotHolder28.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -364,40 +364,40 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder136.Call();
+                x = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenNumunenoD3WTrpqc result;
                 try
                 {
-                    rst = InstanceHolder075.Invoke(x, e);
+                    rst = SampleNumberListFetcher.Invoke(x, e);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
                 {
-                    notFound = InstanceHolder053.Call();
-                    Holder045.Invoke(notFound, PermissionCatalog.GetValue(7840) != 0);
-                    StaticHolder040.Invoke(notFound, TextResources.GetString(13865));
+                    notFound = SampleNumberResultFactory.Call();
+                    ResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7840) != 0);
+                    ResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
-                    timedOut = InstanceHolder053.Call();
-                    Holder045.Invoke(timedOut, PermissionCatalog.GetValue(7844) != 0);
-                    StaticHolder040.Invoke(timedOut, TextResources.GetString(13940));
+                    timedOut = SampleNumberResultFactory.Call();
+                    ResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7844) != 0);
+                    ResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
-                    failed = InstanceHolder053.Call();
-                    StaticHolder040.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14122), Holder019.Invoke(error)));
-                    Holder045.Invoke(failed, PermissionCatalog.GetValue(7848) != 0);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    failed = SampleNumberResultFactory.Call();
+                    ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
+                    ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7848) != 0);
                     result = failed;
                 }
                 finally
                 {
-                    SlotHolder28.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -422,40 +422,40 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder136.Call();
+                x = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenBetonD3WTrpqc result;
                 try
                 {
-                    rst = StaticHolder056.Invoke(x, e);
+                    rst = ConcreteListFetcher.Invoke(x, e);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
                 {
-                    notFound = StaticHolder010.Call();
-                    Holder045.Invoke(notFound, PermissionCatalog.GetValue(7852) != 0);
-                    StaticHolder040.Invoke(notFound, TextResources.GetString(13865));
+                    notFound = ConcreteResultFactory.Call();
+                    ResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7852) != 0);
+                    ResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
-                    timedOut = StaticHolder010.Call();
-                    Holder045.Invoke(timedOut, PermissionCatalog.GetValue(7856) != 0);
-                    StaticHolder040.Invoke(timedOut, TextResources.GetString(13940));
+                    timedOut = ConcreteResultFactory.Call();
+                    ResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7856) != 0);
+                    ResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
-                    failed = StaticHolder010.Call();
-                    StaticHolder040.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14153), Holder019.Invoke(error)));
-                    Holder045.Invoke(failed, PermissionCatalog.GetValue(7860) != 0);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    failed = ConcreteResultFactory.Call();
+                    ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14153), ExceptionMessageReader.Invoke(error)));
+                    ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7860) != 0);
                     result = failed;
                 }
                 finally
                 {
-                    SlotHolder28.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -479,7 +479,7 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder136.Call();
+                x = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenCelikD3WTrpqc result;
                 try
                 {
@@ -488,31 +488,31 @@ namespace App.Reports
                 }
                 catch (EndpointNotFoundException)
                 {
-                    notFound = StaticHolder115.Call();
-                    Holder045.Invoke(notFound, PermissionCatalog.GetValue(7864) != 0);
-                    StaticHolder040.Invoke(notFound, TextResources.GetString(13865));
+                    notFound = SteelResultFactory.Call();
+                    ResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7864) != 0);
+                    ResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
-                    timedOut = StaticHolder115.Call();
-                    Holder045.Invoke(timedOut, PermissionCatalog.GetValue(7868) != 0);
-                    StaticHolder040.Invoke(timedOut, TextResources.GetString(13940));
+                    timedOut = SteelResultFactory.Call();
+                    ResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7868) != 0);
+                    ResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
-                    failed = StaticHolder115.Call();
-                    StaticHolder040.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14153), Holder019.Invoke(error)));
-                    Holder045.Invoke(failed, PermissionCatalog.GetValue(7872) != 0);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    failed = SteelResultFactory.Call();
+                    ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14153), ExceptionMessageReader.Invoke(error)));
+                    ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7872) != 0);
                     result = failed;
                 }
                 finally
                 {
-                    SlotHolder28.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -536,40 +536,40 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder136.Call();
+                x = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenKarotD3WTrpqc result;
                 try
                 {
-                    rst = SlotXylem.Invoke(x, e);
+                    rst = CoreSampleListFetcher.Invoke(x, e);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
                 {
-                    notFound = SlotHolder123.Call();
-                    Holder045.Invoke(notFound, PermissionCatalog.GetValue(7876) != 0);
-                    StaticHolder040.Invoke(notFound, TextResources.GetString(13865));
+                    notFound = CoreSampleResultFactory.Call();
+                    ResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7876) != 0);
+                    ResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
-                    timedOut = SlotHolder123.Call();
-                    Holder045.Invoke(timedOut, PermissionCatalog.GetValue(7880) != 0);
-                    StaticHolder040.Invoke(timedOut, TextResources.GetString(13940));
+                    timedOut = CoreSampleResultFactory.Call();
+                    ResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7880) != 0);
+                    ResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
-                    failed = SlotHolder123.Call();
-                    StaticHolder040.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14153), Holder019.Invoke(error)));
-                    Holder045.Invoke(failed, PermissionCatalog.GetValue(7884) != 0);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    failed = CoreSampleResultFactory.Call();
+                    ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14153), ExceptionMessageReader.Invoke(error)));
+                    ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7884) != 0);
                     result = failed;
                 }
                 finally
                 {
-                    SlotHolder28.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -593,40 +593,40 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder136.Call();
+                x = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenRaporD3WTrpqc result;
                 try
                 {
-                    rst = SharedHolder109.Invoke(x, e);
+                    rst = ReportListFetcher.Invoke(x, e);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
                 {
-                    notFound = InstanceHolder062.Call();
-                    Holder045.Invoke(notFound, PermissionCatalog.GetValue(7888) != 0);
-                    StaticHolder040.Invoke(notFound, TextResources.GetString(13865));
+                    notFound = ReportResultFactory.Call();
+                    ResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7888) != 0);
+                    ResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
-                    timedOut = InstanceHolder062.Call();
-                    Holder045.Invoke(timedOut, PermissionCatalog.GetValue(7892) != 0);
-                    StaticHolder040.Invoke(timedOut, TextResources.GetString(13940));
+                    timedOut = ReportResultFactory.Call();
+                    ResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7892) != 0);
+                    ResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
-                    failed = InstanceHolder062.Call();
-                    StaticHolder040.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14122), Holder019.Invoke(error)));
-                    Holder045.Invoke(failed, PermissionCatalog.GetValue(7896) != 0);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    failed = ReportResultFactory.Call();
+                    ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
+                    ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7896) != 0);
                     result = failed;
                 }
                 finally
                 {
-                    SlotHolder28.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -651,48 +651,48 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder080.Call();
+                x = LicenseClientFactory.Call();
                 SonucOfLicenseResult3TL8JiUO result;
                 try
                 {
                     // The product text is encrypted before sending. The machine key, the composed
                     // value, the machine name and the version identify this installation to the
                     // service.
-                    rst = InstanceHolder078.Invoke(x, TextEncryptor.Encrypt(TextResources.GetString(14186), EncodingHolder.TextEncoding), MachineInfo.GetMachineKey(), Holder133.Call(Holder111.Call(), TextResources.GetString(14209), Holder048.Call()), MachineInfo.GetMachineName(), VersionReader.Call());
+                    rst = LicenseAutoActivateCaller.Invoke(x, TextEncryptor.Encrypt(TextResources.GetString(14186), EncodingHolder.TextEncoding), MachineInfo.GetMachineKey(), ThreeStringConcatenator.Call(UserDomainNameReader.Call(), TextResources.GetString(14209), EnvironmentUserNameReader.Call()), MachineInfo.GetMachineName(), VersionReader.Call());
                     rst.CheckResult();
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
                 {
-                    notFound = StaticHolder059.Call();
+                    notFound = LicenseReplyFactory.Call();
                     // Licence results use their own flag and message setters, because the result
                     // type comes from the licence service rather than the report service.
-                    InstanceHolder025.Invoke(notFound, PermissionCatalog.GetValue(7900) != 0);
-                    InstanceHolder126.Invoke(notFound, TextResources.GetString(13865));
+                    LicenseResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7900) != 0);
+                    LicenseResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
-                    timedOut = StaticHolder059.Call();
-                    InstanceHolder025.Invoke(timedOut, PermissionCatalog.GetValue(7904) != 0);
-                    InstanceHolder126.Invoke(timedOut, TextResources.GetString(13940));
+                    timedOut = LicenseReplyFactory.Call();
+                    LicenseResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7904) != 0);
+                    LicenseResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
-                    failed = StaticHolder059.Call();
-                    InstanceHolder126.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14122), Holder019.Invoke(error)));
-                    InstanceHolder025.Invoke(failed, PermissionCatalog.GetValue(7908) != 0);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    failed = LicenseReplyFactory.Call();
+                    LicenseResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
+                    LicenseResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7908) != 0);
                     result = failed;
                 }
                 finally
                 {
                     // Licence clients are released through their own helper, not the report-client
                     // one.
-                    Account.Invoke(x);
+                    LicenseClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -716,41 +716,41 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder080.Call();
+                x = LicenseClientFactory.Call();
                 SonucOfLicenseResult3TL8JiUO result;
                 try
                 {
-                    rst = SlotXenon.Invoke(x, TextEncryptor.Encrypt(TextResources.GetString(14186), EncodingHolder.TextEncoding), e, MachineInfo.GetMachineKey(), Holder133.Call(Holder111.Call(), TextResources.GetString(14209), Holder048.Call()), MachineInfo.GetMachineName(), VersionReader.Call());
+                    rst = LicenseActivateCaller.Invoke(x, TextEncryptor.Encrypt(TextResources.GetString(14186), EncodingHolder.TextEncoding), e, MachineInfo.GetMachineKey(), ThreeStringConcatenator.Call(UserDomainNameReader.Call(), TextResources.GetString(14209), EnvironmentUserNameReader.Call()), MachineInfo.GetMachineName(), VersionReader.Call());
                     rst.CheckResult();
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
                 {
-                    notFound = StaticHolder059.Call();
-                    InstanceHolder025.Invoke(notFound, PermissionCatalog.GetValue(7912) != 0);
-                    InstanceHolder126.Invoke(notFound, TextResources.GetString(13865));
+                    notFound = LicenseReplyFactory.Call();
+                    LicenseResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7912) != 0);
+                    LicenseResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
-                    timedOut = StaticHolder059.Call();
-                    InstanceHolder025.Invoke(timedOut, PermissionCatalog.GetValue(7916) != 0);
-                    InstanceHolder126.Invoke(timedOut, TextResources.GetString(13940));
+                    timedOut = LicenseReplyFactory.Call();
+                    LicenseResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7916) != 0);
+                    LicenseResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
-                    failed = StaticHolder059.Call();
-                    InstanceHolder126.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14122), Holder019.Invoke(error)));
-                    InstanceHolder025.Invoke(failed, PermissionCatalog.GetValue(7920) != 0);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    failed = LicenseReplyFactory.Call();
+                    LicenseResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
+                    LicenseResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7920) != 0);
                     result = failed;
                 }
                 finally
                 {
-                    Account.Invoke(x);
+                    LicenseClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -777,29 +777,29 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder080.Call();
+                x = LicenseClientFactory.Call();
                 SonucOfLicenseResult3TL8JiUO result;
                 try
                 {
-                    System.ServiceModel.Channels.Binding firstBinding = StaticHolder048.Invoke(Holder139.Invoke(x));
-                    System.ServiceModel.Channels.Binding secondBinding = StaticHolder048.Invoke(Holder139.Invoke(x));
-                    System.ServiceModel.Channels.Binding thirdBinding = StaticHolder048.Invoke(Holder139.Invoke(x));
-                    System.ServiceModel.Channels.Binding fourthBinding = StaticHolder048.Invoke(Holder139.Invoke(x));
+                    System.ServiceModel.Channels.Binding firstBinding = EndpointBindingReader.Invoke(LicenseEndpointReader.Invoke(x));
+                    System.ServiceModel.Channels.Binding secondBinding = EndpointBindingReader.Invoke(LicenseEndpointReader.Invoke(x));
+                    System.ServiceModel.Channels.Binding thirdBinding = EndpointBindingReader.Invoke(LicenseEndpointReader.Invoke(x));
+                    System.ServiceModel.Channels.Binding fourthBinding = EndpointBindingReader.Invoke(LicenseEndpointReader.Invoke(x));
                     // The three catalog values are hours, minutes and seconds, in the order the
                     // TimeSpan constructor takes them.
                     TimeSpan timeout = new TimeSpan(PermissionCatalog.GetValue(7924), PermissionCatalog.GetValue(7928), PermissionCatalog.GetValue(7932));
                     // The same timeout goes to all four bindings read from the client. These are
                     // set before the service call below so that the call runs under them.
-                    TimeoutSetter.Invoke(fourthBinding, timeout);
-                    Holder144.Invoke(thirdBinding, timeout);
-                    InstanceHolder066.Invoke(secondBinding, timeout);
-                    InstanceHolder045.Invoke(firstBinding, timeout);
+                    SendTimeoutSetter.Invoke(fourthBinding, timeout);
+                    ReceiveTimeoutSetter.Invoke(thirdBinding, timeout);
+                    OpenTimeoutSetter.Invoke(secondBinding, timeout);
+                    CloseTimeoutSetter.Invoke(firstBinding, timeout);
                     string product = TextEncryptor.Encrypt(TextResources.GetString(14186), EncodingHolder.TextEncoding);
-                    long settingValue = SharedHolder012.Invoke(e);
+                    long settingValue = SettingsLicenseStatusReader.Invoke(e);
                     // settingValue is passed by ref, so the helper may change it. The result is
                     // encrypted before sending.
-                    string key = TextEncryptor.Encrypt(SharedHolder097.Call(ref settingValue, RegistryRoot.Call()), EncodingHolder.TextEncoding);
-                    string userId = SharedHolder056.Invoke(e).ToString();
+                    string key = TextEncryptor.Encrypt(LongTextFormatter.Call(ref settingValue, InvariantCultureReader.Call()), EncodingHolder.TextEncoding);
+                    string userId = SettingsLicenseKeyReader.Invoke(e).ToString();
                     string machineKey = MachineInfo.GetMachineKey();
                     string version = VersionReader.Call();
                     int mode;
@@ -813,30 +813,30 @@ namespace App.Reports
                     }
                     // GetLocalUsers runs here, inside the guarded block, so a failure while
                     // building the user text ends as a failed result.
-                    rst = Holder132.Invoke(x, product, key, userId, machineKey, version, mode, GetLocalUsers(), MachineInfo.GetMachineName(), Holder133.Call(Holder111.Call(), TextResources.GetString(14209), Holder048.Call()));
+                    rst = LicenseCheckCaller.Invoke(x, product, key, userId, machineKey, version, mode, GetLocalUsers(), MachineInfo.GetMachineName(), ThreeStringConcatenator.Call(UserDomainNameReader.Call(), TextResources.GetString(14209), EnvironmentUserNameReader.Call()));
                     // Runs before the success test. If CheckResult throws, nothing below is saved
                     // and a failed result is returned.
                     rst.CheckResult();
                     // Runs on every reply that gets past CheckResult, successful or not.
-                    SharedHolder133.Call(PermissionCatalog.GetValue(7944) != 0);
+                    LicenseCheckedSetter.Call(PermissionCatalog.GetValue(7944) != 0);
                     if (SuccessReader.Invoke(rst))
                     {
-                        if (Tundra.Invoke(rst) != null)
+                        if (LicenseResultDataReader.Invoke(rst) != null)
                         {
                             // Three settings are changed in memory and then saved together in one
                             // call under the shared transaction.
-                            SlotHolder35.Invoke(SettingsProvider.Call(), new DateTime?(SlotIndia.Invoke(Tundra.Invoke(rst))));
-                            InstanceHolder122.Invoke(SettingsProvider.Call(), SlotUmber.Invoke(Tundra.Invoke(rst)));
-                            SlotHotel.Invoke(SettingsProvider.Call(), StaticHolder054.Invoke(Tundra.Invoke(rst)));
+                            SettingsLicenseExpirySetter.Invoke(SettingsProvider.Call(), new DateTime?(LicenseExpireDateReader.Invoke(LicenseResultDataReader.Invoke(rst))));
+                            SettingsLicenseOwnerSetter.Invoke(SettingsProvider.Call(), LicenseCustomerNameReader.Invoke(LicenseResultDataReader.Invoke(rst)));
+                            SettingsLicenseActiveSetter.Invoke(SettingsProvider.Call(), LicenseSucceededReader.Invoke(LicenseResultDataReader.Invoke(rst)));
                             SettingsStore.Save(SettingsProvider.Call(), TransactionHolder.Transaction);
-                            if (SlotZulu.Invoke(Tundra.Invoke(rst)) != null)
+                            if (ReleaseNotesReader.Invoke(LicenseResultDataReader.Invoke(rst)) != null)
                             {
                                 // Release notes are replaced only when the list is longer than the
                                 // catalog threshold. Otherwise any notes already in Startup stay
                                 // unchanged.
-                                if (SlotNovember.Invoke(SlotZulu.Invoke(Tundra.Invoke(rst))) > PermissionCatalog.GetValue(7948))
+                                if (ReleaseNoteCountReader.Invoke(ReleaseNotesReader.Invoke(LicenseResultDataReader.Invoke(rst))) > PermissionCatalog.GetValue(7948))
                                 {
-                                    List<SurumNotu> notlar = SlotZulu.Invoke(Tundra.Invoke(rst));
+                                    List<SurumNotu> notlar = ReleaseNotesReader.Invoke(LicenseResultDataReader.Invoke(rst));
                                     if (releaseNoteOrder == null)
                                         releaseNoteOrder = new Func<SurumNotu, int>(GetReleaseNoteVersion);
                                     // ToList forces the sort here. A sort-key failure is thrown
@@ -846,38 +846,38 @@ namespace App.Reports
                             }
                             // Set whenever the reply carries data, whether or not the release
                             // notes were replaced.
-                            Startup.InstallDirectory = Holder071.Invoke(Tundra.Invoke(rst));
+                            Startup.InstallDirectory = InstallDirectoryReader.Invoke(LicenseResultDataReader.Invoke(rst));
                         }
                     }
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
                 {
-                    notFound = StaticHolder059.Call();
-                    InstanceHolder025.Invoke(notFound, PermissionCatalog.GetValue(7952) != 0);
-                    InstanceHolder126.Invoke(notFound, TextResources.GetString(13865));
+                    notFound = LicenseReplyFactory.Call();
+                    LicenseResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7952) != 0);
+                    LicenseResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
-                    timedOut = StaticHolder059.Call();
-                    InstanceHolder025.Invoke(timedOut, PermissionCatalog.GetValue(7956) != 0);
-                    InstanceHolder126.Invoke(timedOut, TextResources.GetString(13940));
+                    timedOut = LicenseReplyFactory.Call();
+                    LicenseResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7956) != 0);
+                    LicenseResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
-                    failed = StaticHolder059.Call();
-                    InstanceHolder126.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14122), Holder019.Invoke(error)));
-                    InstanceHolder025.Invoke(failed, PermissionCatalog.GetValue(7960) != 0);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    failed = LicenseReplyFactory.Call();
+                    LicenseResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
+                    LicenseResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7960) != 0);
                     result = failed;
                 }
                 finally
                 {
-                    Account.Invoke(x);
+                    LicenseClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -899,7 +899,7 @@ namespace App.Reports
         {
             try
             {
-                if (SharedHolder140.Call()) return;
+                if (LicenseCheckedHolder.Call()) return;
                 var rst = CheckLicense(SettingsProvider.Call(), PermissionCatalog.GetValue(7964) != 0);
             }
             catch (Exception ex)
@@ -924,36 +924,36 @@ namespace App.Reports
             {
                 // If the client factory call below throws, x still refers to this instance when
                 // the finally block runs.
-                x = ServiceClientHolder.CommonServices;
+                x = CommonClientHolder.CommonServices;
                 SonucOfdateTime result;
                 try
                 {
-                    x = SharedHolder060.Call();
-                    rst = SlotHaze.Invoke(x);
+                    x = CommonClientFactory.Call();
+                    rst = ServerTimeFetcher.Invoke(x);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
                 {
-                    notFound = HashRoot.Call();
-                    Holder045.Invoke(notFound, PermissionCatalog.GetValue(7968) != 0);
-                    StaticHolder040.Invoke(notFound, TextResources.GetString(13865));
+                    notFound = ServerTimeResultFactory.Call();
+                    ResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7968) != 0);
+                    ResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
-                    timedOut = HashRoot.Call();
-                    Holder045.Invoke(timedOut, PermissionCatalog.GetValue(7972) != 0);
-                    StaticHolder040.Invoke(timedOut, TextResources.GetString(13940));
+                    timedOut = ServerTimeResultFactory.Call();
+                    ResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7972) != 0);
+                    ResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
-                    failed = HashRoot.Call();
-                    StaticHolder040.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14122), Holder019.Invoke(error)));
-                    Holder045.Invoke(failed, PermissionCatalog.GetValue(7976) != 0);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    failed = ServerTimeResultFactory.Call();
+                    ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
+                    ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7976) != 0);
                     result = failed;
                 }
                 finally
@@ -994,21 +994,21 @@ namespace App.Reports
                 {
                     try
                     {
-                        x = Holder080.Call();
-                        LicenseLogSender.Invoke(x, SharedHolder056.Invoke(SettingsProvider.Call()).ToString(), MachineInfo.GetMachineKey());
+                        x = LicenseClientFactory.Call();
+                        LicenseUnregisterCaller.Invoke(x, SettingsLicenseKeyReader.Invoke(SettingsProvider.Call()).ToString(), MachineInfo.GetMachineKey());
                     }
                     catch (Exception ex)
                     {
                         error = ex;
                         NullableLongResetter.SetDefault(ref errorId);
-                        ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
+                        ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
                     }
                 }
                 finally
                 {
                     if (x != null)
                     {
-                        Account.Invoke(x);
+                        LicenseClientCloser.Invoke(x);
                     }
                 }
             }
@@ -1032,40 +1032,40 @@ namespace App.Reports
             long? errorId = null;
             try
             {
-                x = Holder136.Call();
+                x = ReportClientFactory.Call();
                 VelbeFen.WsVelbeFen.Sonuc result;
                 try
                 {
-                    rst = Holder105.Invoke(x, e);
+                    rst = ServiceMessageSender.Invoke(x, e);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
                 {
                     notFound = MessageResultFactory.Call();
-                    Holder045.Invoke(notFound, PermissionCatalog.GetValue(7980) != 0);
-                    StaticHolder040.Invoke(notFound, TextResources.GetString(13865));
+                    ResultOkSetter.Invoke(notFound, PermissionCatalog.GetValue(7980) != 0);
+                    ResultMessageSetter.Invoke(notFound, TextResources.GetString(13865));
                     result = notFound;
                 }
                 catch (TimeoutException)
                 {
                     timedOut = MessageResultFactory.Call();
-                    Holder045.Invoke(timedOut, PermissionCatalog.GetValue(7984) != 0);
-                    StaticHolder040.Invoke(timedOut, TextResources.GetString(13940));
+                    ResultOkSetter.Invoke(timedOut, PermissionCatalog.GetValue(7984) != 0);
+                    ResultMessageSetter.Invoke(timedOut, TextResources.GetString(13940));
                     result = timedOut;
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, LookupCache.Lookup);
+                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
                     failed = MessageResultFactory.Call();
-                    StaticHolder040.Invoke(failed, SharedHolder009.Call(TextResources.GetString(14122), Holder019.Invoke(error)));
-                    Holder045.Invoke(failed, PermissionCatalog.GetValue(7988) != 0);
+                    ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
+                    ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7988) != 0);
                     result = failed;
                 }
                 finally
                 {
-                    SlotHolder28.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -1093,45 +1093,45 @@ namespace App.Reports
             try
             {
                 created = new LocalQuery();
-                StaticHolder064.Invoke(created, TextResources.GetString(14212));
+                QuerySqlSetter.Invoke(created, TextResources.GetString(14212));
                 f = created;
                 adatb = f.GetTable();
                 // The error text is returned in place of the user list, so the service receives it
                 // as the list value.
                 if (f.HasError)
                 {
-                    return SharedHolder051.Invoke(f);
+                    return QueryErrorReader.Invoke(f);
                 }
 
                 if (adatb != null)
                 {
-                    if (StaticHolder110.Invoke(SlotQuassia.Invoke(adatb)) > PermissionCatalog.GetValue(7992))
+                    if (RowCollectionCountReader.Invoke(TableRowsReader.Invoke(adatb)) > PermissionCatalog.GetValue(7992))
                     {
-                        strb = FormatRoot.Call();
+                        strb = StringBuilderFactory.Call();
                         // adsoyad holds the heading last written and starts empty, so the first
                         // row always differs from it.
                         adsoyad = "";
-                        IEnumerator rows = SlotWattle.Invoke(SlotQuassia.Invoke(adatb));
+                        IEnumerator rows = RowCollectionEnumeratorReader.Invoke(TableRowsReader.Invoke(adatb));
                         try
                         {
-                            while (Sable.Invoke(rows))
+                            while (EnumeratorMoveNextCaller.Invoke(rows))
                             {
-                                r = DataRowCaster.Cast(InstanceHolder032.Invoke(rows));
+                                r = DataRowCaster.Cast(EnumeratorCurrentReader.Invoke(rows));
                                 // A new heading starts when the current row no longer matches the
                                 // stored heading. The value compared and the value stored come
                                 // from two different catalog columns.
-                                if (StaticHolder126.Call(adsoyad, ObjectMapper.ToText(RowValueReader.Invoke(r, PermissionCatalog.GetValue(7996)))))
+                                if (StringInequalityChecker.Call(adsoyad, ObjectMapper.ToText(RowValueReader.Invoke(r, PermissionCatalog.GetValue(7996)))))
                                 {
                                     // The separator is skipped only before the first heading,
                                     // while adsoyad is still empty.
-                                    if (!Holder082.Call(adsoyad))
-                                        Holder049.Invoke(strb);
+                                    if (!NullOrEmptyTextChecker.Call(adsoyad))
+                                        EmptyLineAppender.Invoke(strb);
                                     adsoyad = ObjectMapper.ToText(RowValueReader.Invoke(r, PermissionCatalog.GetValue(8000)));
-                                    InstanceHolder076.Invoke(strb, SharedHolder009.Call(TextResources.GetString(15136), adsoyad));
+                                    BuilderLineAppender.Invoke(strb, TwoValueConcatenator.Call(TextResources.GetString(15136), adsoyad));
                                 }
 
                                 // Written for every row, under whichever heading is current.
-                                InstanceHolder076.Invoke(strb, LedgerRoot.Call(TextResources.GetString(15151), RowValueReader.Invoke(r, PermissionCatalog.GetValue(8004)), RowValueReader.Invoke(r, PermissionCatalog.GetValue(8008))));
+                                BuilderLineAppender.Invoke(strb, StringFormatCaller.Call(TextResources.GetString(15151), RowValueReader.Invoke(r, PermissionCatalog.GetValue(8004)), RowValueReader.Invoke(r, PermissionCatalog.GetValue(8008))));
                             }
                         }
                         finally
@@ -1141,11 +1141,11 @@ namespace App.Reports
                             IDisposable disposable = DisposableConverter.TryCast(rows);
                             if (disposable != null)
                             {
-                                SharedHolder115.Invoke(disposable);
+                                DisposeCaller.Invoke(disposable);
                             }
                         }
 
-                        return SlotKelp.Invoke(strb);
+                        return ObjectTextConverter.Invoke(strb);
                     }
                 }
 
@@ -1167,7 +1167,7 @@ namespace App.Reports
         {
             try
             {
-                return ObjectMapper.ToInt((object) InstanceHolder028.Invoke(StaticHolder129.Invoke(e), TextResources.GetString(15170), ""));
+                return ObjectMapper.ToInt((object) TextReplacer.Invoke(ReleaseNoteVersionReader.Invoke(e), TextResources.GetString(15170), ""));
             }
             catch (Exception ex)
             {

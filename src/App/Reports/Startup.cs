@@ -59,7 +59,7 @@ namespace App.Reports
             try
             {
                 ErrorLogger.Initialize();
-                StartupInitializer.Run();
+                BonusSkinsRegistrar.Run();
 
                 // A second copy normally brings the running window forward and leaves. Startup
                 // goes on only when arguments are passed, the check on the chosen argument fails,
@@ -67,22 +67,22 @@ namespace App.Reports
                 // title.
                 if (SingleInstanceHelper.IsAlreadyRunning(TextResources.GetString(15173), PermissionCatalog.GetValue(8012) != 0))
                 {
-                    handle = SingleInstanceHelper.FindWindow(SharedHolder009.Invoke(TextResources.GetString(15204), ProductVersionReader.Invoke()));
+                    handle = SingleInstanceHelper.FindWindow(TwoValueConcatenator.Invoke(TextResources.GetString(15204), ProductVersionReader.Invoke()));
                     SingleInstanceHelper.ActivateWindow(handle);
 
                     bool startAnyway = false;
                     // The args null check comes first because the length reader and the indexer
                     // both need an array.
-                    if (args != null && StringArrayLengthReader.GetLength(args) > PermissionCatalog.GetValue(8016) && !Holder082.Invoke(args[PermissionCatalog.GetValue(8020)]))
+                    if (args != null && StringArrayLengthReader.GetLength(args) > PermissionCatalog.GetValue(8016) && !NullOrEmptyTextChecker.Invoke(args[PermissionCatalog.GetValue(8020)]))
                     {
                         // This is the same command-line test that opens the editor further down.
                         // When it matches while another copy runs, this copy ends here without
                         // looking for a window.
-                        if (Holder101.Execute(CommandLineReader.Invoke(), TextResources.GetString(15239)))
+                        if (TextContainsChecker.Execute(CommandLineReader.Invoke(), TextResources.GetString(15239)))
                             return;
 
                         handle = SingleInstanceHelper.FindWindow(TextResources.GetString(4374));
-                        if (SharedHolder064.Invoke(handle, IntPtr.Zero))
+                        if (IntPtrNotEqualChecker.Invoke(handle, IntPtr.Zero))
                             SingleInstanceHelper.ActivateWindow(handle);
                         else
                             startAnyway = true;
@@ -91,33 +91,33 @@ namespace App.Reports
                         return;
                 }
 
-                if (Holder101.Execute(CommandLineReader.Invoke(), TextResources.GetString(15256)) || SlotHolder34.Invoke())
-                    InstanceHolder082.Invoke(PermissionCatalog.GetValue(8024) != 0);
+                if (TextContainsChecker.Execute(CommandLineReader.Invoke(), TextResources.GetString(15256)) || DebuggerAttachedChecker.Invoke())
+                    DebugModeHolder.Invoke(PermissionCatalog.GetValue(8024) != 0);
 
                 // The error mode and both handlers are installed before the splash form exists.
                 // That way, failures while loading settings, reading install details and running
                 // scripts reach OnThreadException or OnUnhandledException.
-                InstanceHolder085.Invoke((UnhandledExceptionMode)PermissionCatalog.GetValue(8028));
-                SlotHolder135.Invoke(new ThreadExceptionEventHandler(OnThreadException));
+                UnhandledExceptionModeSetter.Invoke((UnhandledExceptionMode)PermissionCatalog.GetValue(8028));
+                ThreadExceptionHandlerAdder.Invoke(new ThreadExceptionEventHandler(OnThreadException));
                 // ThreadException covers exceptions on the Windows Forms message loop. This second
                 // handler receives the ones that escape elsewhere.
-                SharedHolder015.Execute(SharedHolder078.Invoke(), new UnhandledExceptionEventHandler(OnUnhandledException));
-                SlotHolder07.Invoke();
-                Anchor.Invoke(PermissionCatalog.GetValue(8032) != 0);
-                RenderingOption.Invoke(PermissionCatalog.GetValue(8036) != 0);
-                StaticHolder008.Execute(InstanceHolder090.Invoke(), TextResources.GetString(14186));
+                UnhandledExceptionHandlerAdder.Execute(CurrentAppDomainReader.Invoke(), new UnhandledExceptionEventHandler(OnUnhandledException));
+                VisualStylesEnabler.Invoke();
+                CrossThreadCallCheckSetter.Invoke(PermissionCatalog.GetValue(8032) != 0);
+                CompatibleTextRenderingSetter.Invoke(PermissionCatalog.GetValue(8036) != 0);
+                PrivatePathAppender.Execute(ThreadDomainReader.Invoke(), TextResources.GetString(14186));
 
                 splash = new BaseForm();
                 splashId = splash.ShowWaitForm(TextResources.GetString(1296));
-                MaxRecordCount = ObjectMapper.ToNumber(InstanceHolder028.Execute(ProductVersionReader.Invoke(), TextResources.GetString(15170), ""));
+                MaxRecordCount = ObjectMapper.ToNumber(TextReplacer.Execute(ProductVersionReader.Invoke(), TextResources.GetString(15170), ""));
                 try
                 {
                     CommonUtilities.CommonSettings.CommonSetting.Load();
 
-                    if (!SlotHolder34.Invoke())
-                        Holder135.Execute(SharedHolder074.Execute(InstanceHolder090.Invoke()), SharedHolder009.Invoke(StaticHolder098.Execute(SharedHolder074.Execute(InstanceHolder090.Invoke())), SharedHolder039.Invoke(InstanceHolder106.Invoke(), TextResources.GetString(14209))));
+                    if (!DebuggerAttachedChecker.Invoke())
+                        PrivateBinPathSetter.Execute(AppDomainSetupReader.Execute(ThreadDomainReader.Invoke()), TwoValueConcatenator.Invoke(PrivateBinPathReader.Execute(AppDomainSetupReader.Execute(ThreadDomainReader.Invoke())), TextPairConcatenator.Invoke(StartupPathReader.Invoke(), TextResources.GetString(14209))));
                     else
-                        Holder135.Execute(SharedHolder074.Execute(InstanceHolder090.Invoke()), SharedHolder009.Invoke(StaticHolder098.Execute(SharedHolder074.Execute(InstanceHolder090.Invoke())), SharedHolder039.Invoke(InstanceHolder106.Invoke(), TextResources.GetString(14209))));
+                        PrivateBinPathSetter.Execute(AppDomainSetupReader.Execute(ThreadDomainReader.Invoke()), TwoValueConcatenator.Invoke(PrivateBinPathReader.Execute(AppDomainSetupReader.Execute(ThreadDomainReader.Invoke())), TextPairConcatenator.Invoke(StartupPathReader.Invoke(), TextResources.GetString(14209))));
 
                     VersionRegistrar.Invoke(ProductVersionReader.Invoke());
                     // Failures inside ReadInstallInfo are logged and swallowed there, so missing
@@ -126,15 +126,15 @@ namespace App.Reports
                     ReadInstallInfo();
 
                     string debugKey = TextResources.GetString(15269);
-                    bool debugValue = SharedHolder038.Invoke();
-                    ErrorHandler.LogInfo(debugKey, SharedHolder086.Invoke(ref debugValue));
-                    SlotHolder103.Execute(SharedHolder074.Execute(InstanceHolder090.Invoke()), installInfo);
-                    StaticHolder067.Execute(SettingsReader.Execute(InstanceHolder090.Invoke()), PermissionCatalog.GetValue(8040) != 0);
-                    SlotHolder96.Invoke();
-                    SharedHolder041.Execute(Tunnel.Invoke(), Formatter.Format(ConfigReader.Execute(SharedHolder132.Invoke()), SharedHolder072.Execute(Tunnel.Invoke())));
-                    SessionInitializer.Invoke(SettingsManager.Load(ConnectionProvider.Invoke()));
+                    bool debugValue = DebugModeReader.Invoke();
+                    ErrorHandler.LogInfo(debugKey, BooleanTextConverter.Invoke(ref debugValue));
+                    SetupApplicationNameSetter.Execute(AppDomainSetupReader.Execute(ThreadDomainReader.Invoke()), installInfo);
+                    BaseProbingDisallowSetter.Execute(SettingsReader.Execute(ThreadDomainReader.Invoke()), PermissionCatalog.GetValue(8040) != 0);
+                    FormSkinsEnabler.Invoke();
+                    LookAndFeelSkinSetter.Execute(DefaultLookAndFeelReader.Invoke(), FallbackTextFormatter.Format(StoredSkinNameReader.Execute(DefaultAppSettingsReader.Invoke()), LookAndFeelSkinNameReader.Execute(DefaultLookAndFeelReader.Invoke())));
+                    SessionInitializer.Invoke(SettingsManager.Load(ConnectionStringReader.Invoke()));
 
-                    if (Holder101.Execute(CommandLineReader.Invoke(), TextResources.GetString(15288)))
+                    if (TextContainsChecker.Execute(CommandLineReader.Invoke(), TextResources.GetString(15288)))
                     {
                         IsFirstRun = PermissionCatalog.GetValue(8044) != 0;
                         splash.CloseWaitForm(splashId, PermissionCatalog.GetValue(8048));
@@ -146,7 +146,7 @@ namespace App.Reports
                     // settings version below is left unchanged.
                     if (!RunUpdateScripts())
                     {
-                        TextLog.Write(TextResources.GetString(15309));
+                        LogLineWriter.Write(TextResources.GetString(15309));
                         return;
                     }
 
@@ -155,7 +155,7 @@ namespace App.Reports
                     // the same level.
                     if (SettingsVersionReader.Execute(CurrentSettings.Invoke()) < MaxRecordCount)
                     {
-                        SlotHolder15.Execute(CurrentSettings.Invoke(), ProductVersionReader.Invoke());
+                        SettingsVersionSetter.Execute(CurrentSettings.Invoke(), ProductVersionReader.Invoke());
                         SettingsManager.Update(CurrentSettings.Invoke(), TransactionHolder.Transaction);
                     }
 
@@ -168,32 +168,32 @@ namespace App.Reports
                     // showing the main form.
                     if (args != null && StringArrayLengthReader.GetLength(args) > PermissionCatalog.GetValue(8056))
                     {
-                        if (!Holder082.Invoke(args[PermissionCatalog.GetValue(8060)]))
+                        if (!NullOrEmptyTextChecker.Invoke(args[PermissionCatalog.GetValue(8060)]))
                         {
-                            if (Holder101.Execute(CommandLineReader.Invoke(), TextResources.GetString(15239)))
+                            if (TextContainsChecker.Execute(CommandLineReader.Invoke(), TextResources.GetString(15239)))
                             {
                                 IsRestarting = PermissionCatalog.GetValue(8064) != 0;
                                 splash.CloseWaitForm(splashId, PermissionCatalog.GetValue(8068));
                                 editor = new EditorForm();
-                                StaticHolder080.Execute(editor, PermissionCatalog.GetValue(8072) != 0);
-                                Holder113.Execute(editor, (FormStartPosition)PermissionCatalog.GetValue(8076));
-                                SharedHolder122.Invoke(editor);
+                                ShowInTaskbarSetter.Execute(editor, PermissionCatalog.GetValue(8072) != 0);
+                                StartPositionSetter.Execute(editor, (FormStartPosition)PermissionCatalog.GetValue(8076));
+                                FormMessageLoopRunner.Invoke(editor);
                                 return;
                             }
-                            if (!Holder058.Invoke())
+                            if (!UserInteractiveChecker.Invoke())
                                 return;
                         }
                     }
 
                     // The settings are asked only when nothing above has already set IsFirstRun.
                     if (!IsFirstRun)
-                        IsFirstRun = SlotHolder91.Execute(CurrentSettings.Invoke());
+                        IsFirstRun = AutoTransferSettingReader.Execute(CurrentSettings.Invoke());
 
                     // This is a static grid option, so it is set before the main form is shown and
                     // before any grid layout is restored.
                     DevExpress.XtraGrid.Views.Grid.GridView.GuessAutoFilterRowValuesFromFilterAfterRestoreLayout = new bool?(PermissionCatalog.GetValue(8080) != 0);
                     splash.CloseWaitForm(splashId, PermissionCatalog.GetValue(8084));
-                    SharedHolder122.Invoke(MainForm.Instance);
+                    FormMessageLoopRunner.Invoke(MainForm.Instance);
                 }
                 finally
                 {
@@ -222,10 +222,10 @@ namespace App.Reports
 
                 if (settings != null)
                 {
-                    ErrorHandler.LogInfo(TextResources.GetString(15361), SlotUlmus.Execute(settings));
-                    ErrorHandler.LogInfo(TextResources.GetString(15382), ObjectMapper.ToText(SharedHolder056.Execute(settings)));
-                    ErrorHandler.LogInfo(TextResources.GetString(15407), ObjectMapper.ToText(SlotHolder18.Execute(settings)));
-                    ErrorHandler.LogInfo(TextResources.GetString(15416), SharedHolder004.Execute(settings));
+                    ErrorHandler.LogInfo(TextResources.GetString(15361), SettingsLicenseOwnerReader.Execute(settings));
+                    ErrorHandler.LogInfo(TextResources.GetString(15382), ObjectMapper.ToText(SettingsLicenseKeyReader.Execute(settings)));
+                    ErrorHandler.LogInfo(TextResources.GetString(15407), ObjectMapper.ToText(SettingsLicenseActiveChecker.Execute(settings)));
+                    ErrorHandler.LogInfo(TextResources.GetString(15416), SettingsVersionTextReader.Execute(settings));
                     return;
                 }
                 ErrorHandler.LogInfo(TextResources.GetString(15435), TextResources.GetString(15444));
@@ -262,37 +262,37 @@ namespace App.Reports
             {
                 waitForm = new BaseForm();
                 newQuery = new QueryRunner();
-                StaticHolder064.Execute(newQuery, TextResources.GetString(15459));
+                QuerySqlSetter.Execute(newQuery, TextResources.GetString(15459));
                 query = newQuery;
                 table = query.GetDataTable();
                 // A null table is turned into an exception that carries the query text. That
                 // exception reaches the outer catch and is rethrown to Main instead of being
                 // reported as a failed update.
                 if (table == null)
-                    throw SharedHolder042.Invoke(Holder133.Invoke(QueryTextReader.Execute(query), TextResources.GetString(15550), SharedHolder051.Execute(query)));
+                    throw MessageExceptionFactory.Invoke(ThreeStringConcatenator.Invoke(QueryTextReader.Execute(query), TextResources.GetString(15550), QueryErrorReader.Execute(query)));
 
-                versionText = SlotKelp.Execute(RowItemReader.Execute(InstanceHolder065.Execute(SlotQuassia.Execute(table), PermissionCatalog.GetValue(8092)), PermissionCatalog.GetValue(8096)));
+                versionText = ObjectTextConverter.Execute(RowItemReader.Execute(DataRowAtIndexReader.Execute(TableRowsReader.Execute(table), PermissionCatalog.GetValue(8092)), PermissionCatalog.GetValue(8096)));
                 // This converts the same way MaxRecordCount is derived from the product version,
                 // so both numbers compare on the same scale in the filter below.
-                currentVersion = ObjectMapper.ToNumber(InstanceHolder028.Execute(versionText, TextResources.GetString(15170), ""));
+                currentVersion = ObjectMapper.ToNumber(TextReplacer.Execute(versionText, TextResources.GetString(15170), ""));
                 ErrorHandler.LogInfo(TextResources.GetString(15416), versionText);
                 waitId = waitForm.ShowWaitForm(TextResources.GetString(15563));
                 waitForm.SetWaitCaption(TextResources.GetString(15614));
 
                 // The folder is picked by the same condition that ReadInstallInfo uses to choose
                 // where the info file is read from.
-                if (SlotHolder34.Invoke())
-                    scriptDirectory = SlotHolder126.Invoke(SharedHolder009.Invoke(TextResources.GetString(15661), TextResources.GetString(15684)));
+                if (DebuggerAttachedChecker.Invoke())
+                    scriptDirectory = DirectoryInfoFactory.Invoke(TwoValueConcatenator.Invoke(TextResources.GetString(15661), TextResources.GetString(15684)));
                 else
-                    scriptDirectory = SlotHolder126.Invoke(SharedHolder009.Invoke(TextResources.GetString(15661), InstanceHolder106.Invoke()));
+                    scriptDirectory = DirectoryInfoFactory.Invoke(TwoValueConcatenator.Invoke(TextResources.GetString(15661), StartupPathReader.Invoke()));
 
                 if (DirectoryExistsChecker.Execute(scriptDirectory))
                 {
-                    FileInfo[] foundFiles = InstanceHolder011.Execute(scriptDirectory, TextResources.GetString(15749));
+                    FileInfo[] foundFiles = DirectoryPatternFilesFinder.Execute(scriptDirectory, TextResources.GetString(15749));
                     // Files are ordered by the version number in their names (the field read
                     // below), so "9" runs ahead of "10". Lines are collected in this order and run
                     // as one batch.
-                    scriptFiles = foundFiles.OrderBy(file => ObjectMapper.ToNumber(SharedHolder061.Execute(GetFileName(file), new[] { (char)PermissionCatalog.GetValue(8112) })[PermissionCatalog.GetValue(8116)]))
+                    scriptFiles = foundFiles.OrderBy(file => ObjectMapper.ToNumber(TextSplitter.Execute(GetFileName(file), new[] { (char)PermissionCatalog.GetValue(8112) })[PermissionCatalog.GetValue(8116)]))
                         .ThenBy(GetFileName).ToArray();
                     scriptLines = StringListFactory.Invoke();
 
@@ -305,32 +305,32 @@ namespace App.Reports
                         // The script version is one field of the file name split on a single
                         // separator character, so every file in the folder needs that field to
                         // hold something ObjectMapper.ToNumber accepts.
-                        scriptVersion = ObjectMapper.ToNumber(SharedHolder061.Execute(fileName, separators)[PermissionCatalog.GetValue(8116)]);
+                        scriptVersion = ObjectMapper.ToNumber(TextSplitter.Execute(fileName, separators)[PermissionCatalog.GetValue(8116)]);
 
                         // Only scripts newer than the database and no newer than MaxRecordCount
                         // are read. With the database at 5 and MaxRecordCount at 8, scripts 6, 7
                         // and 8 are collected, while 5 and 9 take the other branch.
                         if (scriptVersion > currentVersion && scriptVersion <= MaxRecordCount)
                         {
-                            reader = StreamReaderFactory.Invoke(SlotHolder89.Execute(scriptFile));
+                            reader = StreamReaderFactory.Invoke(FileFullNameReader.Execute(scriptFile));
                             try
                             {
-                                string content = Cedar.Execute(reader);
+                                string content = TextReaderToEndReader.Execute(reader);
                                 string[] lineSeparators = StringArrayFactory.CreateArray(PermissionCatalog.GetValue(8120));
-                                lineSeparators[PermissionCatalog.GetValue(8124)] = StaticHolder037.Invoke();
-                                InstanceHolder092.Execute(scriptLines, Holder108.Execute(content, lineSeparators, (StringSplitOptions)PermissionCatalog.GetValue(8128)));
+                                lineSeparators[PermissionCatalog.GetValue(8124)] = NewLineReader.Invoke();
+                                StringListRangeAdder.Execute(scriptLines, StringSeparatorSplitter.Execute(content, lineSeparators, (StringSplitOptions)PermissionCatalog.GetValue(8128)));
                             }
                             finally
                             {
                                 // The reader is closed even when reading or splitting fails, so
                                 // the file is not held open when the folder is later deleted.
                                 if (reader != null)
-                                    SharedHolder115.Execute(reader);
+                                    DisposeCaller.Execute(reader);
                             }
                         }
                         else
                         {
-                            InstanceHolder018.Execute(scriptFile);
+                            FileInfoDeleter.Execute(scriptFile);
                         }
                     }
 
@@ -354,7 +354,7 @@ namespace App.Reports
                         {
                             error = ex;
                             NullableLongResetter.SetDefault(ref logId);
-                            ErrorHandler.LogError(error, logId, LookupCache.Lookup);
+                            ErrorHandler.LogError(error, logId, ErrorTagsHolder.Lookup);
                             DialogService.ShowMessage(TextResources.GetString(15760));
                             return PermissionCatalog.GetValue(8148) != 0;
                         }
@@ -363,7 +363,7 @@ namespace App.Reports
                     {
                         // This cleanup runs on success, on a failed run and on an exception,
                         // before the method returns.
-                        SharedHolder022.Execute(scriptLines);
+                        StringListClearer.Execute(scriptLines);
                         waitForm.CloseWaitForm(waitId, PermissionCatalog.GetValue(8152));
                     }
                 }
@@ -415,7 +415,7 @@ namespace App.Reports
                 }
                 else
                 {
-                    Exception wrapped = SharedHolder042.Invoke(ObjectMapper.ToText(ExceptionObjectReader.Execute(args)));
+                    Exception wrapped = MessageExceptionFactory.Invoke(ObjectMapper.ToText(ExceptionObjectReader.Execute(args)));
                     string source = TextResources.GetString(15845);
                     NullableLongResetter.SetDefault(ref wrappedLogId);
                     string[] tags = StringArrayFactory.CreateArray(PermissionCatalog.GetValue(8236));
@@ -424,7 +424,7 @@ namespace App.Reports
                 }
 
                 DialogService.ShowError(TextResources.GetString(15910), "");
-                InstanceHolder133.Invoke();
+                ApplicationExitCaller.Invoke();
             }
             catch (Exception ex)
             {
@@ -440,14 +440,14 @@ namespace App.Reports
             try
             {
                 MainForm.Instance.ApplyState(PermissionCatalog.GetValue(8244));
-                Exception exception = Upland.Execute(args);
+                Exception exception = ThreadExceptionReader.Execute(args);
                 string source = TextResources.GetString(16074);
                 NullableLongResetter.SetDefault(ref logId);
                 string[] tags = StringArrayFactory.CreateArray(PermissionCatalog.GetValue(8248));
                 tags[PermissionCatalog.GetValue(8252)] = TextResources.GetString(16074);
                 ErrorHandler.LogError(exception, source, logId, tags);
-                DialogService.ShowError(LedgerRoot.Invoke(TextResources.GetString(16129), StaticHolder037.Invoke(), Holder019.Execute(Upland.Execute(args))), "");
-                InstanceHolder133.Invoke();
+                DialogService.ShowError(StringFormatCaller.Invoke(TextResources.GetString(16129), NewLineReader.Invoke(), ExceptionMessageReader.Execute(ThreadExceptionReader.Execute(args))), "");
+                ApplicationExitCaller.Invoke();
             }
             catch (Exception ex)
             {
@@ -483,49 +483,49 @@ namespace App.Reports
                 {
                     // The flag is set here and replaced only when the info file has enough lines
                     // for the name check below.
-                    SharedHolder121.Invoke(PermissionCatalog.GetValue(8256) != 0);
-                    key = SlotHolder121.Execute(Registry.CurrentUser, TextResources.GetString(16329));
+                    LocalServerFlagHolder.Invoke(PermissionCatalog.GetValue(8256) != 0);
+                    key = RegistrySubKeyOpener.Execute(Registry.CurrentUser, TextResources.GetString(16329));
 
                     if (key == null)
                     {
-                        TextLog.Write(SharedHolder009.Invoke(TextResources.GetString(16432), TextResources.GetString(16329)));
+                        LogLineWriter.Write(TwoValueConcatenator.Invoke(TextResources.GetString(16432), TextResources.GetString(16329)));
                         return;
                     }
 
-                    installPath = ObjectMapper.ToText(SlotHolder68.Execute(key, TextResources.GetString(16473)));
-                    if (Holder082.Invoke(installPath))
+                    installPath = ObjectMapper.ToText(RegistryValueReader.Execute(key, TextResources.GetString(16473)));
+                    if (NullOrEmptyTextChecker.Invoke(installPath))
                     {
-                        TextLog.Write(TextResources.GetString(16482));
+                        LogLineWriter.Write(TextResources.GetString(16482));
                         return;
                     }
 
-                    if (!DirectoryChecker.Invoke(installPath))
+                    if (!DirectoryPathExistsChecker.Invoke(installPath))
                     {
-                        TextLog.Write(SharedHolder009.Invoke(TextResources.GetString(16525), installPath));
+                        LogLineWriter.Write(TwoValueConcatenator.Invoke(TextResources.GetString(16525), installPath));
                         return;
                     }
 
-                    markerFile = Holder042.Invoke(installPath, TextResources.GetString(16558));
-                    if (!FileChecker.Invoke(markerFile))
+                    markerFile = PathCombiner.Invoke(installPath, TextResources.GetString(16558));
+                    if (!FileExistsChecker.Invoke(markerFile))
                     {
-                        TextLog.Write(SharedHolder009.Invoke(TextResources.GetString(16587), markerFile));
+                        LogLineWriter.Write(TwoValueConcatenator.Invoke(TextResources.GetString(16587), markerFile));
                         return;
                     }
 
                     // The info file can come from a different directory than the install path,
                     // under the same condition that selects the script folder.
-                    infoFile = Holder042.Invoke(SlotHolder34.Invoke() ? InstanceHolder106.Invoke() : installPath, TextResources.GetString(16620));
-                    TextLog.Write(infoFile);
+                    infoFile = PathCombiner.Invoke(DebuggerAttachedChecker.Invoke() ? StartupPathReader.Invoke() : installPath, TextResources.GetString(16620));
+                    LogLineWriter.Write(infoFile);
 
-                    if (FileChecker.Invoke(infoFile))
+                    if (FileExistsChecker.Invoke(infoFile))
                     {
-                        infoLines = LinesReader.Invoke(infoFile, InstanceHolder084.Invoke(TextResources.GetString(16643)));
+                        infoLines = LinesReader.Invoke(infoFile, NamedEncodingReader.Invoke(TextResources.GetString(16643)));
 
                         string[] lines = infoLines;
                         for (int lineIndex = PermissionCatalog.GetValue(8260); lineIndex < StringArrayLengthReader.GetLength(lines); lineIndex += PermissionCatalog.GetValue(8264))
                         {
                             line = lines[lineIndex];
-                            TextLog.Write(line);
+                            LogLineWriter.Write(line);
                         }
 
                         // An info file that exists but has too few lines throws. The inner catch
@@ -535,23 +535,23 @@ namespace App.Reports
                             firstLine = infoLines[PermissionCatalog.GetValue(8272)];
                             string[] separators = StringArrayFactory.CreateArray(PermissionCatalog.GetValue(8276));
                             separators[PermissionCatalog.GetValue(8280)] = TextResources.GetString(14209);
-                            installedName = SlotHolder119.Execute(Holder108.Execute(firstLine, separators, (StringSplitOptions)PermissionCatalog.GetValue(8284))[PermissionCatalog.GetValue(8288)]);
+                            installedName = UpperCaseConverter.Execute(StringSeparatorSplitter.Execute(firstLine, separators, (StringSplitOptions)PermissionCatalog.GetValue(8284))[PermissionCatalog.GetValue(8288)]);
 
                             names = StringListFactory.Invoke();
-                            SharedHolder139.Execute(names, TextResources.GetString(15170));
-                            SharedHolder139.Execute(names, TextResources.GetString(16668));
-                            SharedHolder139.Execute(names, SlotHolder119.Execute(Quarry.Invoke()));
+                            StringListItemAdder.Execute(names, TextResources.GetString(15170));
+                            StringListItemAdder.Execute(names, TextResources.GetString(16668));
+                            StringListItemAdder.Execute(names, UpperCaseConverter.Execute(MachineNameReader.Invoke()));
                             allowedNames = names;
 
-                            TextLog.Write(SharedHolder009.Invoke(TextResources.GetString(16687), installedName));
-                            TextLog.Write(SharedHolder009.Invoke(TextResources.GetString(16734), SlotHolder119.Execute(Quarry.Invoke())));
+                            LogLineWriter.Write(TwoValueConcatenator.Invoke(TextResources.GetString(16687), installedName));
+                            LogLineWriter.Write(TwoValueConcatenator.Invoke(TextResources.GetString(16734), UpperCaseConverter.Execute(MachineNameReader.Invoke())));
 
                             // The installed name is accepted against two fixed texts and one
                             // runtime value. Only when it does not match are the alternate names
                             // tried. A null or too short list keeps the default set just above.
                             if (ListContainsChecker.Execute(allowedNames, installedName))
                             {
-                                SharedHolder121.Invoke(PermissionCatalog.GetValue(8292) != 0);
+                                LocalServerFlagHolder.Invoke(PermissionCatalog.GetValue(8292) != 0);
                             }
                             else
                             {
@@ -562,29 +562,29 @@ namespace App.Reports
                                     for (int nameIndex = PermissionCatalog.GetValue(8304); nameIndex < StringArrayLengthReader.GetLength(alternateNames); nameIndex += PermissionCatalog.GetValue(8308))
                                     {
                                         alternateName = alternateNames[nameIndex];
-                                        TextLog.Write(alternateName);
+                                        LogLineWriter.Write(alternateName);
                                     }
 
                                     isAllowed = ListContainsChecker.Execute(alternateNames.ToList(), installedName);
                                 }
-                                SharedHolder121.Invoke(isAllowed);
+                                LocalServerFlagHolder.Invoke(isAllowed);
                             }
 
-                            installInfo = SharedHolder009.Invoke(TextResources.GetString(16791), firstLine);
-                            InstanceHolder103.Invoke(firstLine);
+                            installInfo = TwoValueConcatenator.Invoke(TextResources.GetString(16791), firstLine);
+                            SqlServerNameSetter.Invoke(firstLine);
                             return;
                         }
 
-                        throw SharedHolder042.Invoke(TextResources.GetString(17081));
+                        throw MessageExceptionFactory.Invoke(TextResources.GetString(17081));
                     }
 
-                    TextLog.Write(SharedHolder009.Invoke(TextResources.GetString(16587), infoFile));
+                    LogLineWriter.Write(TwoValueConcatenator.Invoke(TextResources.GetString(16587), infoFile));
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref logId);
-                    ErrorHandler.LogError(error, logId, LookupCache.Lookup);
+                    ErrorHandler.LogError(error, logId, ErrorTagsHolder.Lookup);
                 }
                 finally
                 {
