@@ -78,11 +78,6 @@ namespace App.Reports
         }
     }
 
-    /// <summary>The start's name for SqlSorgusu.</summary>
-    public class QueryRunner : SqlSorgusu
-    {
-    }
-
     /// <summary>The licence calls' name for SqlSorgusu.</summary>
     public class LocalQuery : SqlSorgusu
     {

@@ -75,14 +75,14 @@ namespace App.Reports
     }
 
     /// <summary>
-    /// Reports. The sync job clears a filter's reports (Insert) in the shared transaction and
+    /// Reports. The sync job clears a filter's reports (Delete) in the shared transaction and
     /// then completes the change (SetState), as every store pair below does.
     /// </summary>
     internal sealed class ReportStore
     {
         internal static List<Rapor> GetList(PrmRapor filter, DbTransaction transaction) { return Tablo.List<Rapor>(filter, transaction); }
         internal static List<Rapor> Load(PrmRapor filter, DbTransaction transaction) { return GetList(filter, transaction); }
-        internal static void Insert(PrmRapor filter, DbTransaction transaction) { Tablo.Delete<Rapor>(filter, transaction); }
+        internal static void Delete(PrmRapor filter, DbTransaction transaction) { Tablo.Delete<Rapor>(filter, transaction); }
         internal static void SetState(PrmRapor filter, ChangeStateKind state) { TransactionHolder.Complete(state); }
         internal static void Save(Rapor report) { Tablo.Save(report, null); }
         internal static void RaporKilitle(Rapor report) { Save(report); }
@@ -95,7 +95,7 @@ namespace App.Reports
     {
         internal static List<Numuneno> GetList(PrmNumuneno filter, DbTransaction transaction) { return Tablo.List<Numuneno>(filter, transaction); }
         internal static List<Numuneno> Load(PrmNumuneno filter, DbTransaction transaction) { return GetList(filter, transaction); }
-        internal static void SetTransaction(PrmNumuneno filter, DbTransaction transaction) { Tablo.Delete<Numuneno>(filter, transaction); }
+        internal static void Delete(PrmNumuneno filter, DbTransaction transaction) { Tablo.Delete<Numuneno>(filter, transaction); }
         internal static void Execute(PrmNumuneno filter, ChangeStateKind state) { TransactionHolder.Complete(state); }
         internal static void Save(Numuneno item) { Tablo.Save(item, null); }
         internal static void NumunenoKilitle(Numuneno item) { Save(item); }
@@ -107,7 +107,7 @@ namespace App.Reports
     internal sealed class BuildingStore
     {
         internal static List<Yapi> Load(PrmYapi filter, DbTransaction transaction) { return Tablo.List<Yapi>(filter, transaction); }
-        internal static void Bind(PrmYapi filter, DbTransaction transaction) { Tablo.Delete<Yapi>(filter, transaction); }
+        internal static void Delete(PrmYapi filter, DbTransaction transaction) { Tablo.Delete<Yapi>(filter, transaction); }
         internal static void Apply(PrmYapi filter, ChangeStateKind state) { TransactionHolder.Complete(state); }
         internal static void Save(Yapi structure) { Tablo.Save(structure, null); }
         internal static void Delete(Yapi structure, DbTransaction transaction) { Tablo.Remove(structure, transaction); }
@@ -210,9 +210,6 @@ namespace App.Reports
     internal sealed class SettingsReader
     {
         internal static Ayar Invoke() { return CurrentSettings.Get(); }
-
-        /// <summary>The start reads the domain's setup under this name.</summary>
-        internal static System.AppDomainSetup Execute(System.AppDomain domain) { return AppDomainSetupReader.Execute(domain); }
     }
 }
 

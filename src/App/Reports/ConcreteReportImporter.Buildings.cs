@@ -118,7 +118,7 @@ namespace App.Reports
                                     // Every batch request joins the shared
                                     // TransactionHolder.Transaction before Apply. All batches and
                                     // single requests of the run therefore share that transaction.
-                                    BuildingStore.Bind(pageQuery, TransactionHolder.Transaction);
+                                    BuildingStore.Delete(pageQuery, TransactionHolder.Transaction);
                                     BuildingStore.Apply(pageQuery, ChangeStateKind.Transaction);
                                     page += PermissionCatalog.GetInt(7636);
                                 }
@@ -134,7 +134,7 @@ namespace App.Reports
                                 StructureFilterTypeSetter.Call(singleParameter, new int?(filter.expectedTypeId));
                                 StructureFilterUserSetter.Call(singleParameter, new long?(UserIdLocator.Call(currentUser)));
                                 singleQuery = singleParameter;
-                                BuildingStore.Bind(singleQuery, TransactionHolder.Transaction);
+                                BuildingStore.Delete(singleQuery, TransactionHolder.Transaction);
                                 BuildingStore.Apply(singleQuery, ChangeStateKind.Transaction);
                             }
                             x += PermissionCatalog.GetInt(7644);

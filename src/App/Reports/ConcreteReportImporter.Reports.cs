@@ -120,7 +120,7 @@ namespace App.Reports
                                     // The record is inserted within the shared transaction and
                                     // only then marked with the transaction state. The per-type
                                     // branch below follows the same order.
-                                    ReportStore.Insert(chunkParameter, TransactionHolder.Transaction);
+                                    ReportStore.Delete(chunkParameter, TransactionHolder.Transaction);
                                     ReportStore.SetState(chunkParameter, ChangeStateKind.Transaction);
                                     chunkIndex += PermissionCatalog.GetValue(6896);
                                 }
@@ -135,7 +135,7 @@ namespace App.Reports
                                 ReportTypeAssigner.Apply(newParameter, new global::System.Nullable<int>(filter.expectedTypeId));
                                 ReportFilterUserSetter.Apply(newParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
                                 parameter = newParameter;
-                                ReportStore.Insert(parameter, TransactionHolder.Transaction);
+                                ReportStore.Delete(parameter, TransactionHolder.Transaction);
                                 ReportStore.SetState(parameter, ChangeStateKind.Transaction);
                             }
                             typeIndex += PermissionCatalog.GetValue(6904);

@@ -115,7 +115,7 @@ namespace App.Reports
                                     prmNumuneno.USID = currentUser.USID;
                                     savedPrmNumuneno = prmNumuneno;
 
-                                    SampleNumberStore.SetTransaction(savedPrmNumuneno, TransactionHolder.Transaction);
+                                    SampleNumberStore.Delete(savedPrmNumuneno, TransactionHolder.Transaction);
                                     SampleNumberStore.Execute(savedPrmNumuneno, ChangeStateKind.Transaction);
                                 }
 
@@ -131,7 +131,7 @@ namespace App.Reports
                             singlePrmNumuneno.USID = currentUser.USID;
                             savedSinglePrmNumuneno = singlePrmNumuneno;
 
-                            SampleNumberStore.SetTransaction(savedSinglePrmNumuneno, TransactionHolder.Transaction);
+                            SampleNumberStore.Delete(savedSinglePrmNumuneno, TransactionHolder.Transaction);
                             SampleNumberStore.Execute(savedSinglePrmNumuneno, ChangeStateKind.Transaction);
                         }
 

@@ -163,13 +163,6 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class GridDataSourceSetter {
-
-        internal static void Invoke(GridControl grid, object dataSource) {
-            grid.DataSource = dataSource;
-        }
-    }
-
     internal sealed class GridCollectionClearer {
 
         internal static void Invoke(GridColumnCollection columns) {
@@ -411,7 +404,7 @@ namespace App.Reports {
     }
 
     /// <summary>
-    /// Grid columns and their saved layout.
+    /// A grid view's columns, laid out from a type's properties.
     /// </summary>
     internal sealed class GridHelper {
 
@@ -425,21 +418,6 @@ namespace App.Reports {
                 column.Caption = property.Name;
                 column.Visible = true;
             }
-        }
-
-        internal static void RefreshView(GridView view) {
-            GridLayoutHelper.SaveLayout(view);
-        }
-
-        internal static bool HasRows(GridView view) {
-            return GridLayoutHelper.RestoreLayout(view);
-        }
-    }
-
-    internal sealed class GridColumnsBuilder {
-
-        internal static void Apply(GridView view, Type type, ColumnLanguageOptions filter) {
-            GridHelper.SetColumns(view, type, filter);
         }
     }
 
@@ -993,7 +971,7 @@ namespace App.Reports {
         /// <summary>
         /// Ends the program once its preferences are kept.
         /// </summary>
-        internal static void ReloadPreferenceGrid() {
+        internal static void Invoke() {
             Application.Exit();
         }
     }

@@ -143,7 +143,7 @@ namespace App.Reports
                 {
                     ErrorHandler.WriteToEventViewer(ex, kurumId, ErrorTagsHolder.Lookup);
                 }
-                ApplicationCloser.ReloadPreferenceGrid();
+                ApplicationCloser.Invoke();
         }
         
 
@@ -284,7 +284,7 @@ namespace App.Reports
                     // home page.
                     if (isFromHomePage)
                     {
-                         ApplicationCloser.ReloadPreferenceGrid();
+                         ApplicationCloser.Invoke();
                     }
                 }
         }

@@ -44,9 +44,9 @@ namespace App.Reports
                 {
                     this.RefreshGridState(MenuItemIdReader.Invoke(closure.Target));
                 }
-                // GridDataSourceSetter is the same call that hands the loaded list to the grid at the end of
+                // GridDataBinder is the same call that hands the loaded list to the grid at the end of
                 // each branch. Here it is first given EmptyValueHolder.Value, before the view is reset.
-                GridDataSourceSetter.Invoke(this.gridControl, EmptyValueHolder.Value);
+                GridDataBinder.Invoke(this.gridControl, EmptyValueHolder.Value);
                 GridCollectionClearer.Invoke(GridColumnsReader.Invoke(this.gridView));
                 GridCollectionClearer.Invoke(FormatConditionsReader.Invoke(this.gridView));
                 GridSortingClearer.Invoke(this.gridView);
@@ -96,7 +96,7 @@ namespace App.Reports
                         Type raporType = TypeHandleConverter.Call(RaporTypeHandles.GetTypeHandle());
                         raporFilter = new ColumnLanguageOptions();
                         ColumnLanguageSetter.Invoke(raporFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
-                        GridColumnsBuilder.Apply(raporView, raporType, raporFilter);
+                        GridHelper.SetColumns(raporView, raporType, raporFilter);
                         // A second filter is built and applied to the same gridView only when
                         // HasGridRows returns false.
                         if (!this.HasGridRows(MenuItemIdReader.Invoke(closure.Target)))
@@ -105,10 +105,10 @@ namespace App.Reports
                             Type raporDetailType = TypeHandleConverter.Call(RaporTypeHandles.GetTypeHandle());
                             raporDetailFilter = new ColumnLanguageOptions();
                             ColumnLanguageSetter.Invoke(raporDetailFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
-                            GridColumnsBuilder.Apply(raporDetailView, raporDetailType, raporDetailFilter);
+                            GridHelper.SetColumns(raporDetailView, raporDetailType, raporDetailFilter);
                         }
                         // The list reaches the grid only after its filters have been applied.
-                        GridDataSourceSetter.Invoke(this.gridControl, raporlar);
+                        GridDataBinder.Invoke(this.gridControl, raporlar);
                         break;
 
                     case 2:
@@ -126,16 +126,16 @@ namespace App.Reports
                         Type numunenoType = TypeHandleConverter.Call(NumunenoTypeHandles.GetTypeHandle());
                         numunenoFilter = new ColumnLanguageOptions();
                         ColumnLanguageSetter.Invoke(numunenoFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
-                        GridColumnsBuilder.Apply(numunenoView, numunenoType, numunenoFilter);
+                        GridHelper.SetColumns(numunenoView, numunenoType, numunenoFilter);
                         if (!this.HasGridRows(MenuItemIdReader.Invoke(closure.Target)))
                         {
                             GridView numunenoDetailView = this.gridView;
                             Type numunenoDetailType = TypeHandleConverter.Call(NumunenoTypeHandles.GetTypeHandle());
                             numunenoDetailFilter = new ColumnLanguageOptions();
                             ColumnLanguageSetter.Invoke(numunenoDetailFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
-                            GridColumnsBuilder.Apply(numunenoDetailView, numunenoDetailType, numunenoDetailFilter);
+                            GridHelper.SetColumns(numunenoDetailView, numunenoDetailType, numunenoDetailFilter);
                         }
-                        GridDataSourceSetter.Invoke(this.gridControl, numunenolars);
+                        GridDataBinder.Invoke(this.gridControl, numunenolars);
                         break;
 
                     case 3:
@@ -152,16 +152,16 @@ namespace App.Reports
                         Type yapiType = TypeHandleConverter.Call(YapiTypeHandles.GetTypeHandle());
                         yapiFilter = new ColumnLanguageOptions();
                         ColumnLanguageSetter.Invoke(yapiFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
-                        GridColumnsBuilder.Apply(yapiView, yapiType, yapiFilter);
+                        GridHelper.SetColumns(yapiView, yapiType, yapiFilter);
                         if (!this.HasGridRows(MenuItemIdReader.Invoke(closure.Target)))
                         {
                             GridView yapiDetailView = this.gridView;
                             Type yapiDetailType = TypeHandleConverter.Call(YapiTypeHandles.GetTypeHandle());
                             yapiDetailFilter = new ColumnLanguageOptions();
                             ColumnLanguageSetter.Invoke(yapiDetailFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
-                            GridColumnsBuilder.Apply(yapiDetailView, yapiDetailType, yapiDetailFilter);
+                            GridHelper.SetColumns(yapiDetailView, yapiDetailType, yapiDetailFilter);
                         }
-                        GridDataSourceSetter.Invoke(this.gridControl, yapilar);
+                        GridDataBinder.Invoke(this.gridControl, yapilar);
                         break;
 
                     case 0:

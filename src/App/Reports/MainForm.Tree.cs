@@ -221,7 +221,7 @@ namespace App.Reports
             try
             {
                 if (gridControl.Visible)
-                    GridHelper.RefreshView(gridView);
+                    GridLayoutHelper.SaveLayout(gridView);
             }
             catch (Exception ex)
             {
@@ -234,7 +234,7 @@ namespace App.Reports
         {
             try
             {
-                return GridHelper.HasRows(gridView);
+                return GridLayoutHelper.RestoreLayout(gridView);
             }
             catch (Exception ex)
             {

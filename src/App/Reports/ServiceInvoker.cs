@@ -962,7 +962,7 @@ namespace App.Reports
                     // replacement call threw first, so closing is guarded.
                     if (x != null)
                     {
-                        CommonClientCloser.Invoke(x);
+                        ServiceClientCloser.Invoke(x);
                     }
                 }
 

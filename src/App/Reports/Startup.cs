@@ -129,7 +129,7 @@ namespace App.Reports
                     bool debugValue = DebugModeReader.Invoke();
                     ErrorHandler.LogInfo(debugKey, BooleanTextConverter.Invoke(ref debugValue));
                     SetupApplicationNameSetter.Execute(AppDomainSetupReader.Execute(ThreadDomainReader.Invoke()), installInfo);
-                    BaseProbingDisallowSetter.Execute(SettingsReader.Execute(ThreadDomainReader.Invoke()), PermissionCatalog.GetValue(8040) != 0);
+                    BaseProbingDisallowSetter.Execute(AppDomainSetupReader.Execute(ThreadDomainReader.Invoke()), PermissionCatalog.GetValue(8040) != 0);
                     FormSkinsEnabler.Invoke();
                     LookAndFeelSkinSetter.Execute(DefaultLookAndFeelReader.Invoke(), FallbackTextFormatter.Format(StoredSkinNameReader.Execute(DefaultAppSettingsReader.Invoke()), LookAndFeelSkinNameReader.Execute(DefaultLookAndFeelReader.Invoke())));
                     SessionInitializer.Invoke(SettingsManager.Load(ConnectionStringReader.Invoke()));
@@ -244,7 +244,7 @@ namespace App.Reports
         private static bool RunUpdateScripts()
         {
             BaseForm waitForm = null;
-            QueryRunner query = null;
+            SqlSorgusu query = null;
             DataTable table = null;
             string versionText = null;
             int currentVersion = 0;
@@ -256,12 +256,12 @@ namespace App.Reports
             int scriptVersion = 0;
             StreamReader reader = null;
             Exception error = null;
-            QueryRunner newQuery = null;
+            SqlSorgusu newQuery = null;
             long? logId = null;
             try
             {
                 waitForm = new BaseForm();
-                newQuery = new QueryRunner();
+                newQuery = new SqlSorgusu();
                 QuerySqlSetter.Execute(newQuery, TextResources.GetString(15459));
                 query = newQuery;
                 table = query.GetDataTable();
