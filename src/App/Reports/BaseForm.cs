@@ -35,7 +35,7 @@ namespace App.Reports
         /// A report form's work when the main window activates it (SalesChartForm.IsActive), so
         /// it sees what its Load handler set up and what the main window handed it.
         /// </summary>
-        protected virtual void OnLoad()
+        protected virtual void OnReportActivated()
         {
         }
 

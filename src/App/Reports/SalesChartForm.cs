@@ -55,10 +55,9 @@ public class SalesChartForm : BaseForm
                 AnaChart.Series.Clear();
                 AnaChart.Titles.Clear();
                 if (value && !string.IsNullOrEmpty(MusteriAdi))
-                    OnLoad();
+                    OnReportActivated();
             }
         }
-        // Constructor
         public SalesChartForm()
         {
             InitializeComponent();
@@ -74,10 +73,10 @@ public class SalesChartForm : BaseForm
             AnaChart.OptionsPrint.SizeMode = DevExpress.XtraCharts.Printing.PrintSizeMode.Zoom;
         }
 
-        protected override void OnLoad()
+        protected override void OnReportActivated()
         {
-            IslemleriFormdaYap();
-            base.OnLoad();
+            BuildChart();
+            base.OnReportActivated();
         }
 
         /// <summary>
@@ -89,7 +88,7 @@ public class SalesChartForm : BaseForm
             return ad == null ? null : ad.Replace("]", "]]");
         }
 
-        private void IslemleriFormdaYap()
+        private void BuildChart()
         {
             DateTime varsayilanTarih = new DateTime(1900, 1, 1);
             // The selected id is read before the queries run and restored afterwards, so
@@ -136,7 +135,7 @@ public class SalesChartForm : BaseForm
                         {
                             if (liste.Rows.Count > 0)
                             {
-                                ShowAyEn12AyTable(liste);
+                                ShowSeriesPerAmount(liste);
                             }
                         }
                     }
@@ -155,14 +154,14 @@ public class SalesChartForm : BaseForm
                         {
                             if (liste.Rows.Count > 0)
                             {
-                                ShowAyEn12AyTable(liste);
+                                ShowSeriesPerAmount(liste);
                             }
                         }
                     }
                     break;
                 case StatusKind.Running:
                     {
-                        DateTime ilkTarih = ObjectMapper.ToDateTime((object)ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih), varsayilanTarih);
+                        DateTime ilkTarih = ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih);
                         DateTime sonTarih = ObjectMapper.ToDateTime(DteSonTarih.EditValue, DateTime.Now.Date);
                         sorgu.Sql = string.Format("SELECT Yil, Ay, Gun, SUM(Tutar) AS Tutar FROM ({0}) AS T GROUP BY Yil, Ay, Gun",
                                                   string.Format(GunlukTutarSql, ilkTarih.ToString("MM/dd/yyyy"),
@@ -173,7 +172,7 @@ public class SalesChartForm : BaseForm
                         {
                             if (liste.Rows.Count > 0)
                             {
-                                ShowAyEn12AyTable(liste);
+                                ShowSeriesPerAmount(liste);
                             }
                         }
                     }
@@ -194,7 +193,7 @@ public class SalesChartForm : BaseForm
                         {
                             if (liste.Rows.Count > 0)
                             {
-                                ShowAyEn12AyTable(liste);
+                                ShowSeriesPerAmount(liste);
                             }
                         }
                     }
@@ -211,7 +210,7 @@ public class SalesChartForm : BaseForm
                         {
                             if (liste.Rows.Count > 0)
                             {
-                                ShowAyEn12AyTable(liste);
+                                ShowSeriesPerAmount(liste);
                             }
                         }
                     }
@@ -226,7 +225,7 @@ public class SalesChartForm : BaseForm
                         liste = sorgu.GetDataTable();
                         if (liste != null && liste.Rows.Count > 0)
                         {
-                            ShowAyEn12AyTable(liste);
+                            ShowSeriesPerAmount(liste);
                         }
                     }
                     break;
@@ -236,7 +235,7 @@ public class SalesChartForm : BaseForm
                         DateTime ilkGun = ilkTarih.Date;
                         DateTime sonTarih = ObjectMapper.ToDateTime(DteSonTarih.EditValue, DateTime.Now.Date);
                         DateTime sonGun = sonTarih.Date;
-                        // Only two columns are selected, because ShowYillikTable reads the
+                        // Only two columns are selected, because ShowSingleSeries reads the
                         // argument from column 0 and the value from column 1.
                         sorgu.Sql = string.Format("SELECT Yil, SUM([{2}]) AS Tutar FROM CikartTutarlariTablosu WHERE Tarih >= '{0}' AND Tarih <= '{1}' GROUP BY Yil ORDER BY Yil",
                                                   ilkGun.ToString("MM/dd/yyyy"), sonGun.ToString("MM/dd/yyyy"), KolonAdi(MusteriAdi));
@@ -245,7 +244,7 @@ public class SalesChartForm : BaseForm
                         {
                             if (liste.Rows.Count > 0)
                             {
-                                ShowYillikTable(liste);
+                                ShowSingleSeries(liste);
                             }
                         }
                     }
@@ -266,7 +265,7 @@ public class SalesChartForm : BaseForm
                         {
                             if (liste.Rows.Count > 0)
                             {
-                                ShowYillikTable(liste);
+                                ShowSingleSeries(liste);
                             }
                         }
                     }
@@ -294,10 +293,9 @@ public class SalesChartForm : BaseForm
             // the chart with no title.
             if (AnaChart.Series.Count > 0)
             {
-                ChartTitleCollection basliklar = AnaChart.Titles;
                 ChartTitle baslik = new ChartTitle();
                 baslik.Text = RaporPeriyoduCmb.Text;
-                basliklar.Add(baslik);
+                AnaChart.Titles.Add(baslik);
             }
         }
 
@@ -305,31 +303,28 @@ public class SalesChartForm : BaseForm
         /// This creates one bar series per distinct Tutar text. The sort is by string, so "100"
         /// comes before "20".
         /// </summary>
-        private void ShowAyEn12AyTable(DataTable e)
+        private void ShowSeriesPerAmount(DataTable tablo)
         {
-            foreach (string grade in e.Rows.Cast<DataRow>().Select(dataRow => dataRow[TablolarStruct.Tutar].ToString()).Distinct()
+            foreach (string tutar in tablo.Rows.Cast<DataRow>().Select(dataRow => dataRow[TablolarStruct.Tutar].ToString()).Distinct()
                     .OrderBy(s => s).ToList())
             {
-                // Kaynağı seçilen grade atıyoruz.
-                Series aSeries = new Series(grade, ViewType.Bar);
+                // Seriyi seçilen tutarın satırlarına bağlıyoruz.
+                Series aSeries = new Series(tutar, ViewType.Bar);
                 AnaChart.Series.Add(aSeries);
                 // The filter compares Tutar against a quoted literal of the same text the series
                 // was named from. ToTable copies the filtered rows, so each series keeps its own
                 // rows after the filter changes on the next pass. The last filter stays set on
-                // e.DefaultView when the loop ends.
-                e.DefaultView.RowFilter = string.Format(TablolarStruct.Tutar + " = '{0}'", grade);
-                aSeries.DataSource = e.DefaultView.ToTable();
+                // tablo.DefaultView when the loop ends.
+                tablo.DefaultView.RowFilter = string.Format(TablolarStruct.Tutar + " = '{0}'", tutar);
+                aSeries.DataSource = tablo.DefaultView.ToTable();
                 aSeries.ArgumentScaleType = ScaleType.Qualitative;
                 aSeries.ArgumentDataMember = TutarTextleri.Tarih;
                 aSeries.ValueScaleType = ScaleType.Numerical;
-                ValueDataMemberCollection DataMemberas = aSeries.ValueDataMembers;
-
-                var dataMembers = new[] { TutarTextleri.Tutar };
-                DataMemberas.AddRange(dataMembers);
+                aSeries.ValueDataMembers.AddRange(new[] { TutarTextleri.Tutar });
                 aSeries.LabelsVisibility = DefaultBoolean.True;
             }
             // Axis titles are set even when the loop added no series.
-            XYDiagram diagram = ((XYDiagram)(AnaChart.Diagram));
+            XYDiagram diagram = (XYDiagram)AnaChart.Diagram;
             diagram.AxisX.Title.Text = TutarTextleri.Tarih;
             diagram.AxisX.Label.Angle = 0;
             diagram.AxisX.Label.EnableAntialiasing = DefaultBoolean.True;
@@ -342,16 +337,13 @@ public class SalesChartForm : BaseForm
         /// This builds a single series with one point per row. The argument is the first column's
         /// text and the value is the second column converted to double.
         /// </summary>
-        private void ShowYillikTable(DataTable e)
+        private void ShowSingleSeries(DataTable tablo)
         {
             Series aSeries = new Series(TutarTextleri.AylikNetTutar, ViewType.Bar);
-            foreach (DataRow row in e.Rows)
+            foreach (DataRow row in tablo.Rows)
             {
-                SeriesPointCollection noktalar = aSeries.Points;
                 string arguman = row[0].ToString();
-                double[] degerler = new double[1];
-                degerler[0] = ObjectMapper.ToDouble(row[1]);
-                noktalar.Add(new SeriesPoint(arguman, degerler));
+                aSeries.Points.Add(new SeriesPoint(arguman, ObjectMapper.ToDouble(row[1])));
             }
 
             AnaChart.Series.Add(aSeries);
@@ -361,7 +353,7 @@ public class SalesChartForm : BaseForm
 
         private void RaporPeriyoduCmb_SelectedIndexChanged(object sender, EventArgs e)
         {
-            IslemleriFormdaYap();
+            BuildChart();
         }
 
         private void YazdirBtn_Click(object sender, EventArgs e)
