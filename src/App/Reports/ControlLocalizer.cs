@@ -20,11 +20,6 @@ namespace App.Reports
             provider.SetValidationRule(control, caption);
         }
 
-        public static void Localize(ValidationProvider provider, string caption, Control control)
-        {
-            SetValidationRule(provider, caption, control);
-        }
-
         public static bool HasErrors<T>(IEnumerable<T> items)
         {
             return items.OfType<IDataErrorInfo>().Any(item => !string.IsNullOrEmpty(item.Error));

@@ -13,8 +13,8 @@ namespace App.Reports {
         /// </summary>
         void SettingsForm_Load(object sender, EventArgs e) {
             try {
-                ControlLocalizer.Localize(validationProvider, TextResources.GetString(12479), (Control)txtPassword);
-                ControlLocalizer.Localize(validationProvider, TextResources.GetString(4406), (Control)txtUserName);
+                ControlLocalizer.SetValidationRule(validationProvider, TextResources.GetString(12479), txtPassword);
+                ControlLocalizer.SetValidationRule(validationProvider, TextResources.GetString(4406), txtUserName);
             }
             catch (Exception ex) {
                 ErrorLogger.LogEventError(ex, this, sender, e);
@@ -24,7 +24,7 @@ namespace App.Reports {
 
         void btnNext_Click(object sender, EventArgs e) {
             try {
-                bool isValid = validationProvider.Validate();
+                validationProvider.Validate();
             }
             catch (Exception ex) {
                 ErrorLogger.LogEventError(ex, this, sender, e);
