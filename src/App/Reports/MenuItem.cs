@@ -12,8 +12,7 @@ namespace App.Reports {
 		/// Kind starts from a catalog value, not from the enum's zero default.
 		/// </summary>
 		private OptionKind kind = (OptionKind)ResourceIds.GetValue(6692);
-		public bool
-			Focused {
+		public bool Focused {
 			get {
 				return focused;
 			}
@@ -22,8 +21,7 @@ namespace App.Reports {
 			}
 		}
 
-		public int
-			Id {
+		public int Id {
 			get {
 				return id;
 			}
