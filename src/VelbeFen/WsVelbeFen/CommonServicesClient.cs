@@ -28,8 +28,7 @@ namespace VelbeFen.WsVelbeFen
 
         public SonucOfdateTime ServerTime()
         {
-            ICommonServices obj = Channel;
-            return obj.ServerTime();
+            return Channel.ServerTime();
         }
     }
 }

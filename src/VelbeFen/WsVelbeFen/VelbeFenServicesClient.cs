@@ -28,71 +28,60 @@ namespace VelbeFen.WsVelbeFen
 
         public SonucOfVelbeFenKullaniciD3WTrpqc Giris(VelbeFenKullanici kullanici)
         {
-            IVelbeFenServices obj = Channel;
-            return obj.Giris(kullanici);
+            return Channel.Giris(kullanici);
         }
 
         public SonucOfVelbeFenKullaniciD3WTrpqc SifreHatirlat(string kullaniciAdi, string ePosta)
         {
-            IVelbeFenServices obj = Channel;
-            return obj.SifreHatirlat(kullaniciAdi, ePosta);
+            return Channel.SifreHatirlat(kullaniciAdi, ePosta);
         }
 
         public SonucOfArrayOfVelbeFenMusteriD3WTrpqc MusteriListesi(VelbeFenKullanici kullanici)
         {
-            IVelbeFenServices obj = Channel;
-            return obj.MusteriListesi(kullanici);
+            return Channel.MusteriListesi(kullanici);
         }
 
         public SonucOfArrayOfVelbeFenLabsD3WTrpqc LaboratuvarListesi(VelbeFenKullanici kullanici)
         {
-            IVelbeFenServices obj = Channel;
-            return obj.LaboratuvarListesi(kullanici);
+            return Channel.LaboratuvarListesi(kullanici);
         }
 
 
         public SonucOfArrayOfVelbeFenYapiD3WTrpqc YapiListesi(VelbeFenKullanici kullanici)
         {
-            IVelbeFenServices obj = Channel;
-            return obj.YapiListesi(kullanici);
+            return Channel.YapiListesi(kullanici);
         }
 
         public SonucOfArrayOfVelbeFenRaporD3WTrpqc RaporListesi(VelbeFenKullanici kullanici)
         {
-            IVelbeFenServices obj = Channel;
-            return obj.RaporListesi(kullanici);
+            return Channel.RaporListesi(kullanici);
         }
 
 
 
         public SonucOfArrayOfVelbeFenNumunenoD3WTrpqc NumuneNoListesi(VelbeFenKullanici kullanici)
         {
-            IVelbeFenServices obj = Channel;
-            return obj.NumuneNoListesi(kullanici);
+            return Channel.NumuneNoListesi(kullanici);
         }
 
         public SonucOfArrayOfVelbeFenBetonD3WTrpqc BetonListesi(VelbeFenKullanici kullanici)
         {
-            IVelbeFenServices obj = Channel;
-            return obj.BetonListesi(kullanici);
+            return Channel.BetonListesi(kullanici);
         }
 
         public SonucOfArrayOfVelbeFenCelikD3WTrpqc CelikListesi(VelbeFenKullanici kullanici)
         {
-            IVelbeFenServices obj = Channel;
-            return obj.CelikListesi(kullanici);
+            return Channel.CelikListesi(kullanici);
         }
 
         public SonucOfArrayOfVelbeFenKarotD3WTrpqc KarotListesi(VelbeFenKullanici kullanici)
         {
-            IVelbeFenServices obj = Channel;
-            return obj.KarotListesi(kullanici);
+            return Channel.KarotListesi(kullanici);
         }
 
         public Sonuc MesajGonder(Mesaj mesaj)
         {
-            IVelbeFenServices obj = Channel;
-            return obj.MesajGonder(mesaj);
+            return Channel.MesajGonder(mesaj);
         }
     }
 }
