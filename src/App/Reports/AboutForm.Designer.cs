@@ -210,7 +210,7 @@ namespace App.Reports
 			this.hyperLinkEdit1.Size = new System.Drawing.Size(124, 20);
 			this.hyperLinkEdit1.TabIndex = 12;
 			this.hyperLinkEdit1.ToolTip = "www.yazilimevi.example";
-			this.hyperLinkEdit1.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.hlServisBlg_OpenLink);
+			this.hyperLinkEdit1.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.hyperLinkEdit1_OpenLink);
 			// 
 			// AboutForm
 			// 

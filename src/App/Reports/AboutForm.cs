@@ -143,7 +143,7 @@ namespace App.Reports
 			#endregion
 		}
 
-		private void hlServisBlg_OpenLink( object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e )
+		private void hyperLinkEdit1_OpenLink( object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e )
 		{
 			HyperLinkEdit linkEdit = null;
 
