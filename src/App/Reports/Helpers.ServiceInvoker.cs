@@ -98,21 +98,21 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class LabQuery {
+    internal sealed class LabListFetcher {
 
         internal static SonucOfArrayOfVelbeFenLabsD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
             return ServiceCall.Run(() => client.LaboratuvarListesi(user));
         }
     }
 
-    internal sealed class StructureQuery {
+    internal sealed class StructureListFetcher {
 
         internal static SonucOfArrayOfVelbeFenYapiD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
             return ServiceCall.Run(() => client.YapiListesi(user));
         }
     }
 
-    internal sealed class SteelQuery {
+    internal sealed class SteelListFetcher {
 
         internal static SonucOfArrayOfVelbeFenCelikD3WTrpqc Invoke(VelbeFenServicesClient client, VelbeFenKullanici user) {
             return ServiceCall.Run(() => client.CelikListesi(user));

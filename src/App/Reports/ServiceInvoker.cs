@@ -193,7 +193,7 @@ namespace App.Reports
                 try
                 {
                     CheckLicense();
-                    rst = LabQuery.Invoke(x, e);
+                    rst = LabListFetcher.Invoke(x, e);
                     rst.CheckResult();
                     result = rst;
                 }
@@ -311,7 +311,7 @@ namespace App.Reports
                 SonucOfArrayOfVelbeFenYapiD3WTrpqc result;
                 try
                 {
-                    rst = StructureQuery.Invoke(x, e);
+                    rst = StructureListFetcher.Invoke(x, e);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
@@ -483,7 +483,7 @@ namespace App.Reports
                 SonucOfArrayOfVelbeFenCelikD3WTrpqc result;
                 try
                 {
-                    rst = SteelQuery.Invoke(x, e);
+                    rst = SteelListFetcher.Invoke(x, e);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
