@@ -103,23 +103,23 @@ namespace App.Reports
         /// Fetches the user record. This method and GetLabResults are the only fetchers that run
         /// the licence check first and inspect the reply with CheckResult.
         /// </summary>
-        public static SonucOfVelbeFenKullaniciD3WTrpqc GetUserResult(VelbeFenKullanici e)
+        public static SonucOfVelbeFenKullaniciD3WTrpqc GetUserResult(VelbeFenKullanici user)
         {
-            VelbeFenServicesClient x = null;
+            VelbeFenServicesClient client = null;
             SonucOfVelbeFenKullaniciD3WTrpqc rst = null, notFound = null, timedOut = null;
             Exception error = null;
             SonucOfVelbeFenKullaniciD3WTrpqc failed = null;
             long? errorId = null;
             try
             {
-                x = ReportClientFactory.Call();
+                client = ReportClientFactory.Call();
                 SonucOfVelbeFenKullaniciD3WTrpqc result;
                 try
                 {
                     // The licence check sits inside the guarded block, so anything it throws
                     // becomes a failed result here instead of reaching the caller.
                     CheckLicense();
-                    rst = UserLoginCaller.Invoke(x, e);
+                    rst = UserLoginCaller.Invoke(client, user);
                     // Runs before the reply is returned. If CheckResult throws, the generic catch
                     // below replaces the reply with a failed result.
                     rst.CheckResult();
@@ -160,7 +160,7 @@ namespace App.Reports
                     // Runs on success and on every handled failure, but only after the client was
                     // created. If client creation throws, control goes straight to the outer
                     // catch.
-                    ServiceClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(client);
                 }
 
                 return result;
@@ -170,7 +170,7 @@ namespace App.Reports
                 // Reached only for exceptions outside the inner handlers, such as client creation
                 // or the finally step. Every local is logged, so the log shows how far the call
                 // got.
-                ErrorLogger.LogWithSevenValues(ex, e, x, rst, notFound, timedOut, error, failed);
+                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -179,21 +179,21 @@ namespace App.Reports
         /// Fetches laboratories. It follows the same licence-check-then-CheckResult order as
         /// GetUserResult.
         /// </summary>
-        public static SonucOfArrayOfVelbeFenLabsD3WTrpqc GetLabResults(VelbeFenKullanici e)
+        public static SonucOfArrayOfVelbeFenLabsD3WTrpqc GetLabResults(VelbeFenKullanici user)
         {
-            VelbeFenServicesClient x = null;
+            VelbeFenServicesClient client = null;
             SonucOfArrayOfVelbeFenLabsD3WTrpqc rst = null, notFound = null, timedOut = null;
             Exception error = null;
             SonucOfArrayOfVelbeFenLabsD3WTrpqc failed = null;
             long? errorId = null;
             try
             {
-                x = ReportClientFactory.Call();
+                client = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenLabsD3WTrpqc result;
                 try
                 {
                     CheckLicense();
-                    rst = LabListFetcher.Invoke(x, e);
+                    rst = LabListFetcher.Invoke(client, user);
                     rst.CheckResult();
                     result = rst;
                 }
@@ -224,14 +224,14 @@ namespace App.Reports
                 }
                 finally
                 {
-                    ServiceClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(client);
                 }
 
                 return result;
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, e, x, rst, notFound, timedOut, error, failed);
+                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -240,20 +240,20 @@ namespace App.Reports
         /// Fetches customers. There is no licence check and no CheckResult, so the reply is
         /// returned exactly as received.
         /// </summary>
-        public static SonucOfArrayOfVelbeFenMusteriD3WTrpqc GetCustomerResults(VelbeFenKullanici e)
+        public static SonucOfArrayOfVelbeFenMusteriD3WTrpqc GetCustomerResults(VelbeFenKullanici user)
         {
-            VelbeFenServicesClient x = null;
+            VelbeFenServicesClient client = null;
             SonucOfArrayOfVelbeFenMusteriD3WTrpqc rst = null, notFound = null, timedOut = null;
             Exception error = null;
             SonucOfArrayOfVelbeFenMusteriD3WTrpqc failed = null;
             long? errorId = null;
             try
             {
-                x = ReportClientFactory.Call();
+                client = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenMusteriD3WTrpqc result;
                 try
                 {
-                    rst = CustomerListFetcher.Invoke(x, e);
+                    rst = CustomerListFetcher.Invoke(client, user);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
@@ -282,14 +282,14 @@ namespace App.Reports
                 }
                 finally
                 {
-                    ServiceClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(client);
                 }
 
                 return result;
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, e, x, rst, notFound, timedOut, error, failed);
+                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -298,20 +298,20 @@ namespace App.Reports
         /// Fetches structures. As with customers, there is no licence check and no CheckResult on
         /// the reply.
         /// </summary>
-        public static SonucOfArrayOfVelbeFenYapiD3WTrpqc GetStructureResults(VelbeFenKullanici e)
+        public static SonucOfArrayOfVelbeFenYapiD3WTrpqc GetStructureResults(VelbeFenKullanici user)
         {
-            VelbeFenServicesClient x = null;
+            VelbeFenServicesClient client = null;
             SonucOfArrayOfVelbeFenYapiD3WTrpqc rst = null, notFound = null, timedOut = null;
             Exception error = null;
             SonucOfArrayOfVelbeFenYapiD3WTrpqc failed = null;
             long? errorId = null;
             try
             {
-                x = ReportClientFactory.Call();
+                client = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenYapiD3WTrpqc result;
                 try
                 {
-                    rst = StructureListFetcher.Invoke(x, e);
+                    rst = StructureListFetcher.Invoke(client, user);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
@@ -340,14 +340,14 @@ namespace App.Reports
                 }
                 finally
                 {
-                    ServiceClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(client);
                 }
 
                 return result;
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, e, x, rst, notFound, timedOut, error, failed);
+                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -355,20 +355,20 @@ namespace App.Reports
         /// <summary>
         /// Fetches sample numbers. The reply is returned unchecked.
         /// </summary>
-        public static SonucOfArrayOfVelbeFenNumunenoD3WTrpqc GetSampleNumberResults(VelbeFenKullanici e)
+        public static SonucOfArrayOfVelbeFenNumunenoD3WTrpqc GetSampleNumberResults(VelbeFenKullanici user)
         {
-            VelbeFenServicesClient x = null;
+            VelbeFenServicesClient client = null;
             SonucOfArrayOfVelbeFenNumunenoD3WTrpqc rst = null, notFound = null, timedOut = null;
             Exception error = null;
             SonucOfArrayOfVelbeFenNumunenoD3WTrpqc failed = null;
             long? errorId = null;
             try
             {
-                x = ReportClientFactory.Call();
+                client = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenNumunenoD3WTrpqc result;
                 try
                 {
-                    rst = SampleNumberListFetcher.Invoke(x, e);
+                    rst = SampleNumberListFetcher.Invoke(client, user);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
@@ -397,14 +397,14 @@ namespace App.Reports
                 }
                 finally
                 {
-                    ServiceClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(client);
                 }
 
                 return result;
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, e, x, rst, notFound, timedOut, error, failed);
+                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -413,20 +413,20 @@ namespace App.Reports
         /// Fetches concrete records. The failure text uses its own resource string, which the steel
         /// and core fetchers share.
         /// </summary>
-        public static SonucOfArrayOfVelbeFenBetonD3WTrpqc GetConcreteResults(VelbeFenKullanici e)
+        public static SonucOfArrayOfVelbeFenBetonD3WTrpqc GetConcreteResults(VelbeFenKullanici user)
         {
-            VelbeFenServicesClient x = null;
+            VelbeFenServicesClient client = null;
             SonucOfArrayOfVelbeFenBetonD3WTrpqc rst = null, notFound = null, timedOut = null;
             Exception error = null;
             SonucOfArrayOfVelbeFenBetonD3WTrpqc failed = null;
             long? errorId = null;
             try
             {
-                x = ReportClientFactory.Call();
+                client = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenBetonD3WTrpqc result;
                 try
                 {
-                    rst = ConcreteListFetcher.Invoke(x, e);
+                    rst = ConcreteListFetcher.Invoke(client, user);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
@@ -455,14 +455,14 @@ namespace App.Reports
                 }
                 finally
                 {
-                    ServiceClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(client);
                 }
 
                 return result;
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, e, x, rst, notFound, timedOut, error, failed);
+                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -470,20 +470,20 @@ namespace App.Reports
         /// <summary>
         /// Fetches steel records. The reply is returned unchecked.
         /// </summary>
-        public static SonucOfArrayOfVelbeFenCelikD3WTrpqc GetSteelResults(VelbeFenKullanici e)
+        public static SonucOfArrayOfVelbeFenCelikD3WTrpqc GetSteelResults(VelbeFenKullanici user)
         {
-            VelbeFenServicesClient x = null;
+            VelbeFenServicesClient client = null;
             SonucOfArrayOfVelbeFenCelikD3WTrpqc rst = null, notFound = null, timedOut = null;
             Exception error = null;
             SonucOfArrayOfVelbeFenCelikD3WTrpqc failed = null;
             long? errorId = null;
             try
             {
-                x = ReportClientFactory.Call();
+                client = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenCelikD3WTrpqc result;
                 try
                 {
-                    rst = SteelListFetcher.Invoke(x, e);
+                    rst = SteelListFetcher.Invoke(client, user);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
@@ -512,14 +512,14 @@ namespace App.Reports
                 }
                 finally
                 {
-                    ServiceClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(client);
                 }
 
                 return result;
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, e, x, rst, notFound, timedOut, error, failed);
+                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -527,20 +527,20 @@ namespace App.Reports
         /// <summary>
         /// Fetches core records. The reply is returned unchecked.
         /// </summary>
-        public static SonucOfArrayOfVelbeFenKarotD3WTrpqc GetCoreResults(VelbeFenKullanici e)
+        public static SonucOfArrayOfVelbeFenKarotD3WTrpqc GetCoreResults(VelbeFenKullanici user)
         {
-            VelbeFenServicesClient x = null;
+            VelbeFenServicesClient client = null;
             SonucOfArrayOfVelbeFenKarotD3WTrpqc rst = null, notFound = null, timedOut = null;
             Exception error = null;
             SonucOfArrayOfVelbeFenKarotD3WTrpqc failed = null;
             long? errorId = null;
             try
             {
-                x = ReportClientFactory.Call();
+                client = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenKarotD3WTrpqc result;
                 try
                 {
-                    rst = CoreSampleListFetcher.Invoke(x, e);
+                    rst = CoreSampleListFetcher.Invoke(client, user);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
@@ -569,14 +569,14 @@ namespace App.Reports
                 }
                 finally
                 {
-                    ServiceClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(client);
                 }
 
                 return result;
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, e, x, rst, notFound, timedOut, error, failed);
+                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -584,20 +584,20 @@ namespace App.Reports
         /// <summary>
         /// Fetches report records. The reply is returned unchecked.
         /// </summary>
-        public static SonucOfArrayOfVelbeFenRaporD3WTrpqc GetReportResults(VelbeFenKullanici e)
+        public static SonucOfArrayOfVelbeFenRaporD3WTrpqc GetReportResults(VelbeFenKullanici user)
         {
-            VelbeFenServicesClient x = null;
+            VelbeFenServicesClient client = null;
             SonucOfArrayOfVelbeFenRaporD3WTrpqc rst = null, notFound = null, timedOut = null;
             Exception error = null;
             SonucOfArrayOfVelbeFenRaporD3WTrpqc failed = null;
             long? errorId = null;
             try
             {
-                x = ReportClientFactory.Call();
+                client = ReportClientFactory.Call();
                 SonucOfArrayOfVelbeFenRaporD3WTrpqc result;
                 try
                 {
-                    rst = ReportListFetcher.Invoke(x, e);
+                    rst = ReportListFetcher.Invoke(client, user);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
@@ -626,14 +626,14 @@ namespace App.Reports
                 }
                 finally
                 {
-                    ServiceClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(client);
                 }
 
                 return result;
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, e, x, rst, notFound, timedOut, error, failed);
+                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -915,21 +915,21 @@ namespace App.Reports
         /// </summary>
         public static SonucOfdateTime GetServerTime()
         {
-            CommonServicesClient x = null;
+            CommonServicesClient client = null;
             SonucOfdateTime rst = null, notFound = null, timedOut = null;
             Exception error = null;
             SonucOfdateTime failed = null;
             long? errorId = null;
             try
             {
-                // If the client factory call below throws, x still refers to this instance when
-                // the finally block runs.
-                x = CommonClientHolder.CommonServices;
+                // If the factory call below throws, client still refers to this instance when the
+                // finally block runs.
+                client = CommonClientHolder.CommonServices;
                 SonucOfdateTime result;
                 try
                 {
-                    x = CommonClientFactory.Call();
-                    rst = ServerTimeFetcher.Invoke(x);
+                    client = CommonClientFactory.Call();
+                    rst = ServerTimeFetcher.Invoke(client);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
@@ -958,11 +958,11 @@ namespace App.Reports
                 }
                 finally
                 {
-                    // x can be null here, for example when the shared instance was null and the
-                    // replacement call threw first, so closing is guarded.
-                    if (x != null)
+                    // client can be null here, for example when the shared instance was null and
+                    // the replacement call threw first, so closing is guarded.
+                    if (client != null)
                     {
-                        ServiceClientCloser.Invoke(x);
+                        ServiceClientCloser.Invoke(client);
                     }
                 }
 
@@ -970,7 +970,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSixValues(ex, x, rst, notFound, timedOut, error, failed);
+                ErrorLogger.LogWithSixValues(ex, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -1023,20 +1023,20 @@ namespace App.Reports
         /// Sends a message through the report service. No licence check and no CheckResult run, and
         /// failures come back as a result of the base reply type.
         /// </summary>
-        public static VelbeFen.WsVelbeFen.Sonuc SendMessage(Mesaj e)
+        public static VelbeFen.WsVelbeFen.Sonuc SendMessage(Mesaj message)
         {
-            VelbeFenServicesClient x = null;
+            VelbeFenServicesClient client = null;
             VelbeFen.WsVelbeFen.Sonuc rst = null, notFound = null, timedOut = null;
             Exception error = null;
             VelbeFen.WsVelbeFen.Sonuc failed = null;
             long? errorId = null;
             try
             {
-                x = ReportClientFactory.Call();
+                client = ReportClientFactory.Call();
                 VelbeFen.WsVelbeFen.Sonuc result;
                 try
                 {
-                    rst = ServiceMessageSender.Invoke(x, e);
+                    rst = ServiceMessageSender.Invoke(client, message);
                     result = rst;
                 }
                 catch (EndpointNotFoundException)
@@ -1065,14 +1065,14 @@ namespace App.Reports
                 }
                 finally
                 {
-                    ServiceClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(client);
                 }
 
                 return result;
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, e, x, rst, notFound, timedOut, error, failed);
+                ErrorLogger.LogWithSevenValues(ex, message, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
