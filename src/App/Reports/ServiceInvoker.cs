@@ -30,25 +30,25 @@ namespace App.Reports
         /// may pass a reply without testing it first. Three independent checks run in a fixed
         /// order, so one reply can trigger all three branches.
         /// </summary>
-        private static void CheckResult(this VelbeFen.WsVelbeFen.Sonuc e)
+        private static void CheckResult(this VelbeFen.WsVelbeFen.Sonuc reply)
         {
             try
             {
-                if (e == null) return;
-                if (e.HasError)
+                if (reply == null) return;
+                if (reply.HasError)
                 {
                     // Both error fields receive the same value, read from the reply each time.
-                    ErrorHandler.LastError = ResultErrorMessageReader.Invoke(e);
-                    ErrorHandler.LastStackTrace = ResultErrorMessageReader.Invoke(e);
+                    ErrorHandler.LastError = ResultErrorMessageReader.Invoke(reply);
+                    ErrorHandler.LastStackTrace = ResultErrorMessageReader.Invoke(reply);
                 }
-                if (ShowMessageChecker.Invoke(e))
+                if (ShowMessageChecker.Invoke(reply))
                 {
                     // The state change is applied before the dialog is shown, so the main form is
                     // already updated while the dialog waits for the user.
                     MainForm.Instance.ApplyState(PermissionCatalog.GetValue(7784));
-                    DialogService.Show(ResultMessageReader.Invoke(e));
+                    DialogService.Show(ResultMessageReader.Invoke(reply));
                 }
-                if (SessionExpiredChecker.Invoke(e))
+                if (SessionExpiredChecker.Invoke(reply))
                 {
                     LicenseCheckResetter.Call();
                     CurrentSettingsClearer.Call();
@@ -60,7 +60,7 @@ namespace App.Reports
                 // The reply is logged with the exception, and the rethrow keeps the original stack
                 // trace. Inside the service wrappers this lands in their generic catch and becomes
                 // a failed result.
-                ErrorLogger.LogWithArgument(ex, e);
+                ErrorLogger.LogWithArgument(ex, reply);
                 throw;
             }
         }
