@@ -7,7 +7,7 @@ using System.Security.Policy;
 namespace App.Reports
 {
     /// <summary>
-    /// Represents initialization boudary object for the assembly.
+    /// Writes the key file, an embedded resource, beside the program.
     /// </summary>
     public static class KeyFileManager
     {
@@ -17,7 +17,7 @@ namespace App.Reports
         /// File name stored by TrySetKeyPath. It is static and shared, and KeyPath reads it, so it
         /// must be set before KeyPath is used.
         /// </summary>
-        private static string accessCode;
+        private static string keyFileName;
 
         private static string KeyPath
         {
@@ -26,7 +26,7 @@ namespace App.Reports
                 try
                 {
                     // A startup path of C:\App with the name key.dat gives C:\App\key.dat.
-                    return string.Format("{0}\\{1}", Application.StartupPath, accessCode);
+                    return string.Format("{0}\\{1}", Application.StartupPath, keyFileName);
                 }
                 catch (Exception x)
                 {
@@ -43,17 +43,18 @@ namespace App.Reports
         /// <summary>
         /// Stores the given key file name and returns whether the key file exists on disk.
         /// </summary>
-        public static bool TrySetKeyPath(string s)
+        public static bool TrySetKeyPath(string fileName)
         {
             try
             {
                 // The name is stored before the existence check, so it stays set when the file is
                 // missing and ExtractKeyFile can then write to KeyPath.
-                accessCode = s; return File.Exists(KeyPath);
+                keyFileName = fileName;
+                return File.Exists(KeyPath);
             }
             catch (Exception x)
             {
-                ErrorLogger.Log(x, s);
+                ErrorLogger.Log(x, fileName);
                 throw;
             }
         }
@@ -61,41 +62,49 @@ namespace App.Reports
         /// <summary>
         /// Writes the embedded key file to disk if it does not exist yet, also creates the folder it needs.
         /// </summary>
-        public static void ExtractKeyFile(string wutxt)
+        public static void ExtractKeyFile(string fileName)
         {
-            string db = default; Assembly ass = default; Stream strm = default; byte[] binna = default;
+            string downloadFolder = default;
+            Assembly executingAssembly = default;
+            Stream resourceStream = default;
+            byte[] keyBytes = default;
 
             try
             {
                 // An existing key file is never overwritten; the write only happens when it is
                 // absent.
-                if (!TrySetKeyPath(wutxt))
+                if (!TrySetKeyPath(fileName))
                 {
                     #region << CHECK FOLDERS >>
 
-                    db = Path.Combine(Application.StartupPath, "Download");
+                    downloadFolder = Path.Combine(Application.StartupPath, "Download");
 
-                    if (!Directory.Exists(db))
+                    if (!Directory.Exists(downloadFolder))
                     {
-                        var di = Directory.CreateDirectory(db);
+                        Directory.CreateDirectory(downloadFolder);
                     }
 
                     #endregion
 
                     #region << COPY FILE >>
 
-                    ass = Assembly.GetExecutingAssembly();
+                    executingAssembly = Assembly.GetExecutingAssembly();
 
-                    strm = ass.GetManifestResourceStream("VelbeFen.ZZZZZZGidecekZipli_DLL");
+                    resourceStream = executingAssembly.GetManifestResourceStream("VelbeFen.ZZZZZZGidecekZipli_DLL");
 
                     try
                     {
                         // The buffer is sized from the stream length cast to int, so the resource
                         // must fit in an int-sized array.
-                        binna = new byte[(int)strm.Length]; var cnt = strm.Read(binna, 0, (int)(binna.Length));
-                        System.IO.File.WriteAllBytes(KeyPath, binna);
+                        keyBytes = new byte[(int)resourceStream.Length];
+                        resourceStream.Read(keyBytes, 0, keyBytes.Length);
+                        File.WriteAllBytes(KeyPath, keyBytes);
                     }
-                    finally { if (strm != null)strm.Close(); }
+                    finally
+                    {
+                        if (resourceStream != null)
+                            resourceStream.Close();
+                    }
 
                     #endregion
                 }
@@ -103,7 +112,7 @@ namespace App.Reports
             catch (Exception x)
             {
                 // Locals not reached before the failure are logged as null.
-                ErrorLogger.Log(x, wutxt, db, ass, strm, binna);
+                ErrorLogger.Log(x, fileName, downloadFolder, executingAssembly, resourceStream, keyBytes);
                 throw;
             }
         }
