@@ -393,7 +393,7 @@ namespace App.Reports
             }
         }
 
-        private static void OnUnhandledException(object sender, UnhandledExceptionEventArgs args)
+        private static void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
             Exception exception = null;
             long? logId = null;
@@ -403,7 +403,7 @@ namespace App.Reports
                 MainForm.Instance.ApplyState(PermissionCatalog.GetValue(8224));
                 // ExceptionObject is typed as object and need not be an Exception. Such values are
                 // converted to text and wrapped, so both branches log through the same call.
-                exception = ExceptionConverter.TryCast(ExceptionObjectReader.Execute(args));
+                exception = ExceptionConverter.TryCast(ExceptionObjectReader.Execute(e));
 
                 if (exception != null)
                 {
@@ -415,7 +415,7 @@ namespace App.Reports
                 }
                 else
                 {
-                    Exception wrapped = MessageExceptionFactory.Invoke(ObjectMapper.ToText(ExceptionObjectReader.Execute(args)));
+                    Exception wrapped = MessageExceptionFactory.Invoke(ObjectMapper.ToText(ExceptionObjectReader.Execute(e)));
                     string source = TextResources.GetString(15845);
                     NullableLongResetter.SetDefault(ref wrappedLogId);
                     string[] tags = StringArrayFactory.CreateArray(PermissionCatalog.GetValue(8236));
@@ -429,29 +429,29 @@ namespace App.Reports
             catch (Exception ex)
             {
                 // A failure inside this handler is reported and rethrown, so it is never hidden.
-                ErrorLogger.ReportWithThreeArguments(ex, sender, args, exception);
+                ErrorLogger.ReportWithThreeArguments(ex, sender, e, exception);
                 throw;
             }
         }
 
-        private static void OnThreadException(object sender, ThreadExceptionEventArgs args)
+        private static void OnThreadException(object sender, ThreadExceptionEventArgs e)
         {
             long? logId = null;
             try
             {
                 MainForm.Instance.ApplyState(PermissionCatalog.GetValue(8244));
-                Exception exception = ThreadExceptionReader.Execute(args);
+                Exception exception = ThreadExceptionReader.Execute(e);
                 string source = TextResources.GetString(16074);
                 NullableLongResetter.SetDefault(ref logId);
                 string[] tags = StringArrayFactory.CreateArray(PermissionCatalog.GetValue(8248));
                 tags[PermissionCatalog.GetValue(8252)] = TextResources.GetString(16074);
                 ErrorHandler.LogError(exception, source, logId, tags);
-                DialogService.ShowError(StringFormatCaller.Invoke(TextResources.GetString(16129), NewLineReader.Invoke(), ExceptionMessageReader.Execute(ThreadExceptionReader.Execute(args))), "");
+                DialogService.ShowError(StringFormatCaller.Invoke(TextResources.GetString(16129), NewLineReader.Invoke(), ExceptionMessageReader.Execute(ThreadExceptionReader.Execute(e))), "");
                 ApplicationExitCaller.Invoke();
             }
             catch (Exception ex)
             {
-                ErrorLogger.ReportWithTwoArguments(ex, sender, args);
+                ErrorLogger.ReportWithTwoArguments(ex, sender, e);
                 throw;
             }
         }
