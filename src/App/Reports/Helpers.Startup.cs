@@ -245,7 +245,7 @@ namespace App.Reports {
 
     internal sealed class BooleanTextConverter {
 
-        internal static string Invoke(ref bool value) {
+        internal static string Invoke(bool value) {
             return value.ToString();
         }
     }

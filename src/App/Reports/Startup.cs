@@ -125,9 +125,7 @@ namespace App.Reports
                     // initial value when it is passed on below.
                     ReadInstallInfo();
 
-                    string debugKey = TextResources.GetString(15269);
-                    bool debugValue = DebugModeReader.Invoke();
-                    ErrorHandler.LogInfo(debugKey, BooleanTextConverter.Invoke(ref debugValue));
+                    ErrorHandler.LogInfo(TextResources.GetString(15269), BooleanTextConverter.Invoke(DebugModeReader.Invoke()));
                     SetupApplicationNameSetter.Execute(AppDomainSetupReader.Execute(ThreadDomainReader.Invoke()), installInfo);
                     BaseProbingDisallowSetter.Execute(AppDomainSetupReader.Execute(ThreadDomainReader.Invoke()), PermissionCatalog.GetValue(8040) != 0);
                     FormSkinsEnabler.Invoke();
@@ -256,14 +254,12 @@ namespace App.Reports
             int scriptVersion = 0;
             StreamReader reader = null;
             Exception error = null;
-            SqlSorgusu newQuery = null;
             long? logId = null;
             try
             {
                 waitForm = new BaseForm();
-                newQuery = new SqlSorgusu();
-                QuerySqlSetter.Execute(newQuery, TextResources.GetString(15459));
-                query = newQuery;
+                query = new SqlSorgusu();
+                QuerySqlSetter.Execute(query, TextResources.GetString(15459));
                 table = query.GetDataTable();
                 // A null table is turned into an exception that carries the query text. That
                 // exception reaches the outer catch and is rethrown to Main instead of being
@@ -387,7 +383,6 @@ namespace App.Reports
                 locals[PermissionCatalog.GetValue(8208)] = scriptVersion;
                 locals[PermissionCatalog.GetValue(8212)] = reader;
                 locals[PermissionCatalog.GetValue(8216)] = error;
-                locals[PermissionCatalog.GetValue(8220)] = newQuery;
                 ErrorLogger.ReportWithLocals(e, locals);
                 throw;
             }
@@ -474,7 +469,6 @@ namespace App.Reports
             string[] alternateNames = null;
             bool isAllowed = false;
             string alternateName = null;
-            List<string> names = null;
             Exception error = null;
             long? logId = null;
             try
@@ -521,10 +515,9 @@ namespace App.Reports
                     {
                         infoLines = LinesReader.Invoke(infoFile, NamedEncodingReader.Invoke(TextResources.GetString(16643)));
 
-                        string[] lines = infoLines;
-                        for (int lineIndex = PermissionCatalog.GetValue(8260); lineIndex < StringArrayLengthReader.GetLength(lines); lineIndex += PermissionCatalog.GetValue(8264))
+                        for (int lineIndex = PermissionCatalog.GetValue(8260); lineIndex < StringArrayLengthReader.GetLength(infoLines); lineIndex += PermissionCatalog.GetValue(8264))
                         {
-                            line = lines[lineIndex];
+                            line = infoLines[lineIndex];
                             LogLineWriter.Write(line);
                         }
 
@@ -537,11 +530,10 @@ namespace App.Reports
                             separators[PermissionCatalog.GetValue(8280)] = TextResources.GetString(14209);
                             installedName = UpperCaseConverter.Execute(StringSeparatorSplitter.Execute(firstLine, separators, (StringSplitOptions)PermissionCatalog.GetValue(8284))[PermissionCatalog.GetValue(8288)]);
 
-                            names = StringListFactory.Invoke();
-                            StringListItemAdder.Execute(names, TextResources.GetString(15170));
-                            StringListItemAdder.Execute(names, TextResources.GetString(16668));
-                            StringListItemAdder.Execute(names, UpperCaseConverter.Execute(MachineNameReader.Invoke()));
-                            allowedNames = names;
+                            allowedNames = StringListFactory.Invoke();
+                            StringListItemAdder.Execute(allowedNames, TextResources.GetString(15170));
+                            StringListItemAdder.Execute(allowedNames, TextResources.GetString(16668));
+                            StringListItemAdder.Execute(allowedNames, UpperCaseConverter.Execute(MachineNameReader.Invoke()));
 
                             LogLineWriter.Write(TwoValueConcatenator.Invoke(TextResources.GetString(16687), installedName));
                             LogLineWriter.Write(TwoValueConcatenator.Invoke(TextResources.GetString(16734), UpperCaseConverter.Execute(MachineNameReader.Invoke())));
@@ -607,7 +599,6 @@ namespace App.Reports
                 locals[PermissionCatalog.GetValue(8352)] = alternateNames;
                 locals[PermissionCatalog.GetValue(8356)] = isAllowed;
                 locals[PermissionCatalog.GetValue(8360)] = alternateName;
-                locals[PermissionCatalog.GetValue(8364)] = names;
                 locals[PermissionCatalog.GetValue(8368)] = error;
                 ErrorLogger.ReportWithLocals(e, locals);
                 throw;
