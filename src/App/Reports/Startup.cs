@@ -189,7 +189,7 @@ namespace App.Reports
 
                     // This is a static grid option, so it is set before the main form is shown and
                     // before any grid layout is restored.
-                    DevExpress.XtraGrid.Views.Grid.GridView.GuessAutoFilterRowValuesFromFilterAfterRestoreLayout = new bool?(PermissionCatalog.GetValue(8080) != 0);
+                    DevExpress.XtraGrid.Views.Grid.GridView.GuessAutoFilterRowValuesFromFilterAfterRestoreLayout = PermissionCatalog.GetValue(8080) != 0;
                     splash.CloseWaitForm(splashId, PermissionCatalog.GetValue(8084));
                     FormMessageLoopRunner.Invoke(MainForm.Instance);
                 }
