@@ -29,9 +29,9 @@ namespace App.Reports
                 {
                     return sqlServerName;
                 }
-                catch (Exception e)
+                catch (Exception ex)
                 {
-                    ErrorLogger.Report(e);
+                    ErrorLogger.Report(ex);
                     throw;
                 }
             }
@@ -41,9 +41,9 @@ namespace App.Reports
                 {
                     sqlServerName = value;
                 }
-                catch (Exception e)
+                catch (Exception ex)
                 {
-                    ErrorLogger.ReportWithArgument(e, value);
+                    ErrorLogger.ReportWithArgument(ex, value);
                     throw;
                 }
             }
@@ -228,9 +228,9 @@ namespace App.Reports
                 }
                 ErrorHandler.LogInfo(TextResources.GetString(15435), TextResources.GetString(15444));
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                ErrorLogger.ReportWithArgument(e, settings);
+                ErrorLogger.ReportWithArgument(ex, settings);
                 throw;
             }
         }
@@ -367,7 +367,7 @@ namespace App.Reports
                 waitForm.CloseWaitForm(waitId, PermissionCatalog.GetValue(8156));
                 return PermissionCatalog.GetValue(8160) != 0;
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
                 object[] locals = ObjectArrayFactory.CreateArray(PermissionCatalog.GetValue(8164));
                 locals[PermissionCatalog.GetValue(8168)] = waitForm;
@@ -383,7 +383,7 @@ namespace App.Reports
                 locals[PermissionCatalog.GetValue(8208)] = scriptVersion;
                 locals[PermissionCatalog.GetValue(8212)] = reader;
                 locals[PermissionCatalog.GetValue(8216)] = error;
-                ErrorLogger.ReportWithLocals(e, locals);
+                ErrorLogger.ReportWithLocals(ex, locals);
                 throw;
             }
         }
@@ -584,7 +584,7 @@ namespace App.Reports
                         key.Close();
                 }
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
                 object[] locals = ObjectArrayFactory.CreateArray(PermissionCatalog.GetValue(8312));
                 locals[PermissionCatalog.GetValue(8316)] = key;
@@ -600,7 +600,7 @@ namespace App.Reports
                 locals[PermissionCatalog.GetValue(8356)] = isAllowed;
                 locals[PermissionCatalog.GetValue(8360)] = alternateName;
                 locals[PermissionCatalog.GetValue(8368)] = error;
-                ErrorLogger.ReportWithLocals(e, locals);
+                ErrorLogger.ReportWithLocals(ex, locals);
                 throw;
             }
         }
@@ -615,9 +615,9 @@ namespace App.Reports
             {
                 return FileNameReader.Execute(file);
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                ErrorLogger.ReportWithArgument(e, file);
+                ErrorLogger.ReportWithArgument(ex, file);
                 throw;
             }
         }
