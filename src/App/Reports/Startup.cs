@@ -29,9 +29,9 @@ namespace App.Reports
                 {
                     return sqlServerName;
                 }
-                catch (Exception e)
+                catch (Exception ex)
                 {
-                    ErrorLogger.Report(e);
+                    ErrorLogger.Report(ex);
                     throw;
                 }
             }
@@ -41,9 +41,9 @@ namespace App.Reports
                 {
                     sqlServerName = value;
                 }
-                catch (Exception e)
+                catch (Exception ex)
                 {
-                    ErrorLogger.ReportWithArgument(e, value);
+                    ErrorLogger.ReportWithArgument(ex, value);
                     throw;
                 }
             }
@@ -125,9 +125,7 @@ namespace App.Reports
                     // initial value when it is passed on below.
                     ReadInstallInfo();
 
-                    string debugKey = TextResources.GetString(15269);
-                    bool debugValue = DebugModeReader.Invoke();
-                    ErrorHandler.LogInfo(debugKey, BooleanTextConverter.Invoke(ref debugValue));
+                    ErrorHandler.LogInfo(TextResources.GetString(15269), BooleanTextConverter.Invoke(DebugModeReader.Invoke()));
                     SetupApplicationNameSetter.Execute(AppDomainSetupReader.Execute(ThreadDomainReader.Invoke()), installInfo);
                     BaseProbingDisallowSetter.Execute(AppDomainSetupReader.Execute(ThreadDomainReader.Invoke()), PermissionCatalog.GetValue(8040) != 0);
                     FormSkinsEnabler.Invoke();
@@ -191,7 +189,7 @@ namespace App.Reports
 
                     // This is a static grid option, so it is set before the main form is shown and
                     // before any grid layout is restored.
-                    DevExpress.XtraGrid.Views.Grid.GridView.GuessAutoFilterRowValuesFromFilterAfterRestoreLayout = new bool?(PermissionCatalog.GetValue(8080) != 0);
+                    DevExpress.XtraGrid.Views.Grid.GridView.GuessAutoFilterRowValuesFromFilterAfterRestoreLayout = PermissionCatalog.GetValue(8080) != 0;
                     splash.CloseWaitForm(splashId, PermissionCatalog.GetValue(8084));
                     FormMessageLoopRunner.Invoke(MainForm.Instance);
                 }
@@ -230,9 +228,9 @@ namespace App.Reports
                 }
                 ErrorHandler.LogInfo(TextResources.GetString(15435), TextResources.GetString(15444));
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                ErrorLogger.ReportWithArgument(e, settings);
+                ErrorLogger.ReportWithArgument(ex, settings);
                 throw;
             }
         }
@@ -256,14 +254,12 @@ namespace App.Reports
             int scriptVersion = 0;
             StreamReader reader = null;
             Exception error = null;
-            SqlSorgusu newQuery = null;
             long? logId = null;
             try
             {
                 waitForm = new BaseForm();
-                newQuery = new SqlSorgusu();
-                QuerySqlSetter.Execute(newQuery, TextResources.GetString(15459));
-                query = newQuery;
+                query = new SqlSorgusu();
+                QuerySqlSetter.Execute(query, TextResources.GetString(15459));
                 table = query.GetDataTable();
                 // A null table is turned into an exception that carries the query text. That
                 // exception reaches the outer catch and is rethrown to Main instead of being
@@ -371,7 +367,7 @@ namespace App.Reports
                 waitForm.CloseWaitForm(waitId, PermissionCatalog.GetValue(8156));
                 return PermissionCatalog.GetValue(8160) != 0;
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
                 object[] locals = ObjectArrayFactory.CreateArray(PermissionCatalog.GetValue(8164));
                 locals[PermissionCatalog.GetValue(8168)] = waitForm;
@@ -387,13 +383,12 @@ namespace App.Reports
                 locals[PermissionCatalog.GetValue(8208)] = scriptVersion;
                 locals[PermissionCatalog.GetValue(8212)] = reader;
                 locals[PermissionCatalog.GetValue(8216)] = error;
-                locals[PermissionCatalog.GetValue(8220)] = newQuery;
-                ErrorLogger.ReportWithLocals(e, locals);
+                ErrorLogger.ReportWithLocals(ex, locals);
                 throw;
             }
         }
 
-        private static void OnUnhandledException(object sender, UnhandledExceptionEventArgs args)
+        private static void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
             Exception exception = null;
             long? logId = null;
@@ -403,7 +398,7 @@ namespace App.Reports
                 MainForm.Instance.ApplyState(PermissionCatalog.GetValue(8224));
                 // ExceptionObject is typed as object and need not be an Exception. Such values are
                 // converted to text and wrapped, so both branches log through the same call.
-                exception = ExceptionConverter.TryCast(ExceptionObjectReader.Execute(args));
+                exception = ExceptionConverter.TryCast(ExceptionObjectReader.Execute(e));
 
                 if (exception != null)
                 {
@@ -415,7 +410,7 @@ namespace App.Reports
                 }
                 else
                 {
-                    Exception wrapped = MessageExceptionFactory.Invoke(ObjectMapper.ToText(ExceptionObjectReader.Execute(args)));
+                    Exception wrapped = MessageExceptionFactory.Invoke(ObjectMapper.ToText(ExceptionObjectReader.Execute(e)));
                     string source = TextResources.GetString(15845);
                     NullableLongResetter.SetDefault(ref wrappedLogId);
                     string[] tags = StringArrayFactory.CreateArray(PermissionCatalog.GetValue(8236));
@@ -429,29 +424,29 @@ namespace App.Reports
             catch (Exception ex)
             {
                 // A failure inside this handler is reported and rethrown, so it is never hidden.
-                ErrorLogger.ReportWithThreeArguments(ex, sender, args, exception);
+                ErrorLogger.ReportWithThreeArguments(ex, sender, e, exception);
                 throw;
             }
         }
 
-        private static void OnThreadException(object sender, ThreadExceptionEventArgs args)
+        private static void OnThreadException(object sender, ThreadExceptionEventArgs e)
         {
             long? logId = null;
             try
             {
                 MainForm.Instance.ApplyState(PermissionCatalog.GetValue(8244));
-                Exception exception = ThreadExceptionReader.Execute(args);
+                Exception exception = ThreadExceptionReader.Execute(e);
                 string source = TextResources.GetString(16074);
                 NullableLongResetter.SetDefault(ref logId);
                 string[] tags = StringArrayFactory.CreateArray(PermissionCatalog.GetValue(8248));
                 tags[PermissionCatalog.GetValue(8252)] = TextResources.GetString(16074);
                 ErrorHandler.LogError(exception, source, logId, tags);
-                DialogService.ShowError(StringFormatCaller.Invoke(TextResources.GetString(16129), NewLineReader.Invoke(), ExceptionMessageReader.Execute(ThreadExceptionReader.Execute(args))), "");
+                DialogService.ShowError(StringFormatCaller.Invoke(TextResources.GetString(16129), NewLineReader.Invoke(), ExceptionMessageReader.Execute(ThreadExceptionReader.Execute(e))), "");
                 ApplicationExitCaller.Invoke();
             }
             catch (Exception ex)
             {
-                ErrorLogger.ReportWithTwoArguments(ex, sender, args);
+                ErrorLogger.ReportWithTwoArguments(ex, sender, e);
                 throw;
             }
         }
@@ -474,7 +469,6 @@ namespace App.Reports
             string[] alternateNames = null;
             bool isAllowed = false;
             string alternateName = null;
-            List<string> names = null;
             Exception error = null;
             long? logId = null;
             try
@@ -521,10 +515,9 @@ namespace App.Reports
                     {
                         infoLines = LinesReader.Invoke(infoFile, NamedEncodingReader.Invoke(TextResources.GetString(16643)));
 
-                        string[] lines = infoLines;
-                        for (int lineIndex = PermissionCatalog.GetValue(8260); lineIndex < StringArrayLengthReader.GetLength(lines); lineIndex += PermissionCatalog.GetValue(8264))
+                        for (int lineIndex = PermissionCatalog.GetValue(8260); lineIndex < StringArrayLengthReader.GetLength(infoLines); lineIndex += PermissionCatalog.GetValue(8264))
                         {
-                            line = lines[lineIndex];
+                            line = infoLines[lineIndex];
                             LogLineWriter.Write(line);
                         }
 
@@ -537,11 +530,10 @@ namespace App.Reports
                             separators[PermissionCatalog.GetValue(8280)] = TextResources.GetString(14209);
                             installedName = UpperCaseConverter.Execute(StringSeparatorSplitter.Execute(firstLine, separators, (StringSplitOptions)PermissionCatalog.GetValue(8284))[PermissionCatalog.GetValue(8288)]);
 
-                            names = StringListFactory.Invoke();
-                            StringListItemAdder.Execute(names, TextResources.GetString(15170));
-                            StringListItemAdder.Execute(names, TextResources.GetString(16668));
-                            StringListItemAdder.Execute(names, UpperCaseConverter.Execute(MachineNameReader.Invoke()));
-                            allowedNames = names;
+                            allowedNames = StringListFactory.Invoke();
+                            StringListItemAdder.Execute(allowedNames, TextResources.GetString(15170));
+                            StringListItemAdder.Execute(allowedNames, TextResources.GetString(16668));
+                            StringListItemAdder.Execute(allowedNames, UpperCaseConverter.Execute(MachineNameReader.Invoke()));
 
                             LogLineWriter.Write(TwoValueConcatenator.Invoke(TextResources.GetString(16687), installedName));
                             LogLineWriter.Write(TwoValueConcatenator.Invoke(TextResources.GetString(16734), UpperCaseConverter.Execute(MachineNameReader.Invoke())));
@@ -592,7 +584,7 @@ namespace App.Reports
                         key.Close();
                 }
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
                 object[] locals = ObjectArrayFactory.CreateArray(PermissionCatalog.GetValue(8312));
                 locals[PermissionCatalog.GetValue(8316)] = key;
@@ -607,9 +599,8 @@ namespace App.Reports
                 locals[PermissionCatalog.GetValue(8352)] = alternateNames;
                 locals[PermissionCatalog.GetValue(8356)] = isAllowed;
                 locals[PermissionCatalog.GetValue(8360)] = alternateName;
-                locals[PermissionCatalog.GetValue(8364)] = names;
                 locals[PermissionCatalog.GetValue(8368)] = error;
-                ErrorLogger.ReportWithLocals(e, locals);
+                ErrorLogger.ReportWithLocals(ex, locals);
                 throw;
             }
         }
@@ -624,9 +615,9 @@ namespace App.Reports
             {
                 return FileNameReader.Execute(file);
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                ErrorLogger.ReportWithArgument(e, file);
+                ErrorLogger.ReportWithArgument(ex, file);
                 throw;
             }
         }
