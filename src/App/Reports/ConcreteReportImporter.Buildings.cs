@@ -7,7 +7,7 @@ namespace App.Reports
 {
     internal sealed partial class ConcreteReportImporter
     {
-        private void SyncReports()
+        private void SyncBuildings()
         {
             // Declared before the try so the catch block can pass every value reached so far to
             // ErrorLogger.LogLocals. Values not yet assigned are logged with these defaults.
@@ -227,7 +227,7 @@ namespace App.Reports
                 ImporterStatusSetter.Invoke(this, "");
                 DateTime currentTime = ClockReader.Invoke();
                 // The elapsed time runs from the user's stored value to the local clock. The
-                // stored value was stamped from server time by SyncReports.
+                // stored value was stamped from server time by SyncBuildings.
                 TimeSpan timSpan = DateSubtractor.Invoke(ref currentTime, LastStructureSyncOrMinReader.Call(currentUser));
                 fark = TimeSpanMillisecondsReader.Invoke(ref timSpan);
                 if (!RuntimeFlags.IgnoreThrottle)

@@ -15,7 +15,7 @@ namespace App.Reports
 		/// type, saves each concrete with its samples, then records the server time as the user's
 		/// sync time.
 		/// </summary>
-		private void ImportConcreteReport()
+		private void SyncConcreteTests()
 		{
 			Tamamlandi = PermissionCatalog.GetValue(7124) != 0;
 			ImporterStatusSetter.Invoke(this, TextResources.GetString(13394));

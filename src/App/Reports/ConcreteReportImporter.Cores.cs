@@ -8,7 +8,7 @@ namespace App.Reports
 {
     internal sealed partial class ConcreteReportImporter
     {
-        private void GenerateReport()
+        private void SyncCoreTests()
         {
             // All locals are declared before the try so the catch block can record their values at
             // the point of failure.

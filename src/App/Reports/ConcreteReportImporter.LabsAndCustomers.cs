@@ -9,7 +9,7 @@ namespace App.Reports
     
     internal sealed partial class ConcreteReportImporter
     {
-        private void LoadCustomerReports()
+        private void SyncCustomers()
         {
             // These locals are declared outside the try so the catch block can log whatever state
             // the import had reached; any not yet assigned are logged as their defaults.
@@ -98,7 +98,7 @@ namespace App.Reports
             }
         }
 
-        private void LoadLabReports()
+        private void SyncLabs()
         {
             // Declared outside the try so the catch block can place every reached value into the
             // log array.

@@ -9,7 +9,7 @@ namespace App.Reports
         /// request parameters for each report type. After that it saves every report, with progress
         /// shown, and may move the user's last import time forward.
         /// </summary>
-        private void Execute()
+        private void SyncReportRecords()
         {
             // All working values are declared before the try block so the catch block can log
             // whatever each one held when the failure happened. Values not yet reached are logged

@@ -6,7 +6,7 @@ namespace App.Reports
 {
     internal sealed partial class ConcreteReportImporter
     {
-        private void BuildSampleReport()
+        private void SyncSampleNumbers()
         {
             // These locals are declared before the try so the catch block can pass their values at
             // the moment of failure to the error log.

@@ -13,7 +13,7 @@ namespace App.Reports
         /// time is fetched first. Any failed call shows that result's message and returns. Any
         /// exception is logged with the method's locals and then rethrown.
         /// </summary>
-        private void ExportSteelReport()
+        private void SyncSteelTests()
         {
             // All locals are declared before the try so that the catch block can log whatever
             // stage was reached when something throws.

@@ -186,28 +186,28 @@ namespace App.Reports
             switch (Islem)
             {
                 case IslemTipi.LabrapX:
-                    LoadLabReports();
+                    SyncLabs();
                     break;
                 case IslemTipi.SonuclarX:
-                    LoadCustomerReports();
+                    SyncCustomers();
                     break;
                 case IslemTipi.ListeX:
-                    Execute();
+                    SyncReportRecords();
                     break;
                 case IslemTipi.RaporX:
-                    BuildSampleReport();
+                    SyncSampleNumbers();
                     break;
                 case IslemTipi.RaporXChart:
-                    SyncReports();
+                    SyncBuildings();
                     break;
                 case IslemTipi.CubukGrafikX:
-                    ImportConcreteReport();
+                    SyncConcreteTests();
                     break;
                 case IslemTipi.CizgiGrafikX:
-                    ExportSteelReport();
+                    SyncSteelTests();
                     break;
                 case IslemTipi.PastaGrafikX:
-                    GenerateReport();
+                    SyncCoreTests();
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();
