@@ -57,20 +57,20 @@ namespace App.Reports
                         List<VelbeFenYapi> structures = StructureResultListReader.Call(results);
                         // The selector is created once and cached in a field, so later runs reuse
                         // the same delegate.
-                        if (siteIdSelector == null)
+                        if (buildingIdSelector == null)
                         {
-                            siteIdSelector = new Func<VelbeFenYapi, int>(GetStructureId);
+                            buildingIdSelector = new Func<VelbeFenYapi, int>(GetStructureId);
                         }
                         // Duplicate ids are removed, so each structure id gets exactly one pass of
                         // report requests.
-                        structureIds = structures.Select(siteIdSelector).Distinct().ToArray();
+                        structureIds = structures.Select(buildingIdSelector).Distinct().ToArray();
                         int[] ids = structureIds;
                         int x = PermissionCatalog.GetInt(7616);
                         while (x < (int)IntArrayLengthReader.GetLength(ids))
                         {
                             Func<VelbeFenYapi, bool> predicate = YapiFilterHolder.Predicate;
                             BuildingIdFilter filter = new BuildingIdFilter();
-                            filter.expectedTypeId = ids[x];
+                            filter.expectedId = ids[x];
                             // The names are reset to TagList.Tags for every id. They are replaced
                             // with the matching structure names only when NullableDateHasValueChecker accepts the user's
                             // last date.
@@ -86,11 +86,11 @@ namespace App.Reports
                                     predicate = new Func<VelbeFenYapi, bool>(filter.Matches);
                                 }
                                 IEnumerable<VelbeFenYapi> matching = allStructures.Where(predicate);
-                                if (siteLabelSelector == null)
+                                if (buildingNameSelector == null)
                                 {
-                                    siteLabelSelector = new Func<VelbeFenYapi, string>(GetStructureName);
+                                    buildingNameSelector = new Func<VelbeFenYapi, string>(GetStructureName);
                                 }
-                                structureNames = matching.Select(siteLabelSelector).Distinct().ToArray();
+                                structureNames = matching.Select(buildingNameSelector).Distinct().ToArray();
                             }
 
                             // A long name list is split into batches. A short one, or the tag
@@ -112,7 +112,7 @@ namespace App.Reports
                                     NullableBoolResetter.SetDefault(ref reported);
                                     FilterActiveSetter.Call(withPage, reported);
                                     StructureFilterNamesSetter.Call(pageParameter, pageNames);
-                                    StructureFilterTypeSetter.Call(pageParameter, new int?(filter.expectedTypeId));
+                                    StructureFilterIdSetter.Call(pageParameter, new int?(filter.expectedId));
                                     StructureFilterUserSetter.Call(pageParameter, new long?(UserIdLocator.Call(currentUser)));
                                     pageQuery = pageParameter;
                                     // Every batch request joins the shared
@@ -131,7 +131,7 @@ namespace App.Reports
                                 NullableBoolResetter.SetDefault(ref reported);
                                 FilterActiveSetter.Call(withSingle, reported);
                                 StructureFilterNamesSetter.Call(singleParameter, structureNames);
-                                StructureFilterTypeSetter.Call(singleParameter, new int?(filter.expectedTypeId));
+                                StructureFilterIdSetter.Call(singleParameter, new int?(filter.expectedId));
                                 StructureFilterUserSetter.Call(singleParameter, new long?(UserIdLocator.Call(currentUser)));
                                 singleQuery = singleParameter;
                                 BuildingStore.Delete(singleQuery, TransactionHolder.Transaction);

@@ -59,7 +59,7 @@ namespace App.Reports
 			for (int index = PermissionCatalog.GetValue(7140); index < typeIds.Length; index += PermissionCatalog.GetValue(7168))
 			{
 				var matcher = new ConcreteMatcher();
-				matcher.expectedTypeId = typeIds[index];
+				matcher.expectedId = typeIds[index];
 
 				string[] names = null;
 				DateTime? lastSync = LastConcreteSyncReader.Call(currentUser);
@@ -81,12 +81,12 @@ namespace App.Reports
 					for (int batch = PermissionCatalog.GetValue(7148); batch <= (names.Length - 1) / PermissionCatalog.GetValue(7164); batch += PermissionCatalog.GetValue(7160))
 					{
 						string[] batchNames = names.Skip(batch * PermissionCatalog.GetValue(7152)).Take(PermissionCatalog.GetValue(7156)).ToArray();
-						DeleteExisting(batchNames, matcher.expectedTypeId);
+						DeleteExisting(batchNames, matcher.expectedId);
 					}
 				}
 				else
 				{
-					DeleteExisting(names, matcher.expectedTypeId);
+					DeleteExisting(names, matcher.expectedId);
 				}
 			}
 
@@ -128,15 +128,15 @@ namespace App.Reports
 			PrmBeton concreteParameters = ConcreteFilterFactory.Invoke();
 			FilterActiveSetter.Call(concreteParameters, new bool?());
 			ConcreteFilterNamesSetter.Call(concreteParameters, names);
-			ConcreteFilterTypeSetter.Call(concreteParameters, new int?(typeId));
-			ConcreteUserSetter.Call(concreteParameters, new long?(UserIdLocator.Call(currentUser)));
+			ConcreteFilterIdSetter.Call(concreteParameters, new int?(typeId));
+			ConcreteFilterUserSetter.Call(concreteParameters, new long?(UserIdLocator.Call(currentUser)));
 			ConcreteStore.Delete(concreteParameters, TransactionHolder.Transaction);
 			ConcreteStore.DeleteChanges(concreteParameters, ChangeStateKind.Transaction);
 
 			PrmBetonNumune sampleParameters = ConcreteSampleFilterFactory.Invoke();
 			FilterActiveSetter.Call(sampleParameters, new bool?());
 			ConcreteSampleFilterNamesSetter.Call(sampleParameters, names);
-			ConcreteSampleFilterTypeSetter.Call(sampleParameters, new int?(typeId));
+			ConcreteSampleFilterIdSetter.Call(sampleParameters, new int?(typeId));
 			ConcreteSampleFilterUserSetter.Call(sampleParameters, new long?(UserIdLocator.Call(currentUser)));
 			ConcreteSampleStore.Delete(sampleParameters, TransactionHolder.Transaction);
 			ConcreteSampleStore.DeleteChanges(sampleParameters, ChangeStateKind.Transaction);

@@ -84,9 +84,9 @@ namespace App.Reports
                         int typeIndex = PermissionCatalog.GetValue(7444);
                         while (typeIndex < (int)IntArrayLengthReader.GetLength(typeIdArray))
                         {
-                            typeFilter = CoreTypeFilterHolder.VelbeFenFilter;
+                            typeFilter = KarotFilterHolder.Predicate;
                             matcher = new CoreMatcher();
-                            matcher.expectedTypeId = typeIdArray[typeIndex];
+                            matcher.expectedId = typeIdArray[typeIndex];
                             // Codes default to the shared TagList.Tags set. When NullableDateHasValueChecker accepts the
                             // user's last sync date, they are narrowed to the distinct names of
                             // the returned cores of this type.
@@ -96,17 +96,17 @@ namespace App.Reports
                             {
                                 List<VelbeFenKarot> allCores = CoreResultListReader.Call(result);
                                 // matcher.Matches is used only when typeFilter is null after being
-                                // read from CoreTypeFilterHolder.
+                                // read from KarotFilterHolder.
                                 if (typeFilter == null)
                                 {
                                     typeFilter = matcher.Matches;
                                 }
                                 IEnumerable<VelbeFenKarot> matchingCores = allCores.Where(typeFilter);
-                                if (coreLabelSelector == null)
+                                if (coreNameSelector == null)
                                 {
-                                    coreLabelSelector = GetCoreName;
+                                    coreNameSelector = GetCoreName;
                                 }
-                                codes = matchingCores.Select(coreLabelSelector).Distinct().ToArray();
+                                codes = matchingCores.Select(coreNameSelector).Distinct().ToArray();
                             }
 
                             // Above the threshold, deletion runs in batches of codes. Otherwise
@@ -127,7 +127,7 @@ namespace App.Reports
                                     // this type are removed.
                                     newBatchCoreFilter = CoreFilterFactory.Invoke();
                                     CoreFilterNamesSetter.Call(newBatchCoreFilter, batch);
-                                    CoreFilterTypeSetter.Call(newBatchCoreFilter, new int?(matcher.expectedTypeId));
+                                    CoreFilterIdSetter.Call(newBatchCoreFilter, new int?(matcher.expectedId));
                                     CoreFilterUserSetter.Call(newBatchCoreFilter, new long?(UserIdLocator.Call(currentUser)));
                                     batchCoreFilter = newBatchCoreFilter;
                                     // Every store change is made twice: once in
@@ -142,7 +142,7 @@ namespace App.Reports
                                     NullableBoolResetter.SetDefault(ref batchCoreSampleFlag);
                                     FilterActiveSetter.Call(newBatchCoreSampleFilter, batchCoreSampleFlag);
                                     CoreSampleFilterNamesSetter.Call(newBatchCoreSampleFilter, batch);
-                                    CoreSampleFilterTypeSetter.Call(newBatchCoreSampleFilter, new int?(matcher.expectedTypeId));
+                                    CoreSampleFilterIdSetter.Call(newBatchCoreSampleFilter, new int?(matcher.expectedId));
                                     CoreSampleFilterUserSetter.Call(newBatchCoreSampleFilter, new long?(UserIdLocator.Call(currentUser)));
                                     batchCoreSampleFilter = newBatchCoreSampleFilter;
                                     CoreSampleStore.Delete(batchCoreSampleFilter, TransactionHolder.Transaction);
@@ -154,7 +154,7 @@ namespace App.Reports
                                     NullableBoolResetter.SetDefault(ref batchTSampleFlag);
                                     FilterActiveSetter.Call(newBatchTSampleFilter, batchTSampleFlag);
                                     TSampleFilterNamesSetter.Call(newBatchTSampleFilter, batch);
-                                    TSampleFilterTypeSetter.Call(newBatchTSampleFilter, new int?(matcher.expectedTypeId));
+                                    TSampleFilterIdSetter.Call(newBatchTSampleFilter, new int?(matcher.expectedId));
                                     TSampleFilterUserSetter.Call(newBatchTSampleFilter, new long?(UserIdLocator.Call(currentUser)));
                                     batchTSampleFilter = newBatchTSampleFilter;
                                     TSampleStore.Delete(batchTSampleFilter, TransactionHolder.Transaction);
@@ -167,7 +167,7 @@ namespace App.Reports
                             {
                                 newCoreFilter = CoreFilterFactory.Invoke();
                                 CoreFilterNamesSetter.Call(newCoreFilter, codes);
-                                CoreFilterTypeSetter.Call(newCoreFilter, new int?(matcher.expectedTypeId));
+                                CoreFilterIdSetter.Call(newCoreFilter, new int?(matcher.expectedId));
                                 CoreFilterUserSetter.Call(newCoreFilter, new long?(UserIdLocator.Call(currentUser)));
                                 coreFilter = newCoreFilter;
                                 CoreStore.Delete(coreFilter, TransactionHolder.Transaction);
@@ -177,7 +177,7 @@ namespace App.Reports
                                 NullableBoolResetter.SetDefault(ref coreSampleFlag);
                                 FilterActiveSetter.Call(newCoreSampleFilter, coreSampleFlag);
                                 CoreSampleFilterNamesSetter.Call(newCoreSampleFilter, codes);
-                                CoreSampleFilterTypeSetter.Call(newCoreSampleFilter, new int?(matcher.expectedTypeId));
+                                CoreSampleFilterIdSetter.Call(newCoreSampleFilter, new int?(matcher.expectedId));
                                 CoreSampleFilterUserSetter.Call(newCoreSampleFilter, new long?(UserIdLocator.Call(currentUser)));
                                 coreSampleFilter = newCoreSampleFilter;
                                 CoreSampleStore.Delete(coreSampleFilter, TransactionHolder.Transaction);
@@ -187,7 +187,7 @@ namespace App.Reports
                                 NullableBoolResetter.SetDefault(ref tSampleFlag);
                                 FilterActiveSetter.Call(newTSampleFilter, tSampleFlag);
                                 TSampleFilterNamesSetter.Call(newTSampleFilter, codes);
-                                TSampleFilterTypeSetter.Call(newTSampleFilter, new int?(matcher.expectedTypeId));
+                                TSampleFilterIdSetter.Call(newTSampleFilter, new int?(matcher.expectedId));
                                 TSampleFilterUserSetter.Call(newTSampleFilter, new long?(UserIdLocator.Call(currentUser)));
                                 tSampleFilter = newTSampleFilter;
                                 TSampleStore.Delete(tSampleFilter, TransactionHolder.Transaction);
@@ -210,18 +210,18 @@ namespace App.Reports
                                 core = ObjectMapper.Map<Karot>(CoreFactory.Invoke(), remoteCore, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7480)));
 
                                 List<VelbeFenKarotNumune> remoteCoreSamples = CoreSampleListReader.Call(remoteCore);
-                                if (coreSampleSelector == null)
+                                if (coreSampleConverter == null)
                                 {
-                                    coreSampleSelector = ConvertCoreSample;
+                                    coreSampleConverter = ConvertCoreSample;
                                 }
-                                coreSamples = remoteCoreSamples.Select(coreSampleSelector).ToList();
+                                coreSamples = remoteCoreSamples.Select(coreSampleConverter).ToList();
 
                                 List<VelbeFenTnumune> remoteTSamples = CoreTSampleListReader.Call(remoteCore);
-                                if (tSampleSelector == null)
+                                if (tSampleConverter == null)
                                 {
-                                    tSampleSelector = LoadSample;
+                                    tSampleConverter = ConvertTSample;
                                 }
-                                tSamples = remoteTSamples.Select(tSampleSelector).ToList();
+                                tSamples = remoteTSamples.Select(tSampleConverter).ToList();
 
                                 // The core is saved together with its converted core samples and T
                                 // samples in one call, both in the transaction and as a tracked

@@ -27,7 +27,7 @@ namespace App.Reports
         /// Maps a web-service sample onto a local Tnumune record. Any mapping failure is logged
         /// together with the source object before it propagates.
         /// </summary>
-        private static Entity.Tnumune LoadSample(VelbeFenTnumune e)
+        private static Entity.Tnumune ConvertTSample(VelbeFenTnumune e)
         {
             try
             {
@@ -79,20 +79,18 @@ namespace App.Reports
         #region << FILTERS >>
 
         /// <summary>
-        /// Each matcher holds one id to look for. Set expectedTypeId before calling Matches; left
+        /// Each matcher holds one id to look for. Set expectedId before calling Matches; left
         /// unset, it stays 0 and matches only records whose Id is 0.
         /// </summary>
         private sealed class ReportIdFilter
         {
-            public int expectedTypeId;
+            public int expectedId;
 
             public bool Matches(VelbeFenRapor e)
             {
                 try
                 {
-                    // The comparison is always against the record's Id, whatever the field name
-                    // suggests.
-                    return e.Id == expectedTypeId;
+                    return e.Id == expectedId;
                 }
                 catch (Exception x)
                 {
@@ -104,13 +102,13 @@ namespace App.Reports
 
         private sealed class SampleNumberFilter
         {
-            public int expectedTypeId;
+            public int expectedId;
 
             public bool Matches(VelbeFenNumuneno e)
             {
                 try
                 {
-                    return e.Id == expectedTypeId;
+                    return e.Id == expectedId;
                 }
                 catch (Exception x)
                 {
@@ -122,13 +120,13 @@ namespace App.Reports
 
         private sealed class ConcreteMatcher
         {
-            public int expectedTypeId;
+            public int expectedId;
 
             public bool Matches(VelbeFenBeton e)
             {
                 try
                 {
-                    return e.Id == expectedTypeId;
+                    return e.Id == expectedId;
                 }
                 catch (Exception x)
                 {
@@ -140,13 +138,13 @@ namespace App.Reports
 
         private sealed class SteelMatcher
         {
-            public int expectedTypeId;
+            public int expectedId;
 
             public bool Matches(VelbeFenCelik e)
             {
                 try
                 {
-                    return e.Id == expectedTypeId;
+                    return e.Id == expectedId;
                 }
                 catch (Exception x)
                 {
@@ -158,13 +156,13 @@ namespace App.Reports
 
         private sealed class CoreMatcher
         {
-            public int expectedTypeId;
+            public int expectedId;
 
             public bool Matches(VelbeFenKarot e)
             {
                 try
                 {
-                    return e.Id == expectedTypeId;
+                    return e.Id == expectedId;
                 }
                 catch (Exception x)
                 {
@@ -179,13 +177,13 @@ namespace App.Reports
         /// </summary>
         private sealed class BuildingIdFilter
         {
-            public int expectedTypeId;
+            public int expectedId;
 
             public bool Matches(VelbeFenYapi e)
             {
                 try
                 {
-                    return e.Id == expectedTypeId;
+                    return e.Id == expectedId;
                 }
                 catch (Exception x)
                 {

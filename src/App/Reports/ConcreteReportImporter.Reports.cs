@@ -63,13 +63,13 @@ namespace App.Reports
                             return;
                         }
                         global::System.Collections.Generic.List<global::VelbeFen.WsVelbeFen.VelbeFenRapor> reports = ReportResultListReader.Apply(reportsResult);
-                        if (cachedIdSelector == null)
+                        if (reportIdSelector == null)
                         {
-                            cachedIdSelector = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, int>(GetReportId);
+                            reportIdSelector = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, int>(GetReportId);
                         }
                         // Each distinct report type gets one pass of the loop below, so a type
                         // that appears on several reports is handled once.
-                        reportTypeIds = global::System.Linq.Enumerable.ToArray<int>(global::System.Linq.Enumerable.Distinct<int>(global::System.Linq.Enumerable.Select<global::VelbeFen.WsVelbeFen.VelbeFenRapor, int>(reports, cachedIdSelector)));
+                        reportTypeIds = global::System.Linq.Enumerable.ToArray<int>(global::System.Linq.Enumerable.Distinct<int>(global::System.Linq.Enumerable.Select<global::VelbeFen.WsVelbeFen.VelbeFenRapor, int>(reports, reportIdSelector)));
                         global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, bool> typeFilter;
                         ReportIdFilter filter;
                         int[] typeIds = reportTypeIds;
@@ -78,7 +78,7 @@ namespace App.Reports
                         {
                             typeFilter = RaporFilterHolder.Filter;
                             filter = new ReportIdFilter();
-                            filter.expectedTypeId = typeIds[typeIndex];
+                            filter.expectedId = typeIds[typeIndex];
                             // These names are used unless NullableDateHasValueChecker accepts the user's last import
                             // date. In that case they are replaced by the distinct names of the
                             // reports that pass the type filter.
@@ -92,11 +92,11 @@ namespace App.Reports
                                     typeFilter = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, bool>(filter.Matches);
                                 }
                                 global::System.Collections.Generic.IEnumerable<global::VelbeFen.WsVelbeFen.VelbeFenRapor> matchingReports = global::System.Linq.Enumerable.Where<global::VelbeFen.WsVelbeFen.VelbeFenRapor>(allReports, typeFilter);
-                                if (cachedNameSelector == null)
+                                if (reportNameSelector == null)
                                 {
-                                    cachedNameSelector = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, string>(GetReportName);
+                                    reportNameSelector = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, string>(GetReportName);
                                 }
-                                reportNames = global::System.Linq.Enumerable.ToArray<string>(global::System.Linq.Enumerable.Distinct<string>(global::System.Linq.Enumerable.Select<global::VelbeFen.WsVelbeFen.VelbeFenRapor, string>(matchingReports, cachedNameSelector)));
+                                reportNames = global::System.Linq.Enumerable.ToArray<string>(global::System.Linq.Enumerable.Distinct<string>(global::System.Linq.Enumerable.Select<global::VelbeFen.WsVelbeFen.VelbeFenRapor, string>(matchingReports, reportNameSelector)));
                             }
                             // A null name list skips the chunking and goes to the single-parameter
                             // branch.
@@ -114,7 +114,7 @@ namespace App.Reports
                                     NullableBoolResetter.SetDefault(ref chunkFlag);
                                     FilterActiveSetter.Apply(chunkTarget, chunkFlag);
                                     ReportFilterNamesSetter.Apply(newChunkParameter, chunkNames);
-                                    ReportTypeAssigner.Apply(newChunkParameter, new global::System.Nullable<int>(filter.expectedTypeId));
+                                    ReportFilterIdSetter.Apply(newChunkParameter, new global::System.Nullable<int>(filter.expectedId));
                                     ReportFilterUserSetter.Apply(newChunkParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
                                     chunkParameter = newChunkParameter;
                                     // The record is inserted within the shared transaction and
@@ -132,7 +132,7 @@ namespace App.Reports
                                 NullableBoolResetter.SetDefault(ref flag);
                                 FilterActiveSetter.Apply(target, flag);
                                 ReportFilterNamesSetter.Apply(newParameter, reportNames);
-                                ReportTypeAssigner.Apply(newParameter, new global::System.Nullable<int>(filter.expectedTypeId));
+                                ReportFilterIdSetter.Apply(newParameter, new global::System.Nullable<int>(filter.expectedId));
                                 ReportFilterUserSetter.Apply(newParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
                                 parameter = newParameter;
                                 ReportStore.Delete(parameter, TransactionHolder.Transaction);

@@ -61,18 +61,18 @@ namespace App.Reports
 
                         // The selector is created once and kept in a field, so later runs reuse
                         // it.
-                        if (distinctNumberSelector == null)
-                            distinctNumberSelector = GetSampleNumber;
+                        if (sampleNumberIdSelector == null)
+                            sampleNumberIdSelector = GetSampleNumber;
 
                         // Distinct keeps one label-code set per sample number, even when several
                         // records share that number.
-                        arr1 = velbeFenGetirResult.Data.Select(distinctNumberSelector).Distinct().ToArray();
+                        arr1 = velbeFenGetirResult.Data.Select(sampleNumberIdSelector).Distinct().ToArray();
 
                         foreach (var t in arr1)
                         {
                             Func<VelbeFenNumuneno, bool> predicate = NumunenoFilterHolder.Predicate;
                             var filter = new SampleNumberFilter();
-                            filter.expectedTypeId = t;
+                            filter.expectedId = t;
 
                             numuneTanimlamalar = TagList.Tags;
 
@@ -88,10 +88,10 @@ namespace App.Reports
 
                                 var res = velbeFenGetirResult.Data.Where(predicate);
 
-                                if (sampleCodeSelector == null)
-                                    sampleCodeSelector = GetSampleLabel;
+                                if (sampleNumberCodeSelector == null)
+                                    sampleNumberCodeSelector = GetSampleLabel;
 
-                                numuneTanimlamalar = res.Select(sampleCodeSelector).Distinct().ToArray();
+                                numuneTanimlamalar = res.Select(sampleNumberCodeSelector).Distinct().ToArray();
                             }
 
                             // Long label lists are split into pages. Each page becomes its own
@@ -111,7 +111,7 @@ namespace App.Reports
                                     prmNumuneno = new Entity.PrmNumuneno();
                                     prmNumuneno.AKTIF = null;
                                     prmNumuneno.NUMUNE_TANIMLAMALARI = pageTanimlamalar;
-                                    prmNumuneno.NUMUNENO_ID = filter.expectedTypeId;
+                                    prmNumuneno.NUMUNENO_ID = filter.expectedId;
                                     prmNumuneno.USID = currentUser.USID;
                                     savedPrmNumuneno = prmNumuneno;
 
@@ -127,7 +127,7 @@ namespace App.Reports
                             singlePrmNumuneno = new Entity.PrmNumuneno();
                             singlePrmNumuneno.AKTIF = null;
                             singlePrmNumuneno.NUMUNE_TANIMLAMALARI = numuneTanimlamalar;
-                            singlePrmNumuneno.NUMUNENO_ID = filter.expectedTypeId;
+                            singlePrmNumuneno.NUMUNENO_ID = filter.expectedId;
                             singlePrmNumuneno.USID = currentUser.USID;
                             savedSinglePrmNumuneno = singlePrmNumuneno;
 

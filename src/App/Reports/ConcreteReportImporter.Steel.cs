@@ -66,12 +66,12 @@ namespace App.Reports
                         List<WsVelbeFen.VelbeFenCelik> remoteSteels = SteelResultListReader.Call(steelResult);
                         // The selector delegates are created once and cached in fields, then
                         // reused on later runs.
-                        if (idSelector == null)
+                        if (steelIdSelector == null)
                         {
-                            idSelector = new Func<WsVelbeFen.VelbeFenCelik, int>(GetSteelId);
+                            steelIdSelector = new Func<WsVelbeFen.VelbeFenCelik, int>(GetSteelId);
                         }
 
-                        typeIds = Enumerable.ToArray<int>(Enumerable.Distinct<int>(Enumerable.Select<WsVelbeFen.VelbeFenCelik, int>((IEnumerable<WsVelbeFen.VelbeFenCelik>)remoteSteels, idSelector)));
+                        typeIds = Enumerable.ToArray<int>(Enumerable.Distinct<int>(Enumerable.Select<WsVelbeFen.VelbeFenCelik, int>((IEnumerable<WsVelbeFen.VelbeFenCelik>)remoteSteels, steelIdSelector)));
 
                         Func<WsVelbeFen.VelbeFenCelik, bool> matcher;
                         ConcreteReportImporter.SteelMatcher steelMatcher;
@@ -83,7 +83,7 @@ namespace App.Reports
                             // the matcher bound to this type's steelMatcher.
                             matcher = CelikFilterHolder.Predicate;
                             steelMatcher = new ConcreteReportImporter.SteelMatcher();
-                            steelMatcher.expectedTypeId = distinctTypeIds[typeIndex];
+                            steelMatcher.expectedId = distinctTypeIds[typeIndex];
                             // This starts from TagList.Tags and is replaced by the distinct names
                             // of the matching steels only when NullableDateHasValueChecker accepts the user's last sync
                             // date.
@@ -97,12 +97,12 @@ namespace App.Reports
                                     matcher = new Func<WsVelbeFen.VelbeFenCelik, bool>(steelMatcher.Matches);
                                 }
                                 IEnumerable<WsVelbeFen.VelbeFenCelik> matchingSteels = Enumerable.Where<WsVelbeFen.VelbeFenCelik>((IEnumerable<WsVelbeFen.VelbeFenCelik>)filterSource, matcher);
-                                if (nameSelector == null)
+                                if (steelNameSelector == null)
                                 {
-                                    nameSelector = new Func<WsVelbeFen.VelbeFenCelik, string>(GetSteelName);
+                                    steelNameSelector = new Func<WsVelbeFen.VelbeFenCelik, string>(GetSteelName);
                                 }
 
-                                steelNames = Enumerable.ToArray<string>(Enumerable.Distinct<string>(Enumerable.Select<WsVelbeFen.VelbeFenCelik, string>(matchingSteels, nameSelector)));
+                                steelNames = Enumerable.ToArray<string>(Enumerable.Distinct<string>(Enumerable.Select<WsVelbeFen.VelbeFenCelik, string>(matchingSteels, steelNameSelector)));
                             }
 
                             // A name list longer than the threshold is deleted in slices.
@@ -126,7 +126,7 @@ namespace App.Reports
                                     SteelFilterNamesSetter.Call(newBatchSteelParam, batchNames);
                                     // The type id comes from steelMatcher, so the deletes always
                                     // target the type of the current loop pass.
-                                    SteelFilterTypeSetter.Call(newBatchSteelParam, new int?(steelMatcher.expectedTypeId));
+                                    SteelFilterIdSetter.Call(newBatchSteelParam, new int?(steelMatcher.expectedId));
                                     SteelFilterUserSetter.Call(newBatchSteelParam, new long?(UserIdLocator.Call(currentUser)));
                                     batchSteelParam = newBatchSteelParam;
                                     // Each delete runs in the shared transaction and is then
@@ -140,7 +140,7 @@ namespace App.Reports
                                     NullableBoolResetter.SetDefault(ref batchSampleFlag);
                                     FilterActiveSetter.Call(batchSampleTarget, batchSampleFlag);
                                     SteelSampleFilterNamesSetter.Call(newBatchSampleParam, batchNames);
-                                    SteelSampleFilterTypeSetter.Call(newBatchSampleParam, new int?(steelMatcher.expectedTypeId));
+                                    SteelSampleFilterIdSetter.Call(newBatchSampleParam, new int?(steelMatcher.expectedId));
                                     SteelSampleFilterUserSetter.Call(newBatchSampleParam, new long?(UserIdLocator.Call(currentUser)));
                                     batchSampleParam = newBatchSampleParam;
                                     SteelSampleRepository.Delete(batchSampleParam, TransactionHolder.Transaction);
@@ -155,7 +155,7 @@ namespace App.Reports
                                 NullableBoolResetter.SetDefault(ref steelFlag);
                                 FilterActiveSetter.Call(steelTarget, steelFlag);
                                 SteelFilterNamesSetter.Call(newSteelParam, steelNames);
-                                SteelFilterTypeSetter.Call(newSteelParam, new int?(steelMatcher.expectedTypeId));
+                                SteelFilterIdSetter.Call(newSteelParam, new int?(steelMatcher.expectedId));
                                 SteelFilterUserSetter.Call(newSteelParam, new long?(UserIdLocator.Call(currentUser)));
                                 steelParam = newSteelParam;
                                 SteelRepository.Delete(steelParam, TransactionHolder.Transaction);
@@ -165,7 +165,7 @@ namespace App.Reports
                                 NullableBoolResetter.SetDefault(ref sampleFlag);
                                 FilterActiveSetter.Call(sampleTarget, sampleFlag);
                                 SteelSampleFilterNamesSetter.Call(newSampleParam, steelNames);
-                                SteelSampleFilterTypeSetter.Call(newSampleParam, new int?(steelMatcher.expectedTypeId));
+                                SteelSampleFilterIdSetter.Call(newSampleParam, new int?(steelMatcher.expectedId));
                                 SteelSampleFilterUserSetter.Call(newSampleParam, new long?(UserIdLocator.Call(currentUser)));
                                 sampleParam = newSampleParam;
                                 SteelSampleRepository.Delete(sampleParam, TransactionHolder.Transaction);
@@ -183,15 +183,15 @@ namespace App.Reports
                                 remoteSteel = SteelListItemReader.Call(SteelResultListReader.Call(steelResult), steelIndex);
                                 steel = ObjectMapper.Map<Celik>(SteelFactory.Invoke(), (object)remoteSteel, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7328)));
                                 List<WsVelbeFen.VelbeFenCelikNumune> remoteSamples = SteelSampleListReader.Call(remoteSteel);
-                                if (sampleConverter == null)
+                                if (steelSampleConverter == null)
                                 {
-                                    sampleConverter = new Func<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>(ConvertSteelSample);
+                                    steelSampleConverter = new Func<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>(ConvertSteelSample);
                                 }
 
                                 // The samples are materialized once so that Save and SaveChanges
                                 // receive the same converted list, rather than converting it
                                 // twice.
-                                samples = Enumerable.ToList<CelikNumune>(Enumerable.Select<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>((IEnumerable<WsVelbeFen.VelbeFenCelikNumune>)remoteSamples, sampleConverter));
+                                samples = Enumerable.ToList<CelikNumune>(Enumerable.Select<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>((IEnumerable<WsVelbeFen.VelbeFenCelikNumune>)remoteSamples, steelSampleConverter));
                                 SteelRepository.Save(steel, samples, TransactionHolder.Transaction);
                                 SteelRepository.SaveChanges(steel, samples, ChangeStateKind.Transaction);
                                 ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), (object)ImporterCountReader.Invoke(this), (object)steelIndex));

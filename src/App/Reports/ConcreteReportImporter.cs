@@ -24,19 +24,19 @@ namespace App.Reports
         int count;
 
         // The selectors and converters the jobs hand to LINQ, each created once on first use.
-        static Func<VelbeFenRapor, int> cachedIdSelector;
-        static Func<VelbeFenRapor, string> cachedNameSelector;
-        static Func<VelbeFenNumuneno, int> distinctNumberSelector;
-        static Func<VelbeFenNumuneno, string> sampleCodeSelector;
-        static Func<VelbeFenCelik, int> idSelector;
-        static Func<VelbeFenCelik, string> nameSelector;
-        static Func<VelbeFenCelikNumune, CelikNumune> sampleConverter;
+        static Func<VelbeFenRapor, int> reportIdSelector;
+        static Func<VelbeFenRapor, string> reportNameSelector;
+        static Func<VelbeFenNumuneno, int> sampleNumberIdSelector;
+        static Func<VelbeFenNumuneno, string> sampleNumberCodeSelector;
+        static Func<VelbeFenCelik, int> steelIdSelector;
+        static Func<VelbeFenCelik, string> steelNameSelector;
+        static Func<VelbeFenCelikNumune, CelikNumune> steelSampleConverter;
         static Func<VelbeFenKarot, int> coreIdSelector;
-        static Func<VelbeFenKarot, string> coreLabelSelector;
-        static Func<VelbeFenKarotNumune, KarotNumune> coreSampleSelector;
-        static Func<VelbeFenTnumune, Tnumune> tSampleSelector;
-        static Func<VelbeFenYapi, int> siteIdSelector;
-        static Func<VelbeFenYapi, string> siteLabelSelector;
+        static Func<VelbeFenKarot, string> coreNameSelector;
+        static Func<VelbeFenKarotNumune, KarotNumune> coreSampleConverter;
+        static Func<VelbeFenTnumune, Tnumune> tSampleConverter;
+        static Func<VelbeFenYapi, int> buildingIdSelector;
+        static Func<VelbeFenYapi, string> buildingNameSelector;
 
         public event ProgressChangedHandler progressChanged;
         public event CompletedHandler completed;

@@ -198,7 +198,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class ReportTypeAssigner {
+    internal sealed class ReportFilterIdSetter {
 
         internal static void Apply(global::Entity.PrmRapor filter, int? id) {
             filter.ID = id;
@@ -219,14 +219,14 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class ConcreteFilterTypeSetter {
+    internal sealed class ConcreteFilterIdSetter {
 
         internal static void Call(global::Entity.PrmBeton filter, int? id) {
             filter.ID = id;
         }
     }
 
-    internal sealed class ConcreteUserSetter {
+    internal sealed class ConcreteFilterUserSetter {
 
         internal static void Call(global::Entity.PrmBeton filter, long? userId) {
             filter.USID = userId;
@@ -240,7 +240,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class ConcreteSampleFilterTypeSetter {
+    internal sealed class ConcreteSampleFilterIdSetter {
 
         internal static void Call(global::Entity.PrmBetonNumune filter, int? id) {
             filter.ID = id;
@@ -261,7 +261,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SteelFilterTypeSetter {
+    internal sealed class SteelFilterIdSetter {
 
         internal static void Call(global::Entity.PrmCelik filter, int? id) {
             filter.ID = id;
@@ -282,7 +282,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class SteelSampleFilterTypeSetter {
+    internal sealed class SteelSampleFilterIdSetter {
 
         internal static void Call(global::Entity.PrmCelikNumune filter, int? id) {
             filter.ID = id;
@@ -303,7 +303,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class CoreFilterTypeSetter {
+    internal sealed class CoreFilterIdSetter {
 
         internal static void Call(global::Entity.PrmKarot filter, int? id) {
             filter.ID = id;
@@ -324,7 +324,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class CoreSampleFilterTypeSetter {
+    internal sealed class CoreSampleFilterIdSetter {
 
         internal static void Call(global::Entity.PrmKarotNumune filter, int? id) {
             filter.ID = id;
@@ -345,7 +345,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class TSampleFilterTypeSetter {
+    internal sealed class TSampleFilterIdSetter {
 
         internal static void Call(global::Entity.PrmTnumune filter, int? id) {
             filter.ID = id;
@@ -366,7 +366,7 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class StructureFilterTypeSetter {
+    internal sealed class StructureFilterIdSetter {
 
         internal static void Call(global::Entity.PrmYapi filter, int? id) {
             filter.ID = id;

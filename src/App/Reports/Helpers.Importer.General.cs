@@ -25,9 +25,9 @@ namespace App.Reports {
         internal static Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, bool> Filter;
     }
 
-    internal sealed class CoreTypeFilterHolder {
+    internal sealed class KarotFilterHolder {
 
-        internal static Func<global::VelbeFen.WsVelbeFen.VelbeFenKarot, bool> VelbeFenFilter;
+        internal static Func<global::VelbeFen.WsVelbeFen.VelbeFenKarot, bool> Predicate;
     }
 
     // Framework calls.
