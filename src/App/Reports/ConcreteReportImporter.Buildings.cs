@@ -50,7 +50,7 @@ namespace App.Reports
                         if (ImporterCountReader.Invoke(this) == 0)
                         {
                             ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
-                            ImporterResultSetter.Invoke(this, ObjectMapper.ConvertToInt32((object)(MarkerKind)PermissionCatalog.GetInt(7612)));
+                            ImporterResultSetter.Invoke(this, ObjectMapper.ConvertToInt32((MarkerKind)PermissionCatalog.GetInt(7612)));
                             return;
                         }
 
@@ -150,17 +150,17 @@ namespace App.Reports
                             // Each server record is copied into a new Entity.Yapi and saved one at
                             // a time. A failure stops the loop, and the failing index and record
                             // are logged by the catch block.
-                            structure = ObjectMapper.Clone<Entity.Yapi>(StructureFactory.Invoke(), (object)reportStructure,
+                            structure = ObjectMapper.Clone<Entity.Yapi>(StructureFactory.Invoke(), reportStructure,
                                                                         StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7652)));
                             BuildingStore.Save(structure);
                             ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555),
-                                                                           (object)ImporterCountReader.Invoke(this), (object)index));
+                                                                           ImporterCountReader.Invoke(this), index));
                             // The index is scaled by the catalog factor and divided by the total
                             // as a decimal before conversion, so the integer division does not
                             // drop the fraction.
-                            ImporterProgressSetter.Invoke(this, ObjectMapper.ConvertToInt32((object)DecimalDivider.Invoke(
+                            ImporterProgressSetter.Invoke(this, ObjectMapper.ConvertToInt32(DecimalDivider.Invoke(
                                 DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(index), new decimal(PermissionCatalog.GetInt(7656))),
-                                ObjectMapper.ConvertToDecimal((object)ImporterCountReader.Invoke(this)))));
+                                ObjectMapper.ConvertToDecimal(ImporterCountReader.Invoke(this)))));
                         }
 
                         // The last run time is written only when the count passes the catalog
@@ -185,17 +185,17 @@ namespace App.Reports
                 object[] locals = ObjectArrayFactory.CreateArray(PermissionCatalog.GetInt(7668));
                 locals[PermissionCatalog.GetInt(7672)] = this;
                 locals[PermissionCatalog.GetInt(7676)] = serverTime;
-                locals[PermissionCatalog.GetInt(7680)] = (object)robotStartTime;
+                locals[PermissionCatalog.GetInt(7680)] = robotStartTime;
                 locals[PermissionCatalog.GetInt(7684)] = results;
                 locals[PermissionCatalog.GetInt(7688)] = structureIds;
                 locals[PermissionCatalog.GetInt(7692)] = structureNames;
-                locals[PermissionCatalog.GetInt(7696)] = (object)page;
+                locals[PermissionCatalog.GetInt(7696)] = page;
                 locals[PermissionCatalog.GetInt(7700)] = pageNames;
                 locals[PermissionCatalog.GetInt(7704)] = pageQuery;
                 locals[PermissionCatalog.GetInt(7708)] = pageParameter;
                 locals[PermissionCatalog.GetInt(7712)] = singleQuery;
                 locals[PermissionCatalog.GetInt(7716)] = singleParameter;
-                locals[PermissionCatalog.GetInt(7720)] = (object)index;
+                locals[PermissionCatalog.GetInt(7720)] = index;
                 locals[PermissionCatalog.GetInt(7724)] = reportStructure;
                 locals[PermissionCatalog.GetInt(7728)] = structure;
                 ErrorLogger.LogLocals(ex, locals);
@@ -251,7 +251,7 @@ namespace App.Reports
             {
                 // fark is logged with the exception, so a failure during the time arithmetic shows
                 // the value computed so far.
-                ErrorLogger.LogInstance(ex, this, (object)fark);
+                ErrorLogger.LogInstance(ex, this, fark);
                 throw;
             }
         }
@@ -345,7 +345,7 @@ namespace App.Reports
             {
                 // Copies into a fresh entity from the factory. The string array of catalog length
                 // is passed to ObjectMapper.Clone with the source.
-                return ObjectMapper.Clone<Entity.BetonNumune>(ConcreteSampleFactory.Invoke(), (object)e,
+                return ObjectMapper.Clone<Entity.BetonNumune>(ConcreteSampleFactory.Invoke(), e,
                                                                 StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7764)));
             }
             catch (Exception ex)
@@ -386,7 +386,7 @@ namespace App.Reports
         {
             try
             {
-                return ObjectMapper.Clone<Entity.CelikNumune>(SteelSampleFactory.Invoke(), (object)e,
+                return ObjectMapper.Clone<Entity.CelikNumune>(SteelSampleFactory.Invoke(), e,
                                                               StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7768)));
             }
             catch (Exception ex)
@@ -426,7 +426,7 @@ namespace App.Reports
         {
             try
             {
-                return ObjectMapper.Clone<Entity.KarotNumune>(CoreSampleFactory.Invoke(), (object)e,
+                return ObjectMapper.Clone<Entity.KarotNumune>(CoreSampleFactory.Invoke(), e,
                                                               StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7772)));
             }
             catch (Exception ex)

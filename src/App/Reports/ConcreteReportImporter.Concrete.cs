@@ -47,7 +47,7 @@ namespace App.Reports
 			if (ImporterCountReader.Invoke(this) == 0)
 			{
 				ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
-				ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((object)(MarkerKind)PermissionCatalog.GetValue(7136)));
+				ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((MarkerKind)PermissionCatalog.GetValue(7136)));
 				return;
 			}
 

@@ -41,7 +41,7 @@ namespace App.Reports
                     if (ImporterCountReader.Invoke(this) == 0)
                     {
                         ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
-                        ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((object)(MarkerKind)PermissionCatalog.GetValue(6736)));
+                        ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((MarkerKind)PermissionCatalog.GetValue(6736)));
                         return;
                     }
 
@@ -64,17 +64,17 @@ namespace App.Reports
                     {
                         remoteCustomer = CustomerItemReader.Run(CustomerResultListReader.Run(result), index);
                         customer = CustomerFactory.Invoke();
-                        Entity.Musteri mappedCustomer = ObjectMapper.CopyProperties<Entity.Musteri>(customer, (object)remoteCustomer, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6744)));
+                        Entity.Musteri mappedCustomer = ObjectMapper.CopyProperties<Entity.Musteri>(customer, remoteCustomer, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6744)));
                         CustomerUserIdSetter.Run(customer, UserIdLocator.Run(currentUser));
                         // The settings check decides whether this value comes from the current
                         // user or from the customer itself.
                         CustomerUserNameSetter.Run(customer, CustomerFromUserSettingReader.Run(SettingsReader.Invoke()) ? UserNameReader.Run(currentUser) : CustomerUserNameReader.Run(customer));
                         CustomerStore.Save(customer);
-                        ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), (object)ImporterCountReader.Invoke(this), (object)index));
+                        ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), ImporterCountReader.Invoke(this), index));
                         // The index is scaled and divided by the stored count in decimal before
                         // converting to int, so the ratio is not truncated to zero by integer
                         // division.
-                        ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32((object)DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(index), new decimal(PermissionCatalog.GetValue(6748))), ObjectMapper.ToDecimal((object)ImporterCountReader.Invoke(this)))));
+                        ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32(DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(index), new decimal(PermissionCatalog.GetValue(6748))), ObjectMapper.ToDecimal(ImporterCountReader.Invoke(this)))));
                     }
                     
                     // The stored count is replaced by a catalog value only when the remote and
@@ -92,7 +92,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex, this, result, (object)existingCount, (object)index, remoteCustomer, customer, customerParam);
+                ErrorLogger.Log(ex, this, result, existingCount, index, remoteCustomer, customer, customerParam);
                 // A bare throw rethrows after logging and keeps the original stack trace.
                 throw;
             }
@@ -130,7 +130,7 @@ namespace App.Reports
                     if (ImporterCountReader.Invoke(this) == 0)
                     {
                         ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
-                        ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((object)(MarkerKind)PermissionCatalog.GetValue(6772)));
+                        ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((MarkerKind)PermissionCatalog.GetValue(6772)));
                         return;
                     }
 
@@ -146,10 +146,10 @@ namespace App.Reports
                         // When no local lab matches the key, a new instance is filled and saved
                         // instead.
                         lab = LabStore.Find(labParam) ?? LabFactory.Invoke();
-                        Entity.Labs mappedLab = ObjectMapper.CopyProperties<Entity.Labs>(lab, (object)remoteLab, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6780)));
+                        Entity.Labs mappedLab = ObjectMapper.CopyProperties<Entity.Labs>(lab, remoteLab, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6780)));
                         LabStore.Save(lab, TransactionHolder.Transaction);
-                        ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), (object)ImporterCountReader.Invoke(this), (object)index));
-                        ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32((object)DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(index), new decimal(PermissionCatalog.GetValue(6784))), ObjectMapper.ToDecimal((object)ImporterCountReader.Invoke(this)))));
+                        ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), ImporterCountReader.Invoke(this), index));
+                        ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32(DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(index), new decimal(PermissionCatalog.GetValue(6784))), ObjectMapper.ToDecimal(ImporterCountReader.Invoke(this)))));
                     }
 
                     // If this pass runs, the list is replaced by the pending list, so the
@@ -166,10 +166,10 @@ namespace App.Reports
                             pendingLabParam = LabFilterFactory.Invoke();
                             LabFilterLabSetter.Run(pendingLabParam, new System.Nullable<int>(LabNumberReader.Run(remotePendingLab)));
                             pendingLab = LabStore.FindPending(pendingLabParam) ?? LabFactory.Invoke();
-                            Entity.Labs mappedPendingLab = ObjectMapper.CopyProperties<Entity.Labs>(pendingLab, (object)remotePendingLab, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6796)));
+                            Entity.Labs mappedPendingLab = ObjectMapper.CopyProperties<Entity.Labs>(pendingLab, remotePendingLab, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6796)));
                             LabStore.SavePending(pendingLab, ChangeStateKind.Transaction);
-                            ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), (object)ImporterCountReader.Invoke(this), (object)pendingIndex));
-                            ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32((object)DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(pendingIndex), new decimal(PermissionCatalog.GetValue(6800))), ObjectMapper.ToDecimal((object)ImporterCountReader.Invoke(this)))));
+                            ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), ImporterCountReader.Invoke(this), pendingIndex));
+                            ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32(DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(pendingIndex), new decimal(PermissionCatalog.GetValue(6800))), ObjectMapper.ToDecimal(ImporterCountReader.Invoke(this)))));
                         }
                     }
 

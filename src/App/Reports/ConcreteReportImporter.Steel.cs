@@ -60,7 +60,7 @@ namespace App.Reports
                         if (ImporterCountReader.Invoke(this) == 0)
                         {
                             ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
-                            ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((object)(MarkerKind)PermissionCatalog.GetValue(7288)));
+                            ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((MarkerKind)PermissionCatalog.GetValue(7288)));
                             return;
                         }
                         List<WsVelbeFen.VelbeFenCelik> remoteSteels = SteelResultListReader.Call(steelResult);
@@ -181,7 +181,7 @@ namespace App.Reports
                             while (steelIndex < ImporterCountReader.Invoke(this))
                             {
                                 remoteSteel = SteelListItemReader.Call(SteelResultListReader.Call(steelResult), steelIndex);
-                                steel = ObjectMapper.Map<Celik>(SteelFactory.Invoke(), (object)remoteSteel, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7328)));
+                                steel = ObjectMapper.Map<Celik>(SteelFactory.Invoke(), remoteSteel, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7328)));
                                 List<WsVelbeFen.VelbeFenCelikNumune> remoteSamples = SteelSampleListReader.Call(remoteSteel);
                                 if (steelSampleConverter == null)
                                 {
@@ -194,11 +194,11 @@ namespace App.Reports
                                 samples = Enumerable.ToList<CelikNumune>(Enumerable.Select<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>((IEnumerable<WsVelbeFen.VelbeFenCelikNumune>)remoteSamples, steelSampleConverter));
                                 SteelRepository.Save(steel, samples, TransactionHolder.Transaction);
                                 SteelRepository.SaveChanges(steel, samples, ChangeStateKind.Transaction);
-                                ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), (object)ImporterCountReader.Invoke(this), (object)steelIndex));
+                                ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), ImporterCountReader.Invoke(this), steelIndex));
                                 // Progress is computed in decimal from the index and the stored
                                 // count. The earlier return on a zero count keeps this division
                                 // off zero.
-                                ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32((object)DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(steelIndex), new decimal(PermissionCatalog.GetValue(7332))), ObjectMapper.ToDecimal((object)ImporterCountReader.Invoke(this)))));
+                                ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32(DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(steelIndex), new decimal(PermissionCatalog.GetValue(7332))), ObjectMapper.ToDecimal(ImporterCountReader.Invoke(this)))));
                                 steelIndex += PermissionCatalog.GetValue(7336);
                             }
                         }
@@ -229,11 +229,11 @@ namespace App.Reports
                 object[] state = ObjectArrayFactory.CreateArray(PermissionCatalog.GetValue(7344));
                 state[PermissionCatalog.GetValue(7348)] = this;
                 state[PermissionCatalog.GetValue(7352)] = serverTimeResult;
-                state[PermissionCatalog.GetValue(7356)] = (object)serverTime;
+                state[PermissionCatalog.GetValue(7356)] = serverTime;
                 state[PermissionCatalog.GetValue(7360)] = steelResult;
                 state[PermissionCatalog.GetValue(7364)] = typeIds;
                 state[PermissionCatalog.GetValue(7368)] = steelNames;
-                state[PermissionCatalog.GetValue(7372)] = (object)batchIndex;
+                state[PermissionCatalog.GetValue(7372)] = batchIndex;
                 state[PermissionCatalog.GetValue(7376)] = batchNames;
                 state[PermissionCatalog.GetValue(7380)] = batchSteelParam;
                 state[PermissionCatalog.GetValue(7384)] = batchSampleParam;
@@ -243,7 +243,7 @@ namespace App.Reports
                 state[PermissionCatalog.GetValue(7400)] = sampleParam;
                 state[PermissionCatalog.GetValue(7404)] = newSteelParam;
                 state[PermissionCatalog.GetValue(7408)] = newSampleParam;
-                state[PermissionCatalog.GetValue(7412)] = (object)steelIndex;
+                state[PermissionCatalog.GetValue(7412)] = steelIndex;
                 state[PermissionCatalog.GetValue(7416)] = remoteSteel;
                 state[PermissionCatalog.GetValue(7420)] = steel;
                 state[PermissionCatalog.GetValue(7424)] = samples;
