@@ -64,13 +64,12 @@ namespace App.Reports
                         // Duplicate ids are removed, so each structure id gets exactly one pass of
                         // report requests.
                         structureIds = structures.Select(buildingIdSelector).Distinct().ToArray();
-                        int[] ids = structureIds;
                         int x = PermissionCatalog.GetInt(7616);
-                        while (x < (int)IntArrayLengthReader.GetLength(ids))
+                        while (x < IntArrayLengthReader.GetLength(structureIds))
                         {
                             Func<VelbeFenYapi, bool> predicate = YapiFilterHolder.Predicate;
                             BuildingIdFilter filter = new BuildingIdFilter();
-                            filter.expectedId = ids[x];
+                            filter.expectedId = structureIds[x];
                             // The names are reset to TagList.Tags for every id. They are replaced
                             // with the matching structure names only when NullableDateHasValueChecker accepts the user's
                             // last date.
@@ -96,21 +95,20 @@ namespace App.Reports
                             // A long name list is split into batches. A short one, or the tag
                             // list, goes out as a single request.
                             if (structureNames != null &&
-                                (int)StringArrayLengthReader.GetLength(structureNames) > PermissionCatalog.GetInt(7620))
+                                StringArrayLengthReader.GetLength(structureNames) > PermissionCatalog.GetInt(7620))
                             {
                                 page = PermissionCatalog.GetInt(7624);
                                 // The batch offset, batch size, loop bound divisor and step all
                                 // come from PermissionCatalog. They must stay consistent for every
                                 // name to fall into exactly one batch.
-                                while (page <= ((int)StringArrayLengthReader.GetLength(structureNames) - 1) / PermissionCatalog.GetInt(7640))
+                                while (page <= (StringArrayLengthReader.GetLength(structureNames) - 1) / PermissionCatalog.GetInt(7640))
                                 {
                                     pageNames = structureNames.Skip(page * PermissionCatalog.GetInt(7628))
                                                               .Take(PermissionCatalog.GetInt(7632)).ToArray();
                                     pageParameter = StructureFilterFactory.Invoke();
-                                    Entity.PrmYapi withPage = pageParameter;
                                     bool? reported = null;
                                     NullableBoolResetter.SetDefault(ref reported);
-                                    FilterActiveSetter.Call(withPage, reported);
+                                    FilterActiveSetter.Call(pageParameter, reported);
                                     StructureFilterNamesSetter.Call(pageParameter, pageNames);
                                     StructureFilterIdSetter.Call(pageParameter, new int?(filter.expectedId));
                                     StructureFilterUserSetter.Call(pageParameter, new long?(UserIdLocator.Call(currentUser)));
@@ -126,10 +124,9 @@ namespace App.Reports
                             else
                             {
                                 singleParameter = StructureFilterFactory.Invoke();
-                                Entity.PrmYapi withSingle = singleParameter;
                                 bool? reported = null;
                                 NullableBoolResetter.SetDefault(ref reported);
-                                FilterActiveSetter.Call(withSingle, reported);
+                                FilterActiveSetter.Call(singleParameter, reported);
                                 StructureFilterNamesSetter.Call(singleParameter, structureNames);
                                 StructureFilterIdSetter.Call(singleParameter, new int?(filter.expectedId));
                                 StructureFilterUserSetter.Call(singleParameter, new long?(UserIdLocator.Call(currentUser)));

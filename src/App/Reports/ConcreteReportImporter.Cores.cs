@@ -80,13 +80,12 @@ namespace App.Reports
 
                         Func<VelbeFenKarot, bool> typeFilter;
                         CoreMatcher matcher;
-                        int[] typeIdArray = typeIds;
                         int typeIndex = PermissionCatalog.GetValue(7444);
-                        while (typeIndex < (int)IntArrayLengthReader.GetLength(typeIdArray))
+                        while (typeIndex < IntArrayLengthReader.GetLength(typeIds))
                         {
                             typeFilter = KarotFilterHolder.Predicate;
                             matcher = new CoreMatcher();
-                            matcher.expectedId = typeIdArray[typeIndex];
+                            matcher.expectedId = typeIds[typeIndex];
                             // Codes default to the shared TagList.Tags set. When NullableDateHasValueChecker accepts the
                             // user's last sync date, they are narrowed to the distinct names of
                             // the returned cores of this type.
@@ -112,10 +111,10 @@ namespace App.Reports
                             // Above the threshold, deletion runs in batches of codes. Otherwise
                             // one pass uses all codes. A null codes array also takes the
                             // single-pass branch.
-                            if (codes != null && (int)StringArrayLengthReader.GetLength(codes) > PermissionCatalog.GetValue(7448))
+                            if (codes != null && StringArrayLengthReader.GetLength(codes) > PermissionCatalog.GetValue(7448))
                             {
                                 batchIndex = PermissionCatalog.GetValue(7452);
-                                while (batchIndex <= ((int)StringArrayLengthReader.GetLength(codes) - 1) / PermissionCatalog.GetValue(7468))
+                                while (batchIndex <= (StringArrayLengthReader.GetLength(codes) - 1) / PermissionCatalog.GetValue(7468))
                                 {
                                     // Pass i takes a slice of codes that starts at i times the
                                     // step. Take returns only what remains, so the final slice may

@@ -50,9 +50,8 @@ namespace App.Reports
                     // rows just saved.
                     existingCount = ListCountReader.Run(CustomerStore.GetList(CustomerFilterFactory.Invoke()));
                     customerParam = CustomerFilterFactory.Invoke();
-                    Entity.PrmMusteri filterParam = customerParam;
                     NullableBoolResetter.SetDefault(ref isDeleted);
-                    FilterActiveSetter.Run(filterParam, isDeleted);
+                    FilterActiveSetter.Run(customerParam, isDeleted);
                     CustomerFilterUserSetter.Run(customerParam, UserIdLocator.Run(currentUser));
                     // All matching customer rows are removed before re-inserting, so each remote
                     // record is saved as a new row rather than merged.
@@ -64,7 +63,7 @@ namespace App.Reports
                     {
                         remoteCustomer = CustomerItemReader.Run(CustomerResultListReader.Run(result), index);
                         customer = CustomerFactory.Invoke();
-                        Entity.Musteri mappedCustomer = ObjectMapper.CopyProperties<Entity.Musteri>(customer, remoteCustomer, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6744)));
+                        ObjectMapper.CopyProperties<Entity.Musteri>(customer, remoteCustomer, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6744)));
                         CustomerUserIdSetter.Run(customer, UserIdLocator.Run(currentUser));
                         // The settings check decides whether this value comes from the current
                         // user or from the customer itself.
@@ -146,7 +145,7 @@ namespace App.Reports
                         // When no local lab matches the key, a new instance is filled and saved
                         // instead.
                         lab = LabStore.Find(labParam) ?? LabFactory.Invoke();
-                        Entity.Labs mappedLab = ObjectMapper.CopyProperties<Entity.Labs>(lab, remoteLab, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6780)));
+                        ObjectMapper.CopyProperties<Entity.Labs>(lab, remoteLab, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6780)));
                         LabStore.Save(lab, TransactionHolder.Transaction);
                         ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), ImporterCountReader.Invoke(this), index));
                         ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32(DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(index), new decimal(PermissionCatalog.GetValue(6784))), ObjectMapper.ToDecimal(ImporterCountReader.Invoke(this)))));
@@ -166,7 +165,7 @@ namespace App.Reports
                             pendingLabParam = LabFilterFactory.Invoke();
                             LabFilterLabSetter.Run(pendingLabParam, new System.Nullable<int>(LabNumberReader.Run(remotePendingLab)));
                             pendingLab = LabStore.FindPending(pendingLabParam) ?? LabFactory.Invoke();
-                            Entity.Labs mappedPendingLab = ObjectMapper.CopyProperties<Entity.Labs>(pendingLab, remotePendingLab, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6796)));
+                            ObjectMapper.CopyProperties<Entity.Labs>(pendingLab, remotePendingLab, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6796)));
                             LabStore.SavePending(pendingLab, ChangeStateKind.Transaction);
                             ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), ImporterCountReader.Invoke(this), pendingIndex));
                             ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32(DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(pendingIndex), new decimal(PermissionCatalog.GetValue(6800))), ObjectMapper.ToDecimal(ImporterCountReader.Invoke(this)))));

@@ -72,13 +72,12 @@ namespace App.Reports
                         reportTypeIds = global::System.Linq.Enumerable.ToArray<int>(global::System.Linq.Enumerable.Distinct<int>(global::System.Linq.Enumerable.Select<global::VelbeFen.WsVelbeFen.VelbeFenRapor, int>(reports, reportIdSelector)));
                         global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, bool> typeFilter;
                         ReportIdFilter filter;
-                        int[] typeIds = reportTypeIds;
                         int typeIndex = PermissionCatalog.GetValue(6876);
-                        while (typeIndex < (int)IntArrayLengthReader.GetLength(typeIds))
+                        while (typeIndex < IntArrayLengthReader.GetLength(reportTypeIds))
                         {
                             typeFilter = RaporFilterHolder.Filter;
                             filter = new ReportIdFilter();
-                            filter.expectedId = typeIds[typeIndex];
+                            filter.expectedId = reportTypeIds[typeIndex];
                             // These names are used unless NullableDateHasValueChecker accepts the user's last import
                             // date. In that case they are replaced by the distinct names of the
                             // reports that pass the type filter.
@@ -100,19 +99,18 @@ namespace App.Reports
                             }
                             // A null name list skips the chunking and goes to the single-parameter
                             // branch.
-                            if (reportNames != null && (int)StringArrayLengthReader.GetLength(reportNames) > PermissionCatalog.GetValue(6880))
+                            if (reportNames != null && StringArrayLengthReader.GetLength(reportNames) > PermissionCatalog.GetValue(6880))
                             {
                                 chunkIndex = PermissionCatalog.GetValue(6884);
                                 // Each pass skips chunkIndex times a fixed step and takes a fixed
                                 // number of names. A long name list is therefore spread over
                                 // several parameter records of the same type and user.
-                                while (chunkIndex <= ((int)StringArrayLengthReader.GetLength(reportNames) - 1) / PermissionCatalog.GetValue(6900))
+                                while (chunkIndex <= (StringArrayLengthReader.GetLength(reportNames) - 1) / PermissionCatalog.GetValue(6900))
                                 {
                                     chunkNames = global::System.Linq.Enumerable.ToArray<string>(global::System.Linq.Enumerable.Take<string>(global::System.Linq.Enumerable.Skip<string>(reportNames, chunkIndex * PermissionCatalog.GetValue(6888)), PermissionCatalog.GetValue(6892)));
                                     newChunkParameter = ReportFilterFactory.Invoke();
-                                    global::Entity.PrmRapor chunkTarget = newChunkParameter;
                                     NullableBoolResetter.SetDefault(ref chunkFlag);
-                                    FilterActiveSetter.Apply(chunkTarget, chunkFlag);
+                                    FilterActiveSetter.Apply(newChunkParameter, chunkFlag);
                                     ReportFilterNamesSetter.Apply(newChunkParameter, chunkNames);
                                     ReportFilterIdSetter.Apply(newChunkParameter, new global::System.Nullable<int>(filter.expectedId));
                                     ReportFilterUserSetter.Apply(newChunkParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
@@ -128,9 +126,8 @@ namespace App.Reports
                             else
                             {
                                 newParameter = ReportFilterFactory.Invoke();
-                                global::Entity.PrmRapor target = newParameter;
                                 NullableBoolResetter.SetDefault(ref flag);
-                                FilterActiveSetter.Apply(target, flag);
+                                FilterActiveSetter.Apply(newParameter, flag);
                                 ReportFilterNamesSetter.Apply(newParameter, reportNames);
                                 ReportFilterIdSetter.Apply(newParameter, new global::System.Nullable<int>(filter.expectedId));
                                 ReportFilterUserSetter.Apply(newParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));

@@ -75,15 +75,14 @@ namespace App.Reports
 
                         Func<WsVelbeFen.VelbeFenCelik, bool> matcher;
                         ConcreteReportImporter.SteelMatcher steelMatcher;
-                        int[] distinctTypeIds = typeIds;
                         int typeIndex = PermissionCatalog.GetValue(7292);
-                        while (typeIndex < (int)IntArrayLengthReader.GetLength(distinctTypeIds))
+                        while (typeIndex < IntArrayLengthReader.GetLength(typeIds))
                         {
                             // The shared predicate is used when it is set. Only when it is null is
                             // the matcher bound to this type's steelMatcher.
                             matcher = CelikFilterHolder.Predicate;
                             steelMatcher = new ConcreteReportImporter.SteelMatcher();
-                            steelMatcher.expectedId = distinctTypeIds[typeIndex];
+                            steelMatcher.expectedId = typeIds[typeIndex];
                             // This starts from TagList.Tags and is replaced by the distinct names
                             // of the matching steels only when NullableDateHasValueChecker accepts the user's last sync
                             // date.
@@ -108,21 +107,20 @@ namespace App.Reports
                             // A name list longer than the threshold is deleted in slices.
                             // Otherwise one delete takes the whole list, and that list can be null
                             // here.
-                            if (steelNames != null && (int)StringArrayLengthReader.GetLength(steelNames) > PermissionCatalog.GetValue(7296))
+                            if (steelNames != null && StringArrayLengthReader.GetLength(steelNames) > PermissionCatalog.GetValue(7296))
                             {
                                 batchIndex = PermissionCatalog.GetValue(7300);
                                 // Skip, Take and this bound each read their own value, so they
                                 // must agree for the batches to cover every name exactly once. The
                                 // bound is inclusive, so a final partial batch still runs.
-                                while (batchIndex <= ((int)StringArrayLengthReader.GetLength(steelNames) - 1) / PermissionCatalog.GetValue(7316))
+                                while (batchIndex <= (StringArrayLengthReader.GetLength(steelNames) - 1) / PermissionCatalog.GetValue(7316))
                                 {
                                     batchNames = Enumerable.ToArray<string>(Enumerable.Take<string>(Enumerable.Skip<string>((IEnumerable<string>)steelNames, batchIndex * PermissionCatalog.GetValue(7304)), PermissionCatalog.GetValue(7308)));
                                     newBatchSteelParam = SteelFilterFactory.Invoke();
-                                    PrmCelik batchSteelTarget = newBatchSteelParam;
                                     // The flag is reset before every FilterActiveSetter call so that a value
                                     // from an earlier pass never carries over.
                                     NullableBoolResetter.SetDefault(ref batchSteelFlag);
-                                    FilterActiveSetter.Call(batchSteelTarget, batchSteelFlag);
+                                    FilterActiveSetter.Call(newBatchSteelParam, batchSteelFlag);
                                     SteelFilterNamesSetter.Call(newBatchSteelParam, batchNames);
                                     // The type id comes from steelMatcher, so the deletes always
                                     // target the type of the current loop pass.
@@ -136,9 +134,8 @@ namespace App.Reports
                                     SteelRepository.Delete(batchSteelParam, TransactionHolder.Transaction);
                                     SteelRepository.DeleteChanges(batchSteelParam, ChangeStateKind.Transaction);
                                     newBatchSampleParam = SteelSampleFilterFactory.Invoke();
-                                    PrmCelikNumune batchSampleTarget = newBatchSampleParam;
                                     NullableBoolResetter.SetDefault(ref batchSampleFlag);
-                                    FilterActiveSetter.Call(batchSampleTarget, batchSampleFlag);
+                                    FilterActiveSetter.Call(newBatchSampleParam, batchSampleFlag);
                                     SteelSampleFilterNamesSetter.Call(newBatchSampleParam, batchNames);
                                     SteelSampleFilterIdSetter.Call(newBatchSampleParam, new int?(steelMatcher.expectedId));
                                     SteelSampleFilterUserSetter.Call(newBatchSampleParam, new long?(UserIdLocator.Call(currentUser)));
@@ -151,9 +148,8 @@ namespace App.Reports
                             else
                             {
                                 newSteelParam = SteelFilterFactory.Invoke();
-                                PrmCelik steelTarget = newSteelParam;
                                 NullableBoolResetter.SetDefault(ref steelFlag);
-                                FilterActiveSetter.Call(steelTarget, steelFlag);
+                                FilterActiveSetter.Call(newSteelParam, steelFlag);
                                 SteelFilterNamesSetter.Call(newSteelParam, steelNames);
                                 SteelFilterIdSetter.Call(newSteelParam, new int?(steelMatcher.expectedId));
                                 SteelFilterUserSetter.Call(newSteelParam, new long?(UserIdLocator.Call(currentUser)));
@@ -161,9 +157,8 @@ namespace App.Reports
                                 SteelRepository.Delete(steelParam, TransactionHolder.Transaction);
                                 SteelRepository.DeleteChanges(steelParam, ChangeStateKind.Transaction);
                                 newSampleParam = SteelSampleFilterFactory.Invoke();
-                                PrmCelikNumune sampleTarget = newSampleParam;
                                 NullableBoolResetter.SetDefault(ref sampleFlag);
-                                FilterActiveSetter.Call(sampleTarget, sampleFlag);
+                                FilterActiveSetter.Call(newSampleParam, sampleFlag);
                                 SteelSampleFilterNamesSetter.Call(newSampleParam, steelNames);
                                 SteelSampleFilterIdSetter.Call(newSampleParam, new int?(steelMatcher.expectedId));
                                 SteelSampleFilterUserSetter.Call(newSampleParam, new long?(UserIdLocator.Call(currentUser)));

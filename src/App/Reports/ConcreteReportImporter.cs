@@ -170,8 +170,7 @@ namespace App.Reports
         {
             if (e.Error!=null)
             {
-                var exp=e.Error;
-                ErrorHandler.LogException(exp, null, ErrorTagsHolder.Lookup);
+                ErrorHandler.LogException(e.Error, null, ErrorTagsHolder.Lookup);
                 Basarili = false;
                 Aciklama = e.Error.Message;
             }
