@@ -71,17 +71,17 @@ namespace App.Reports
                             steelIdSelector = new Func<WsVelbeFen.VelbeFenCelik, int>(GetSteelId);
                         }
 
-                        typeIds = Enumerable.ToArray<int>(Enumerable.Distinct<int>(Enumerable.Select<WsVelbeFen.VelbeFenCelik, int>((IEnumerable<WsVelbeFen.VelbeFenCelik>)remoteSteels, steelIdSelector)));
+                        typeIds = Enumerable.ToArray<int>(Enumerable.Distinct<int>(Enumerable.Select<WsVelbeFen.VelbeFenCelik, int>(remoteSteels, steelIdSelector)));
 
                         Func<WsVelbeFen.VelbeFenCelik, bool> matcher;
-                        ConcreteReportImporter.SteelMatcher steelMatcher;
+                        SteelMatcher steelMatcher;
                         int typeIndex = PermissionCatalog.GetValue(7292);
                         while (typeIndex < IntArrayLengthReader.GetLength(typeIds))
                         {
                             // The shared predicate is used when it is set. Only when it is null is
                             // the matcher bound to this type's steelMatcher.
                             matcher = CelikFilterHolder.Predicate;
-                            steelMatcher = new ConcreteReportImporter.SteelMatcher();
+                            steelMatcher = new SteelMatcher();
                             steelMatcher.expectedId = typeIds[typeIndex];
                             // This starts from TagList.Tags and is replaced by the distinct names
                             // of the matching steels only when NullableDateHasValueChecker accepts the user's last sync
@@ -95,7 +95,7 @@ namespace App.Reports
                                 {
                                     matcher = new Func<WsVelbeFen.VelbeFenCelik, bool>(steelMatcher.Matches);
                                 }
-                                IEnumerable<WsVelbeFen.VelbeFenCelik> matchingSteels = Enumerable.Where<WsVelbeFen.VelbeFenCelik>((IEnumerable<WsVelbeFen.VelbeFenCelik>)filterSource, matcher);
+                                IEnumerable<WsVelbeFen.VelbeFenCelik> matchingSteels = Enumerable.Where<WsVelbeFen.VelbeFenCelik>(filterSource, matcher);
                                 if (steelNameSelector == null)
                                 {
                                     steelNameSelector = new Func<WsVelbeFen.VelbeFenCelik, string>(GetSteelName);
@@ -115,7 +115,7 @@ namespace App.Reports
                                 // bound is inclusive, so a final partial batch still runs.
                                 while (batchIndex <= (StringArrayLengthReader.GetLength(steelNames) - 1) / PermissionCatalog.GetValue(7316))
                                 {
-                                    batchNames = Enumerable.ToArray<string>(Enumerable.Take<string>(Enumerable.Skip<string>((IEnumerable<string>)steelNames, batchIndex * PermissionCatalog.GetValue(7304)), PermissionCatalog.GetValue(7308)));
+                                    batchNames = Enumerable.ToArray<string>(Enumerable.Take<string>(Enumerable.Skip<string>(steelNames, batchIndex * PermissionCatalog.GetValue(7304)), PermissionCatalog.GetValue(7308)));
                                     newBatchSteelParam = SteelFilterFactory.Invoke();
                                     // The flag is reset before every FilterActiveSetter call so that a value
                                     // from an earlier pass never carries over.
@@ -186,7 +186,7 @@ namespace App.Reports
                                 // The samples are materialized once so that Save and SaveChanges
                                 // receive the same converted list, rather than converting it
                                 // twice.
-                                samples = Enumerable.ToList<CelikNumune>(Enumerable.Select<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>((IEnumerable<WsVelbeFen.VelbeFenCelikNumune>)remoteSamples, steelSampleConverter));
+                                samples = Enumerable.ToList<CelikNumune>(Enumerable.Select<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>(remoteSamples, steelSampleConverter));
                                 SteelRepository.Save(steel, samples, TransactionHolder.Transaction);
                                 SteelRepository.SaveChanges(steel, samples, ChangeStateKind.Transaction);
                                 ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), ImporterCountReader.Invoke(this), steelIndex));
