@@ -20,7 +20,7 @@ namespace App.Reports
             string[] pageNames = null;
             Entity.PrmYapi pageQuery = null, pageParameter = null, singleQuery = null, singleParameter = null;
             int index = 0;
-            VelbeFenYapi reportStructure = null;
+            VelbeFenYapi remoteStructure = null;
             Entity.Yapi structure = null;
             try
             {
@@ -143,11 +143,11 @@ namespace App.Reports
                         index = PermissionCatalog.GetInt(7648);
                         for (; index < ImporterCountReader.Invoke(this); index += PermissionCatalog.GetInt(7660))
                         {
-                            reportStructure = StructureItemReader.Call(StructureResultListReader.Call(results), index);
+                            remoteStructure = StructureItemReader.Call(StructureResultListReader.Call(results), index);
                             // Each server record is copied into a new Entity.Yapi and saved one at
                             // a time. A failure stops the loop, and the failing index and record
                             // are logged by the catch block.
-                            structure = ObjectMapper.Clone<Entity.Yapi>(StructureFactory.Invoke(), reportStructure,
+                            structure = ObjectMapper.Clone<Entity.Yapi>(StructureFactory.Invoke(), remoteStructure,
                                                                         StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7652)));
                             BuildingStore.Save(structure);
                             ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555),
@@ -193,7 +193,7 @@ namespace App.Reports
                 locals[PermissionCatalog.GetInt(7712)] = singleQuery;
                 locals[PermissionCatalog.GetInt(7716)] = singleParameter;
                 locals[PermissionCatalog.GetInt(7720)] = index;
-                locals[PermissionCatalog.GetInt(7724)] = reportStructure;
+                locals[PermissionCatalog.GetInt(7724)] = remoteStructure;
                 locals[PermissionCatalog.GetInt(7728)] = structure;
                 ErrorLogger.LogLocals(ex, locals);
                 throw;
@@ -225,8 +225,8 @@ namespace App.Reports
                 DateTime currentTime = ClockReader.Invoke();
                 // The elapsed time runs from the user's stored value to the local clock. The
                 // stored value was stamped from server time by SyncBuildings.
-                TimeSpan timSpan = DateSubtractor.Invoke(ref currentTime, LastStructureSyncOrMinReader.Call(currentUser));
-                fark = TimeSpanMillisecondsReader.Invoke(ref timSpan);
+                TimeSpan elapsedSinceSync = DateSubtractor.Invoke(ref currentTime, LastStructureSyncOrMinReader.Call(currentUser));
+                fark = TimeSpanMillisecondsReader.Invoke(ref elapsedSinceSync);
                 if (!RuntimeFlags.IgnoreThrottle)
                 {
                     // If too little time has passed, the refusal message is shown and the worker

@@ -18,7 +18,7 @@ namespace App.Reports
             VelbeFen.WsVelbeFen.VelbeFenMusteri remoteCustomer = default;
             Entity.Musteri customer = default;
             Entity.PrmMusteri customerParam = default;
-            System.Nullable<bool> isDeleted = default;
+            System.Nullable<bool> activeFlag = default;
 
             try
             {
@@ -50,8 +50,8 @@ namespace App.Reports
                     // rows just saved.
                     existingCount = ListCountReader.Run(CustomerStore.GetList(CustomerFilterFactory.Invoke()));
                     customerParam = CustomerFilterFactory.Invoke();
-                    NullableBoolResetter.SetDefault(ref isDeleted);
-                    FilterActiveSetter.Run(customerParam, isDeleted);
+                    NullableBoolResetter.SetDefault(ref activeFlag);
+                    FilterActiveSetter.Run(customerParam, activeFlag);
                     CustomerFilterUserSetter.Run(customerParam, UserIdLocator.Run(currentUser));
                     // All matching customer rows are removed before re-inserting, so each remote
                     // record is saved as a new row rather than merged.

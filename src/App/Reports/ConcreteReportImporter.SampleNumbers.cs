@@ -13,7 +13,7 @@ namespace App.Reports
             SonucOfdateTime serverTimeResult = null;
             DateTime date = default(DateTime);
             SonucOfArrayOfVelbeFenNumunenoD3WTrpqc velbeFenGetirResult = null;
-            int[] arr1 = null;
+            int[] sampleNumberIds = null;
             string[] numuneTanimlamalar = null;
             int page = 0;
             string[] pageTanimlamalar = null;
@@ -22,7 +22,7 @@ namespace App.Reports
             Entity.PrmNumuneno savedSinglePrmNumuneno = null;
             Entity.PrmNumuneno singlePrmNumuneno = null;
             int i = 0;
-            VelbeFenNumuneno f = null;
+            VelbeFenNumuneno remoteSampleNumber = null;
             Entity.Numuneno numuneno = null;
 
             try
@@ -66,13 +66,13 @@ namespace App.Reports
 
                         // Distinct keeps one label-code set per sample number, even when several
                         // records share that number.
-                        arr1 = velbeFenGetirResult.Data.Select(sampleNumberIdSelector).Distinct().ToArray();
+                        sampleNumberIds = velbeFenGetirResult.Data.Select(sampleNumberIdSelector).Distinct().ToArray();
 
-                        foreach (var t in arr1)
+                        foreach (var sampleNumberId in sampleNumberIds)
                         {
                             Func<VelbeFenNumuneno, bool> predicate = NumunenoFilterHolder.Predicate;
                             var filter = new SampleNumberFilter();
-                            filter.expectedId = t;
+                            filter.expectedId = sampleNumberId;
 
                             numuneTanimlamalar = TagList.Tags;
 
@@ -86,12 +86,12 @@ namespace App.Reports
                                 if (predicate == null)
                                     predicate = filter.Matches;
 
-                                var res = velbeFenGetirResult.Data.Where(predicate);
+                                var matchingSampleNumbers = velbeFenGetirResult.Data.Where(predicate);
 
                                 if (sampleNumberCodeSelector == null)
                                     sampleNumberCodeSelector = GetSampleLabel;
 
-                                numuneTanimlamalar = res.Select(sampleNumberCodeSelector).Distinct().ToArray();
+                                numuneTanimlamalar = matchingSampleNumbers.Select(sampleNumberCodeSelector).Distinct().ToArray();
                             }
 
                             // Long label lists are split into pages. Each page becomes its own
@@ -141,9 +141,9 @@ namespace App.Reports
                         // codes were just stored.
                         for (i = 0; i < Count; i++)
                         {
-                            f = velbeFenGetirResult.Data[i];
+                            remoteSampleNumber = velbeFenGetirResult.Data[i];
 
-                            numuneno = ObjectMapper.Map<Entity.Numuneno>(new Entity.Numuneno(), f,
+                            numuneno = ObjectMapper.Map<Entity.Numuneno>(new Entity.Numuneno(), remoteSampleNumber,
                                 new string[PermissionCatalog.GetValue(7044)]);
 
                             SampleNumberStore.Save(numuneno);
@@ -177,9 +177,9 @@ namespace App.Reports
             {
                 object[] parameters =
                 {
-                    this, serverTimeResult, date, velbeFenGetirResult, arr1, numuneTanimlamalar, page,
+                    this, serverTimeResult, date, velbeFenGetirResult, sampleNumberIds, numuneTanimlamalar, page,
                     pageTanimlamalar, savedPrmNumuneno, prmNumuneno, savedSinglePrmNumuneno, singlePrmNumuneno,
-                    i, f, numuneno
+                    i, remoteSampleNumber, numuneno
                 };
 
                 ErrorLogger.Log(ex, parameters);
