@@ -257,178 +257,178 @@ namespace App.Reports
         /// Each accessor below wraps one field read or copy. On failure it logs the failing element
         /// and rethrows, so a LINQ projection over many items shows which one failed.
         /// </summary>
-        private static int GetReportId(VelbeFenRapor e)
+        private static int GetReportId(VelbeFenRapor report)
         {
             try
             {
-                return ReportIdReader.Call(e);
+                return ReportIdReader.Call(report);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, report);
                 throw;
             }
         }
 
-        private static string GetReportName(VelbeFenRapor e)
+        private static string GetReportName(VelbeFenRapor report)
         {
             try
             {
-                return ReportNameReader.Call(e);
+                return ReportNameReader.Call(report);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, report);
                 throw;
             }
         }
 
-        private static int GetSampleNumber(VelbeFenNumuneno e)
+        private static int GetSampleNumber(VelbeFenNumuneno sampleNumber)
         {
             try
             {
-                return SampleNumberReader.Call(e);
+                return SampleNumberReader.Call(sampleNumber);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, sampleNumber);
                 throw;
             }
         }
 
-        private static string GetSampleLabel(VelbeFenNumuneno e)
+        private static string GetSampleLabel(VelbeFenNumuneno sampleNumber)
         {
             try
             {
-                return SampleLabelReader.Call(e);
+                return SampleLabelReader.Call(sampleNumber);
             }
             catch (Exception ex)
             {
 
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, sampleNumber);
                 throw;
             }
         }
 
 
-        private static int GetConcreteId(VelbeFenBeton e)
+        private static int GetConcreteId(VelbeFenBeton concrete)
         {
             try
             {
-                return ConcreteIdReader.Call(e);
+                return ConcreteIdReader.Call(concrete);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, concrete);
                 throw;
             }
         }
-        private static string GetConcreteName(VelbeFenBeton e)
+        private static string GetConcreteName(VelbeFenBeton concrete)
         {
             try
             {
-                return ConcreteNameReader.Call(e);
+                return ConcreteNameReader.Call(concrete);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, concrete);
                 throw;
             }
         }
 
-        private static Entity.BetonNumune ConvertConcreteSample(VelbeFenBetonNumune e)
+        private static Entity.BetonNumune ConvertConcreteSample(VelbeFenBetonNumune sample)
         {
             try
             {
                 // Copies into a fresh entity from the factory. The string array of catalog length
                 // is passed to ObjectMapper.Clone with the source.
-                return ObjectMapper.Clone<Entity.BetonNumune>(ConcreteSampleFactory.Invoke(), e,
+                return ObjectMapper.Clone<Entity.BetonNumune>(ConcreteSampleFactory.Invoke(), sample,
                                                                 StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7764)));
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, sample);
                 throw;
             }
         }
 
-        private static int GetSteelId(VelbeFenCelik e)
+        private static int GetSteelId(VelbeFenCelik steel)
         {
             try
             {
-                return SteelIdReader.Call(e);
+                return SteelIdReader.Call(steel);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, steel);
                 throw;
             }
         }
 
-        private static string GetSteelName(VelbeFenCelik e)
+        private static string GetSteelName(VelbeFenCelik steel)
         {
             try
             {
-                return SteelNameReader.Call(e);
+                return SteelNameReader.Call(steel);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, steel);
                 throw;
             }
         }
 
 
-        private static Entity.CelikNumune ConvertSteelSample(VelbeFenCelikNumune e)
+        private static Entity.CelikNumune ConvertSteelSample(VelbeFenCelikNumune sample)
         {
             try
             {
-                return ObjectMapper.Clone<Entity.CelikNumune>(SteelSampleFactory.Invoke(), e,
+                return ObjectMapper.Clone<Entity.CelikNumune>(SteelSampleFactory.Invoke(), sample,
                                                               StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7768)));
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, sample);
                 throw;
             }
         }
 
-         private static int GetCoreId(VelbeFenKarot e)
+        private static int GetCoreId(VelbeFenKarot core)
         {
             try
             {
-                return CoreIdReader.Call(e);
+                return CoreIdReader.Call(core);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, core);
                 throw;
             }
         }
 
-        private static string GetCoreName(VelbeFenKarot e)
+        private static string GetCoreName(VelbeFenKarot core)
         {
             try
             {
-                return CoreNameReader.Call(e);
+                return CoreNameReader.Call(core);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, core);
                 throw;
             }
         }
 
-        private static Entity.KarotNumune ConvertCoreSample(VelbeFenKarotNumune e)
+        private static Entity.KarotNumune ConvertCoreSample(VelbeFenKarotNumune sample)
         {
             try
             {
-                return ObjectMapper.Clone<Entity.KarotNumune>(CoreSampleFactory.Invoke(), e,
+                return ObjectMapper.Clone<Entity.KarotNumune>(CoreSampleFactory.Invoke(), sample,
                                                               StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7772)));
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, sample);
                 throw;
             }
         }

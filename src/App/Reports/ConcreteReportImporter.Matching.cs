@@ -27,15 +27,15 @@ namespace App.Reports
         /// Maps a web-service sample onto a local Tnumune record. Any mapping failure is logged
         /// together with the source object before it propagates.
         /// </summary>
-        private static Entity.Tnumune ConvertTSample(VelbeFenTnumune e)
+        private static Entity.Tnumune ConvertTSample(VelbeFenTnumune sample)
         {
             try
             {
-                return EntityMapper.O.Map<Entity.Tnumune>(e, new string[0]);
+                return EntityMapper.O.Map<Entity.Tnumune>(sample, new string[0]);
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                ErrorLogger.Log(x, e);
+                ErrorLogger.Log(ex, sample);
                 // A bare throw keeps the original stack trace, so callers see where the failure
                 // happened rather than this helper.
                 throw;
@@ -46,28 +46,28 @@ namespace App.Reports
         /// Returns the structure's Id, and on failure logs it with the structure object, like the
         /// other helpers here.
         /// </summary>
-        private static int GetStructureId(VelbeFenYapi e)
+        private static int GetStructureId(VelbeFenYapi structure)
         {
             try
             {
-                return e.Id;
+                return structure.Id;
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                ErrorLogger.Log(x, e);
+                ErrorLogger.Log(ex, structure);
                 throw;
             }
         }
 
-        private static string GetStructureName(VelbeFenYapi e)
+        private static string GetStructureName(VelbeFenYapi structure)
         {
             try
             {
-                return e.Ad;
+                return structure.Ad;
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                ErrorLogger.Log(x, e);
+                ErrorLogger.Log(ex, structure);
                 throw;
             }
         }
@@ -86,15 +86,15 @@ namespace App.Reports
         {
             public int expectedId;
 
-            public bool Matches(VelbeFenRapor e)
+            public bool Matches(VelbeFenRapor report)
             {
                 try
                 {
-                    return e.Id == expectedId;
+                    return report.Id == expectedId;
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
-                    ErrorLogger.Log(x, this, e);
+                    ErrorLogger.Log(ex, this, report);
                     throw;
                 }
             }
@@ -104,15 +104,15 @@ namespace App.Reports
         {
             public int expectedId;
 
-            public bool Matches(VelbeFenNumuneno e)
+            public bool Matches(VelbeFenNumuneno sampleNumber)
             {
                 try
                 {
-                    return e.Id == expectedId;
+                    return sampleNumber.Id == expectedId;
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
-                    ErrorLogger.Log(x, this, e);
+                    ErrorLogger.Log(ex, this, sampleNumber);
                     throw;
                 }
             }
@@ -122,15 +122,15 @@ namespace App.Reports
         {
             public int expectedId;
 
-            public bool Matches(VelbeFenBeton e)
+            public bool Matches(VelbeFenBeton concrete)
             {
                 try
                 {
-                    return e.Id == expectedId;
+                    return concrete.Id == expectedId;
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
-                    ErrorLogger.Log(x, this, e);
+                    ErrorLogger.Log(ex, this, concrete);
                     throw;
                 }
             }
@@ -140,15 +140,15 @@ namespace App.Reports
         {
             public int expectedId;
 
-            public bool Matches(VelbeFenCelik e)
+            public bool Matches(VelbeFenCelik steel)
             {
                 try
                 {
-                    return e.Id == expectedId;
+                    return steel.Id == expectedId;
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
-                    ErrorLogger.Log(x, this, e);
+                    ErrorLogger.Log(ex, this, steel);
                     throw;
                 }
             }
@@ -158,15 +158,15 @@ namespace App.Reports
         {
             public int expectedId;
 
-            public bool Matches(VelbeFenKarot e)
+            public bool Matches(VelbeFenKarot core)
             {
                 try
                 {
-                    return e.Id == expectedId;
+                    return core.Id == expectedId;
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
-                    ErrorLogger.Log(x, this, e);
+                    ErrorLogger.Log(ex, this, core);
                     throw;
                 }
             }
@@ -179,15 +179,15 @@ namespace App.Reports
         {
             public int expectedId;
 
-            public bool Matches(VelbeFenYapi e)
+            public bool Matches(VelbeFenYapi structure)
             {
                 try
                 {
-                    return e.Id == expectedId;
+                    return structure.Id == expectedId;
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
-                    ErrorLogger.Log(x, this, e);
+                    ErrorLogger.Log(ex, this, structure);
                     throw;
                 }
             }
