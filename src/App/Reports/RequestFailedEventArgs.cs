@@ -11,10 +11,10 @@ namespace App.Reports
         /// <summary>
         /// Keeps both arguments as given, without null checks.
         /// </summary>
-        internal RequestFailedEventArgs(System.Net.HttpWebRequest e, System.Exception h)
+        internal RequestFailedEventArgs(System.Net.HttpWebRequest request, System.Exception error)
         {
-            this.HttpRequest = e;
-            this.Failure = h;
+            this.HttpRequest = request;
+            this.Failure = error;
         }
 
         public System.Net.HttpWebRequest Request
