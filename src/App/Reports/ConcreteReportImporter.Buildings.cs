@@ -7,7 +7,7 @@ namespace App.Reports
 {
     internal sealed partial class ConcreteReportImporter
     {
-        private void SyncReports()
+        private void SyncBuildings()
         {
             // Declared before the try so the catch block can pass every value reached so far to
             // ErrorLogger.LogLocals. Values not yet assigned are logged with these defaults.
@@ -20,7 +20,7 @@ namespace App.Reports
             string[] pageNames = null;
             Entity.PrmYapi pageQuery = null, pageParameter = null, singleQuery = null, singleParameter = null;
             int index = 0;
-            VelbeFenYapi reportStructure = null;
+            VelbeFenYapi remoteStructure = null;
             Entity.Yapi structure = null;
             try
             {
@@ -50,27 +50,26 @@ namespace App.Reports
                         if (ImporterCountReader.Invoke(this) == 0)
                         {
                             ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
-                            ImporterResultSetter.Invoke(this, ObjectMapper.ConvertToInt32((object)(MarkerKind)PermissionCatalog.GetInt(7612)));
+                            ImporterResultSetter.Invoke(this, ObjectMapper.ConvertToInt32((MarkerKind)PermissionCatalog.GetInt(7612)));
                             return;
                         }
 
                         List<VelbeFenYapi> structures = StructureResultListReader.Call(results);
                         // The selector is created once and cached in a field, so later runs reuse
                         // the same delegate.
-                        if (siteIdSelector == null)
+                        if (buildingIdSelector == null)
                         {
-                            siteIdSelector = new Func<VelbeFenYapi, int>(GetStructureId);
+                            buildingIdSelector = new Func<VelbeFenYapi, int>(GetStructureId);
                         }
                         // Duplicate ids are removed, so each structure id gets exactly one pass of
                         // report requests.
-                        structureIds = structures.Select(siteIdSelector).Distinct().ToArray();
-                        int[] ids = structureIds;
+                        structureIds = structures.Select(buildingIdSelector).Distinct().ToArray();
                         int x = PermissionCatalog.GetInt(7616);
-                        while (x < (int)IntArrayLengthReader.GetLength(ids))
+                        while (x < IntArrayLengthReader.GetLength(structureIds))
                         {
                             Func<VelbeFenYapi, bool> predicate = YapiFilterHolder.Predicate;
                             BuildingIdFilter filter = new BuildingIdFilter();
-                            filter.expectedTypeId = ids[x];
+                            filter.expectedId = structureIds[x];
                             // The names are reset to TagList.Tags for every id. They are replaced
                             // with the matching structure names only when NullableDateHasValueChecker accepts the user's
                             // last date.
@@ -86,33 +85,32 @@ namespace App.Reports
                                     predicate = new Func<VelbeFenYapi, bool>(filter.Matches);
                                 }
                                 IEnumerable<VelbeFenYapi> matching = allStructures.Where(predicate);
-                                if (siteLabelSelector == null)
+                                if (buildingNameSelector == null)
                                 {
-                                    siteLabelSelector = new Func<VelbeFenYapi, string>(GetStructureName);
+                                    buildingNameSelector = new Func<VelbeFenYapi, string>(GetStructureName);
                                 }
-                                structureNames = matching.Select(siteLabelSelector).Distinct().ToArray();
+                                structureNames = matching.Select(buildingNameSelector).Distinct().ToArray();
                             }
 
                             // A long name list is split into batches. A short one, or the tag
                             // list, goes out as a single request.
                             if (structureNames != null &&
-                                (int)StringArrayLengthReader.GetLength(structureNames) > PermissionCatalog.GetInt(7620))
+                                StringArrayLengthReader.GetLength(structureNames) > PermissionCatalog.GetInt(7620))
                             {
                                 page = PermissionCatalog.GetInt(7624);
                                 // The batch offset, batch size, loop bound divisor and step all
                                 // come from PermissionCatalog. They must stay consistent for every
                                 // name to fall into exactly one batch.
-                                while (page <= ((int)StringArrayLengthReader.GetLength(structureNames) - 1) / PermissionCatalog.GetInt(7640))
+                                while (page <= (StringArrayLengthReader.GetLength(structureNames) - 1) / PermissionCatalog.GetInt(7640))
                                 {
                                     pageNames = structureNames.Skip(page * PermissionCatalog.GetInt(7628))
                                                               .Take(PermissionCatalog.GetInt(7632)).ToArray();
                                     pageParameter = StructureFilterFactory.Invoke();
-                                    Entity.PrmYapi withPage = pageParameter;
                                     bool? reported = null;
                                     NullableBoolResetter.SetDefault(ref reported);
-                                    FilterActiveSetter.Call(withPage, reported);
+                                    FilterActiveSetter.Call(pageParameter, reported);
                                     StructureFilterNamesSetter.Call(pageParameter, pageNames);
-                                    StructureFilterTypeSetter.Call(pageParameter, new int?(filter.expectedTypeId));
+                                    StructureFilterIdSetter.Call(pageParameter, new int?(filter.expectedId));
                                     StructureFilterUserSetter.Call(pageParameter, new long?(UserIdLocator.Call(currentUser)));
                                     pageQuery = pageParameter;
                                     // Every batch request joins the shared
@@ -126,12 +124,11 @@ namespace App.Reports
                             else
                             {
                                 singleParameter = StructureFilterFactory.Invoke();
-                                Entity.PrmYapi withSingle = singleParameter;
                                 bool? reported = null;
                                 NullableBoolResetter.SetDefault(ref reported);
-                                FilterActiveSetter.Call(withSingle, reported);
+                                FilterActiveSetter.Call(singleParameter, reported);
                                 StructureFilterNamesSetter.Call(singleParameter, structureNames);
-                                StructureFilterTypeSetter.Call(singleParameter, new int?(filter.expectedTypeId));
+                                StructureFilterIdSetter.Call(singleParameter, new int?(filter.expectedId));
                                 StructureFilterUserSetter.Call(singleParameter, new long?(UserIdLocator.Call(currentUser)));
                                 singleQuery = singleParameter;
                                 BuildingStore.Delete(singleQuery, TransactionHolder.Transaction);
@@ -146,21 +143,21 @@ namespace App.Reports
                         index = PermissionCatalog.GetInt(7648);
                         for (; index < ImporterCountReader.Invoke(this); index += PermissionCatalog.GetInt(7660))
                         {
-                            reportStructure = StructureItemReader.Call(StructureResultListReader.Call(results), index);
+                            remoteStructure = StructureItemReader.Call(StructureResultListReader.Call(results), index);
                             // Each server record is copied into a new Entity.Yapi and saved one at
                             // a time. A failure stops the loop, and the failing index and record
                             // are logged by the catch block.
-                            structure = ObjectMapper.Clone<Entity.Yapi>(StructureFactory.Invoke(), (object)reportStructure,
+                            structure = ObjectMapper.Clone<Entity.Yapi>(StructureFactory.Invoke(), remoteStructure,
                                                                         StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7652)));
                             BuildingStore.Save(structure);
                             ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555),
-                                                                           (object)ImporterCountReader.Invoke(this), (object)index));
+                                                                           ImporterCountReader.Invoke(this), index));
                             // The index is scaled by the catalog factor and divided by the total
                             // as a decimal before conversion, so the integer division does not
                             // drop the fraction.
-                            ImporterProgressSetter.Invoke(this, ObjectMapper.ConvertToInt32((object)DecimalDivider.Invoke(
+                            ImporterProgressSetter.Invoke(this, ObjectMapper.ConvertToInt32(DecimalDivider.Invoke(
                                 DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(index), new decimal(PermissionCatalog.GetInt(7656))),
-                                ObjectMapper.ConvertToDecimal((object)ImporterCountReader.Invoke(this)))));
+                                ObjectMapper.ConvertToDecimal(ImporterCountReader.Invoke(this)))));
                         }
 
                         // The last run time is written only when the count passes the catalog
@@ -185,18 +182,18 @@ namespace App.Reports
                 object[] locals = ObjectArrayFactory.CreateArray(PermissionCatalog.GetInt(7668));
                 locals[PermissionCatalog.GetInt(7672)] = this;
                 locals[PermissionCatalog.GetInt(7676)] = serverTime;
-                locals[PermissionCatalog.GetInt(7680)] = (object)robotStartTime;
+                locals[PermissionCatalog.GetInt(7680)] = robotStartTime;
                 locals[PermissionCatalog.GetInt(7684)] = results;
                 locals[PermissionCatalog.GetInt(7688)] = structureIds;
                 locals[PermissionCatalog.GetInt(7692)] = structureNames;
-                locals[PermissionCatalog.GetInt(7696)] = (object)page;
+                locals[PermissionCatalog.GetInt(7696)] = page;
                 locals[PermissionCatalog.GetInt(7700)] = pageNames;
                 locals[PermissionCatalog.GetInt(7704)] = pageQuery;
                 locals[PermissionCatalog.GetInt(7708)] = pageParameter;
                 locals[PermissionCatalog.GetInt(7712)] = singleQuery;
                 locals[PermissionCatalog.GetInt(7716)] = singleParameter;
-                locals[PermissionCatalog.GetInt(7720)] = (object)index;
-                locals[PermissionCatalog.GetInt(7724)] = reportStructure;
+                locals[PermissionCatalog.GetInt(7720)] = index;
+                locals[PermissionCatalog.GetInt(7724)] = remoteStructure;
                 locals[PermissionCatalog.GetInt(7728)] = structure;
                 ErrorLogger.LogLocals(ex, locals);
                 throw;
@@ -227,9 +224,9 @@ namespace App.Reports
                 ImporterStatusSetter.Invoke(this, "");
                 DateTime currentTime = ClockReader.Invoke();
                 // The elapsed time runs from the user's stored value to the local clock. The
-                // stored value was stamped from server time by SyncReports.
-                TimeSpan timSpan = DateSubtractor.Invoke(ref currentTime, LastStructureSyncOrMinReader.Call(currentUser));
-                fark = TimeSpanMillisecondsReader.Invoke(ref timSpan);
+                // stored value was stamped from server time by SyncBuildings.
+                TimeSpan elapsedSinceSync = DateSubtractor.Invoke(ref currentTime, LastStructureSyncOrMinReader.Call(currentUser));
+                fark = TimeSpanMillisecondsReader.Invoke(ref elapsedSinceSync);
                 if (!RuntimeFlags.IgnoreThrottle)
                 {
                     // If too little time has passed, the refusal message is shown and the worker
@@ -251,7 +248,7 @@ namespace App.Reports
             {
                 // fark is logged with the exception, so a failure during the time arithmetic shows
                 // the value computed so far.
-                ErrorLogger.LogInstance(ex, this, (object)fark);
+                ErrorLogger.LogInstance(ex, this, fark);
                 throw;
             }
         }
@@ -260,178 +257,178 @@ namespace App.Reports
         /// Each accessor below wraps one field read or copy. On failure it logs the failing element
         /// and rethrows, so a LINQ projection over many items shows which one failed.
         /// </summary>
-        private static int GetReportId(VelbeFenRapor e)
+        private static int GetReportId(VelbeFenRapor report)
         {
             try
             {
-                return ReportIdReader.Call(e);
+                return ReportIdReader.Call(report);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, report);
                 throw;
             }
         }
 
-        private static string GetReportName(VelbeFenRapor e)
+        private static string GetReportName(VelbeFenRapor report)
         {
             try
             {
-                return ReportNameReader.Call(e);
+                return ReportNameReader.Call(report);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, report);
                 throw;
             }
         }
 
-        private static int GetSampleNumber(VelbeFenNumuneno e)
+        private static int GetSampleNumber(VelbeFenNumuneno sampleNumber)
         {
             try
             {
-                return SampleNumberReader.Call(e);
+                return SampleNumberReader.Call(sampleNumber);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, sampleNumber);
                 throw;
             }
         }
 
-        private static string GetSampleLabel(VelbeFenNumuneno e)
+        private static string GetSampleLabel(VelbeFenNumuneno sampleNumber)
         {
             try
             {
-                return SampleLabelReader.Call(e);
+                return SampleLabelReader.Call(sampleNumber);
             }
             catch (Exception ex)
             {
 
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, sampleNumber);
                 throw;
             }
         }
 
 
-        private static int GetConcreteId(VelbeFenBeton e)
+        private static int GetConcreteId(VelbeFenBeton concrete)
         {
             try
             {
-                return ConcreteIdReader.Call(e);
+                return ConcreteIdReader.Call(concrete);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, concrete);
                 throw;
             }
         }
-        private static string GetConcreteName(VelbeFenBeton e)
+        private static string GetConcreteName(VelbeFenBeton concrete)
         {
             try
             {
-                return ConcreteNameReader.Call(e);
+                return ConcreteNameReader.Call(concrete);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, concrete);
                 throw;
             }
         }
 
-        private static Entity.BetonNumune ConvertConcreteSample(VelbeFenBetonNumune e)
+        private static Entity.BetonNumune ConvertConcreteSample(VelbeFenBetonNumune sample)
         {
             try
             {
                 // Copies into a fresh entity from the factory. The string array of catalog length
                 // is passed to ObjectMapper.Clone with the source.
-                return ObjectMapper.Clone<Entity.BetonNumune>(ConcreteSampleFactory.Invoke(), (object)e,
+                return ObjectMapper.Clone<Entity.BetonNumune>(ConcreteSampleFactory.Invoke(), sample,
                                                                 StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7764)));
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, sample);
                 throw;
             }
         }
 
-        private static int GetSteelId(VelbeFenCelik e)
+        private static int GetSteelId(VelbeFenCelik steel)
         {
             try
             {
-                return SteelIdReader.Call(e);
+                return SteelIdReader.Call(steel);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, steel);
                 throw;
             }
         }
 
-        private static string GetSteelName(VelbeFenCelik e)
+        private static string GetSteelName(VelbeFenCelik steel)
         {
             try
             {
-                return SteelNameReader.Call(e);
+                return SteelNameReader.Call(steel);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, steel);
                 throw;
             }
         }
 
 
-        private static Entity.CelikNumune ConvertSteelSample(VelbeFenCelikNumune e)
+        private static Entity.CelikNumune ConvertSteelSample(VelbeFenCelikNumune sample)
         {
             try
             {
-                return ObjectMapper.Clone<Entity.CelikNumune>(SteelSampleFactory.Invoke(), (object)e,
+                return ObjectMapper.Clone<Entity.CelikNumune>(SteelSampleFactory.Invoke(), sample,
                                                               StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7768)));
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, sample);
                 throw;
             }
         }
 
-         private static int GetCoreId(VelbeFenKarot e)
+        private static int GetCoreId(VelbeFenKarot core)
         {
             try
             {
-                return CoreIdReader.Call(e);
+                return CoreIdReader.Call(core);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, core);
                 throw;
             }
         }
 
-        private static string GetCoreName(VelbeFenKarot e)
+        private static string GetCoreName(VelbeFenKarot core)
         {
             try
             {
-                return CoreNameReader.Call(e);
+                return CoreNameReader.Call(core);
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, core);
                 throw;
             }
         }
 
-        private static Entity.KarotNumune ConvertCoreSample(VelbeFenKarotNumune e)
+        private static Entity.KarotNumune ConvertCoreSample(VelbeFenKarotNumune sample)
         {
             try
             {
-                return ObjectMapper.Clone<Entity.KarotNumune>(CoreSampleFactory.Invoke(), (object)e,
+                return ObjectMapper.Clone<Entity.KarotNumune>(CoreSampleFactory.Invoke(), sample,
                                                               StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7772)));
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, e);
+                ErrorLogger.LogArgument(ex, sample);
                 throw;
             }
         }

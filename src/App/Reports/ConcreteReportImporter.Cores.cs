@@ -8,7 +8,7 @@ namespace App.Reports
 {
     internal sealed partial class ConcreteReportImporter
     {
-        private void GenerateReport()
+        private void SyncCoreTests()
         {
             // All locals are declared before the try so the catch block can record their values at
             // the point of failure.
@@ -80,13 +80,12 @@ namespace App.Reports
 
                         Func<VelbeFenKarot, bool> typeFilter;
                         CoreMatcher matcher;
-                        int[] typeIdArray = typeIds;
                         int typeIndex = PermissionCatalog.GetValue(7444);
-                        while (typeIndex < (int)IntArrayLengthReader.GetLength(typeIdArray))
+                        while (typeIndex < IntArrayLengthReader.GetLength(typeIds))
                         {
-                            typeFilter = CoreTypeFilterHolder.VelbeFenFilter;
+                            typeFilter = KarotFilterHolder.Predicate;
                             matcher = new CoreMatcher();
-                            matcher.expectedTypeId = typeIdArray[typeIndex];
+                            matcher.expectedId = typeIds[typeIndex];
                             // Codes default to the shared TagList.Tags set. When NullableDateHasValueChecker accepts the
                             // user's last sync date, they are narrowed to the distinct names of
                             // the returned cores of this type.
@@ -96,26 +95,26 @@ namespace App.Reports
                             {
                                 List<VelbeFenKarot> allCores = CoreResultListReader.Call(result);
                                 // matcher.Matches is used only when typeFilter is null after being
-                                // read from CoreTypeFilterHolder.
+                                // read from KarotFilterHolder.
                                 if (typeFilter == null)
                                 {
                                     typeFilter = matcher.Matches;
                                 }
                                 IEnumerable<VelbeFenKarot> matchingCores = allCores.Where(typeFilter);
-                                if (coreLabelSelector == null)
+                                if (coreNameSelector == null)
                                 {
-                                    coreLabelSelector = GetCoreName;
+                                    coreNameSelector = GetCoreName;
                                 }
-                                codes = matchingCores.Select(coreLabelSelector).Distinct().ToArray();
+                                codes = matchingCores.Select(coreNameSelector).Distinct().ToArray();
                             }
 
                             // Above the threshold, deletion runs in batches of codes. Otherwise
                             // one pass uses all codes. A null codes array also takes the
                             // single-pass branch.
-                            if (codes != null && (int)StringArrayLengthReader.GetLength(codes) > PermissionCatalog.GetValue(7448))
+                            if (codes != null && StringArrayLengthReader.GetLength(codes) > PermissionCatalog.GetValue(7448))
                             {
                                 batchIndex = PermissionCatalog.GetValue(7452);
-                                while (batchIndex <= ((int)StringArrayLengthReader.GetLength(codes) - 1) / PermissionCatalog.GetValue(7468))
+                                while (batchIndex <= (StringArrayLengthReader.GetLength(codes) - 1) / PermissionCatalog.GetValue(7468))
                                 {
                                     // Pass i takes a slice of codes that starts at i times the
                                     // step. Take returns only what remains, so the final slice may
@@ -127,7 +126,7 @@ namespace App.Reports
                                     // this type are removed.
                                     newBatchCoreFilter = CoreFilterFactory.Invoke();
                                     CoreFilterNamesSetter.Call(newBatchCoreFilter, batch);
-                                    CoreFilterTypeSetter.Call(newBatchCoreFilter, new int?(matcher.expectedTypeId));
+                                    CoreFilterIdSetter.Call(newBatchCoreFilter, new int?(matcher.expectedId));
                                     CoreFilterUserSetter.Call(newBatchCoreFilter, new long?(UserIdLocator.Call(currentUser)));
                                     batchCoreFilter = newBatchCoreFilter;
                                     // Every store change is made twice: once in
@@ -142,7 +141,7 @@ namespace App.Reports
                                     NullableBoolResetter.SetDefault(ref batchCoreSampleFlag);
                                     FilterActiveSetter.Call(newBatchCoreSampleFilter, batchCoreSampleFlag);
                                     CoreSampleFilterNamesSetter.Call(newBatchCoreSampleFilter, batch);
-                                    CoreSampleFilterTypeSetter.Call(newBatchCoreSampleFilter, new int?(matcher.expectedTypeId));
+                                    CoreSampleFilterIdSetter.Call(newBatchCoreSampleFilter, new int?(matcher.expectedId));
                                     CoreSampleFilterUserSetter.Call(newBatchCoreSampleFilter, new long?(UserIdLocator.Call(currentUser)));
                                     batchCoreSampleFilter = newBatchCoreSampleFilter;
                                     CoreSampleStore.Delete(batchCoreSampleFilter, TransactionHolder.Transaction);
@@ -154,7 +153,7 @@ namespace App.Reports
                                     NullableBoolResetter.SetDefault(ref batchTSampleFlag);
                                     FilterActiveSetter.Call(newBatchTSampleFilter, batchTSampleFlag);
                                     TSampleFilterNamesSetter.Call(newBatchTSampleFilter, batch);
-                                    TSampleFilterTypeSetter.Call(newBatchTSampleFilter, new int?(matcher.expectedTypeId));
+                                    TSampleFilterIdSetter.Call(newBatchTSampleFilter, new int?(matcher.expectedId));
                                     TSampleFilterUserSetter.Call(newBatchTSampleFilter, new long?(UserIdLocator.Call(currentUser)));
                                     batchTSampleFilter = newBatchTSampleFilter;
                                     TSampleStore.Delete(batchTSampleFilter, TransactionHolder.Transaction);
@@ -167,7 +166,7 @@ namespace App.Reports
                             {
                                 newCoreFilter = CoreFilterFactory.Invoke();
                                 CoreFilterNamesSetter.Call(newCoreFilter, codes);
-                                CoreFilterTypeSetter.Call(newCoreFilter, new int?(matcher.expectedTypeId));
+                                CoreFilterIdSetter.Call(newCoreFilter, new int?(matcher.expectedId));
                                 CoreFilterUserSetter.Call(newCoreFilter, new long?(UserIdLocator.Call(currentUser)));
                                 coreFilter = newCoreFilter;
                                 CoreStore.Delete(coreFilter, TransactionHolder.Transaction);
@@ -177,7 +176,7 @@ namespace App.Reports
                                 NullableBoolResetter.SetDefault(ref coreSampleFlag);
                                 FilterActiveSetter.Call(newCoreSampleFilter, coreSampleFlag);
                                 CoreSampleFilterNamesSetter.Call(newCoreSampleFilter, codes);
-                                CoreSampleFilterTypeSetter.Call(newCoreSampleFilter, new int?(matcher.expectedTypeId));
+                                CoreSampleFilterIdSetter.Call(newCoreSampleFilter, new int?(matcher.expectedId));
                                 CoreSampleFilterUserSetter.Call(newCoreSampleFilter, new long?(UserIdLocator.Call(currentUser)));
                                 coreSampleFilter = newCoreSampleFilter;
                                 CoreSampleStore.Delete(coreSampleFilter, TransactionHolder.Transaction);
@@ -187,7 +186,7 @@ namespace App.Reports
                                 NullableBoolResetter.SetDefault(ref tSampleFlag);
                                 FilterActiveSetter.Call(newTSampleFilter, tSampleFlag);
                                 TSampleFilterNamesSetter.Call(newTSampleFilter, codes);
-                                TSampleFilterTypeSetter.Call(newTSampleFilter, new int?(matcher.expectedTypeId));
+                                TSampleFilterIdSetter.Call(newTSampleFilter, new int?(matcher.expectedId));
                                 TSampleFilterUserSetter.Call(newTSampleFilter, new long?(UserIdLocator.Call(currentUser)));
                                 tSampleFilter = newTSampleFilter;
                                 TSampleStore.Delete(tSampleFilter, TransactionHolder.Transaction);
@@ -210,18 +209,18 @@ namespace App.Reports
                                 core = ObjectMapper.Map<Karot>(CoreFactory.Invoke(), remoteCore, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7480)));
 
                                 List<VelbeFenKarotNumune> remoteCoreSamples = CoreSampleListReader.Call(remoteCore);
-                                if (coreSampleSelector == null)
+                                if (coreSampleConverter == null)
                                 {
-                                    coreSampleSelector = ConvertCoreSample;
+                                    coreSampleConverter = ConvertCoreSample;
                                 }
-                                coreSamples = remoteCoreSamples.Select(coreSampleSelector).ToList();
+                                coreSamples = remoteCoreSamples.Select(coreSampleConverter).ToList();
 
                                 List<VelbeFenTnumune> remoteTSamples = CoreTSampleListReader.Call(remoteCore);
-                                if (tSampleSelector == null)
+                                if (tSampleConverter == null)
                                 {
-                                    tSampleSelector = LoadSample;
+                                    tSampleConverter = ConvertTSample;
                                 }
-                                tSamples = remoteTSamples.Select(tSampleSelector).ToList();
+                                tSamples = remoteTSamples.Select(tSampleConverter).ToList();
 
                                 // The core is saved together with its converted core samples and T
                                 // samples in one call, both in the transaction and as a tracked

@@ -9,7 +9,7 @@ namespace App.Reports
         /// request parameters for each report type. After that it saves every report, with progress
         /// shown, and may move the user's last import time forward.
         /// </summary>
-        private void Execute()
+        private void SyncReportRecords()
         {
             // All working values are declared before the try block so the catch block can log
             // whatever each one held when the failure happened. Values not yet reached are logged
@@ -63,22 +63,21 @@ namespace App.Reports
                             return;
                         }
                         global::System.Collections.Generic.List<global::VelbeFen.WsVelbeFen.VelbeFenRapor> reports = ReportResultListReader.Apply(reportsResult);
-                        if (cachedIdSelector == null)
+                        if (reportIdSelector == null)
                         {
-                            cachedIdSelector = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, int>(GetReportId);
+                            reportIdSelector = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, int>(GetReportId);
                         }
                         // Each distinct report type gets one pass of the loop below, so a type
                         // that appears on several reports is handled once.
-                        reportTypeIds = global::System.Linq.Enumerable.ToArray<int>(global::System.Linq.Enumerable.Distinct<int>(global::System.Linq.Enumerable.Select<global::VelbeFen.WsVelbeFen.VelbeFenRapor, int>(reports, cachedIdSelector)));
+                        reportTypeIds = global::System.Linq.Enumerable.ToArray<int>(global::System.Linq.Enumerable.Distinct<int>(global::System.Linq.Enumerable.Select<global::VelbeFen.WsVelbeFen.VelbeFenRapor, int>(reports, reportIdSelector)));
                         global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, bool> typeFilter;
                         ReportIdFilter filter;
-                        int[] typeIds = reportTypeIds;
                         int typeIndex = PermissionCatalog.GetValue(6876);
-                        while (typeIndex < (int)IntArrayLengthReader.GetLength(typeIds))
+                        while (typeIndex < IntArrayLengthReader.GetLength(reportTypeIds))
                         {
                             typeFilter = RaporFilterHolder.Filter;
                             filter = new ReportIdFilter();
-                            filter.expectedTypeId = typeIds[typeIndex];
+                            filter.expectedId = reportTypeIds[typeIndex];
                             // These names are used unless NullableDateHasValueChecker accepts the user's last import
                             // date. In that case they are replaced by the distinct names of the
                             // reports that pass the type filter.
@@ -92,29 +91,28 @@ namespace App.Reports
                                     typeFilter = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, bool>(filter.Matches);
                                 }
                                 global::System.Collections.Generic.IEnumerable<global::VelbeFen.WsVelbeFen.VelbeFenRapor> matchingReports = global::System.Linq.Enumerable.Where<global::VelbeFen.WsVelbeFen.VelbeFenRapor>(allReports, typeFilter);
-                                if (cachedNameSelector == null)
+                                if (reportNameSelector == null)
                                 {
-                                    cachedNameSelector = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, string>(GetReportName);
+                                    reportNameSelector = new global::System.Func<global::VelbeFen.WsVelbeFen.VelbeFenRapor, string>(GetReportName);
                                 }
-                                reportNames = global::System.Linq.Enumerable.ToArray<string>(global::System.Linq.Enumerable.Distinct<string>(global::System.Linq.Enumerable.Select<global::VelbeFen.WsVelbeFen.VelbeFenRapor, string>(matchingReports, cachedNameSelector)));
+                                reportNames = global::System.Linq.Enumerable.ToArray<string>(global::System.Linq.Enumerable.Distinct<string>(global::System.Linq.Enumerable.Select<global::VelbeFen.WsVelbeFen.VelbeFenRapor, string>(matchingReports, reportNameSelector)));
                             }
                             // A null name list skips the chunking and goes to the single-parameter
                             // branch.
-                            if (reportNames != null && (int)StringArrayLengthReader.GetLength(reportNames) > PermissionCatalog.GetValue(6880))
+                            if (reportNames != null && StringArrayLengthReader.GetLength(reportNames) > PermissionCatalog.GetValue(6880))
                             {
                                 chunkIndex = PermissionCatalog.GetValue(6884);
                                 // Each pass skips chunkIndex times a fixed step and takes a fixed
                                 // number of names. A long name list is therefore spread over
                                 // several parameter records of the same type and user.
-                                while (chunkIndex <= ((int)StringArrayLengthReader.GetLength(reportNames) - 1) / PermissionCatalog.GetValue(6900))
+                                while (chunkIndex <= (StringArrayLengthReader.GetLength(reportNames) - 1) / PermissionCatalog.GetValue(6900))
                                 {
                                     chunkNames = global::System.Linq.Enumerable.ToArray<string>(global::System.Linq.Enumerable.Take<string>(global::System.Linq.Enumerable.Skip<string>(reportNames, chunkIndex * PermissionCatalog.GetValue(6888)), PermissionCatalog.GetValue(6892)));
                                     newChunkParameter = ReportFilterFactory.Invoke();
-                                    global::Entity.PrmRapor chunkTarget = newChunkParameter;
                                     NullableBoolResetter.SetDefault(ref chunkFlag);
-                                    FilterActiveSetter.Apply(chunkTarget, chunkFlag);
+                                    FilterActiveSetter.Apply(newChunkParameter, chunkFlag);
                                     ReportFilterNamesSetter.Apply(newChunkParameter, chunkNames);
-                                    ReportTypeAssigner.Apply(newChunkParameter, new global::System.Nullable<int>(filter.expectedTypeId));
+                                    ReportFilterIdSetter.Apply(newChunkParameter, new global::System.Nullable<int>(filter.expectedId));
                                     ReportFilterUserSetter.Apply(newChunkParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
                                     chunkParameter = newChunkParameter;
                                     // The record is inserted within the shared transaction and
@@ -128,11 +126,10 @@ namespace App.Reports
                             else
                             {
                                 newParameter = ReportFilterFactory.Invoke();
-                                global::Entity.PrmRapor target = newParameter;
                                 NullableBoolResetter.SetDefault(ref flag);
-                                FilterActiveSetter.Apply(target, flag);
+                                FilterActiveSetter.Apply(newParameter, flag);
                                 ReportFilterNamesSetter.Apply(newParameter, reportNames);
-                                ReportTypeAssigner.Apply(newParameter, new global::System.Nullable<int>(filter.expectedTypeId));
+                                ReportFilterIdSetter.Apply(newParameter, new global::System.Nullable<int>(filter.expectedId));
                                 ReportFilterUserSetter.Apply(newParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
                                 parameter = newParameter;
                                 ReportStore.Delete(parameter, TransactionHolder.Transaction);

@@ -6,14 +6,14 @@ namespace App.Reports
 {
     internal sealed partial class ConcreteReportImporter
     {
-        private void BuildSampleReport()
+        private void SyncSampleNumbers()
         {
             // These locals are declared before the try so the catch block can pass their values at
             // the moment of failure to the error log.
             SonucOfdateTime serverTimeResult = null;
             DateTime date = default(DateTime);
             SonucOfArrayOfVelbeFenNumunenoD3WTrpqc velbeFenGetirResult = null;
-            int[] arr1 = null;
+            int[] sampleNumberIds = null;
             string[] numuneTanimlamalar = null;
             int page = 0;
             string[] pageTanimlamalar = null;
@@ -22,7 +22,7 @@ namespace App.Reports
             Entity.PrmNumuneno savedSinglePrmNumuneno = null;
             Entity.PrmNumuneno singlePrmNumuneno = null;
             int i = 0;
-            VelbeFenNumuneno f = null;
+            VelbeFenNumuneno remoteSampleNumber = null;
             Entity.Numuneno numuneno = null;
 
             try
@@ -61,18 +61,18 @@ namespace App.Reports
 
                         // The selector is created once and kept in a field, so later runs reuse
                         // it.
-                        if (distinctNumberSelector == null)
-                            distinctNumberSelector = GetSampleNumber;
+                        if (sampleNumberIdSelector == null)
+                            sampleNumberIdSelector = GetSampleNumber;
 
                         // Distinct keeps one label-code set per sample number, even when several
                         // records share that number.
-                        arr1 = velbeFenGetirResult.Data.Select(distinctNumberSelector).Distinct().ToArray();
+                        sampleNumberIds = velbeFenGetirResult.Data.Select(sampleNumberIdSelector).Distinct().ToArray();
 
-                        foreach (var t in arr1)
+                        foreach (var sampleNumberId in sampleNumberIds)
                         {
                             Func<VelbeFenNumuneno, bool> predicate = NumunenoFilterHolder.Predicate;
                             var filter = new SampleNumberFilter();
-                            filter.expectedTypeId = t;
+                            filter.expectedId = sampleNumberId;
 
                             numuneTanimlamalar = TagList.Tags;
 
@@ -86,12 +86,12 @@ namespace App.Reports
                                 if (predicate == null)
                                     predicate = filter.Matches;
 
-                                var res = velbeFenGetirResult.Data.Where(predicate);
+                                var matchingSampleNumbers = velbeFenGetirResult.Data.Where(predicate);
 
-                                if (sampleCodeSelector == null)
-                                    sampleCodeSelector = GetSampleLabel;
+                                if (sampleNumberCodeSelector == null)
+                                    sampleNumberCodeSelector = GetSampleLabel;
 
-                                numuneTanimlamalar = res.Select(sampleCodeSelector).Distinct().ToArray();
+                                numuneTanimlamalar = matchingSampleNumbers.Select(sampleNumberCodeSelector).Distinct().ToArray();
                             }
 
                             // Long label lists are split into pages. Each page becomes its own
@@ -111,7 +111,7 @@ namespace App.Reports
                                     prmNumuneno = new Entity.PrmNumuneno();
                                     prmNumuneno.AKTIF = null;
                                     prmNumuneno.NUMUNE_TANIMLAMALARI = pageTanimlamalar;
-                                    prmNumuneno.NUMUNENO_ID = filter.expectedTypeId;
+                                    prmNumuneno.NUMUNENO_ID = filter.expectedId;
                                     prmNumuneno.USID = currentUser.USID;
                                     savedPrmNumuneno = prmNumuneno;
 
@@ -127,7 +127,7 @@ namespace App.Reports
                             singlePrmNumuneno = new Entity.PrmNumuneno();
                             singlePrmNumuneno.AKTIF = null;
                             singlePrmNumuneno.NUMUNE_TANIMLAMALARI = numuneTanimlamalar;
-                            singlePrmNumuneno.NUMUNENO_ID = filter.expectedTypeId;
+                            singlePrmNumuneno.NUMUNENO_ID = filter.expectedId;
                             singlePrmNumuneno.USID = currentUser.USID;
                             savedSinglePrmNumuneno = singlePrmNumuneno;
 
@@ -141,9 +141,9 @@ namespace App.Reports
                         // codes were just stored.
                         for (i = 0; i < Count; i++)
                         {
-                            f = velbeFenGetirResult.Data[i];
+                            remoteSampleNumber = velbeFenGetirResult.Data[i];
 
-                            numuneno = ObjectMapper.Map<Entity.Numuneno>(new Entity.Numuneno(), f,
+                            numuneno = ObjectMapper.Map<Entity.Numuneno>(new Entity.Numuneno(), remoteSampleNumber,
                                 new string[PermissionCatalog.GetValue(7044)]);
 
                             SampleNumberStore.Save(numuneno);
@@ -177,9 +177,9 @@ namespace App.Reports
             {
                 object[] parameters =
                 {
-                    this, serverTimeResult, date, velbeFenGetirResult, arr1, numuneTanimlamalar, page,
+                    this, serverTimeResult, date, velbeFenGetirResult, sampleNumberIds, numuneTanimlamalar, page,
                     pageTanimlamalar, savedPrmNumuneno, prmNumuneno, savedSinglePrmNumuneno, singlePrmNumuneno,
-                    i, f, numuneno
+                    i, remoteSampleNumber, numuneno
                 };
 
                 ErrorLogger.Log(ex, parameters);

@@ -13,7 +13,7 @@ namespace App.Reports
         /// time is fetched first. Any failed call shows that result's message and returns. Any
         /// exception is logged with the method's locals and then rethrown.
         /// </summary>
-        private void ExportSteelReport()
+        private void SyncSteelTests()
         {
             // All locals are declared before the try so that the catch block can log whatever
             // stage was reached when something throws.
@@ -60,30 +60,29 @@ namespace App.Reports
                         if (ImporterCountReader.Invoke(this) == 0)
                         {
                             ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
-                            ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((object)(MarkerKind)PermissionCatalog.GetValue(7288)));
+                            ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((MarkerKind)PermissionCatalog.GetValue(7288)));
                             return;
                         }
                         List<WsVelbeFen.VelbeFenCelik> remoteSteels = SteelResultListReader.Call(steelResult);
                         // The selector delegates are created once and cached in fields, then
                         // reused on later runs.
-                        if (idSelector == null)
+                        if (steelIdSelector == null)
                         {
-                            idSelector = new Func<WsVelbeFen.VelbeFenCelik, int>(GetSteelId);
+                            steelIdSelector = new Func<WsVelbeFen.VelbeFenCelik, int>(GetSteelId);
                         }
 
-                        typeIds = Enumerable.ToArray<int>(Enumerable.Distinct<int>(Enumerable.Select<WsVelbeFen.VelbeFenCelik, int>((IEnumerable<WsVelbeFen.VelbeFenCelik>)remoteSteels, idSelector)));
+                        typeIds = Enumerable.ToArray<int>(Enumerable.Distinct<int>(Enumerable.Select<WsVelbeFen.VelbeFenCelik, int>(remoteSteels, steelIdSelector)));
 
                         Func<WsVelbeFen.VelbeFenCelik, bool> matcher;
-                        ConcreteReportImporter.SteelMatcher steelMatcher;
-                        int[] distinctTypeIds = typeIds;
+                        SteelMatcher steelMatcher;
                         int typeIndex = PermissionCatalog.GetValue(7292);
-                        while (typeIndex < (int)IntArrayLengthReader.GetLength(distinctTypeIds))
+                        while (typeIndex < IntArrayLengthReader.GetLength(typeIds))
                         {
                             // The shared predicate is used when it is set. Only when it is null is
                             // the matcher bound to this type's steelMatcher.
                             matcher = CelikFilterHolder.Predicate;
-                            steelMatcher = new ConcreteReportImporter.SteelMatcher();
-                            steelMatcher.expectedTypeId = distinctTypeIds[typeIndex];
+                            steelMatcher = new SteelMatcher();
+                            steelMatcher.expectedId = typeIds[typeIndex];
                             // This starts from TagList.Tags and is replaced by the distinct names
                             // of the matching steels only when NullableDateHasValueChecker accepts the user's last sync
                             // date.
@@ -96,37 +95,36 @@ namespace App.Reports
                                 {
                                     matcher = new Func<WsVelbeFen.VelbeFenCelik, bool>(steelMatcher.Matches);
                                 }
-                                IEnumerable<WsVelbeFen.VelbeFenCelik> matchingSteels = Enumerable.Where<WsVelbeFen.VelbeFenCelik>((IEnumerable<WsVelbeFen.VelbeFenCelik>)filterSource, matcher);
-                                if (nameSelector == null)
+                                IEnumerable<WsVelbeFen.VelbeFenCelik> matchingSteels = Enumerable.Where<WsVelbeFen.VelbeFenCelik>(filterSource, matcher);
+                                if (steelNameSelector == null)
                                 {
-                                    nameSelector = new Func<WsVelbeFen.VelbeFenCelik, string>(GetSteelName);
+                                    steelNameSelector = new Func<WsVelbeFen.VelbeFenCelik, string>(GetSteelName);
                                 }
 
-                                steelNames = Enumerable.ToArray<string>(Enumerable.Distinct<string>(Enumerable.Select<WsVelbeFen.VelbeFenCelik, string>(matchingSteels, nameSelector)));
+                                steelNames = Enumerable.ToArray<string>(Enumerable.Distinct<string>(Enumerable.Select<WsVelbeFen.VelbeFenCelik, string>(matchingSteels, steelNameSelector)));
                             }
 
                             // A name list longer than the threshold is deleted in slices.
                             // Otherwise one delete takes the whole list, and that list can be null
                             // here.
-                            if (steelNames != null && (int)StringArrayLengthReader.GetLength(steelNames) > PermissionCatalog.GetValue(7296))
+                            if (steelNames != null && StringArrayLengthReader.GetLength(steelNames) > PermissionCatalog.GetValue(7296))
                             {
                                 batchIndex = PermissionCatalog.GetValue(7300);
                                 // Skip, Take and this bound each read their own value, so they
                                 // must agree for the batches to cover every name exactly once. The
                                 // bound is inclusive, so a final partial batch still runs.
-                                while (batchIndex <= ((int)StringArrayLengthReader.GetLength(steelNames) - 1) / PermissionCatalog.GetValue(7316))
+                                while (batchIndex <= (StringArrayLengthReader.GetLength(steelNames) - 1) / PermissionCatalog.GetValue(7316))
                                 {
-                                    batchNames = Enumerable.ToArray<string>(Enumerable.Take<string>(Enumerable.Skip<string>((IEnumerable<string>)steelNames, batchIndex * PermissionCatalog.GetValue(7304)), PermissionCatalog.GetValue(7308)));
+                                    batchNames = Enumerable.ToArray<string>(Enumerable.Take<string>(Enumerable.Skip<string>(steelNames, batchIndex * PermissionCatalog.GetValue(7304)), PermissionCatalog.GetValue(7308)));
                                     newBatchSteelParam = SteelFilterFactory.Invoke();
-                                    PrmCelik batchSteelTarget = newBatchSteelParam;
                                     // The flag is reset before every FilterActiveSetter call so that a value
                                     // from an earlier pass never carries over.
                                     NullableBoolResetter.SetDefault(ref batchSteelFlag);
-                                    FilterActiveSetter.Call(batchSteelTarget, batchSteelFlag);
+                                    FilterActiveSetter.Call(newBatchSteelParam, batchSteelFlag);
                                     SteelFilterNamesSetter.Call(newBatchSteelParam, batchNames);
                                     // The type id comes from steelMatcher, so the deletes always
                                     // target the type of the current loop pass.
-                                    SteelFilterTypeSetter.Call(newBatchSteelParam, new int?(steelMatcher.expectedTypeId));
+                                    SteelFilterIdSetter.Call(newBatchSteelParam, new int?(steelMatcher.expectedId));
                                     SteelFilterUserSetter.Call(newBatchSteelParam, new long?(UserIdLocator.Call(currentUser)));
                                     batchSteelParam = newBatchSteelParam;
                                     // Each delete runs in the shared transaction and is then
@@ -136,11 +134,10 @@ namespace App.Reports
                                     SteelRepository.Delete(batchSteelParam, TransactionHolder.Transaction);
                                     SteelRepository.DeleteChanges(batchSteelParam, ChangeStateKind.Transaction);
                                     newBatchSampleParam = SteelSampleFilterFactory.Invoke();
-                                    PrmCelikNumune batchSampleTarget = newBatchSampleParam;
                                     NullableBoolResetter.SetDefault(ref batchSampleFlag);
-                                    FilterActiveSetter.Call(batchSampleTarget, batchSampleFlag);
+                                    FilterActiveSetter.Call(newBatchSampleParam, batchSampleFlag);
                                     SteelSampleFilterNamesSetter.Call(newBatchSampleParam, batchNames);
-                                    SteelSampleFilterTypeSetter.Call(newBatchSampleParam, new int?(steelMatcher.expectedTypeId));
+                                    SteelSampleFilterIdSetter.Call(newBatchSampleParam, new int?(steelMatcher.expectedId));
                                     SteelSampleFilterUserSetter.Call(newBatchSampleParam, new long?(UserIdLocator.Call(currentUser)));
                                     batchSampleParam = newBatchSampleParam;
                                     SteelSampleRepository.Delete(batchSampleParam, TransactionHolder.Transaction);
@@ -151,21 +148,19 @@ namespace App.Reports
                             else
                             {
                                 newSteelParam = SteelFilterFactory.Invoke();
-                                PrmCelik steelTarget = newSteelParam;
                                 NullableBoolResetter.SetDefault(ref steelFlag);
-                                FilterActiveSetter.Call(steelTarget, steelFlag);
+                                FilterActiveSetter.Call(newSteelParam, steelFlag);
                                 SteelFilterNamesSetter.Call(newSteelParam, steelNames);
-                                SteelFilterTypeSetter.Call(newSteelParam, new int?(steelMatcher.expectedTypeId));
+                                SteelFilterIdSetter.Call(newSteelParam, new int?(steelMatcher.expectedId));
                                 SteelFilterUserSetter.Call(newSteelParam, new long?(UserIdLocator.Call(currentUser)));
                                 steelParam = newSteelParam;
                                 SteelRepository.Delete(steelParam, TransactionHolder.Transaction);
                                 SteelRepository.DeleteChanges(steelParam, ChangeStateKind.Transaction);
                                 newSampleParam = SteelSampleFilterFactory.Invoke();
-                                PrmCelikNumune sampleTarget = newSampleParam;
                                 NullableBoolResetter.SetDefault(ref sampleFlag);
-                                FilterActiveSetter.Call(sampleTarget, sampleFlag);
+                                FilterActiveSetter.Call(newSampleParam, sampleFlag);
                                 SteelSampleFilterNamesSetter.Call(newSampleParam, steelNames);
-                                SteelSampleFilterTypeSetter.Call(newSampleParam, new int?(steelMatcher.expectedTypeId));
+                                SteelSampleFilterIdSetter.Call(newSampleParam, new int?(steelMatcher.expectedId));
                                 SteelSampleFilterUserSetter.Call(newSampleParam, new long?(UserIdLocator.Call(currentUser)));
                                 sampleParam = newSampleParam;
                                 SteelSampleRepository.Delete(sampleParam, TransactionHolder.Transaction);
@@ -181,24 +176,24 @@ namespace App.Reports
                             while (steelIndex < ImporterCountReader.Invoke(this))
                             {
                                 remoteSteel = SteelListItemReader.Call(SteelResultListReader.Call(steelResult), steelIndex);
-                                steel = ObjectMapper.Map<Celik>(SteelFactory.Invoke(), (object)remoteSteel, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7328)));
+                                steel = ObjectMapper.Map<Celik>(SteelFactory.Invoke(), remoteSteel, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7328)));
                                 List<WsVelbeFen.VelbeFenCelikNumune> remoteSamples = SteelSampleListReader.Call(remoteSteel);
-                                if (sampleConverter == null)
+                                if (steelSampleConverter == null)
                                 {
-                                    sampleConverter = new Func<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>(ConvertSteelSample);
+                                    steelSampleConverter = new Func<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>(ConvertSteelSample);
                                 }
 
                                 // The samples are materialized once so that Save and SaveChanges
                                 // receive the same converted list, rather than converting it
                                 // twice.
-                                samples = Enumerable.ToList<CelikNumune>(Enumerable.Select<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>((IEnumerable<WsVelbeFen.VelbeFenCelikNumune>)remoteSamples, sampleConverter));
+                                samples = Enumerable.ToList<CelikNumune>(Enumerable.Select<WsVelbeFen.VelbeFenCelikNumune, CelikNumune>(remoteSamples, steelSampleConverter));
                                 SteelRepository.Save(steel, samples, TransactionHolder.Transaction);
                                 SteelRepository.SaveChanges(steel, samples, ChangeStateKind.Transaction);
-                                ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), (object)ImporterCountReader.Invoke(this), (object)steelIndex));
+                                ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), ImporterCountReader.Invoke(this), steelIndex));
                                 // Progress is computed in decimal from the index and the stored
                                 // count. The earlier return on a zero count keeps this division
                                 // off zero.
-                                ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32((object)DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(steelIndex), new decimal(PermissionCatalog.GetValue(7332))), ObjectMapper.ToDecimal((object)ImporterCountReader.Invoke(this)))));
+                                ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32(DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(steelIndex), new decimal(PermissionCatalog.GetValue(7332))), ObjectMapper.ToDecimal(ImporterCountReader.Invoke(this)))));
                                 steelIndex += PermissionCatalog.GetValue(7336);
                             }
                         }
@@ -229,11 +224,11 @@ namespace App.Reports
                 object[] state = ObjectArrayFactory.CreateArray(PermissionCatalog.GetValue(7344));
                 state[PermissionCatalog.GetValue(7348)] = this;
                 state[PermissionCatalog.GetValue(7352)] = serverTimeResult;
-                state[PermissionCatalog.GetValue(7356)] = (object)serverTime;
+                state[PermissionCatalog.GetValue(7356)] = serverTime;
                 state[PermissionCatalog.GetValue(7360)] = steelResult;
                 state[PermissionCatalog.GetValue(7364)] = typeIds;
                 state[PermissionCatalog.GetValue(7368)] = steelNames;
-                state[PermissionCatalog.GetValue(7372)] = (object)batchIndex;
+                state[PermissionCatalog.GetValue(7372)] = batchIndex;
                 state[PermissionCatalog.GetValue(7376)] = batchNames;
                 state[PermissionCatalog.GetValue(7380)] = batchSteelParam;
                 state[PermissionCatalog.GetValue(7384)] = batchSampleParam;
@@ -243,7 +238,7 @@ namespace App.Reports
                 state[PermissionCatalog.GetValue(7400)] = sampleParam;
                 state[PermissionCatalog.GetValue(7404)] = newSteelParam;
                 state[PermissionCatalog.GetValue(7408)] = newSampleParam;
-                state[PermissionCatalog.GetValue(7412)] = (object)steelIndex;
+                state[PermissionCatalog.GetValue(7412)] = steelIndex;
                 state[PermissionCatalog.GetValue(7416)] = remoteSteel;
                 state[PermissionCatalog.GetValue(7420)] = steel;
                 state[PermissionCatalog.GetValue(7424)] = samples;

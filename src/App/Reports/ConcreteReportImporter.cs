@@ -24,19 +24,19 @@ namespace App.Reports
         int count;
 
         // The selectors and converters the jobs hand to LINQ, each created once on first use.
-        static Func<VelbeFenRapor, int> cachedIdSelector;
-        static Func<VelbeFenRapor, string> cachedNameSelector;
-        static Func<VelbeFenNumuneno, int> distinctNumberSelector;
-        static Func<VelbeFenNumuneno, string> sampleCodeSelector;
-        static Func<VelbeFenCelik, int> idSelector;
-        static Func<VelbeFenCelik, string> nameSelector;
-        static Func<VelbeFenCelikNumune, CelikNumune> sampleConverter;
+        static Func<VelbeFenRapor, int> reportIdSelector;
+        static Func<VelbeFenRapor, string> reportNameSelector;
+        static Func<VelbeFenNumuneno, int> sampleNumberIdSelector;
+        static Func<VelbeFenNumuneno, string> sampleNumberCodeSelector;
+        static Func<VelbeFenCelik, int> steelIdSelector;
+        static Func<VelbeFenCelik, string> steelNameSelector;
+        static Func<VelbeFenCelikNumune, CelikNumune> steelSampleConverter;
         static Func<VelbeFenKarot, int> coreIdSelector;
-        static Func<VelbeFenKarot, string> coreLabelSelector;
-        static Func<VelbeFenKarotNumune, KarotNumune> coreSampleSelector;
-        static Func<VelbeFenTnumune, Tnumune> tSampleSelector;
-        static Func<VelbeFenYapi, int> siteIdSelector;
-        static Func<VelbeFenYapi, string> siteLabelSelector;
+        static Func<VelbeFenKarot, string> coreNameSelector;
+        static Func<VelbeFenKarotNumune, KarotNumune> coreSampleConverter;
+        static Func<VelbeFenTnumune, Tnumune> tSampleConverter;
+        static Func<VelbeFenYapi, int> buildingIdSelector;
+        static Func<VelbeFenYapi, string> buildingNameSelector;
 
         public event ProgressChangedHandler progressChanged;
         public event CompletedHandler completed;
@@ -170,8 +170,7 @@ namespace App.Reports
         {
             if (e.Error!=null)
             {
-                var exp=e.Error;
-                ErrorHandler.LogException(exp, null, ErrorTagsHolder.Lookup);
+                ErrorHandler.LogException(e.Error, null, ErrorTagsHolder.Lookup);
                 Basarili = false;
                 Aciklama = e.Error.Message;
             }
@@ -186,28 +185,28 @@ namespace App.Reports
             switch (Islem)
             {
                 case IslemTipi.LabrapX:
-                    LoadLabReports();
+                    SyncLabs();
                     break;
                 case IslemTipi.SonuclarX:
-                    LoadCustomerReports();
+                    SyncCustomers();
                     break;
                 case IslemTipi.ListeX:
-                    Execute();
+                    SyncReportRecords();
                     break;
                 case IslemTipi.RaporX:
-                    BuildSampleReport();
+                    SyncSampleNumbers();
                     break;
                 case IslemTipi.RaporXChart:
-                    SyncReports();
+                    SyncBuildings();
                     break;
                 case IslemTipi.CubukGrafikX:
-                    ImportConcreteReport();
+                    SyncConcreteTests();
                     break;
                 case IslemTipi.CizgiGrafikX:
-                    ExportSteelReport();
+                    SyncSteelTests();
                     break;
                 case IslemTipi.PastaGrafikX:
-                    GenerateReport();
+                    SyncCoreTests();
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();
