@@ -1,22 +1,90 @@
 using System;
 using System.Windows.Forms;
 
-namespace App.Reports{public partial class EditorForm:BaseForm{private static bool CanReadUser(
-Entity.Kullanici e){try{return UserTypeReader.Invoke(e)
-==PermissionCatalog.GetValue(2216);}catch(Exception ex){
-// Logging then a bare throw keeps the original exception and stack trace for the caller; the value
-// passed in is logged with it.
-ErrorLogger.Log(ex,e);throw;}}private static
-string GetSkinName(DevExpress.Skins.SkinContainer e){try{return SkinContainerNameReader.Invoke(e);
-}catch(Exception ex){ErrorLogger.Log(ex,e);
-throw;}}private static bool CanEditUser(Entity.Kullanici e){try{return UserTypeReader.Invoke(e)
-==PermissionCatalog.GetValue(2220);}catch(Exception ex){
-ErrorLogger.Log(ex,e);throw;}}private static void ProcessFile(System.IO.FileInfo e){try{FileInfoDeleter.Invoke(e);
-}catch(Exception ex){ErrorLogger.Log(ex,e);
-// The rights checks test the same user value against different catalog entries, so each right is a
-// separate equality test.
-throw;}}private static bool CanDeleteUser(Entity.Kullanici e){try{return UserTypeReader.Invoke(e)
-==PermissionCatalog.GetValue(2224);}catch(Exception ex){
-ErrorLogger.Log(ex,e);throw;}}private static bool CanExportUser(Entity.Kullanici e){try{return UserTypeReader.Invoke(e)
-==PermissionCatalog.GetValue(2228);}catch(Exception ex){
-ErrorLogger.Log(ex,e);throw;}}}}
+namespace App.Reports
+{
+    public partial class EditorForm : BaseForm
+    {
+        // The rights checks test the same user value against different catalog entries, so each right is a
+        // separate equality test.
+        private static bool CanReadUser(Entity.Kullanici e)
+        {
+            try
+            {
+                return UserTypeReader.Invoke(e) == PermissionCatalog.GetValue(2216);
+            }
+            catch (Exception ex)
+            {
+                // Logging then a bare throw keeps the original exception and stack trace for the caller; the value
+                // passed in is logged with it.
+                ErrorLogger.Log(ex, e);
+                throw;
+            }
+        }
+
+        private static string GetSkinName(DevExpress.Skins.SkinContainer e)
+        {
+            try
+            {
+                return SkinContainerNameReader.Invoke(e);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.Log(ex, e);
+                throw;
+            }
+        }
+
+        private static bool CanEditUser(Entity.Kullanici e)
+        {
+            try
+            {
+                return UserTypeReader.Invoke(e) == PermissionCatalog.GetValue(2220);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.Log(ex, e);
+                throw;
+            }
+        }
+
+        private static void ProcessFile(System.IO.FileInfo e)
+        {
+            try
+            {
+                FileInfoDeleter.Invoke(e);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.Log(ex, e);
+                throw;
+            }
+        }
+
+        private static bool CanDeleteUser(Entity.Kullanici e)
+        {
+            try
+            {
+                return UserTypeReader.Invoke(e) == PermissionCatalog.GetValue(2224);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.Log(ex, e);
+                throw;
+            }
+        }
+
+        private static bool CanExportUser(Entity.Kullanici e)
+        {
+            try
+            {
+                return UserTypeReader.Invoke(e) == PermissionCatalog.GetValue(2228);
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.Log(ex, e);
+                throw;
+            }
+        }
+    }
+}
