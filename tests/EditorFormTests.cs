@@ -60,7 +60,7 @@ namespace VelbeFen.Tests
         /// </summary>
         private static void AddUserRow(EditorForm form, string name, string password)
         {
-            GridControl grid = FormsTests.Field<GridControl>(form, "customerGrid");
+            GridControl grid = FormsTests.Field<GridControl>(form, "userGrid");
             grid.Controls.OfType<DataGridView>().Single().AllowUserToAddRows = false;
             var users = (IList)grid.DataSource;
             var user = new Kullanici { KulAdi = name, Sifre = password };
@@ -81,10 +81,10 @@ namespace VelbeFen.Tests
             {
                 using (EditorForm form = Open())
                 {
-                    var users = (IList)FormsTests.Field<GridControl>(form, "customerGrid").DataSource;
+                    var users = (IList)FormsTests.Field<GridControl>(form, "userGrid").DataSource;
                     Assert.Contains(users.Cast<Kullanici>(), user => user.KulAdi == key);
                     // The users' columns come after the designer's delete button column.
-                    Assert.Contains(FormsTests.Field<GridColumn>(form, "editColumn"), FormsTests.Field<GridView>(form, "userGridView").Columns);
+                    Assert.Contains(FormsTests.Field<GridColumn>(form, "deleteUserColumn"), FormsTests.Field<GridView>(form, "userGridView").Columns);
                     var customers = (IList)FormsTests.Field<CheckedListBoxControl>(form, "customerList").DataSource;
                     Assert.Contains(customers.Cast<Musteri>(), customer => customer.MusteriNo == key);
                 }

@@ -36,7 +36,7 @@ namespace App.Reports
                 // null at that point.
                 this.mainTabs = XtraTabControlFactory.Call();
                 this.generalTab = XtraTabPageFactory.Call();
-                this.themeToggle = ToggleSwitchFactory.Call();
+                this.sqlServerToggle = ToggleSwitchFactory.Call();
                 this.advancedGroup = GroupControlFactory.Call();
                 this.readOnlyCheck = CheckEditFactory.Call();
                 this.visibleCheck = CheckEditFactory.Call();
@@ -59,21 +59,21 @@ namespace App.Reports
                 this.opacitySpin = SpinEditFactory.Call();
                 this.activeCheck2 = CheckEditFactory.Call();
                 this.rememberCheck = CheckEditFactory.Call();
-                this.settingsTab = XtraTabPageFactory.Call();
+                this.customersTab = XtraTabPageFactory.Call();
                 this.customerListLabel = LabelControlFactory.Call();
                 this.captionLabel = LabelControlFactory.Call();
                 this.customerList = CheckedListBoxFactory.Call();
-                this.filePathEdit = ButtonEditFactory.Call();
-                this.gridTab = XtraTabPageFactory.Call();
-                this.customerGrid = GridFactory.Call();
+                this.customerUserNameEdit = ButtonEditFactory.Call();
+                this.usersTab = XtraTabPageFactory.Call();
+                this.userGrid = GridFactory.Call();
                 this.userGridView = GridViewFactory.Call();
-                this.editColumn = GridColumnFactory.Call();
-                this.editButtonEdit = RepositoryButtonEditFactory.Call();
-                this.deleteColumn = GridColumnFactory.Call();
-                this.deleteButtonEdit = RepositoryButtonEditFactory.Call();
+                this.deleteUserColumn = GridColumnFactory.Call();
+                this.deleteUserButtonEdit = RepositoryButtonEditFactory.Call();
+                this.syncDatesColumn = GridColumnFactory.Call();
+                this.syncDatesButtonEdit = RepositoryButtonEditFactory.Call();
                 this.buttonPanel = PanelControlFactory.Call();
-                this.removeButton = SimpleButtonFactory.Call();
-                this.addButton = SimpleButtonFactory.Call();
+                this.cleanBackupsButton = SimpleButtonFactory.Call();
+                this.defaultSettingsButton = SimpleButtonFactory.Call();
                 this.saveButton = SimpleButtonFactory.Call();
                 this.cancelButton = SimpleButtonFactory.Call();
                 // From here the code opens two kinds of brackets. InitStarter calls are closed
@@ -86,7 +86,7 @@ namespace App.Reports
                 InitStarter.Invoke(this.mainTabs);
                 LayoutSuspender.Invoke(this.mainTabs);
                 LayoutSuspender.Invoke(this.generalTab);
-                InitStarter.Invoke(TogglePropertiesReader.Invoke(this.themeToggle));
+                InitStarter.Invoke(TogglePropertiesReader.Invoke(this.sqlServerToggle));
                 InitStarter.Invoke(this.advancedGroup);
                 LayoutSuspender.Invoke(this.advancedGroup);
                 InitStarter.Invoke(CheckEditPropertiesReader.Invoke(this.readOnlyCheck));
@@ -107,14 +107,14 @@ namespace App.Reports
                 InitStarter.Invoke(SpinPropertiesReader.Invoke(this.opacitySpin));
                 InitStarter.Invoke(CheckEditPropertiesReader.Invoke(this.activeCheck2));
                 InitStarter.Invoke(CheckEditPropertiesReader.Invoke(this.rememberCheck));
-                LayoutSuspender.Invoke(this.settingsTab);
+                LayoutSuspender.Invoke(this.customersTab);
                 InitStarter.Invoke(this.customerList);
-                InitStarter.Invoke(ButtonEditPropertiesReader.Invoke(this.filePathEdit));
-                LayoutSuspender.Invoke(this.gridTab);
-                InitStarter.Invoke(this.customerGrid);
+                InitStarter.Invoke(ButtonEditPropertiesReader.Invoke(this.customerUserNameEdit));
+                LayoutSuspender.Invoke(this.usersTab);
+                InitStarter.Invoke(this.userGrid);
                 InitStarter.Invoke(this.userGridView);
-                InitStarter.Invoke(this.editButtonEdit);
-                InitStarter.Invoke(this.deleteButtonEdit);
+                InitStarter.Invoke(this.deleteUserButtonEdit);
+                InitStarter.Invoke(this.syncDatesButtonEdit);
                 InitStarter.Invoke(this.buttonPanel);
                 LayoutSuspender.Invoke(this.buttonPanel);
                 // The form itself comes last in the opening sequence. The method likewise ends
@@ -145,10 +145,10 @@ namespace App.Reports
                 // to the collection along with the rest.
                 global::DevExpress.XtraTab.XtraTabPage[] pages = XtraTabPageArrayFactory.CreateArray(PermissionCatalog.GetInt(900));
                 pages[PermissionCatalog.GetInt(904)] = this.generalTab;
-                pages[PermissionCatalog.GetInt(908)] = this.settingsTab;
-                pages[PermissionCatalog.GetInt(912)] = this.gridTab;
+                pages[PermissionCatalog.GetInt(908)] = this.customersTab;
+                pages[PermissionCatalog.GetInt(912)] = this.usersTab;
                 TabPageRangeAdder.Invoke(tabPages, pages);
-                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.generalTab), this.themeToggle);
+                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.generalTab), this.sqlServerToggle);
                 ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.generalTab), this.advancedGroup);
                 ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.generalTab), this.gridGroup);
                 ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.generalTab), this.generalGroup);
@@ -157,15 +157,15 @@ namespace App.Reports
                 ControlTextSetter.Invoke(this.generalTab, TextResources.GetString(2044));
                 // The catalog integer becomes a bool through != 0, so any non-zero value,
                 // negatives included, means true. The explicit object cast then boxes the bool.
-                EditValueSetter.Invoke(this.themeToggle, (object)(PermissionCatalog.GetInt(924) != 0));
-                ControlLocationSetter.Invoke(this.themeToggle, new global::System.Drawing.Point(PermissionCatalog.GetInt(928), PermissionCatalog.GetInt(932)));
-                ControlNameSetter.Invoke(this.themeToggle, TextResources.GetString(2055));
-                ToggleOffTextSetter.Invoke(TogglePropertiesReader.Invoke(this.themeToggle), TextResources.GetString(2080));
-                ToggleOnTextSetter.Invoke(TogglePropertiesReader.Invoke(this.themeToggle), TextResources.GetString(2123));
-                ToggleReadOnlySetter.Invoke(TogglePropertiesReader.Invoke(this.themeToggle), PermissionCatalog.GetInt(936) != 0);
-                ControlSizeSetter.Invoke(this.themeToggle, new global::System.Drawing.Size(PermissionCatalog.GetInt(940), PermissionCatalog.GetInt(944)));
-                TabIndexSetter.Invoke(this.themeToggle, PermissionCatalog.GetInt(948));
-                ToolTipTextSetter.Invoke(this.themeToggle, TextResources.GetString(2204));
+                EditValueSetter.Invoke(this.sqlServerToggle, (object)(PermissionCatalog.GetInt(924) != 0));
+                ControlLocationSetter.Invoke(this.sqlServerToggle, new global::System.Drawing.Point(PermissionCatalog.GetInt(928), PermissionCatalog.GetInt(932)));
+                ControlNameSetter.Invoke(this.sqlServerToggle, TextResources.GetString(2055));
+                ToggleOffTextSetter.Invoke(TogglePropertiesReader.Invoke(this.sqlServerToggle), TextResources.GetString(2080));
+                ToggleOnTextSetter.Invoke(TogglePropertiesReader.Invoke(this.sqlServerToggle), TextResources.GetString(2123));
+                ToggleReadOnlySetter.Invoke(TogglePropertiesReader.Invoke(this.sqlServerToggle), PermissionCatalog.GetInt(936) != 0);
+                ControlSizeSetter.Invoke(this.sqlServerToggle, new global::System.Drawing.Size(PermissionCatalog.GetInt(940), PermissionCatalog.GetInt(944)));
+                TabIndexSetter.Invoke(this.sqlServerToggle, PermissionCatalog.GetInt(948));
+                ToolTipTextSetter.Invoke(this.sqlServerToggle, TextResources.GetString(2204));
                 ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.advancedGroup), this.readOnlyCheck);
                 ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.advancedGroup), this.visibleCheck);
                 ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.advancedGroup), this.compactCheck);
@@ -389,15 +389,15 @@ namespace App.Reports
                 ControlSizeSetter.Invoke(this.rememberCheck, new global::System.Drawing.Size(PermissionCatalog.GetInt(1552), PermissionCatalog.GetInt(1556)));
                 TabIndexSetter.Invoke(this.rememberCheck, PermissionCatalog.GetInt(1560));
                 ToolTipTextSetter.Invoke(this.rememberCheck, TextResources.GetString(3517));
-                CheckedChangedSubscriber.Invoke(this.rememberCheck, new global::System.EventHandler(this.OnSelectAllChanged));
-                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.settingsTab), this.customerListLabel);
-                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.settingsTab), this.captionLabel);
-                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.settingsTab), this.customerList);
-                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.settingsTab), this.filePathEdit);
-                ControlNameSetter.Invoke(this.settingsTab, TextResources.GetString(3640));
-                TabPageVisibleSetter.Invoke(this.settingsTab, PermissionCatalog.GetInt(1564) != 0);
-                TabPageSizeSetter.Invoke(this.settingsTab, new global::System.Drawing.Size(PermissionCatalog.GetInt(1568), PermissionCatalog.GetInt(1572)));
-                ControlTextSetter.Invoke(this.settingsTab, TextResources.GetString(3661));
+                CheckedChangedSubscriber.Invoke(this.rememberCheck, new global::System.EventHandler(this.OnRememberCheckChanged));
+                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.customersTab), this.customerListLabel);
+                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.customersTab), this.captionLabel);
+                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.customersTab), this.customerList);
+                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.customersTab), this.customerUserNameEdit);
+                ControlNameSetter.Invoke(this.customersTab, TextResources.GetString(3640));
+                TabPageVisibleSetter.Invoke(this.customersTab, PermissionCatalog.GetInt(1564) != 0);
+                TabPageSizeSetter.Invoke(this.customersTab, new global::System.Drawing.Size(PermissionCatalog.GetInt(1568), PermissionCatalog.GetInt(1572)));
+                ControlTextSetter.Invoke(this.customersTab, TextResources.GetString(3661));
                 HorzAlignmentSetter.Invoke(TextOptionsReader.Invoke(LabelAppearanceReader.Invoke(this.customerListLabel)), (global::DevExpress.Utils.HorzAlignment)PermissionCatalog.GetInt(1576));
                 LabelAutoSizeModeSetter.Invoke(this.customerListLabel, (global::DevExpress.XtraEditors.LabelAutoSizeMode)PermissionCatalog.GetInt(1580));
                 ControlLocationSetter.Invoke(this.customerListLabel, new global::System.Drawing.Point(PermissionCatalog.GetInt(1584), PermissionCatalog.GetInt(1588)));
@@ -421,46 +421,46 @@ namespace App.Reports
                 ControlSizeSetter.Invoke(this.customerList, new global::System.Drawing.Size(PermissionCatalog.GetInt(1644), PermissionCatalog.GetInt(1648)));
                 TabIndexSetter.Invoke(this.customerList, PermissionCatalog.GetInt(1652));
                 CheckedListValueMemberSetter.Invoke(this.customerList, TextResources.GetString(1794));
-                ControlLocationSetter.Invoke(this.filePathEdit, new global::System.Drawing.Point(PermissionCatalog.GetInt(1656), PermissionCatalog.GetInt(1660)));
-                ControlNameSetter.Invoke(this.filePathEdit, TextResources.GetString(3824));
-                global::DevExpress.XtraEditors.Controls.EditorButtonCollection fileButtons = EditorButtonsReader.Invoke(ButtonEditPropertiesReader.Invoke(this.filePathEdit));
-                global::DevExpress.XtraEditors.Controls.EditorButton[] fileButtonArray = EditorButtonArrayFactory.CreateArray(PermissionCatalog.GetInt(1664));
-                fileButtonArray[PermissionCatalog.GetInt(1668)] = PredefinedEditorButtonFactory.Call((global::DevExpress.XtraEditors.Controls.ButtonPredefines)PermissionCatalog.GetInt(1672));
-                EditorButtonRangeAdder.Invoke(fileButtons, fileButtonArray);
-                ControlSizeSetter.Invoke(this.filePathEdit, new global::System.Drawing.Size(PermissionCatalog.GetInt(1676), PermissionCatalog.GetInt(1680)));
-                TabIndexSetter.Invoke(this.filePathEdit, PermissionCatalog.GetInt(1684));
-                ButtonEditClickSubscriber.Invoke(this.filePathEdit, new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnUserPickerButtonPressed));
-                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.gridTab), this.customerGrid);
-                ControlNameSetter.Invoke(this.gridTab, TextResources.GetString(3849));
-                TabPageSizeSetter.Invoke(this.gridTab, new global::System.Drawing.Size(PermissionCatalog.GetInt(1688), PermissionCatalog.GetInt(1692)));
-                ControlTextSetter.Invoke(this.gridTab, TextResources.GetString(3874));
-                DockSetter.Invoke(this.customerGrid, (global::System.Windows.Forms.DockStyle)PermissionCatalog.GetInt(1696));
-                ControlLocationSetter.Invoke(this.customerGrid, new global::System.Drawing.Point(PermissionCatalog.GetInt(1700), PermissionCatalog.GetInt(1704)));
+                ControlLocationSetter.Invoke(this.customerUserNameEdit, new global::System.Drawing.Point(PermissionCatalog.GetInt(1656), PermissionCatalog.GetInt(1660)));
+                ControlNameSetter.Invoke(this.customerUserNameEdit, TextResources.GetString(3824));
+                global::DevExpress.XtraEditors.Controls.EditorButtonCollection userNameButtons = EditorButtonsReader.Invoke(ButtonEditPropertiesReader.Invoke(this.customerUserNameEdit));
+                global::DevExpress.XtraEditors.Controls.EditorButton[] userNameButtonArray = EditorButtonArrayFactory.CreateArray(PermissionCatalog.GetInt(1664));
+                userNameButtonArray[PermissionCatalog.GetInt(1668)] = PredefinedEditorButtonFactory.Call((global::DevExpress.XtraEditors.Controls.ButtonPredefines)PermissionCatalog.GetInt(1672));
+                EditorButtonRangeAdder.Invoke(userNameButtons, userNameButtonArray);
+                ControlSizeSetter.Invoke(this.customerUserNameEdit, new global::System.Drawing.Size(PermissionCatalog.GetInt(1676), PermissionCatalog.GetInt(1680)));
+                TabIndexSetter.Invoke(this.customerUserNameEdit, PermissionCatalog.GetInt(1684));
+                ButtonEditClickSubscriber.Invoke(this.customerUserNameEdit, new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnCustomerUserNameButtonPressed));
+                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.usersTab), this.userGrid);
+                ControlNameSetter.Invoke(this.usersTab, TextResources.GetString(3849));
+                TabPageSizeSetter.Invoke(this.usersTab, new global::System.Drawing.Size(PermissionCatalog.GetInt(1688), PermissionCatalog.GetInt(1692)));
+                ControlTextSetter.Invoke(this.usersTab, TextResources.GetString(3874));
+                DockSetter.Invoke(this.userGrid, (global::System.Windows.Forms.DockStyle)PermissionCatalog.GetInt(1696));
+                ControlLocationSetter.Invoke(this.userGrid, new global::System.Drawing.Point(PermissionCatalog.GetInt(1700), PermissionCatalog.GetInt(1704)));
                 // The grid is given userGridView here. The same view is also registered in the
                 // grid's view collection and pointed back at the grid below, so the grid and the
                 // view refer to each other.
-                GridMainViewSetter.Invoke(this.customerGrid, this.userGridView);
-                ControlNameSetter.Invoke(this.customerGrid, TextResources.GetString(3913));
+                GridMainViewSetter.Invoke(this.userGrid, this.userGridView);
+                ControlNameSetter.Invoke(this.userGrid, TextResources.GetString(3913));
                 // Both button repository items are handed to the grid's repository collection
-                // before the edit and delete columns are bound to them. The same item objects are
+                // before the delete-user and sync-dates columns are bound to them. The same item objects are
                 // then shared between that collection and the columns.
-                global::DevExpress.XtraEditors.Repository.RepositoryItemCollection repositoryItems = GridRepositoryItemsReader.Invoke(this.customerGrid);
+                global::DevExpress.XtraEditors.Repository.RepositoryItemCollection repositoryItems = GridRepositoryItemsReader.Invoke(this.userGrid);
                 global::DevExpress.XtraEditors.Repository.RepositoryItem[] repositoryArray = RepositoryItemArrayFactory.CreateArray(PermissionCatalog.GetInt(1708));
-                repositoryArray[PermissionCatalog.GetInt(1712)] = this.editButtonEdit;
-                repositoryArray[PermissionCatalog.GetInt(1716)] = this.deleteButtonEdit;
+                repositoryArray[PermissionCatalog.GetInt(1712)] = this.deleteUserButtonEdit;
+                repositoryArray[PermissionCatalog.GetInt(1716)] = this.syncDatesButtonEdit;
                 RepositoryItemRangeAdder.Invoke(repositoryItems, repositoryArray);
-                ControlSizeSetter.Invoke(this.customerGrid, new global::System.Drawing.Size(PermissionCatalog.GetInt(1720), PermissionCatalog.GetInt(1724)));
-                TabIndexSetter.Invoke(this.customerGrid, PermissionCatalog.GetInt(1728));
-                global::DevExpress.XtraGrid.Repository.ViewRepositoryCollection views = GridViewCollectionReader.Invoke(this.customerGrid);
+                ControlSizeSetter.Invoke(this.userGrid, new global::System.Drawing.Size(PermissionCatalog.GetInt(1720), PermissionCatalog.GetInt(1724)));
+                TabIndexSetter.Invoke(this.userGrid, PermissionCatalog.GetInt(1728));
+                global::DevExpress.XtraGrid.Repository.ViewRepositoryCollection views = GridViewCollectionReader.Invoke(this.userGrid);
                 global::DevExpress.XtraGrid.Views.Base.BaseView[] viewArray = BaseViewArrayFactory.CreateArray(PermissionCatalog.GetInt(1732));
                 viewArray[PermissionCatalog.GetInt(1736)] = this.userGridView;
                 GridViewRangeAdder.Invoke(views, viewArray);
                 global::DevExpress.XtraGrid.Columns.GridColumnCollection columns = GridColumnsReader.Invoke(this.userGridView);
                 global::DevExpress.XtraGrid.Columns.GridColumn[] columnArray = GridColumnArrayFactory.CreateArray(PermissionCatalog.GetInt(1740));
-                columnArray[PermissionCatalog.GetInt(1744)] = this.editColumn;
-                columnArray[PermissionCatalog.GetInt(1748)] = this.deleteColumn;
+                columnArray[PermissionCatalog.GetInt(1744)] = this.deleteUserColumn;
+                columnArray[PermissionCatalog.GetInt(1748)] = this.syncDatesColumn;
                 GridColumnRangeAdder.Invoke(columns, columnArray);
-                ViewGridControlSetter.Invoke(this.userGridView, this.customerGrid);
+                ViewGridControlSetter.Invoke(this.userGridView, this.userGrid);
                 GridViewNameSetter.Invoke(this.userGridView, TextResources.GetString(3936));
                 AllowAddRowsSetter.Invoke(BehaviorOptionsReader.Invoke(this.userGridView), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1752));
                 AllowDeleteRowsSetter.Invoke(BehaviorOptionsReader.Invoke(this.userGridView), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1756));
@@ -482,79 +482,79 @@ namespace App.Reports
                 FocusedCellAppearanceSetter.Invoke(SelectionOptionsReader.Invoke(this.userGridView), PermissionCatalog.GetInt(1812) != 0);
                 NewItemRowPositionSetter.Invoke(ViewOptionsAccessor.Invoke(this.userGridView), (global::DevExpress.XtraGrid.Views.Grid.NewItemRowPosition)PermissionCatalog.GetInt(1816));
                 ShowGroupPanelSetter.Invoke(ViewOptionsAccessor.Invoke(this.userGridView), PermissionCatalog.GetInt(1820) != 0);
-                // Two validation handlers are attached to the view. ValidateSelectedUser is a
+                // Two validation handlers are attached to the view. OnUserShowingEditor is a
                 // CancelEventHandler, which can stop the action by setting Cancel.
                 // OnGridValidateRow handles row validation.
-                ShowingEditorSubscriber.Invoke(this.userGridView, new global::System.ComponentModel.CancelEventHandler(this.ValidateSelectedUser));
+                ShowingEditorSubscriber.Invoke(this.userGridView, new global::System.ComponentModel.CancelEventHandler(this.OnUserShowingEditor));
                 ValidateRowSubscriber.Invoke(this.userGridView, new global::DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.OnGridValidateRow));
-                // The edit and delete columns go through the same sequence of settings, each
+                // The delete-user and sync-dates columns go through the same sequence of settings, each
                 // reading its own catalog entries. Keep the two sequences in step when adding or
                 // removing a setting.
-                UseTextOptionsSetter.Invoke(AppearanceOptionsGetter.Invoke(ColumnCellAppearanceReader.Invoke(this.editColumn)), PermissionCatalog.GetInt(1824) != 0);
-                HorzAlignmentSetter.Invoke(TextOptionsReader.Invoke(ColumnCellAppearanceReader.Invoke(this.editColumn)), (global::DevExpress.Utils.HorzAlignment)PermissionCatalog.GetInt(1828));
-                VertAlignmentSetter.Invoke(TextOptionsReader.Invoke(ColumnCellAppearanceReader.Invoke(this.editColumn)), (global::DevExpress.Utils.VertAlignment)PermissionCatalog.GetInt(1832));
-                UseTextOptionsSetter.Invoke(AppearanceOptionsReader.Invoke(ColumnHeaderAppearanceReader.Invoke(this.editColumn)), PermissionCatalog.GetInt(1836) != 0);
-                HorzAlignmentSetter.Invoke(TextOptionsReader.Invoke(ColumnHeaderAppearanceReader.Invoke(this.editColumn)), (global::DevExpress.Utils.HorzAlignment)PermissionCatalog.GetInt(1840));
-                VertAlignmentSetter.Invoke(TextOptionsReader.Invoke(ColumnHeaderAppearanceReader.Invoke(this.editColumn)), (global::DevExpress.Utils.VertAlignment)PermissionCatalog.GetInt(1844));
-                ColumnCaptionSetter.Invoke(this.editColumn, TextResources.GetString(3961));
-                ColumnEditSetter.Invoke(this.editColumn, this.editButtonEdit);
-                ColumnNameSetter.Invoke(this.editColumn, TextResources.GetString(3968));
-                ColumnAllowGroupSetter.Invoke(ColumnOptionsReader.Invoke(this.editColumn), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1848));
-                ColumnIncrementalSearchSetter.Invoke(ColumnOptionsReader.Invoke(this.editColumn), PermissionCatalog.GetInt(1852) != 0);
-                ColumnAllowMergeSetter.Invoke(ColumnOptionsReader.Invoke(this.editColumn), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1856));
-                ColumnAllowMoveSetter.Invoke(ColumnOptionsReader.Invoke(this.editColumn), PermissionCatalog.GetInt(1860) != 0);
-                ColumnAllowShowHideSetter.Invoke(ColumnOptionsReader.Invoke(this.editColumn), PermissionCatalog.GetInt(1864) != 0);
-                ColumnAllowSizeSetter.Invoke(ColumnOptionsReader.Invoke(this.editColumn), PermissionCatalog.GetInt(1868) != 0);
-                ColumnAllowSortSetter.Invoke(ColumnOptionsReader.Invoke(this.editColumn), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1872));
-                ColumnFixedWidthSetter.Invoke(ColumnOptionsReader.Invoke(this.editColumn), PermissionCatalog.GetInt(1876) != 0);
-                ColumnShowCaptionSetter.Invoke(ColumnOptionsReader.Invoke(this.editColumn), PermissionCatalog.GetInt(1880) != 0);
-                ColumnShowInCustomizationSetter.Invoke(ColumnOptionsReader.Invoke(this.editColumn), PermissionCatalog.GetInt(1884) != 0);
-                ColumnAutoFilterSetter.Invoke(ColumnFilterOptionsReader.Invoke(this.editColumn), PermissionCatalog.GetInt(1888) != 0);
-                ColumnAllowFilterSetter.Invoke(ColumnFilterOptionsReader.Invoke(this.editColumn), PermissionCatalog.GetInt(1892) != 0);
-                ColumnImmediateAutoFilterSetter.Invoke(ColumnFilterOptionsReader.Invoke(this.editColumn), PermissionCatalog.GetInt(1896) != 0);
-                ColumnVisibleSetter.Invoke(this.editColumn, PermissionCatalog.GetInt(1900) != 0);
-                ColumnVisibleIndexSetter.Invoke(this.editColumn, PermissionCatalog.GetInt(1904));
-                ColumnWidthSetter.Invoke(this.editColumn, PermissionCatalog.GetInt(1908));
-                RepositoryAutoHeightSetter.Invoke(this.editButtonEdit, PermissionCatalog.GetInt(1912) != 0);
-                global::DevExpress.XtraEditors.Controls.EditorButtonCollection editButtons = EditorButtonsReader.Invoke(this.editButtonEdit);
-                global::DevExpress.XtraEditors.Controls.EditorButton[] editButtonArray = EditorButtonArrayFactory.CreateArray(PermissionCatalog.GetInt(1916));
-                editButtonArray[PermissionCatalog.GetInt(1920)] = PredefinedEditorButtonFactory.Call((global::DevExpress.XtraEditors.Controls.ButtonPredefines)PermissionCatalog.GetInt(1924));
-                EditorButtonRangeAdder.Invoke(editButtons, editButtonArray);
-                RepositoryItemNameSetter.Invoke(this.editButtonEdit, TextResources.GetString(4005));
-                TextEditStyleSetter.Invoke(this.editButtonEdit, (global::DevExpress.XtraEditors.Controls.TextEditStyles)PermissionCatalog.GetInt(1928));
-                RepositoryButtonClickSubscriber.Invoke(this.editButtonEdit, new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnGridButtonPressed));
-                // This sequence mirrors the edit column's, and deleteButtonEdit is registered in
-                // the grid repository the same way as editButtonEdit.
-                ColumnCaptionSetter.Invoke(this.deleteColumn, TextResources.GetString(4042));
-                ColumnEditSetter.Invoke(this.deleteColumn, this.deleteButtonEdit);
-                ColumnNameSetter.Invoke(this.deleteColumn, TextResources.GetString(4057));
-                ColumnAllowGroupSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteColumn), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1932));
-                ColumnIncrementalSearchSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteColumn), PermissionCatalog.GetInt(1936) != 0);
-                ColumnAllowMergeSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteColumn), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1940));
-                ColumnAllowMoveSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteColumn), PermissionCatalog.GetInt(1944) != 0);
-                ColumnAllowShowHideSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteColumn), PermissionCatalog.GetInt(1948) != 0);
-                ColumnAllowSizeSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteColumn), PermissionCatalog.GetInt(1952) != 0);
-                ColumnAllowSortSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteColumn), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1956));
-                ColumnFixedWidthSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteColumn), PermissionCatalog.GetInt(1960) != 0);
-                ColumnShowCaptionSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteColumn), PermissionCatalog.GetInt(1964) != 0);
-                ColumnShowInCustomizationSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteColumn), PermissionCatalog.GetInt(1968) != 0);
-                ColumnAutoFilterSetter.Invoke(ColumnFilterOptionsReader.Invoke(this.deleteColumn), PermissionCatalog.GetInt(1972) != 0);
-                ColumnAllowFilterSetter.Invoke(ColumnFilterOptionsReader.Invoke(this.deleteColumn), PermissionCatalog.GetInt(1976) != 0);
-                ColumnImmediateAutoFilterSetter.Invoke(ColumnFilterOptionsReader.Invoke(this.deleteColumn), PermissionCatalog.GetInt(1980) != 0);
-                ColumnVisibleSetter.Invoke(this.deleteColumn, PermissionCatalog.GetInt(1984) != 0);
-                ColumnVisibleIndexSetter.Invoke(this.deleteColumn, PermissionCatalog.GetInt(1988));
-                ColumnWidthSetter.Invoke(this.deleteColumn, PermissionCatalog.GetInt(1992));
-                RepositoryAutoHeightSetter.Invoke(this.deleteButtonEdit, PermissionCatalog.GetInt(1996) != 0);
-                global::DevExpress.XtraEditors.Controls.EditorButtonCollection deleteButtons = EditorButtonsReader.Invoke(this.deleteButtonEdit);
-                global::DevExpress.XtraEditors.Controls.EditorButton[] deleteButtonArray = EditorButtonArrayFactory.CreateArray(PermissionCatalog.GetInt(2000));
-                deleteButtonArray[PermissionCatalog.GetInt(2004)] = PredefinedEditorButtonFactory.Call((global::DevExpress.XtraEditors.Controls.ButtonPredefines)PermissionCatalog.GetInt(2008));
-                EditorButtonRangeAdder.Invoke(deleteButtons, deleteButtonArray);
-                RepositoryItemNameSetter.Invoke(this.deleteButtonEdit, TextResources.GetString(4112));
-                TextEditStyleSetter.Invoke(this.deleteButtonEdit, (global::DevExpress.XtraEditors.Controls.TextEditStyles)PermissionCatalog.GetInt(2012));
-                RepositoryButtonClickSubscriber.Invoke(this.deleteButtonEdit, new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.CopyUserDates));
+                UseTextOptionsSetter.Invoke(AppearanceOptionsGetter.Invoke(ColumnCellAppearanceReader.Invoke(this.deleteUserColumn)), PermissionCatalog.GetInt(1824) != 0);
+                HorzAlignmentSetter.Invoke(TextOptionsReader.Invoke(ColumnCellAppearanceReader.Invoke(this.deleteUserColumn)), (global::DevExpress.Utils.HorzAlignment)PermissionCatalog.GetInt(1828));
+                VertAlignmentSetter.Invoke(TextOptionsReader.Invoke(ColumnCellAppearanceReader.Invoke(this.deleteUserColumn)), (global::DevExpress.Utils.VertAlignment)PermissionCatalog.GetInt(1832));
+                UseTextOptionsSetter.Invoke(AppearanceOptionsReader.Invoke(ColumnHeaderAppearanceReader.Invoke(this.deleteUserColumn)), PermissionCatalog.GetInt(1836) != 0);
+                HorzAlignmentSetter.Invoke(TextOptionsReader.Invoke(ColumnHeaderAppearanceReader.Invoke(this.deleteUserColumn)), (global::DevExpress.Utils.HorzAlignment)PermissionCatalog.GetInt(1840));
+                VertAlignmentSetter.Invoke(TextOptionsReader.Invoke(ColumnHeaderAppearanceReader.Invoke(this.deleteUserColumn)), (global::DevExpress.Utils.VertAlignment)PermissionCatalog.GetInt(1844));
+                ColumnCaptionSetter.Invoke(this.deleteUserColumn, TextResources.GetString(3961));
+                ColumnEditSetter.Invoke(this.deleteUserColumn, this.deleteUserButtonEdit);
+                ColumnNameSetter.Invoke(this.deleteUserColumn, TextResources.GetString(3968));
+                ColumnAllowGroupSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteUserColumn), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1848));
+                ColumnIncrementalSearchSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteUserColumn), PermissionCatalog.GetInt(1852) != 0);
+                ColumnAllowMergeSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteUserColumn), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1856));
+                ColumnAllowMoveSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteUserColumn), PermissionCatalog.GetInt(1860) != 0);
+                ColumnAllowShowHideSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteUserColumn), PermissionCatalog.GetInt(1864) != 0);
+                ColumnAllowSizeSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteUserColumn), PermissionCatalog.GetInt(1868) != 0);
+                ColumnAllowSortSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteUserColumn), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1872));
+                ColumnFixedWidthSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteUserColumn), PermissionCatalog.GetInt(1876) != 0);
+                ColumnShowCaptionSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteUserColumn), PermissionCatalog.GetInt(1880) != 0);
+                ColumnShowInCustomizationSetter.Invoke(ColumnOptionsReader.Invoke(this.deleteUserColumn), PermissionCatalog.GetInt(1884) != 0);
+                ColumnAutoFilterSetter.Invoke(ColumnFilterOptionsReader.Invoke(this.deleteUserColumn), PermissionCatalog.GetInt(1888) != 0);
+                ColumnAllowFilterSetter.Invoke(ColumnFilterOptionsReader.Invoke(this.deleteUserColumn), PermissionCatalog.GetInt(1892) != 0);
+                ColumnImmediateAutoFilterSetter.Invoke(ColumnFilterOptionsReader.Invoke(this.deleteUserColumn), PermissionCatalog.GetInt(1896) != 0);
+                ColumnVisibleSetter.Invoke(this.deleteUserColumn, PermissionCatalog.GetInt(1900) != 0);
+                ColumnVisibleIndexSetter.Invoke(this.deleteUserColumn, PermissionCatalog.GetInt(1904));
+                ColumnWidthSetter.Invoke(this.deleteUserColumn, PermissionCatalog.GetInt(1908));
+                RepositoryAutoHeightSetter.Invoke(this.deleteUserButtonEdit, PermissionCatalog.GetInt(1912) != 0);
+                global::DevExpress.XtraEditors.Controls.EditorButtonCollection deleteUserButtons = EditorButtonsReader.Invoke(this.deleteUserButtonEdit);
+                global::DevExpress.XtraEditors.Controls.EditorButton[] deleteUserButtonArray = EditorButtonArrayFactory.CreateArray(PermissionCatalog.GetInt(1916));
+                deleteUserButtonArray[PermissionCatalog.GetInt(1920)] = PredefinedEditorButtonFactory.Call((global::DevExpress.XtraEditors.Controls.ButtonPredefines)PermissionCatalog.GetInt(1924));
+                EditorButtonRangeAdder.Invoke(deleteUserButtons, deleteUserButtonArray);
+                RepositoryItemNameSetter.Invoke(this.deleteUserButtonEdit, TextResources.GetString(4005));
+                TextEditStyleSetter.Invoke(this.deleteUserButtonEdit, (global::DevExpress.XtraEditors.Controls.TextEditStyles)PermissionCatalog.GetInt(1928));
+                RepositoryButtonClickSubscriber.Invoke(this.deleteUserButtonEdit, new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnDeleteUserButtonPressed));
+                // This sequence mirrors the delete-user column's, and syncDatesButtonEdit is registered in
+                // the grid repository the same way as deleteUserButtonEdit.
+                ColumnCaptionSetter.Invoke(this.syncDatesColumn, TextResources.GetString(4042));
+                ColumnEditSetter.Invoke(this.syncDatesColumn, this.syncDatesButtonEdit);
+                ColumnNameSetter.Invoke(this.syncDatesColumn, TextResources.GetString(4057));
+                ColumnAllowGroupSetter.Invoke(ColumnOptionsReader.Invoke(this.syncDatesColumn), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1932));
+                ColumnIncrementalSearchSetter.Invoke(ColumnOptionsReader.Invoke(this.syncDatesColumn), PermissionCatalog.GetInt(1936) != 0);
+                ColumnAllowMergeSetter.Invoke(ColumnOptionsReader.Invoke(this.syncDatesColumn), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1940));
+                ColumnAllowMoveSetter.Invoke(ColumnOptionsReader.Invoke(this.syncDatesColumn), PermissionCatalog.GetInt(1944) != 0);
+                ColumnAllowShowHideSetter.Invoke(ColumnOptionsReader.Invoke(this.syncDatesColumn), PermissionCatalog.GetInt(1948) != 0);
+                ColumnAllowSizeSetter.Invoke(ColumnOptionsReader.Invoke(this.syncDatesColumn), PermissionCatalog.GetInt(1952) != 0);
+                ColumnAllowSortSetter.Invoke(ColumnOptionsReader.Invoke(this.syncDatesColumn), (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(1956));
+                ColumnFixedWidthSetter.Invoke(ColumnOptionsReader.Invoke(this.syncDatesColumn), PermissionCatalog.GetInt(1960) != 0);
+                ColumnShowCaptionSetter.Invoke(ColumnOptionsReader.Invoke(this.syncDatesColumn), PermissionCatalog.GetInt(1964) != 0);
+                ColumnShowInCustomizationSetter.Invoke(ColumnOptionsReader.Invoke(this.syncDatesColumn), PermissionCatalog.GetInt(1968) != 0);
+                ColumnAutoFilterSetter.Invoke(ColumnFilterOptionsReader.Invoke(this.syncDatesColumn), PermissionCatalog.GetInt(1972) != 0);
+                ColumnAllowFilterSetter.Invoke(ColumnFilterOptionsReader.Invoke(this.syncDatesColumn), PermissionCatalog.GetInt(1976) != 0);
+                ColumnImmediateAutoFilterSetter.Invoke(ColumnFilterOptionsReader.Invoke(this.syncDatesColumn), PermissionCatalog.GetInt(1980) != 0);
+                ColumnVisibleSetter.Invoke(this.syncDatesColumn, PermissionCatalog.GetInt(1984) != 0);
+                ColumnVisibleIndexSetter.Invoke(this.syncDatesColumn, PermissionCatalog.GetInt(1988));
+                ColumnWidthSetter.Invoke(this.syncDatesColumn, PermissionCatalog.GetInt(1992));
+                RepositoryAutoHeightSetter.Invoke(this.syncDatesButtonEdit, PermissionCatalog.GetInt(1996) != 0);
+                global::DevExpress.XtraEditors.Controls.EditorButtonCollection syncDatesButtons = EditorButtonsReader.Invoke(this.syncDatesButtonEdit);
+                global::DevExpress.XtraEditors.Controls.EditorButton[] syncDatesButtonArray = EditorButtonArrayFactory.CreateArray(PermissionCatalog.GetInt(2000));
+                syncDatesButtonArray[PermissionCatalog.GetInt(2004)] = PredefinedEditorButtonFactory.Call((global::DevExpress.XtraEditors.Controls.ButtonPredefines)PermissionCatalog.GetInt(2008));
+                EditorButtonRangeAdder.Invoke(syncDatesButtons, syncDatesButtonArray);
+                RepositoryItemNameSetter.Invoke(this.syncDatesButtonEdit, TextResources.GetString(4112));
+                TextEditStyleSetter.Invoke(this.syncDatesButtonEdit, (global::DevExpress.XtraEditors.Controls.TextEditStyles)PermissionCatalog.GetInt(2012));
+                RepositoryButtonClickSubscriber.Invoke(this.syncDatesButtonEdit, new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ClearUserSyncDates));
                 ToolTipHtmlTextSetter.Invoke(this.toolTipController, this.buttonPanel, (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(2016));
-                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.buttonPanel), this.removeButton);
-                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.buttonPanel), this.addButton);
+                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.buttonPanel), this.cleanBackupsButton);
+                ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.buttonPanel), this.defaultSettingsButton);
                 ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.buttonPanel), this.saveButton);
                 ChildControlAdder.Invoke(ChildControlsReader.Invoke(this.buttonPanel), this.cancelButton);
                 DockSetter.Invoke(this.buttonPanel, (global::System.Windows.Forms.DockStyle)PermissionCatalog.GetInt(2020));
@@ -562,25 +562,25 @@ namespace App.Reports
                 ControlNameSetter.Invoke(this.buttonPanel, TextResources.GetString(4167));
                 ControlSizeSetter.Invoke(this.buttonPanel, new global::System.Drawing.Size(PermissionCatalog.GetInt(2032), PermissionCatalog.GetInt(2036)));
                 TabIndexSetter.Invoke(this.buttonPanel, PermissionCatalog.GetInt(2040));
-                ControlLocationSetter.Invoke(this.removeButton, new global::System.Drawing.Point(PermissionCatalog.GetInt(2044), PermissionCatalog.GetInt(2048)));
-                ControlNameSetter.Invoke(this.removeButton, TextResources.GetString(4186));
-                ControlSizeSetter.Invoke(this.removeButton, new global::System.Drawing.Size(PermissionCatalog.GetInt(2052), PermissionCatalog.GetInt(2056)));
-                TabIndexSetter.Invoke(this.removeButton, PermissionCatalog.GetInt(2060));
-                ControlTextSetter.Invoke(this.removeButton, TextResources.GetString(1879));
-                ClickSubscriber.Invoke(this.removeButton, new global::System.EventHandler(this.OnToggleDetailsClicked));
-                ControlLocationSetter.Invoke(this.addButton, new global::System.Drawing.Point(PermissionCatalog.GetInt(2064), PermissionCatalog.GetInt(2068)));
-                ControlNameSetter.Invoke(this.addButton, TextResources.GetString(4251));
-                ControlSizeSetter.Invoke(this.addButton, new global::System.Drawing.Size(PermissionCatalog.GetInt(2072), PermissionCatalog.GetInt(2076)));
-                TabIndexSetter.Invoke(this.addButton, PermissionCatalog.GetInt(2080));
-                ControlTextSetter.Invoke(this.addButton, TextResources.GetString(4278));
-                ClickSubscriber.Invoke(this.addButton, new global::System.EventHandler(this.LoadSettings));
+                ControlLocationSetter.Invoke(this.cleanBackupsButton, new global::System.Drawing.Point(PermissionCatalog.GetInt(2044), PermissionCatalog.GetInt(2048)));
+                ControlNameSetter.Invoke(this.cleanBackupsButton, TextResources.GetString(4186));
+                ControlSizeSetter.Invoke(this.cleanBackupsButton, new global::System.Drawing.Size(PermissionCatalog.GetInt(2052), PermissionCatalog.GetInt(2056)));
+                TabIndexSetter.Invoke(this.cleanBackupsButton, PermissionCatalog.GetInt(2060));
+                ControlTextSetter.Invoke(this.cleanBackupsButton, TextResources.GetString(1879));
+                ClickSubscriber.Invoke(this.cleanBackupsButton, new global::System.EventHandler(this.OnCleanBackupsClicked));
+                ControlLocationSetter.Invoke(this.defaultSettingsButton, new global::System.Drawing.Point(PermissionCatalog.GetInt(2064), PermissionCatalog.GetInt(2068)));
+                ControlNameSetter.Invoke(this.defaultSettingsButton, TextResources.GetString(4251));
+                ControlSizeSetter.Invoke(this.defaultSettingsButton, new global::System.Drawing.Size(PermissionCatalog.GetInt(2072), PermissionCatalog.GetInt(2076)));
+                TabIndexSetter.Invoke(this.defaultSettingsButton, PermissionCatalog.GetInt(2080));
+                ControlTextSetter.Invoke(this.defaultSettingsButton, TextResources.GetString(4278));
+                ClickSubscriber.Invoke(this.defaultSettingsButton, new global::System.EventHandler(this.ResetSettingsToDefaults));
                 ControlLocationSetter.Invoke(this.saveButton, new global::System.Drawing.Point(PermissionCatalog.GetInt(2084), PermissionCatalog.GetInt(2088)));
                 ControlNameSetter.Invoke(this.saveButton, TextResources.GetString(4299));
                 ControlSizeSetter.Invoke(this.saveButton, new global::System.Drawing.Size(PermissionCatalog.GetInt(2092), PermissionCatalog.GetInt(2096)));
                 TabIndexSetter.Invoke(this.saveButton, PermissionCatalog.GetInt(2100));
                 ControlTextSetter.Invoke(this.saveButton, TextResources.GetString(4318));
                 ClickSubscriber.Invoke(this.saveButton, new global::System.EventHandler(this.OnSaveClicked));
-                // The cancel button carries a DialogResult as well as the SaveAndClose Click
+                // The cancel button carries a DialogResult as well as the RestoreSkinAndClose Click
                 // handler. In WinForms, a clicked button whose DialogResult is anything but None
                 // sets that result on a modal form, which then closes after the click is handled.
                 ButtonDialogResultSetter.Invoke(this.cancelButton, (global::System.Windows.Forms.DialogResult)PermissionCatalog.GetInt(2104));
@@ -589,7 +589,7 @@ namespace App.Reports
                 ControlSizeSetter.Invoke(this.cancelButton, new global::System.Drawing.Size(PermissionCatalog.GetInt(2116), PermissionCatalog.GetInt(2120)));
                 TabIndexSetter.Invoke(this.cancelButton, PermissionCatalog.GetInt(2124));
                 ControlTextSetter.Invoke(this.cancelButton, TextResources.GetString(4348));
-                ClickSubscriber.Invoke(this.cancelButton, new global::System.EventHandler(this.SaveAndClose));
+                ClickSubscriber.Invoke(this.cancelButton, new global::System.EventHandler(this.RestoreSkinAndClose));
                 AcceptButtonSetter.Call(this, this.saveButton);
                 ToolTipHtmlTextSetter.Invoke(this.toolTipController, this, (global::DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt(2128));
                 // These two entries are read with GetSingle, not GetInt, and keep the same
@@ -613,8 +613,8 @@ namespace App.Reports
                 // FormClosing is raised on every close path, including the button whose
                 // DialogResult closes the form and the window's close box. A handler can keep the
                 // form open by setting Cancel on its FormClosingEventArgs.
-                FormClosingSubscriber.Call(this, new global::System.Windows.Forms.FormClosingEventHandler(this.SaveUsersOnFormClosing));
-                FormLoadSubscriber.Call(this, new global::System.EventHandler(this.LoadSkinList));
+                FormClosingSubscriber.Call(this, new global::System.Windows.Forms.FormClosingEventHandler(this.LogUsersOnFormClosing));
+                FormLoadSubscriber.Call(this, new global::System.EventHandler(this.OnEditorLoad));
                 InitEnder.Invoke(this.validationProvider);
                 InitEnder.Invoke(this.mainTabs);
                 // Closing runs in the same order as the opening, not reversed, so parents are
@@ -622,7 +622,7 @@ namespace App.Reports
                 // for any non-zero catalog entry.
                 LayoutResumer.Invoke(this.mainTabs, PermissionCatalog.GetInt(2176) != 0);
                 LayoutResumer.Invoke(this.generalTab, PermissionCatalog.GetInt(2180) != 0);
-                InitEnder.Invoke(TogglePropertiesReader.Invoke(this.themeToggle));
+                InitEnder.Invoke(TogglePropertiesReader.Invoke(this.sqlServerToggle));
                 InitEnder.Invoke(this.advancedGroup);
                 LayoutResumer.Invoke(this.advancedGroup, PermissionCatalog.GetInt(2184) != 0);
                 InitEnder.Invoke(CheckEditPropertiesReader.Invoke(this.readOnlyCheck));
@@ -644,14 +644,14 @@ namespace App.Reports
                 InitEnder.Invoke(SpinPropertiesReader.Invoke(this.opacitySpin));
                 InitEnder.Invoke(CheckEditPropertiesReader.Invoke(this.activeCheck2));
                 InitEnder.Invoke(CheckEditPropertiesReader.Invoke(this.rememberCheck));
-                LayoutResumer.Invoke(this.settingsTab, PermissionCatalog.GetInt(2200) != 0);
+                LayoutResumer.Invoke(this.customersTab, PermissionCatalog.GetInt(2200) != 0);
                 InitEnder.Invoke(this.customerList);
-                InitEnder.Invoke(ButtonEditPropertiesReader.Invoke(this.filePathEdit));
-                LayoutResumer.Invoke(this.gridTab, PermissionCatalog.GetInt(2204) != 0);
-                InitEnder.Invoke(this.customerGrid);
+                InitEnder.Invoke(ButtonEditPropertiesReader.Invoke(this.customerUserNameEdit));
+                LayoutResumer.Invoke(this.usersTab, PermissionCatalog.GetInt(2204) != 0);
+                InitEnder.Invoke(this.userGrid);
                 InitEnder.Invoke(this.userGridView);
-                InitEnder.Invoke(this.editButtonEdit);
-                InitEnder.Invoke(this.deleteButtonEdit);
+                InitEnder.Invoke(this.deleteUserButtonEdit);
+                InitEnder.Invoke(this.syncDatesButtonEdit);
                 InitEnder.Invoke(this.buttonPanel);
                 LayoutResumer.Invoke(this.buttonPanel, PermissionCatalog.GetInt(2208) != 0);
                 ControlLayoutResumer.Call(this, PermissionCatalog.GetInt(2212) != 0);

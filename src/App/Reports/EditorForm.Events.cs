@@ -59,8 +59,8 @@ namespace App.Reports
 
 
                 // Set before users are saved: the main window stays enabled only if at least one
-                // user passes CanEditUser, and an empty user list disables it.
-                MainForm.Instance.Enabled = users.Any(CanEditUser);
+                // user passes EnablesMainWindow, and an empty user list disables it.
+                MainForm.Instance.Enabled = users.Any(EnablesMainWindow);
 
 
                 #region Kullanicilari Kaydet
@@ -76,9 +76,9 @@ namespace App.Reports
 
                 #region Silinecek Kullanicilari Sil
 
-                // newUsers holds copies of rows removed from the grid, queued by
-                // OnGridButtonPressed; the database delete is deferred to this point.
-                foreach (var k2 in newUsers)
+                // removedUsers holds copies of rows removed from the grid, queued by
+                // OnDeleteUserButtonPressed; the database delete is deferred to this point.
+                foreach (var k2 in removedUsers)
                 {
                     silinecekK = k2;
                     if (!UnsavedUserChecker.Call(silinecekK))
@@ -93,7 +93,7 @@ namespace App.Reports
                 #endregion
 
 
-                if (isDetailsVisible)
+                if (cleanBackupsOnSave)
                 {
                     // Backup cleanup has its own try so a file error is logged and shown but does
                     // not undo or stop the save; the settings, customers and users are already
@@ -104,7 +104,7 @@ namespace App.Reports
                         if (DirInfo.Exists)
                         {
                             List<FileInfo> lstYedekFiles = DirectoryFilesReader.Call(DirInfo).ToList();
-                            lstYedekFiles.ForEach(ProcessFile);
+                            lstYedekFiles.ForEach(DeleteBackupFile);
                         }
                     }
                     catch (Exception fEx)
@@ -156,7 +156,7 @@ namespace App.Reports
 
                 if (ControlLocalizer.HasErrors<Kullanici>(users))
                 {
-                    mainTabs.SelectedTabPage = gridTab;
+                    mainTabs.SelectedTabPage = usersTab;
                     ControlLocalizer.ShowErrors(userGridView);
                     DialogService.ShowWarning(TextResources.Get(1498), "");
                     return PermissionCatalog.Get(792) != 0;
@@ -169,9 +169,9 @@ namespace App.Reports
 
         /// <summary>
         /// Only the one button kind acts: each entry from the customer list is passed to CustomerUserNameSetter
-        /// with the file path, then the list is reset and refreshed.
+        /// with the user name typed in, then the list is reset and refreshed.
         /// </summary>
-        private void OnUserPickerButtonPressed(object e, ButtonPressedEventArgs h)
+        private void OnCustomerUserNameButtonPressed(object e, ButtonPressedEventArgs h)
         {
             Musteri popUpCurrMusteriControl = null;
             try
@@ -181,7 +181,7 @@ namespace App.Reports
                     foreach (var c in CheckedItemsReader.Call(customerList))
                     {
                         popUpCurrMusteriControl = (Musteri) c;
-                        CustomerUserNameSetter.Call(popUpCurrMusteriControl, ControlTextReader.Call(filePathEdit));
+                        CustomerUserNameSetter.Call(popUpCurrMusteriControl, ControlTextReader.Call(customerUserNameEdit));
                     }
                     CheckedListUnchecker.Call(customerList);
                     CheckedListRefresh.Call(customerList);
@@ -190,7 +190,7 @@ namespace App.Reports
             catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h, popUpCurrMusteriControl); throw; }
         }
 
-        private void OnSelectAllChanged(object e, EventArgs h)
+        private void OnRememberCheckChanged(object e, EventArgs h)
         {
             try
             {
@@ -256,14 +256,14 @@ namespace App.Reports
                         // Only one inspection-firm user is allowed, and a second gets an error.
                         // The row has already been overwritten from the service.
                         case EnumsKullaniciTuru.YapiDenetim:
-                            if (users.Any(CanDeleteUser))
+                            if (users.Any(IsInspectionFirmUser))
                             {
                                 ((CustomError)kull).AddError(TextResources.Get(1473), TextResources.Get(1632));
                             }
                             break;
                         // Only one laboratory user is allowed, under the same rule.
                         case EnumsKullaniciTuru.Laboratuvar:
-                            if (users.Any(CanExportUser))
+                            if (users.Any(IsLaboratoryUser))
                             {
                                 ((CustomError)kull).AddError(TextResources.Get(1473), TextResources.Get(1703));
                             }
@@ -286,7 +286,7 @@ namespace App.Reports
             catch (Exception ex0)  { CloseWaitForm(popId, PermissionCatalog.Get(816)); ErrorLogger.Log(ex0, this, e, h, kull, popId, reslt, reval2, kullforsalt); throw; }
         }
 
-        private void OnGridButtonPressed(object e, ButtonPressedEventArgs h)
+        private void OnDeleteUserButtonPressed(object e, ButtonPressedEventArgs h)
         {
             Kullanici kull = null;
             Kullanici silinecekK = null;
@@ -302,7 +302,7 @@ namespace App.Reports
                         if (!UnsavedUserChecker.Call(kull))
                         {
                             silinecekK = EntityCloner.Clone<Kullanici>(kull);
-                            newUsers.Add(silinecekK);
+                            removedUsers.Add(silinecekK);
                         }
 
                         GridRowDeleter.Call(userGridView, FocusedRowHandleReader.Call(userGridView));
@@ -322,7 +322,7 @@ namespace App.Reports
         /// A fresh settings object is copied onto the current settings, skipping the four
         /// properties named below, and the controls are then reloaded.
         /// </summary>
-        private void LoadSettings(object e, EventArgs h)
+        private void ResetSettingsToDefaults(object e, EventArgs h)
         {
             Ayar ayar = null;
             try
@@ -348,12 +348,12 @@ namespace App.Reports
         /// This flag decides whether saving also cleans the backup folder; the button caption
         /// follows it.
         /// </summary>
-        private void OnToggleDetailsClicked(object e, EventArgs h)
+        private void OnCleanBackupsClicked(object e, EventArgs h)
         {
             try
             {
-                isDetailsVisible = ((isDetailsVisible) ? 1 : 0) == PermissionCatalog.Get(864);
-                removeButton.Text = isDetailsVisible ? TextResources.Get(1810) : TextResources.Get(1879);
+                cleanBackupsOnSave = ((cleanBackupsOnSave) ? 1 : 0) == PermissionCatalog.Get(864);
+                cleanBackupsButton.Text = cleanBackupsOnSave ? TextResources.Get(1810) : TextResources.Get(1879);
             }
             catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h); throw; }
         }

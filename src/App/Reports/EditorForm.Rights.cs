@@ -5,9 +5,9 @@ namespace App.Reports
 {
     public partial class EditorForm : BaseForm
     {
-        // The rights checks test the same user value against different catalog entries, so each right is a
+        // The user checks test the same user type against different catalog entries, so each check is a
         // separate equality test.
-        private static bool CanReadUser(Entity.Kullanici e)
+        private static bool ClosesNewUserRow(Entity.Kullanici e)
         {
             try
             {
@@ -35,7 +35,7 @@ namespace App.Reports
             }
         }
 
-        private static bool CanEditUser(Entity.Kullanici e)
+        private static bool EnablesMainWindow(Entity.Kullanici e)
         {
             try
             {
@@ -48,7 +48,7 @@ namespace App.Reports
             }
         }
 
-        private static void ProcessFile(System.IO.FileInfo e)
+        private static void DeleteBackupFile(System.IO.FileInfo e)
         {
             try
             {
@@ -61,7 +61,7 @@ namespace App.Reports
             }
         }
 
-        private static bool CanDeleteUser(Entity.Kullanici e)
+        private static bool IsInspectionFirmUser(Entity.Kullanici e)
         {
             try
             {
@@ -74,7 +74,7 @@ namespace App.Reports
             }
         }
 
-        private static bool CanExportUser(Entity.Kullanici e)
+        private static bool IsLaboratoryUser(Entity.Kullanici e)
         {
             try
             {

@@ -9,7 +9,7 @@ namespace App.Reports
 
     public partial class EditorForm : BaseForm
     {
-        private void SaveUsersOnFormClosing(object sender, FormClosingEventArgs e)
+        private void LogUsersOnFormClosing(object sender, FormClosingEventArgs e)
         {
             LookAndFeelSkinSetter.Invoke(DefaultLookAndFeelReader.Invoke(), FallbackTextFormatter.Format(StoredSkinNameReader.Read(DefaultAppSettingsReader.Invoke()), LookAndFeelSkinNameReader.Invoke(DefaultLookAndFeelReader.Invoke())));
             StringBuilder builder = new StringBuilder();
@@ -22,7 +22,7 @@ namespace App.Reports
             ErrorHandler.Execute(TextResources.Get(1985), builder.ToString());
         }
 
-        private void ValidateSelectedUser(object sender, CancelEventArgs e)
+        private void OnUserShowingEditor(object sender, CancelEventArgs e)
         {
             // Only edits to this one column are checked. Edits to every other column go through.
             if (userGridView.FocusedColumn.FieldName != TextResources.Get(1473))
@@ -34,7 +34,7 @@ namespace App.Reports
                 e.Cancel = PermissionCatalog.GetValue(868) != 0;
         }
 
-        private void CopyUserDates(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        private void ClearUserSyncDates(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             Kullanici k = userGridView.GetFocusedRow() as Kullanici;
             if (k != null)

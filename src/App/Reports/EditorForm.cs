@@ -20,20 +20,20 @@ namespace App.Reports
     public partial class EditorForm : BaseForm
     {
         /// <summary>
-        /// Kept separate from the bound users list; starts empty in the constructor.
+        /// Copies of the saved users removed from the grid, deleted from the database on save.
         /// </summary>
-        private readonly List<Kullanici> newUsers;
+        private readonly List<Kullanici> removedUsers;
 
         private readonly BindingList<Kullanici> users;
 
         private readonly List<Musteri> customers;
 
-        private bool isDetailsVisible = false;
+        private bool cleanBackupsOnSave = false;
 
         private IContainer components;
         private XtraTabControl mainTabs;
         private XtraTabPage generalTab;
-        private XtraTabPage settingsTab;
+        private XtraTabPage customersTab;
         private ComboBoxEdit skinComboBox;
         private LabelControl skinLabel;
         private PanelControl buttonPanel;
@@ -42,7 +42,7 @@ namespace App.Reports
         private LabelControl captionLabel;
         private CheckedListBoxControl customerList;
         private LabelControl customerListLabel;
-        private ButtonEdit filePathEdit;
+        private ButtonEdit customerUserNameEdit;
         private GroupControl generalGroup;
         private SpinEdit opacitySpin;
         private LabelControl opacityLabel;
@@ -57,21 +57,21 @@ namespace App.Reports
         private ColorEdit footerColorEdit;
         private LabelControl gridColorLabel;
         private ColorEdit gridColorEdit;
-        private XtraTabPage gridTab;
-        private GridControl customerGrid;
+        private XtraTabPage usersTab;
+        private GridControl userGrid;
         private GridView userGridView;
-        private RepositoryItemButtonEdit editButtonEdit;
-        private GridColumn editColumn;
-        private SimpleButton addButton;
-        private SimpleButton removeButton;
+        private RepositoryItemButtonEdit deleteUserButtonEdit;
+        private GridColumn deleteUserColumn;
+        private SimpleButton defaultSettingsButton;
+        private SimpleButton cleanBackupsButton;
         private CheckEdit activeCheck;
         private CheckEdit visibleCheck;
-        private GridColumn deleteColumn;
-        private RepositoryItemButtonEdit deleteButtonEdit;
+        private GridColumn syncDatesColumn;
+        private RepositoryItemButtonEdit syncDatesButtonEdit;
         private CheckEdit readOnlyCheck;
         private CheckEdit sortCheck;
         private GroupControl advancedGroup;
-        private ToggleSwitch themeToggle;
+        private ToggleSwitch sqlServerToggle;
         private CheckEdit compactCheck;
 
         /// <summary>
@@ -83,8 +83,8 @@ namespace App.Reports
             customers = CustomerService.GetList(new PrmMusteri());
 
             BuildControls();
-            newUsers = new List<Kullanici>();
-            Kullanici defaultUser;
+            removedUsers = new List<Kullanici>();
+            Kullanici rowClosingUser;
 
 
             var filter = new PrmKullanici();
@@ -92,22 +92,22 @@ namespace App.Reports
             // The filter receives a flag that is true only when catalog value 2232 is non-zero.
             FilterActiveSetter.Invoke(filter, new bool?(PermissionCatalog.GetValue(2232) != 0));
 
-            // Wrapped in a BindingList so the grid bound in LoadSkinList follows additions and
+            // Wrapped in a BindingList so the grid bound in OnEditorLoad follows additions and
             // removals.
             users = new BindingList<Kullanici>((IList<Kullanici>)UserService.GetList(filter, TransactionHolder.Transaction));
 
-            // Null when the list is empty or no user passes CanReadUser.
-            defaultUser = users.FirstOrDefault(CanReadUser);
-            // The new-item row position depends on whether any readable user exists: catalog 2240
+            // Null when the list is empty or no user passes ClosesNewUserRow.
+            rowClosingUser = users.FirstOrDefault(ClosesNewUserRow);
+            // The new-item row position depends on whether any such user exists: catalog 2240
             // if one does, otherwise 2236.
-            NewItemRowPositionSetter.Invoke(ViewOptionsAccessor.Invoke(userGridView), (NewItemRowPosition)(defaultUser != null ? PermissionCatalog.GetValue(2240) : PermissionCatalog.GetValue(2236)));
+            NewItemRowPositionSetter.Invoke(ViewOptionsAccessor.Invoke(userGridView), (NewItemRowPosition)(rowClosingUser != null ? PermissionCatalog.GetValue(2240) : PermissionCatalog.GetValue(2236)));
         }
 
         /// <summary>
-        /// Fills the skin combo, binds customers and settings groups, sets up the edit and delete
+        /// Fills the skin combo, binds customers and settings groups, sets up the two button
         /// columns, then binds the user grid.
         /// </summary>
-        private void LoadSkinList(object sender, EventArgs args)
+        private void OnEditorLoad(object sender, EventArgs args)
         {
             // Declared outside the try so the logger receives the last skin and appearance
             // reached, or default if the failure came earlier.
@@ -115,8 +115,8 @@ namespace App.Reports
             AppearanceObject appearance = default;
             try
             {
-                ToggleIsOnSetter.Invoke(themeToggle, (NullOrEmptyTextChecker.Call(SqlServerNameReader.Call()) ? 1 : 0) == PermissionCatalog.GetValue(732));
-                ToggleOnTextSetter.Invoke(TogglePropertiesReader.Invoke(themeToggle), TwoValueConcatenator.Call(ToggleOnTextReader.Invoke(TogglePropertiesReader.Invoke(themeToggle)), SqlServerNameReader.Call()));
+                ToggleIsOnSetter.Invoke(sqlServerToggle, (NullOrEmptyTextChecker.Call(SqlServerNameReader.Call()) ? 1 : 0) == PermissionCatalog.GetValue(732));
+                ToggleOnTextSetter.Invoke(TogglePropertiesReader.Invoke(sqlServerToggle), TwoValueConcatenator.Call(ToggleOnTextReader.Invoke(TogglePropertiesReader.Invoke(sqlServerToggle)), SqlServerNameReader.Call()));
 
                 IEnumerable<SkinContainer> skins = ((IEnumerable)SkinCollectionAccessor.Invoke(DefaultSkinManagerReader.Call())).Cast<SkinContainer>();
                 // Skins are sorted by GetSkinName before being added, so the combo lists them in
@@ -148,18 +148,18 @@ namespace App.Reports
                 GridLayoutHelper.Configure(userGridView, TypeHandleConverter.Call(KullaniciTypeHandles.GetTypeHandle()), WritablePropertyFilterHolder.CachedDelegate);
                 // One appearance object is shared by both button columns so they look the same.
                 appearance = ColumnHeaderAppearanceReader.Invoke(GridColumnByIndexReader.Invoke(GridColumnsReader.Invoke(userGridView), PermissionCatalog.GetValue(736)));
-                AppearanceCopier.Invoke(ColumnHeaderAppearanceReader.Invoke(deleteColumn), appearance);
-                AppearanceCopier.Invoke(ColumnHeaderAppearanceReader.Invoke(editColumn), appearance);
-                // The delete column sits catalog 740 positions before the edit column; both are
+                AppearanceCopier.Invoke(ColumnHeaderAppearanceReader.Invoke(syncDatesColumn), appearance);
+                AppearanceCopier.Invoke(ColumnHeaderAppearanceReader.Invoke(deleteUserColumn), appearance);
+                // The sync-dates column sits catalog 740 positions before the delete-user column; both are
                 // measured from the same grid value.
-                ColumnVisibleIndexSetter.Invoke(deleteColumn, GridColumnCountReader.Invoke(GridColumnsReader.Invoke(userGridView)) - PermissionCatalog.GetValue(740));
-                ColumnVisibleIndexSetter.Invoke(editColumn, GridColumnCountReader.Invoke(GridColumnsReader.Invoke(userGridView)));
-                ColumnVisibleSetter.Invoke(deleteColumn, DeleteColumnVisibleHolder.Value);
-                int editIndex = GridColumnIndexFinder.Invoke(GridColumnsReader.Invoke(userGridView), editColumn);
-                int deleteIndex = GridColumnIndexFinder.Invoke(GridColumnsReader.Invoke(userGridView), deleteColumn);
+                ColumnVisibleIndexSetter.Invoke(syncDatesColumn, GridColumnCountReader.Invoke(GridColumnsReader.Invoke(userGridView)) - PermissionCatalog.GetValue(740));
+                ColumnVisibleIndexSetter.Invoke(deleteUserColumn, GridColumnCountReader.Invoke(GridColumnsReader.Invoke(userGridView)));
+                ColumnVisibleSetter.Invoke(syncDatesColumn, SyncDatesColumnVisibleHolder.Value);
+                int editIndex = GridColumnIndexFinder.Invoke(GridColumnsReader.Invoke(userGridView), deleteUserColumn);
+                int deleteIndex = GridColumnIndexFinder.Invoke(GridColumnsReader.Invoke(userGridView), syncDatesColumn);
 
                 // Bound last, after the button columns have their appearance and positions.
-                GridDataBinder.Invoke(customerGrid, users);
+                GridDataBinder.Invoke(userGrid, users);
 
                 if (Startup.IsRestarting)
                 {
@@ -221,7 +221,7 @@ namespace App.Reports
         /// The skin is stored again from the config and current values before either closing or
         /// restarting.
         /// </summary>
-        private void SaveAndClose(object sender, EventArgs args)
+        private void RestoreSkinAndClose(object sender, EventArgs args)
         {
             try
             {

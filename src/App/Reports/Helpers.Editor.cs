@@ -807,7 +807,7 @@ namespace App.Reports {
     /// Whether the editor window's second button column shows; nothing sets it, so it stays
     /// hidden.
     /// </summary>
-    internal sealed class DeleteColumnVisibleHolder {
+    internal sealed class SyncDatesColumnVisibleHolder {
 
         internal static bool Value;
     }
