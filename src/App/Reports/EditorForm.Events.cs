@@ -21,13 +21,13 @@ namespace App.Reports
         /// users, clean backups, then start or stop the job and restart or reload. The locals sit
         /// outside the try so the catch can log how far the save got.
         /// </summary>
-        private void OnSaveClicked(object e, EventArgs h)
+        private void OnSaveClicked(object sender, EventArgs e)
         {
             Guid popId = Guid.Empty;
             Musteri musteri = null;
-            Kullanici k = null;
+            Kullanici savedUser = null;
             Kullanici silinecekK = null;
-            DirectoryInfo DirInfo = null;
+            DirectoryInfo backupFolder = null;
             Exception ex = null;
 
             try
@@ -65,10 +65,10 @@ namespace App.Reports
 
                 #region Kullanicilari Kaydet
 
-                foreach (var k2 in users)
+                foreach (var listedUser in users)
                 {
-                    k = k2;
-                    UserService.Save(k, TransactionHolder.Transaction);
+                    savedUser = listedUser;
+                    UserService.Save(savedUser, TransactionHolder.Transaction);
                 }
 
                 #endregion
@@ -78,9 +78,9 @@ namespace App.Reports
 
                 // removedUsers holds copies of rows removed from the grid, queued by
                 // OnDeleteUserButtonPressed; the database delete is deferred to this point.
-                foreach (var k2 in removedUsers)
+                foreach (var removedUser in removedUsers)
                 {
-                    silinecekK = k2;
+                    silinecekK = removedUser;
                     if (!UnsavedUserChecker.Call(silinecekK))
                     {
                         // Relations are removed before the user row, within the same transaction
@@ -100,18 +100,17 @@ namespace App.Reports
                     // saved by now.
                     try
                     {
-                        DirInfo = DirectoryInfoFactory.Get(UserAppDataPathReader.Get());
-                        if (DirInfo.Exists)
+                        backupFolder = DirectoryInfoFactory.Get(UserAppDataPathReader.Get());
+                        if (backupFolder.Exists)
                         {
-                            List<FileInfo> lstYedekFiles = DirectoryFilesReader.Call(DirInfo).ToList();
+                            List<FileInfo> lstYedekFiles = DirectoryFilesReader.Call(backupFolder).ToList();
                             lstYedekFiles.ForEach(DeleteBackupFile);
                         }
                     }
                     catch (Exception fEx)
                     {
                         ex = fEx;
-                        Exception xEx = ex;
-                        ErrorHandler.Handle(xEx, null, ErrorTagsHolder.Lookup);
+                        ErrorHandler.Handle(ex, null, ErrorTagsHolder.Lookup);
                         DialogService.ShowError(TextResources.Get(1341), "");
                     }
                 }
@@ -140,7 +139,7 @@ namespace App.Reports
                 CloseWaitForm(popId, PermissionCatalog.Get(784));
                 DialogResultSetter.Get(this, (DialogResult)PermissionCatalog.Get(788));
             }
-            catch (Exception ex0)  { CloseWaitForm(popId, PermissionCatalog.Get(784)); ErrorLogger.Log(ex0, this, e, h, popId, musteri, k, silinecekK, DirInfo, ex); throw; }
+            catch (Exception ex0)  { CloseWaitForm(popId, PermissionCatalog.Get(784)); ErrorLogger.Log(ex0, this, sender, e, popId, musteri, savedUser, silinecekK, backupFolder, ex); throw; }
         }
 
         /// <summary>
@@ -171,26 +170,26 @@ namespace App.Reports
         /// Only the one button kind acts: each entry from the customer list is passed to CustomerUserNameSetter
         /// with the user name typed in, then the list is reset and refreshed.
         /// </summary>
-        private void OnCustomerUserNameButtonPressed(object e, ButtonPressedEventArgs h)
+        private void OnCustomerUserNameButtonPressed(object sender, ButtonPressedEventArgs e)
         {
-            Musteri popUpCurrMusteriControl = null;
+            Musteri checkedCustomer = null;
             try
             {
-                if ((int)EditorButtonKindReader.Call(h.Button) == PermissionCatalog.Get(800))
+                if ((int)EditorButtonKindReader.Call(e.Button) == PermissionCatalog.Get(800))
                 {
                     foreach (var c in CheckedItemsReader.Call(customerList))
                     {
-                        popUpCurrMusteriControl = (Musteri) c;
-                        CustomerUserNameSetter.Call(popUpCurrMusteriControl, ControlTextReader.Call(customerUserNameEdit));
+                        checkedCustomer = (Musteri) c;
+                        CustomerUserNameSetter.Call(checkedCustomer, ControlTextReader.Call(customerUserNameEdit));
                     }
                     CheckedListUnchecker.Call(customerList);
                     CheckedListRefresh.Call(customerList);
                 }
             }
-            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h, popUpCurrMusteriControl); throw; }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, sender, e, checkedCustomer); throw; }
         }
 
-        private void OnRememberCheckChanged(object e, EventArgs h)
+        private void OnRememberCheckChanged(object sender, EventArgs e)
         {
             try
             {
@@ -198,74 +197,74 @@ namespace App.Reports
                 footerPanel.Visible = rememberCheck.Checked;
                 activeCheck2.Checked = ((rememberCheck.Checked) ? 1 : 0) == PermissionCatalog.Get(804);
             }
-            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h); throw; }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, sender, e); throw; }
         }
 
-        private void OnActiveCheckChanged(object e, EventArgs h)
+        private void OnActiveCheckChanged(object sender, EventArgs e)
         {
             try
             {
                 rememberCheck.Checked = ((activeCheck2.Checked) ? 1 : 0) == PermissionCatalog.Get(808);
             }
-            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h); throw; }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, sender, e); throw; }
         }
 
         /// <summary>
         /// Each edited row is looked up on the web service. The returned data overwrites the row,
         /// and the user type decides the uniqueness checks and the new-row position.
         /// </summary>
-        private void OnGridValidateRow(object e, ValidateRowEventArgs h)
+        private void OnGridValidateRow(object sender, ValidateRowEventArgs e)
         {
-            Kullanici kull = null;
+            Kullanici editedUser = null;
             Guid popId = Guid.Empty;
-            SonucOfVelbeFenKullaniciD3WTrpqc reslt = null;
-            EnumsKullaniciTuru reval2 = default(EnumsKullaniciTuru);
-            Kullanici kullforsalt = null;
+            SonucOfVelbeFenKullaniciD3WTrpqc lookupResult = null;
+            EnumsKullaniciTuru serviceUserType = default(EnumsKullaniciTuru);
+            Kullanici lookupUser = null;
             try
             {
-                kull = h.Row as Kullanici;
-                RecordErrorsClearer.Clear(kull, new string[PermissionCatalog.Get(812)]);
+                editedUser = e.Row as Kullanici;
+                RecordErrorsClearer.Clear(editedUser, new string[PermissionCatalog.Get(812)]);
 
-                if (kull != null)
+                if (editedUser != null)
                 {
                     popId = ShowWaitForm(TextResources.Get(1585));
 
-                    kullforsalt = LocalUserFactory.Get();
-                    UserNameSetter.Call(kullforsalt, UserNameReader.Call(kull));
-                    UserPasswordSetter.Call(kullforsalt, UserPasswordReader.Call(kull));
+                    lookupUser = LocalUserFactory.Get();
+                    UserNameSetter.Call(lookupUser, UserNameReader.Call(editedUser));
+                    UserPasswordSetter.Call(lookupUser, UserPasswordReader.Call(editedUser));
 
-                    reslt = ServiceInvoker.GetUserResult(ServiceUserConverter.Get(kullforsalt));
+                    lookupResult = ServiceInvoker.GetUserResult(ServiceUserConverter.Get(lookupUser));
                     // Progress is closed before the result is checked, so the early return below
                     // leaves no progress window open.
                     CloseWaitForm(popId, PermissionCatalog.Get(816));
 
                     // A failed lookup puts the service's message on the row and stops; the row
                     // keeps its typed values.
-                    if (!ServiceResultOkChecker.Call(reslt))
+                    if (!ServiceResultOkChecker.Call(lookupResult))
                     {
-                        ((CustomError)kull).AddError(TextResources.Get(1473), ServiceResultMessageReader.Call(reslt));
+                        editedUser.AddError(TextResources.Get(1473), ServiceResultMessageReader.Call(lookupResult));
                         return;
                     }
 
-                    ObjectMapper.CopyProperties<Kullanici>(kull, UserResultDataReader.Call(reslt), new string[PermissionCatalog.Get(820)]);
+                    ObjectMapper.CopyProperties<Kullanici>(editedUser, UserResultDataReader.Call(lookupResult), new string[PermissionCatalog.Get(820)]);
 
-                    reval2 = ServiceUserTypeReader.Call(UserResultDataReader.Call(reslt));
+                    serviceUserType = ServiceUserTypeReader.Call(UserResultDataReader.Call(lookupResult));
 
-                    switch (reval2)
+                    switch (serviceUserType)
                     {
                         // Only one inspection-firm user is allowed, and a second gets an error.
                         // The row has already been overwritten from the service.
                         case EnumsKullaniciTuru.YapiDenetim:
                             if (users.Any(IsInspectionFirmUser))
                             {
-                                ((CustomError)kull).AddError(TextResources.Get(1473), TextResources.Get(1632));
+                                editedUser.AddError(TextResources.Get(1473), TextResources.Get(1632));
                             }
                             break;
                         // Only one laboratory user is allowed, under the same rule.
                         case EnumsKullaniciTuru.Laboratuvar:
                             if (users.Any(IsLaboratoryUser))
                             {
-                                ((CustomError)kull).AddError(TextResources.Get(1473), TextResources.Get(1703));
+                                editedUser.AddError(TextResources.Get(1473), TextResources.Get(1703));
                             }
                             break;
 
@@ -280,15 +279,15 @@ namespace App.Reports
 
                     }
 
-                    userGridView.OptionsView.NewItemRowPosition = (NewItemRowPosition)((int)ServiceUserTypeReader.Call(UserResultDataReader.Call(reslt)) == PermissionCatalog.Get(824) ? PermissionCatalog.Get(832) : PermissionCatalog.Get(828));
+                    userGridView.OptionsView.NewItemRowPosition = (NewItemRowPosition)((int)ServiceUserTypeReader.Call(UserResultDataReader.Call(lookupResult)) == PermissionCatalog.Get(824) ? PermissionCatalog.Get(832) : PermissionCatalog.Get(828));
                 }
             }
-            catch (Exception ex0)  { CloseWaitForm(popId, PermissionCatalog.Get(816)); ErrorLogger.Log(ex0, this, e, h, kull, popId, reslt, reval2, kullforsalt); throw; }
+            catch (Exception ex0)  { CloseWaitForm(popId, PermissionCatalog.Get(816)); ErrorLogger.Log(ex0, this, sender, e, editedUser, popId, lookupResult, serviceUserType, lookupUser); throw; }
         }
 
-        private void OnDeleteUserButtonPressed(object e, ButtonPressedEventArgs h)
+        private void OnDeleteUserButtonPressed(object sender, ButtonPressedEventArgs e)
         {
-            Kullanici kull = null;
+            Kullanici focusedUser = null;
             Kullanici silinecekK = null;
             try
             {
@@ -296,12 +295,12 @@ namespace App.Reports
                 {
                     // Deletion is confirmed first. The row is copied before it leaves the grid, so
                     // the copy survives for the delete on save.
-                    kull = FocusedRowReader.Call(userGridView) as Kullanici;
-                    if (kull != null)
+                    focusedUser = FocusedRowReader.Call(userGridView) as Kullanici;
+                    if (focusedUser != null)
                     {
-                        if (!UnsavedUserChecker.Call(kull))
+                        if (!UnsavedUserChecker.Call(focusedUser))
                         {
-                            silinecekK = EntityCloner.Clone<Kullanici>(kull);
+                            silinecekK = EntityCloner.Clone<Kullanici>(focusedUser);
                             removedUsers.Add(silinecekK);
                         }
 
@@ -315,14 +314,14 @@ namespace App.Reports
                     }
                 }
             }
-            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h, kull, silinecekK); throw; }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, sender, e, focusedUser, silinecekK); throw; }
         }
 
         /// <summary>
         /// A fresh settings object is copied onto the current settings, skipping the four
         /// properties named below, and the controls are then reloaded.
         /// </summary>
-        private void ResetSettingsToDefaults(object e, EventArgs h)
+        private void ResetSettingsToDefaults(object sender, EventArgs e)
         {
             Ayar ayar = null;
             try
@@ -330,7 +329,6 @@ namespace App.Reports
                 Ayar current = CurrentSettings.Get();
                 ayar = SettingsFactory.Get();
                 SettingsVersionSetter.Call(ayar, SettingsVersionTextReader.Call(CurrentSettings.Get()));
-                Ayar source = ayar;
 
                 string[] excluded = new string[PermissionCatalog.Get(844)];
                 excluded[PermissionCatalog.Get(848)] = TextResources.Get(1772);
@@ -338,24 +336,24 @@ namespace App.Reports
                 excluded[PermissionCatalog.Get(856)] = TextResources.Get(1794);
                 excluded[PermissionCatalog.Get(860)] = TextResources.Get(1799);
 
-                ObjectMapper.CopyProperties<Ayar>(current, source, excluded);
+                ObjectMapper.CopyProperties<Ayar>(current, ayar, excluded);
                 LoadSettings();
             }
-            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h, ayar); throw; }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, sender, e, ayar); throw; }
         }
 
         /// <summary>
         /// This flag decides whether saving also cleans the backup folder; the button caption
         /// follows it.
         /// </summary>
-        private void OnCleanBackupsClicked(object e, EventArgs h)
+        private void OnCleanBackupsClicked(object sender, EventArgs e)
         {
             try
             {
                 cleanBackupsOnSave = ((cleanBackupsOnSave) ? 1 : 0) == PermissionCatalog.Get(864);
                 cleanBackupsButton.Text = cleanBackupsOnSave ? TextResources.Get(1810) : TextResources.Get(1879);
             }
-            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, e, h); throw; }
+            catch (Exception ex0)  { ErrorLogger.Log(ex0, this, sender, e); throw; }
         }
     }
 }

@@ -94,7 +94,7 @@ namespace App.Reports
 
             // Wrapped in a BindingList so the grid bound in OnEditorLoad follows additions and
             // removals.
-            users = new BindingList<Kullanici>((IList<Kullanici>)UserService.GetList(filter, TransactionHolder.Transaction));
+            users = new BindingList<Kullanici>(UserService.GetList(filter, TransactionHolder.Transaction));
 
             // Null when the list is empty or no user passes ClosesNewUserRow.
             rowClosingUser = users.FirstOrDefault(ClosesNewUserRow);
@@ -155,8 +155,6 @@ namespace App.Reports
                 ColumnVisibleIndexSetter.Invoke(syncDatesColumn, GridColumnCountReader.Invoke(GridColumnsReader.Invoke(userGridView)) - PermissionCatalog.GetValue(740));
                 ColumnVisibleIndexSetter.Invoke(deleteUserColumn, GridColumnCountReader.Invoke(GridColumnsReader.Invoke(userGridView)));
                 ColumnVisibleSetter.Invoke(syncDatesColumn, SyncDatesColumnVisibleHolder.Value);
-                int editIndex = GridColumnIndexFinder.Invoke(GridColumnsReader.Invoke(userGridView), deleteUserColumn);
-                int deleteIndex = GridColumnIndexFinder.Invoke(GridColumnsReader.Invoke(userGridView), syncDatesColumn);
 
                 // Bound last, after the button columns have their appearance and positions.
                 GridDataBinder.Invoke(userGrid, users);
@@ -182,20 +180,17 @@ namespace App.Reports
             {
                 // Each group binds to its own instance from SettingsProvider, with its layout
                 // reset to default first.
-                var generalGroupControl = generalGroup;
                 Ayar generalSettings = SettingsProvider.Call();
                 NullableIntResetter.SetDefault(ref generalLayout);
 
-                GroupLayoutBinder.Bind<Ayar>(generalGroupControl, generalSettings, generalLayout, PermissionCatalog.GetValue(752) != 0, PermissionCatalog.GetValue(756) != 0);
-                var gridGroupControl = gridGroup;
+                GroupLayoutBinder.Bind<Ayar>(generalGroup, generalSettings, generalLayout, PermissionCatalog.GetValue(752) != 0, PermissionCatalog.GetValue(756) != 0);
                 Ayar gridSettings = SettingsProvider.Call();
                 NullableIntResetter.SetDefault(ref gridLayout);
-                GroupLayoutBinder.Bind<Ayar>(gridGroupControl, gridSettings, gridLayout, PermissionCatalog.GetValue(760) != 0, PermissionCatalog.GetValue(764) != 0);
-                var advancedGroupControl = advancedGroup;
+                GroupLayoutBinder.Bind<Ayar>(gridGroup, gridSettings, gridLayout, PermissionCatalog.GetValue(760) != 0, PermissionCatalog.GetValue(764) != 0);
                 Ayar advancedSettings = SettingsProvider.Call();
                 NullableIntResetter.SetDefault(ref advancedLayout);
                 // The advanced group receives a null property list, unlike the other two groups.
-                GroupLayoutBinder.BindWithProperties<Ayar>(advancedGroupControl, advancedSettings, (List<PropertyInfo>)null, advancedLayout, PermissionCatalog.GetValue(768) != 0, PermissionCatalog.GetValue(772) != 0);
+                GroupLayoutBinder.BindWithProperties<Ayar>(advancedGroup, advancedSettings, null, advancedLayout, PermissionCatalog.GetValue(768) != 0, PermissionCatalog.GetValue(772) != 0);
             }
             catch (Exception ex)
             {
