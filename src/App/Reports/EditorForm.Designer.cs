@@ -43,7 +43,7 @@ namespace App.Reports
                 this.compactCheck = CheckEditFactory.Call();
                 this.sortCheck = CheckEditFactory.Call();
                 this.skinLabel = LabelControlFactory.Call();
-                this.skinComboBox = ChoiceEditFactory.Call();
+                this.skinComboBox = ComboBoxEditFactory.Call();
                 this.gridGroup = GroupControlFactory.Call();
                 this.footerColorLabel = LabelControlFactory.Call();
                 this.footerColorEdit = ColorEditFactory.Call();
@@ -338,7 +338,6 @@ namespace App.Reports
                 // The opacity field receives its starting value, its buttons, and two decimal
                 // limits. All three decimals are built from catalog integers through the
                 // four-element rule described below.
-                global::DevExpress.XtraEditors.SpinEdit spinEdit = this.opacitySpin;
                 // The decimal(int[]) constructor used below needs exactly four elements, so the
                 // length read here must be 4 or it throws ArgumentException. Element 0 holds the
                 // low 32 bits, elements 1 and 2 the higher bits, and element 3 the sign and scale.
@@ -351,7 +350,7 @@ namespace App.Reports
                 // value must be a valid sign-and-scale word (scale at most 28, other bits zero) or
                 // the constructor throws.
                 valueBits[PermissionCatalog.GetInt(1432)] = PermissionCatalog.GetInt(1436);
-                EditValueSetter.Invoke(spinEdit, (object)new decimal(valueBits));
+                EditValueSetter.Invoke(this.opacitySpin, (object)new decimal(valueBits));
                 ControlLocationSetter.Invoke(this.opacitySpin, new global::System.Drawing.Point(PermissionCatalog.GetInt(1440), PermissionCatalog.GetInt(1444)));
                 ControlNameSetter.Invoke(this.opacitySpin, TextResources.GetString(3328));
                 global::DevExpress.XtraEditors.Controls.EditorButtonCollection spinButtons = EditorButtonsReader.Invoke(SpinPropertiesReader.Invoke(this.opacitySpin));
@@ -382,7 +381,7 @@ namespace App.Reports
                 ControlSizeSetter.Invoke(this.activeCheck2, new global::System.Drawing.Size(PermissionCatalog.GetInt(1532), PermissionCatalog.GetInt(1536)));
                 TabIndexSetter.Invoke(this.activeCheck2, PermissionCatalog.GetInt(1540));
                 ToolTipTextSetter.Invoke(this.activeCheck2, TextResources.GetString(3403));
-                CheckedChangedSubscriber.Invoke(this.activeCheck2, new global::System.EventHandler(this.OnActiveCheckChanged));
+                CheckedChangedSubscriber.Invoke(this.activeCheck2, new global::System.EventHandler(this.OnActiveCheck2Changed));
                 ControlLocationSetter.Invoke(this.rememberCheck, new global::System.Drawing.Point(PermissionCatalog.GetInt(1544), PermissionCatalog.GetInt(1548)));
                 ControlNameSetter.Invoke(this.rememberCheck, TextResources.GetString(3494));
                 CheckCaptionSetter.Invoke(CheckEditPropertiesReader.Invoke(this.rememberCheck), TextResources.GetString(3517));

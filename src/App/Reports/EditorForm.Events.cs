@@ -23,7 +23,7 @@ namespace App.Reports
         /// </summary>
         private void OnSaveClicked(object sender, EventArgs e)
         {
-            Guid popId = Guid.Empty;
+            Guid progressId = Guid.Empty;
             Musteri musteri = null;
             Kullanici savedUser = null;
             Kullanici silinecekK = null;
@@ -40,7 +40,7 @@ namespace App.Reports
                 }
 
 
-                popId = ShowWaitForm(TextResources.Get(1296));
+                progressId = ShowWaitForm(TextResources.Get(1296));
 
                 StoredSkinNameSetter.Call(DefaultAppSettingsReader.Get(), LookAndFeelSkinNameReader.Call(DefaultLookAndFeelReader.Get()));
                 AppSettingsSaver.Call(DefaultAppSettingsReader.Get());
@@ -49,9 +49,9 @@ namespace App.Reports
 
                 #region Musterileri Kaydet
 
-                foreach (var m in customers)
+                foreach (var listedCustomer in customers)
                 {
-                    musteri = m;
+                    musteri = listedCustomer;
                     CustomerService.Save(musteri);
                 }
 
@@ -107,9 +107,9 @@ namespace App.Reports
                             lstYedekFiles.ForEach(DeleteBackupFile);
                         }
                     }
-                    catch (Exception fEx)
+                    catch (Exception backupError)
                     {
-                        ex = fEx;
+                        ex = backupError;
                         ErrorHandler.Handle(ex, null, ErrorTagsHolder.Lookup);
                         DialogService.ShowError(TextResources.Get(1341), "");
                     }
@@ -129,17 +129,17 @@ namespace App.Reports
                 // user reload and the dialog result below are skipped.
                 if (Startup.IsRestarting)
                 {
-                    CloseWaitForm(popId, PermissionCatalog.Get(780));
+                    CloseWaitForm(progressId, PermissionCatalog.Get(780));
                     AppRestarter.Restart(this);
                     return;
                 }
 
                 MainForm.Instance.LoadTree();
                 MainForm.Instance.LoadUsers();
-                CloseWaitForm(popId, PermissionCatalog.Get(784));
+                CloseWaitForm(progressId, PermissionCatalog.Get(784));
                 DialogResultSetter.Get(this, (DialogResult)PermissionCatalog.Get(788));
             }
-            catch (Exception ex0)  { CloseWaitForm(popId, PermissionCatalog.Get(784)); ErrorLogger.Log(ex0, this, sender, e, popId, musteri, savedUser, silinecekK, backupFolder, ex); throw; }
+            catch (Exception ex0)  { CloseWaitForm(progressId, PermissionCatalog.Get(784)); ErrorLogger.Log(ex0, this, sender, e, progressId, musteri, savedUser, silinecekK, backupFolder, ex); throw; }
         }
 
         /// <summary>
@@ -194,13 +194,12 @@ namespace App.Reports
             try
             {
                 footerPanel.Visible = rememberCheck.Checked;
-                footerPanel.Visible = rememberCheck.Checked;
                 activeCheck2.Checked = ((rememberCheck.Checked) ? 1 : 0) == PermissionCatalog.Get(804);
             }
             catch (Exception ex0)  { ErrorLogger.Log(ex0, this, sender, e); throw; }
         }
 
-        private void OnActiveCheckChanged(object sender, EventArgs e)
+        private void OnActiveCheck2Changed(object sender, EventArgs e)
         {
             try
             {
@@ -216,7 +215,7 @@ namespace App.Reports
         private void OnGridValidateRow(object sender, ValidateRowEventArgs e)
         {
             Kullanici editedUser = null;
-            Guid popId = Guid.Empty;
+            Guid progressId = Guid.Empty;
             SonucOfVelbeFenKullaniciD3WTrpqc lookupResult = null;
             EnumsKullaniciTuru serviceUserType = default(EnumsKullaniciTuru);
             Kullanici lookupUser = null;
@@ -227,7 +226,7 @@ namespace App.Reports
 
                 if (editedUser != null)
                 {
-                    popId = ShowWaitForm(TextResources.Get(1585));
+                    progressId = ShowWaitForm(TextResources.Get(1585));
 
                     lookupUser = LocalUserFactory.Get();
                     UserNameSetter.Call(lookupUser, UserNameReader.Call(editedUser));
@@ -236,7 +235,7 @@ namespace App.Reports
                     lookupResult = ServiceInvoker.GetUserResult(ServiceUserConverter.Get(lookupUser));
                     // Progress is closed before the result is checked, so the early return below
                     // leaves no progress window open.
-                    CloseWaitForm(popId, PermissionCatalog.Get(816));
+                    CloseWaitForm(progressId, PermissionCatalog.Get(816));
 
                     // A failed lookup puts the service's message on the row and stops; the row
                     // keeps its typed values.
@@ -282,7 +281,7 @@ namespace App.Reports
                     userGridView.OptionsView.NewItemRowPosition = (NewItemRowPosition)((int)ServiceUserTypeReader.Call(UserResultDataReader.Call(lookupResult)) == PermissionCatalog.Get(824) ? PermissionCatalog.Get(832) : PermissionCatalog.Get(828));
                 }
             }
-            catch (Exception ex0)  { CloseWaitForm(popId, PermissionCatalog.Get(816)); ErrorLogger.Log(ex0, this, sender, e, editedUser, popId, lookupResult, serviceUserType, lookupUser); throw; }
+            catch (Exception ex0)  { CloseWaitForm(progressId, PermissionCatalog.Get(816)); ErrorLogger.Log(ex0, this, sender, e, editedUser, progressId, lookupResult, serviceUserType, lookupUser); throw; }
         }
 
         private void OnDeleteUserButtonPressed(object sender, ButtonPressedEventArgs e)

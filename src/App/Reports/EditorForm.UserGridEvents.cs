@@ -36,18 +36,18 @@ namespace App.Reports
 
         private void ClearUserSyncDates(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            Kullanici k = userGridView.GetFocusedRow() as Kullanici;
-            if (k != null)
+            Kullanici user = userGridView.GetFocusedRow() as Kullanici;
+            if (user != null)
             {
                 // All six date fields of the focused user are set to null. Nothing happens when no
                 // user row is focused.
                 DateTime? emptyDate = null;
-                LastStructureSyncSetter.Set(k, emptyDate);
-                LastReportSyncSetter.Set(k, emptyDate);
-                UserLastSampleNoTimeSetter.Set(k, emptyDate);
-                LastCoreSyncSetter.Set(k, emptyDate);
-                LastSteelSyncSetter.Set(k, emptyDate);
-                LastConcreteSyncSetter.Set(k, emptyDate);
+                LastStructureSyncSetter.Set(user, emptyDate);
+                LastReportSyncSetter.Set(user, emptyDate);
+                UserLastSampleNoTimeSetter.Set(user, emptyDate);
+                LastCoreSyncSetter.Set(user, emptyDate);
+                LastSteelSyncSetter.Set(user, emptyDate);
+                LastConcreteSyncSetter.Set(user, emptyDate);
                 GridDataRefresher.Invoke(userGridView);
             }
         }

@@ -54,7 +54,7 @@ namespace App.Reports {
         internal static LabelControl InvokeDirect() { return Call(); }
     }
 
-    internal sealed class ChoiceEditFactory {
+    internal sealed class ComboBoxEditFactory {
 
         internal static ComboBoxEdit Call() { return new ComboBoxEdit(); }
     }
