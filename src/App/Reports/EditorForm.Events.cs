@@ -18,7 +18,7 @@ namespace App.Reports
     {
         /// <summary>
         /// Steps run in a fixed order: validate, save settings, customers and users, delete removed
-        /// users, clean backups, then start or stop the job and restart or reload. The locals sit
+        /// users, clean backups, then start or stop the automatic transfer and restart or reload. The locals sit
         /// outside the try so the catch can log how far the save got.
         /// </summary>
         private void OnSaveClicked(object sender, EventArgs e)
