@@ -149,7 +149,7 @@ namespace VelbeFen.Tests
                 var progress = FormsTests.Field<BarEditItem>(window.Form, "filterItem");
                 Timer timer = FormsTests.Field<Timer>(window.Form, "alertTimer");
                 TreeList tree = FormsTests.Field<TreeList>(window.Form, "treeList");
-                SalesChartForm chart = FormsTests.Field<SalesChartForm>(window.Form, "barManager2");
+                SalesChartForm chart = FormsTests.Field<SalesChartForm>(window.Form, "salesChart");
 
                 // The root shows the chart with no customer: no series, no query, no dialog, also
                 // when the sync reloads the tree.
@@ -191,7 +191,7 @@ namespace VelbeFen.Tests
                         tree.SetFocusedNode(tree.FindNodeByID(items.FindIndex(i => i.Caption == window.CustomerName)));
                         Assert.Empty(closer.Texts);
                     }
-                    ChartControl chart = FormsTests.Field<ChartControl>(FormsTests.Field<SalesChartForm>(window.Form, "barManager2"), "AnaChart");
+                    ChartControl chart = FormsTests.Field<ChartControl>(FormsTests.Field<SalesChartForm>(window.Form, "salesChart"), "AnaChart");
                     Assert.Equal(new[] { "12", "30" }, chart.Series.Select(s => s.Name));
                 }
                 finally

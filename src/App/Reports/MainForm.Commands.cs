@@ -157,7 +157,7 @@ namespace App.Reports
         }
 
         /// <summary>
-        /// The toolbar items, the tree's visibility and barManager2 all follow the single flag.
+        /// The toolbar items, the tree's visibility and salesChart all follow the single flag.
         /// Calling without an argument disables them.
         /// </summary>
         private void SetEditingEnabled(bool add = false)
@@ -166,9 +166,9 @@ namespace App.Reports
             {
                 SetBarItemsEnabled(toolBar.ItemLinks, add);
                 treeList.Visible = add;
-                barManager2.Visible = add;
+                salesChart.Visible = add;
 
-                barManager2.Enabled = add;
+                salesChart.Enabled = add;
             }
             catch (Exception ex)
             {

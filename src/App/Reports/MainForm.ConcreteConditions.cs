@@ -13,7 +13,7 @@ namespace App.Reports {
         /// rule is fully set up before it is added, so a failure never leaves a half-built rule in
         /// the grid.
         /// </summary>
-        private void ApplyFormatConditions2() {
+        private void ApplyConcreteSampleConditions() {
             // These start as null so the catch block can log whichever rules existed when a step
             // failed; rules not yet created are logged as null.
             StyleFormatCondition

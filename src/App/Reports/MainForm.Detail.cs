@@ -49,7 +49,7 @@ namespace App.Reports
                 refreshTimer.Start();
                 return;
             }
-            DeleteSelectedRecord();
+            LockFocusedRecord();
             if (SelectedItem != null)
             {
                 // The detail layout is saved only when both the new and the previous row handles
@@ -58,14 +58,14 @@ namespace App.Reports
                 {
                     if (args.PrevFocusedRowHandle >= PermissionCatalog.GetInt(3304))
                     {
-                        RefreshDetail(SelectedItem.Id);
+                        SaveDetailGridLayout(SelectedItem.Id);
                     }
                 }
             }
             LoadReport();
         }
 
-        private void RefreshDetail(int menuId)
+        private void SaveDetailGridLayout(int menuId)
         {
             // The layout is saved only once the detail grid control has a window handle.
             if (gridControl2.IsHandleCreated)
@@ -74,7 +74,7 @@ namespace App.Reports
             }
         }
 
-        private bool CanShowDetail(int menuId)
+        private bool RestoreDetailGridLayout(int menuId)
         {
             // A false result means no stored layout was applied. The caller then best-fits the
             // columns instead.
@@ -108,14 +108,14 @@ namespace App.Reports
                     if (rapor == null)
                         break;
                     var raporCesit = (EnumsCesit)rapor.Cesit;
-                    FillGrid(raporCesit, rapor.Kod, rapor.TesisId.GetValueOrDefault(), menuItem.Id);
+                    FillSampleGrid(raporCesit, rapor.Kod, rapor.TesisId.GetValueOrDefault(), menuItem.Id);
                     break;
                 case 2:
                     var numuneno = gridView.GetFocusedRow() as Numuneno;
                     if (numuneno == null)
                         break;
                     var numunenoCesit = (EnumsCesit)numuneno.Cesit;
-                    FillGrid(numunenoCesit, numuneno.Kod, numuneno.TesisId.GetValueOrDefault(), menuItem.Id);
+                    FillSampleGrid(numunenoCesit, numuneno.Kod, numuneno.TesisId.GetValueOrDefault(), menuItem.Id);
                     break;
                 case 3:
                     var yapi = gridView.GetFocusedRow() as Yapi;
@@ -183,7 +183,7 @@ namespace App.Reports
                         gridControl2.DataMember = TextResources.GetString(7221);
                         gridControl2.DataSource = dataSet;
                         // The layout is restored once the binding has made the view's columns.
-                        if (!CanShowDetail(menuItem.Id))
+                        if (!RestoreDetailGridLayout(menuItem.Id))
                         {
                             gridView2.BestFitColumns();
                         }

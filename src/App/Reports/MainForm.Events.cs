@@ -121,12 +121,12 @@ namespace App.Reports
         private void OnFormClosed(object sender, EventArgs e)
         {
             
-                // Grid state and detail are kept only when a report is selected.
+                // The layouts of both grids are saved only when a menu item is selected.
                 if (SelectedItem != null)
                 {
                     var raporId = SelectedItem.Id;
-                    RefreshGridState(raporId);
-                    RefreshDetail(raporId);
+                    SaveReportGridLayout(raporId);
+                    SaveDetailGridLayout(raporId);
                 }
 
                 // The institution id is read before the try so a failed save can still be logged
@@ -195,9 +195,9 @@ namespace App.Reports
                     }
                 }
                 
-                if(barManager2.Visible)
+                if(salesChart.Visible)
                 {
-                    barManager2.UpdatePrintLink();
+                    salesChart.UpdatePrintLink();
                 }
         }
         #endregion

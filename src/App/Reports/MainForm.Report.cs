@@ -16,7 +16,7 @@ namespace App.Reports
         /// the catch can log it; any local a failure happens before is logged still at its default
         /// value.
         /// </summary>
-        private void RefreshReport(bool showSplash)
+        private void RefreshReport(bool saveLayoutFirst)
         {
             Guid guid = default;
             MenuItem currentKapi = default;
@@ -38,11 +38,11 @@ namespace App.Reports
                 {
                     return;
                 }
-                // showSplash only decides whether the grid state is refreshed first. The wait form
+                // saveLayoutFirst only decides whether the grid layout is saved first. The wait form
                 // below opens either way.
-                if (showSplash)
+                if (saveLayoutFirst)
                 {
-                    this.RefreshGridState(MenuItemIdReader.Invoke(closure.Target));
+                    this.SaveReportGridLayout(MenuItemIdReader.Invoke(closure.Target));
                 }
                 // GridDataBinder is the same call that hands the loaded list to the grid at the end of
                 // each branch. Here it is first given EmptyValueHolder.Value, before the view is reset.
@@ -56,14 +56,14 @@ namespace App.Reports
                 if (!NullableIntHasValueChecker.Call(ref kindValue))
                 {
                     ControlVisibleSetter.Invoke(this.gridControl, PermissionCatalog.GetInt(3152) != 0);
-                    ControlVisibleSetter.Invoke(this.barManager2, PermissionCatalog.GetInt(3156) != 0);
+                    ControlVisibleSetter.Invoke(this.salesChart, PermissionCatalog.GetInt(3156) != 0);
                     // The bar text is the empty string when the target's Kind equals the catalog
                     // value.
-                    SalesChartCustomerNameSetter.Invoke(this.barManager2, (int)closure.Target.Kind != PermissionCatalog.GetInt(3160) ? MenuItemCaptionReader.Invoke(closure.Target) : "");
-                    this.barManager2.IsActive = PermissionCatalog.GetInt(3164) != 0;
+                    SalesChartCustomerNameSetter.Invoke(this.salesChart, (int)closure.Target.Kind != PermissionCatalog.GetInt(3160) ? MenuItemCaptionReader.Invoke(closure.Target) : "");
+                    this.salesChart.IsActive = PermissionCatalog.GetInt(3164) != 0;
                     return;
                 }
-                ControlVisibleSetter.Invoke(this.barManager2, PermissionCatalog.GetInt(3168) != 0);
+                ControlVisibleSetter.Invoke(this.salesChart, PermissionCatalog.GetInt(3168) != 0);
                 ControlVisibleSetter.Invoke(this.gridControl, PermissionCatalog.GetInt(3172) != 0);
                 ControlBringToFrontCaller.Invoke(this.gridControl);
                 ControlFocusCaller.Invoke(this.gridControl);
@@ -98,8 +98,8 @@ namespace App.Reports
                         ColumnLanguageSetter.Invoke(raporFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
                         GridHelper.SetColumns(raporView, raporType, raporFilter);
                         // A second filter is built and applied to the same gridView only when
-                        // HasGridRows returns false.
-                        if (!this.HasGridRows(MenuItemIdReader.Invoke(closure.Target)))
+                        // RestoreReportGridLayout returns false.
+                        if (!this.RestoreReportGridLayout(MenuItemIdReader.Invoke(closure.Target)))
                         {
                             GridView raporDetailView = this.gridView;
                             Type raporDetailType = TypeHandleConverter.Call(RaporTypeHandles.GetTypeHandle());
@@ -127,7 +127,7 @@ namespace App.Reports
                         numunenoFilter = new ColumnLanguageOptions();
                         ColumnLanguageSetter.Invoke(numunenoFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
                         GridHelper.SetColumns(numunenoView, numunenoType, numunenoFilter);
-                        if (!this.HasGridRows(MenuItemIdReader.Invoke(closure.Target)))
+                        if (!this.RestoreReportGridLayout(MenuItemIdReader.Invoke(closure.Target)))
                         {
                             GridView numunenoDetailView = this.gridView;
                             Type numunenoDetailType = TypeHandleConverter.Call(NumunenoTypeHandles.GetTypeHandle());
@@ -153,7 +153,7 @@ namespace App.Reports
                         yapiFilter = new ColumnLanguageOptions();
                         ColumnLanguageSetter.Invoke(yapiFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
                         GridHelper.SetColumns(yapiView, yapiType, yapiFilter);
-                        if (!this.HasGridRows(MenuItemIdReader.Invoke(closure.Target)))
+                        if (!this.RestoreReportGridLayout(MenuItemIdReader.Invoke(closure.Target)))
                         {
                             GridView yapiDetailView = this.gridView;
                             Type yapiDetailType = TypeHandleConverter.Call(YapiTypeHandles.GetTypeHandle());
@@ -181,7 +181,7 @@ namespace App.Reports
                 // distinct, or a later value would overwrite an earlier one in the log.
                 object[] paramsArray = ObjectArrayFactory.CreateArray(PermissionCatalog.GetInt(3196));
                 paramsArray[PermissionCatalog.GetInt(3200)] = this;
-                paramsArray[PermissionCatalog.GetInt(3204)] = showSplash;
+                paramsArray[PermissionCatalog.GetInt(3204)] = saveLayoutFirst;
                 paramsArray[PermissionCatalog.GetInt(3208)] = guid;
                 paramsArray[PermissionCatalog.GetInt(3212)] = currentKapi;
                 paramsArray[PermissionCatalog.GetInt(3216)] = period;
@@ -268,9 +268,9 @@ namespace App.Reports
                 {
                     TrayIconSetter.Invoke(this.trayIcon, SyncTrayIconReader.Call());
                     BarEditValueSetter.Invoke(this.filterItem, PermissionCatalog.GetInt(3284));
-                    // Grid state and detail are refreshed before any entry is checked.
-                    this.RefreshGridState(MenuItemIdReader.Invoke(this.SelectedItem));
-                    this.RefreshDetail(MenuItemIdReader.Invoke(this.SelectedItem));
+                    // The layouts of both grids are saved before any entry is checked.
+                    this.SaveReportGridLayout(MenuItemIdReader.Invoke(this.SelectedItem));
+                    this.SaveDetailGridLayout(MenuItemIdReader.Invoke(this.SelectedItem));
                     if (!AutoTransferSettingReader.Invoke(CurrentSettingsReader.Call()))
                     {
                         // The two DockPanelShowCaller and ControlBringToFrontCaller calls on the detail panel run only when

@@ -16,7 +16,7 @@ namespace App.Reports
 		/// Loads the samples of one test group and row for the given kind and shows them in
 		/// gridView2.
 		/// </summary>
-		private void FillGrid(EnumsCesit cesit, string deneyGrupNo, int siraNo, int en)
+		private void FillSampleGrid(EnumsCesit cesit, string deneyGrupNo, int siraNo, int en)
         {
             switch (cesit)
             {
@@ -40,9 +40,9 @@ namespace App.Reports
                     }
 
                     GridHelper.SetColumns(gridView2, typeof(BetonNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
-                    ApplyFormatConditions2();
+                    ApplyConcreteSampleConditions();
 
-                    if (!CanShowDetail(en))
+                    if (!RestoreDetailGridLayout(en))
                     {
                         GridHelper.SetColumns(gridView2, typeof(BetonNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     }
@@ -61,9 +61,9 @@ namespace App.Reports
                     var dtCelik = VeriErisim.CelikNumuneGetir(prmCelik);
 
                     GridHelper.SetColumns(gridView2, typeof(CelikNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
-                    ApplyFormatConditions();
+                    ApplySteelSampleConditions();
 
-                    if (!CanShowDetail(en))
+                    if (!RestoreDetailGridLayout(en))
                     {
                         GridHelper.SetColumns(gridView2, typeof(CelikNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     }
@@ -92,7 +92,7 @@ namespace App.Reports
 
                     GridHelper.SetColumns(gridView2, typeof(KarotNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
 
-                    if (!CanShowDetail(en))
+                    if (!RestoreDetailGridLayout(en))
                     {
                         GridHelper.SetColumns(gridView2, typeof(KarotNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     }

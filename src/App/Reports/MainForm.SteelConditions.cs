@@ -15,7 +15,7 @@ namespace App.Reports
         /// all come from PermissionCatalog, and the column keys and compared values come from
         /// TextResources.
         /// </summary>
-        private void ApplyFormatConditions()
+        private void ApplySteelSampleConditions()
         {
             DevExpress.XtraGrid.StyleFormatCondition condition1 = null;
             DevExpress.XtraGrid.StyleFormatCondition condition2 = null;
@@ -112,7 +112,7 @@ namespace App.Reports
         /// Sets the focused row's ClassAktifMi flag and saves the record, then refreshes that row.
         /// The row is not removed from the grid here.
         /// </summary>
-        private void DeleteSelectedRecord()
+        private void LockFocusedRecord()
         {
             Entity.Rapor rapor = null;
             Entity.Numuneno numuneno = null;

@@ -123,9 +123,9 @@ namespace App.Reports
         {
             try
             {
-                DeleteSelectedRecord();
+                LockFocusedRecord();
                 // The timer is stopped after its work runs, so each Start leads to a single
-                // DeleteSelectedRecord call.
+                // LockFocusedRecord call.
                 refreshTimer.Stop();
             }
             catch (Exception i)

@@ -192,8 +192,8 @@ namespace App.Reports
                     if (e.Node as TreeListAutoFilterNode == null)
                     {
                         itemId = ((MenuItem)treeList.GetDataRecordByNode(e.Node)).Id;
-                        RefreshGridState(itemId);
-                        RefreshDetail(itemId);
+                        SaveReportGridLayout(itemId);
+                        SaveDetailGridLayout(itemId);
                     }
                 }
 
@@ -216,7 +216,7 @@ namespace App.Reports
         /// <summary>
         /// itemId is used only for the error log.
         /// </summary>
-        private void RefreshGridState(int itemId)
+        private void SaveReportGridLayout(int itemId)
         {
             try
             {
@@ -230,7 +230,7 @@ namespace App.Reports
             }
         }
 
-        private bool HasGridRows(int itemId)
+        private bool RestoreReportGridLayout(int itemId)
         {
             try
             {

@@ -54,7 +54,7 @@ namespace App.Reports {
 
         string reportTitle;
 
-        readonly SalesChartForm barManager2;
+        readonly SalesChartForm salesChart;
 
         bool isAutoExpand;
         #endregion
@@ -202,8 +202,8 @@ namespace App.Reports {
             grafik.DataSource = gridControl.DataSource;
             grafik.DteSonTarih = endDateEdit;
             grafik.DteIlkTarih = fromDateEdit;
-            barManager2 = grafik;
-            mainPanel.Controls.Add(barManager2);
+            salesChart = grafik;
+            mainPanel.Controls.Add(salesChart);
 
             // The interval is the refresh setting multiplied by a catalog value; for example, 3 ×
             // 1000 gives 3000 ms. A WinForms Timer rejects an interval below 1, and the product
