@@ -147,7 +147,7 @@ namespace VelbeFen.Tests
             {
                 List<ConcreteReportImporter> rows = window.WaitForRows();
                 var progress = FormsTests.Field<BarEditItem>(window.Form, "filterItem");
-                Timer timer = FormsTests.Field<Timer>(window.Form, "alertTimer");
+                Timer timer = FormsTests.Field<Timer>(window.Form, "syncTimer");
                 TreeList tree = FormsTests.Field<TreeList>(window.Form, "treeList");
                 SalesChartForm chart = FormsTests.Field<SalesChartForm>(window.Form, "salesChart");
 

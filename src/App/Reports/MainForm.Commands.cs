@@ -226,7 +226,7 @@ namespace App.Reports
             }
         }
 
-        private void ExportReportClick(object e, ItemClickEventArgs h)
+        private void ShowAboutClick(object e, ItemClickEventArgs h)
         {
             AboutForm dialog = null;
 
@@ -297,11 +297,11 @@ namespace App.Reports
             }
         }
 
-        private void MenuItemClick(object e, ItemClickEventArgs h)
+        private void CloseButtonClick(object e, ItemClickEventArgs h)
         {
             try
             {
-                OnFormClosed(reportMenuItem, h);
+                OnExitRequested(quitMenuItem, h);
             }
             catch (Exception ex)
             {
@@ -310,7 +310,7 @@ namespace App.Reports
             }
         }
 
-        private void OpenSelectedRecord(object e, EventArgs h)
+        private void DeleteFocusedRecordClick(object e, EventArgs h)
         {
             MenuItem menuItem = null;
             DialogResult dialogResult = DialogResult.None;

@@ -70,8 +70,8 @@ namespace App.Reports
             trayIcon = new System.Windows.Forms.NotifyIcon(components);
             trayMenu = new System.Windows.Forms.ContextMenuStrip(components);
             menuItem = new System.Windows.Forms.ToolStripMenuItem();
-            exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            reportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            syncMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            quitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             gridContextMenu = new System.Windows.Forms.ContextMenuStrip(components);
             gridMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             mainPanel = new DevExpress.XtraEditors.PanelControl();
@@ -230,21 +230,21 @@ namespace App.Reports
             exportButton.Name = TextResources.GetString(9929);
             // Handlers are wired by delegate. Renaming a handler method without updating this line
             // breaks the build rather than failing silently.
-            exportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnSaveItemClick);
+            exportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnSyncItemClick);
             // 
             // newButton
             // 
             newButton.Caption = TextResources.GetString(4374);
             newButton.Id = PermissionCatalog.GetInt32(4188);
             newButton.Name = TextResources.GetString(9952);
-            newButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(HandleNewItemClick);
+            newButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OpenEditorClick);
             // 
             // closeButton
             // 
             closeButton.Caption = TextResources.GetString(4348);
             closeButton.Id = PermissionCatalog.GetInt32(4192);
             closeButton.Name = TextResources.GetString(9973);
-            closeButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(MenuItemClick);
+            closeButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(CloseButtonClick);
             // 
             // menuGroup
             // 
@@ -284,7 +284,7 @@ namespace App.Reports
             printButton.Caption = TextResources.GetString(5772);
             printButton.Id = PermissionCatalog.GetInt32(4232);
             printButton.Name = TextResources.GetString(10220);
-            printButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ExportReportClick);
+            printButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ShowAboutClick);
             // 
             // toggleButton
             // 
@@ -707,7 +707,7 @@ namespace App.Reports
             searchButton.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5148), PermissionCatalog.GetInt32(5152));
             searchButton.TabIndex = PermissionCatalog.GetInt32(5156);
             searchButton.Text = TextResources.GetString(11945);
-            searchButton.Click += new System.EventHandler(OnDetailToggle);
+            searchButton.Click += new System.EventHandler(OnSearchClick);
             // 
             // fromDateEdit
             // 
@@ -925,8 +925,8 @@ namespace App.Reports
             toolTipController.SetAllowHtmlText(trayMenu, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5648));
             System.Windows.Forms.ToolStripItem[] trayMenuItems = new System.Windows.Forms.ToolStripItem[PermissionCatalog.GetInt32(5652)];
             trayMenuItems[PermissionCatalog.GetInt32(5656)] = menuItem;
-            trayMenuItems[PermissionCatalog.GetInt32(5660)] = exitMenuItem;
-            trayMenuItems[PermissionCatalog.GetInt32(5664)] = reportMenuItem;
+            trayMenuItems[PermissionCatalog.GetInt32(5660)] = syncMenuItem;
+            trayMenuItems[PermissionCatalog.GetInt32(5664)] = quitMenuItem;
             trayMenu.Items.AddRange(trayMenuItems);
             trayMenu.Name = TextResources.GetString(12292);
             trayMenu.ShowImageMargin = PermissionCatalog.GetInt32(5668) != 0;
@@ -939,21 +939,21 @@ namespace App.Reports
             menuItem.Text = TextResources.GetString(12324);
             menuItem.Click += new System.EventHandler(OnMaximizeRequested);
             // 
-            // exitMenuItem
+            // syncMenuItem
             // 
-            exitMenuItem.Name = TextResources.GetString(12337);
-            exitMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5688), PermissionCatalog.GetInt32(5692));
+            syncMenuItem.Name = TextResources.GetString(12337);
+            syncMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5688), PermissionCatalog.GetInt32(5692));
             // Same text id as the caption of exportButton.
-            exitMenuItem.Text = TextResources.GetString(9906);
-            exitMenuItem.Click += new System.EventHandler(OnRefreshRequested);
+            syncMenuItem.Text = TextResources.GetString(9906);
+            syncMenuItem.Click += new System.EventHandler(OnSyncRequested);
             // 
-            // reportMenuItem
+            // quitMenuItem
             // 
-            reportMenuItem.Name = TextResources.GetString(12360);
-            reportMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5696), PermissionCatalog.GetInt32(5700));
+            quitMenuItem.Name = TextResources.GetString(12360);
+            quitMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5696), PermissionCatalog.GetInt32(5700));
             // Same text id as the caption of closeButton.
-            reportMenuItem.Text = TextResources.GetString(4348);
-            reportMenuItem.Click += new System.EventHandler(OnFormClosed);
+            quitMenuItem.Text = TextResources.GetString(4348);
+            quitMenuItem.Click += new System.EventHandler(OnExitRequested);
             // 
             // gridContextMenu
             // 
@@ -969,7 +969,7 @@ namespace App.Reports
             gridMenuItem.Name = TextResources.GetString(12400);
             gridMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5724), PermissionCatalog.GetInt32(5728));
             gridMenuItem.Text = TextResources.GetString(12429);
-            gridMenuItem.Click += new System.EventHandler(OpenSelectedRecord);
+            gridMenuItem.Click += new System.EventHandler(DeleteFocusedRecordClick);
             // 
             // mainPanel
             // 
@@ -1023,7 +1023,7 @@ namespace App.Reports
             Shown += new System.EventHandler(HandleFormShown);
             // Resize is also raised when the window is minimized or restored, not only on drag
             // resizing.
-            Resize += new System.EventHandler(OnToggleCheckedState);
+            Resize += new System.EventHandler(OnFormResize);
             ((System.ComponentModel.ISupportInitialize)(this.validationProvider)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.linkRepository)).EndInit();

@@ -102,7 +102,7 @@ namespace App.Reports
         #endregion
 
         #region GridView Event
-        private void OnDetailToggle(object sender, EventArgs e)
+        private void OnSearchClick(object sender, EventArgs e)
         {
                 RefreshReport(true);
         }
@@ -118,7 +118,7 @@ namespace App.Reports
                 gridView.FocusedRowHandle = gridView.FocusedRowHandle - 15;
                 gridView.TopRowIndex = gridView.FocusedRowHandle - 40;
         }
-        private void OnFormClosed(object sender, EventArgs e)
+        private void OnExitRequested(object sender, EventArgs e)
         {
             
                 // The layouts of both grids are saved only when a menu item is selected.
@@ -135,8 +135,7 @@ namespace App.Reports
                 
                 try
                 {
-                    // A failure here is logged and swallowed, so the preference grid below is
-                    // reloaded even when saving fails.
+                    // A failure here is logged and swallowed, so the program still exits below.
                     formProperties.UpdateFormProperties();
                 }
                 catch (Exception ex)
@@ -149,7 +148,7 @@ namespace App.Reports
 
         
         #region ShowVelbeFenPreferences
-        private void OnToggleCheckedState(object sender, EventArgs e)
+        private void OnFormResize(object sender, EventArgs e)
         {
                 menuItem.Checked = WindowState == FormWindowState.Minimized;
                 if (Visible)
@@ -160,9 +159,9 @@ namespace App.Reports
                 }
         }
 
-        private void OnRefreshRequested(object sender, EventArgs e)
+        private void OnSyncRequested(object sender, EventArgs e)
         {
-                SaveAllRows();
+                StartSyncJobs();
         }
 
         private void OnMaximizeRequested(object sender, EventArgs e)
@@ -280,8 +279,7 @@ namespace App.Reports
                         DialogService.ShowMessage(string.Format(TextResources.Get(9363), Environment.NewLine), "");
                     }
 
-                    // The preference grid is reloaded only when the dialog was opened from the
-                    // home page.
+                    // The program exits only when the dialog was opened from the home page.
                     if (isFromHomePage)
                     {
                          ApplicationCloser.Invoke();

@@ -242,11 +242,11 @@ namespace App.Reports
             }
         }
 
-        private void OnSaveItemClick(object sender, ItemClickEventArgs e)
+        private void OnSyncItemClick(object sender, ItemClickEventArgs e)
         {
             try
             {
-                this.SaveAllRows();
+                this.StartSyncJobs();
             }
             catch (Exception exception)
             {
@@ -259,7 +259,7 @@ namespace App.Reports
         /// Runs RunThrottledCheck on every entry in rows, but only when their count exceeds the
         /// catalog threshold. At or below it, nothing at all happens, not even the refresh.
         /// </summary>
-        private void SaveAllRows()
+        private void StartSyncJobs()
         {
             ConcreteReportImporter row = default;
             try

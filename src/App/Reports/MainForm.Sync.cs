@@ -65,8 +65,8 @@ namespace App.Reports
                                 {
                                     k = Convert.ToInt32(o.Current);
                                     l = new ConcreteReportImporter((VelbeFen.Helpers.Classes.IslemTipi)k, h);
-                                    l.progressChanged += new ConcreteReportImporter.ProgressChangedHandler(ApplyRowChange);
-                                    l.completed += new ConcreteReportImporter.CompletedHandler(RefreshSummary);
+                                    l.progressChanged += new ConcreteReportImporter.ProgressChangedHandler(OnImporterProgressChanged);
+                                    l.completed += new ConcreteReportImporter.CompletedHandler(OnImporterCompleted);
                                     rows.Add(l);
                                 }
                                 continue;
@@ -135,7 +135,7 @@ namespace App.Reports
             }
         }
 
-        private void RefreshSummary(ConcreteReportImporter e)
+        private void OnImporterCompleted(ConcreteReportImporter e)
         {
             decimal h = 0m;
             decimal i = 0m;
@@ -168,11 +168,11 @@ namespace App.Reports
                 if (h >= new decimal(PermissionCatalog.GetInt(2796)))
                 {
                     trayIcon.Icon = IdleTrayIconReader.GetIcon();
-                    alertTimer.Enabled = PermissionCatalog.GetInt(2800) != 0;
+                    syncTimer.Enabled = PermissionCatalog.GetInt(2800) != 0;
                     // Calling Stop then Start restarts the interval even if the timer was already
                     // running.
-                    alertTimer.Stop();
-                    alertTimer.Start();
+                    syncTimer.Stop();
+                    syncTimer.Start();
                     BindingList<ConcreteReportImporter> y = rows;
                     // The summary is built only once every row meets GetFlag. Earlier completions
                     // only advance the progress value.
@@ -217,7 +217,7 @@ namespace App.Reports
                         {
                             detailPanel.Show();
                         }
-                        OnDetailToggle(searchButton, EventArgs.Empty);
+                        OnSearchClick(searchButton, EventArgs.Empty);
                         mainGrid.RefreshDataSource();
                     }
                 }
@@ -262,7 +262,7 @@ namespace App.Reports
             }
         }
 
-        private void ApplyRowChange(ConcreteReportImporter e)
+        private void OnImporterProgressChanged(ConcreteReportImporter e)
         {
             int h = 0;
             Exception i = null;
@@ -359,7 +359,7 @@ namespace App.Reports
             try
             {
                 LoadUsers();
-                SaveAllRows();
+                StartSyncJobs();
             }
             catch (Exception i)
             {

@@ -146,7 +146,7 @@ namespace App.Reports
             }
         }
 
-        private void HandleNewItemClick(object sender, ItemClickEventArgs e)
+        private void OpenEditorClick(object sender, ItemClickEventArgs e)
         {
             EditorForm editorForm = null;
 

@@ -43,7 +43,7 @@ namespace App.Reports {
         #region === INSTANCE DEGISKENS ===
 
         readonly BindingList<ConcreteReportImporter> rows = new BindingList<ConcreteReportImporter>();
-        readonly Timer alertTimer = new Timer();
+        readonly Timer syncTimer = new Timer();
         readonly Timer refreshTimer = new Timer();
         readonly List<MenuItem> items = new List<MenuItem>();
         /// <summary>
@@ -104,8 +104,8 @@ namespace App.Reports {
         NotifyIcon trayIcon;
         ContextMenuStrip trayMenu;
         ToolStripMenuItem menuItem;
-        ToolStripMenuItem exitMenuItem;
-        ToolStripMenuItem reportMenuItem;
+        ToolStripMenuItem syncMenuItem;
+        ToolStripMenuItem quitMenuItem;
         GridColumn idColumn;
         TreeList treeList;
         SimpleButton refreshButton;
@@ -210,9 +210,9 @@ namespace App.Reports {
             // wraps silently if it overflows Int32.
             refreshTimer.Interval = Convert.ToInt32(RefreshIntervalSettingReader.GetRefreshInterval()) * PermissionCatalog.GetValue(5904);
             refreshTimer.Tick += OnRefreshTimerTick;
-            alertTimer.Interval = PermissionCatalog.GetValue(5908);
-            // Each tick of the alert timer saves all rows through OnRefreshTick.
-            alertTimer.Tick += OnRefreshTick;
+            syncTimer.Interval = PermissionCatalog.GetValue(5908);
+            // Each tick of the sync timer starts every sync job through OnSyncTimerTick.
+            syncTimer.Tick += OnSyncTimerTick;
 
             // The window state and taskbar presence come from the catalog only on the first run;
             // later runs keep the designer's values.
@@ -270,9 +270,9 @@ namespace App.Reports {
             }
         }
 
-        void OnRefreshTick(object sender, EventArgs e) {
+        void OnSyncTimerTick(object sender, EventArgs e) {
             try {
-                SaveAllRows();
+                StartSyncJobs();
             } catch (Exception hata) {
                 ErrorLogger.ShowExceptionMessage(hata, this, sender, e);
                 throw;
