@@ -926,10 +926,10 @@ namespace App.Reports {
     /// </summary>
     internal sealed class AlertMessageTag {
 
-        public bool ErrorMessage;
+        public bool IsFailure;
 
         public Color Color {
-            get { return ErrorMessage ? FailureBackColorReader.Get() : SuccessBackColorReader.Get(); }
+            get { return IsFailure ? FailureBackColorReader.Get() : SuccessBackColorReader.Get(); }
         }
     }
 

@@ -131,7 +131,7 @@ namespace App.Reports
                         // loads.
                         if (numuneFilter == null)
                         {
-                            numuneFilter = new Func<PropertyInfo, bool>(IsStringProperty);
+                            numuneFilter = new Func<PropertyInfo, bool>(IsSampleNumberColumn);
                         }
                         if (numuneNameSelector == null)
                         {
@@ -146,7 +146,7 @@ namespace App.Reports
                         List<PropertyInfo> raporProperties = ReflectionHelper.GetPropertyList(typeof(Rapor));
                         if (raporFilter == null)
                         {
-                            raporFilter = new Func<PropertyInfo, bool>(IsDecimalProperty);
+                            raporFilter = new Func<PropertyInfo, bool>(IsReportColumn);
                         }
                         if (raporNameSelector == null)
                         {

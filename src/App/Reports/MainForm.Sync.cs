@@ -30,9 +30,9 @@ namespace App.Reports
             try
             {
                 BindingList<ConcreteReportImporter> q = rows;
-                // Reload is skipped while any existing row meets IsFlagEnabled, so the current
+                // Reload is skipped while any existing row meets CompletedFlagMatches, so the current
                 // importers and their event handlers stay in place.
-                if (q.Any(IsFlagEnabled))
+                if (q.Any(CompletedFlagMatches))
                 {
                     return;
                 }
@@ -174,12 +174,12 @@ namespace App.Reports
                     syncTimer.Stop();
                     syncTimer.Start();
                     BindingList<ConcreteReportImporter> y = rows;
-                    // The summary is built only once every row meets GetFlag. Earlier completions
+                    // The summary is built only once every row meets IsImporterCompleted. Earlier completions
                     // only advance the progress value.
-                    if (y.All(GetFlag))
+                    if (y.All(IsImporterCompleted))
                     {
                         BindingList<ConcreteReportImporter> z = rows;
-                        j = z.Any(IsSecondFlagEnabled);
+                        j = z.Any(SuccessFlagMatchesForNote);
                         k = new StringBuilder();
                         k.Append(TextResources.GetString(5789));
                         BindingList<ConcreteReportImporter> af = rows;
@@ -203,7 +203,7 @@ namespace App.Reports
                             k.Append(TextResources.GetString(5964));
                         }
                         BindingList<ConcreteReportImporter> aw = rows;
-                        foreach (string code in aw.Where(IsSecondaryEnabled).Select(GetCodeText).Distinct())
+                        foreach (string code in aw.Where(SuccessFlagMatchesForDescription).Select(GetImporterDescription).Distinct())
                         {
                             n = code;
                             k.Append(TextResources.GetString(6033) + n);
@@ -250,7 +250,7 @@ namespace App.Reports
                 AlertInfo s = j;
                 k = new AlertMessageTag();
                 // The flag travels in the alert's Tag so that alert handlers can read it.
-                k.ErrorMessage = h;
+                k.IsFailure = h;
                 s.Tag = k;
                 i = j;
                 alertControl.Show(this, i);

@@ -180,7 +180,7 @@ namespace App.Reports
                 }
                 if (!IsHandleCreated)
                     return;
-                items.ForEach(SetFlag);
+                items.ForEach(SetMenuItemFocusedFlag);
                 // Flags are reset on every item before this check, so they are cleared even on the
                 // first focus, when nothing is refreshed.
                 if (e.OldNode == null)

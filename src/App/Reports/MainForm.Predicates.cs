@@ -29,7 +29,7 @@ namespace App.Reports
             }
         }
 
-        private static bool IsFlagEnabled(ConcreteReportImporter importer)
+        private static bool CompletedFlagMatches(ConcreteReportImporter importer)
         {
             try
             {
@@ -44,7 +44,7 @@ namespace App.Reports
             }
         }
 
-        private static bool GetFlag(ConcreteReportImporter importer)
+        private static bool IsImporterCompleted(ConcreteReportImporter importer)
         {
             try
             {
@@ -57,7 +57,7 @@ namespace App.Reports
             }
         }
 
-        private static bool IsSecondFlagEnabled(ConcreteReportImporter importer)
+        private static bool SuccessFlagMatchesForNote(ConcreteReportImporter importer)
         {
             try
             {
@@ -102,7 +102,7 @@ namespace App.Reports
             }
         }
 
-        private static bool IsSecondaryEnabled(ConcreteReportImporter importer)
+        private static bool SuccessFlagMatchesForDescription(ConcreteReportImporter importer)
         {
             try
             {
@@ -115,7 +115,7 @@ namespace App.Reports
             }
         }
 
-        private static string GetCodeText(ConcreteReportImporter importer)
+        private static string GetImporterDescription(ConcreteReportImporter importer)
         {
             try
             {
@@ -141,7 +141,7 @@ namespace App.Reports
             }
         }
 
-        private static void SetFlag(MenuItem item)
+        private static void SetMenuItemFocusedFlag(MenuItem item)
         {
             try
             {
@@ -154,11 +154,11 @@ namespace App.Reports
             }
         }
 
-        private static bool IsStringProperty(PropertyInfo property)
+        private static bool IsSampleNumberColumn(PropertyInfo property)
         {
             try
             {
-                // This check and IsDecimalProperty differ only in the catalog entry they compare
+                // This check and IsReportColumn differ only in the catalog entry they compare
                 // against. Their type test is identical.
                 return ((object)PropertyTypeReader.Inspect(property) == (object)RecordCollectionHolder.Items ? 1 : 0) == PermissionCatalog.GetInt(5888);
             }
@@ -182,7 +182,7 @@ namespace App.Reports
             }
         }
 
-        private static bool IsDecimalProperty(PropertyInfo property)
+        private static bool IsReportColumn(PropertyInfo property)
         {
             try
             {
