@@ -20,19 +20,18 @@ namespace App.Reports
     {
         public void LoadUsers()
         {
-            List<Kullanici> e = null;
-            Kullanici h = null;
-            SonucOfVelbeFenKullaniciD3WTrpqc i = null;
-            Array j = null;
-            int k = 0;
-            ConcreteReportImporter l = null;
-            VelbeFenKullanici m = null;
+            List<Kullanici> users = null;
+            Kullanici user = null;
+            SonucOfVelbeFenKullaniciD3WTrpqc result = null;
+            Array kinds = null;
+            int kind = 0;
+            ConcreteReportImporter importer = null;
+            VelbeFenKullanici serviceUser = null;
             try
             {
-                BindingList<ConcreteReportImporter> q = rows;
                 // Reload is skipped while any existing row meets CompletedFlagMatches, so the current
                 // importers and their event handlers stay in place.
-                if (q.Any(CompletedFlagMatches))
+                if (rows.Any(CompletedFlagMatches))
                 {
                     return;
                 }
@@ -40,67 +39,67 @@ namespace App.Reports
                 // reattaches it once every importer has been added.
                 mainGrid.DataSource = EmptyValueHolder.Value;
                 rows.Clear();
-                e = UserService.GetUsers(UserFilterFactory.GetValue(), TransactionHolder.Transaction);
-                IEnumerator<Kullanici> n = (e).GetEnumerator();
+                users = UserService.GetUsers(UserFilterFactory.GetValue(), TransactionHolder.Transaction);
+                IEnumerator<Kullanici> userEnumerator = users.GetEnumerator();
                 try
                 {
-                    while ((n).MoveNext())
+                    while (userEnumerator.MoveNext())
                     {
-                        h = (n.Current);
-                        m = new VelbeFenKullanici();
-                        m.KulAdi = (h.KulAdi);
-                        m.Sifre = (h.Sifre);
+                        user = userEnumerator.Current;
+                        serviceUser = new VelbeFenKullanici();
+                        serviceUser.KulAdi = user.KulAdi;
+                        serviceUser.Sifre = user.Sifre;
                         // Each user is checked against the web service. Only accepted users get
                         // importers, and a rejected user shows the service's message instead.
-                        i = ServiceInvoker.GetUserResult(m);
-                        if (i.IsOk)
+                        result = ServiceInvoker.GetUserResult(serviceUser);
+                        if (result.IsOk)
                         {
                             // Every IslemTipi value gets its own importer, so N accepted users
                             // produce N times that many rows.
-                            j = Enum.GetValues(typeof(VelbeFen.Helpers.Classes.IslemTipi));
-                            IEnumerator o = (j).GetEnumerator();
+                            kinds = Enum.GetValues(typeof(VelbeFen.Helpers.Classes.IslemTipi));
+                            IEnumerator kindEnumerator = kinds.GetEnumerator();
                             try
                             {
-                                while ((o).MoveNext())
+                                while (kindEnumerator.MoveNext())
                                 {
-                                    k = Convert.ToInt32(o.Current);
-                                    l = new ConcreteReportImporter((VelbeFen.Helpers.Classes.IslemTipi)k, h);
-                                    l.progressChanged += new ConcreteReportImporter.ProgressChangedHandler(OnImporterProgressChanged);
-                                    l.completed += new ConcreteReportImporter.CompletedHandler(OnImporterCompleted);
-                                    rows.Add(l);
+                                    kind = Convert.ToInt32(kindEnumerator.Current);
+                                    importer = new ConcreteReportImporter((VelbeFen.Helpers.Classes.IslemTipi)kind, user);
+                                    importer.progressChanged += new ConcreteReportImporter.ProgressChangedHandler(OnImporterProgressChanged);
+                                    importer.completed += new ConcreteReportImporter.CompletedHandler(OnImporterCompleted);
+                                    rows.Add(importer);
                                 }
                                 continue;
                             }
                             finally
                             {
-                                IDisposable p = o as IDisposable;
-                                if (p != null)
+                                IDisposable disposable = kindEnumerator as IDisposable;
+                                if (disposable != null)
                                 {
-                                    p.Dispose();
+                                    disposable.Dispose();
                                 }
                             }
                         }
                         else
                         {
                             ShowAlert(
-                                i.Message,
+                                result.Message,
                                 PermissionCatalog.GetInt(2776) != 0);
                         }
                     }
                 }
                 finally
                 {
-                    n.Dispose();
+                    userEnumerator.Dispose();
                 }
                 // BeginInvoke queues the rebind on the grid's thread and returns without waiting
                 // for it.
-                IAsyncResult ah = mainGrid.BeginInvoke(new BindGridHandler(BindGrid));
+                mainGrid.BeginInvoke(new BindGridHandler(BindGrid));
             }
-            catch (Exception ai)
+            catch (Exception ex)
             {
                 // The locals are passed along for logging, and the exception is then rethrown
                 // unchanged.
-                ErrorLogger.Report(ai, this, e, h, i, j, k, l, m);
+                ErrorLogger.Report(ex, this, users, user, result, kinds, kind, importer, serviceUser);
                 throw;
             }
         }
@@ -135,37 +134,37 @@ namespace App.Reports
             }
         }
 
-        private void OnImporterCompleted(ConcreteReportImporter e)
+        private void OnImporterCompleted(ConcreteReportImporter importer)
         {
-            decimal h = 0m;
-            decimal i = 0m;
-            bool j = false;
-            StringBuilder k = null;
-            TypedPair<string, VelbeFen.Helpers.Classes.IslemTipi> l = null;
-            string m = null;
-            string n = null;
+            decimal progress = 0m;
+            decimal share = 0m;
+            bool addNote = false;
+            StringBuilder message = null;
+            TypedPair<string, VelbeFen.Helpers.Classes.IslemTipi> captionKind = null;
+            string prefix = null;
+            string description = null;
             try
             {
                 if (!Enabled)
                 {
-                    if ((int)e.Islem == PermissionCatalog.GetInt(2780))
+                    if ((int)importer.Islem == PermissionCatalog.GetInt(2780))
                     {
                         LoadTree();
                     }
                 }
-                h = Convert.ToDecimal(filterItem.EditValue);
+                progress = Convert.ToDecimal(filterItem.EditValue);
                 // Each completed importer adds an equal share of the configured total. For
                 // example, a total of 100 over 8 rows adds 12.5 per completion.
-                i = new decimal(PermissionCatalog.GetInt(2784)) / rows.Count;
-                h += i;
+                share = new decimal(PermissionCatalog.GetInt(2784)) / rows.Count;
+                progress += share;
                 // The sum is clamped so that extra completions or rounding cannot push the
                 // progress value past its bound.
-                if (h > new decimal(PermissionCatalog.GetInt(2788)))
+                if (progress > new decimal(PermissionCatalog.GetInt(2788)))
                 {
-                    h = new decimal(PermissionCatalog.GetInt(2792));
+                    progress = new decimal(PermissionCatalog.GetInt(2792));
                 }
-                filterItem.EditValue = h;
-                if (h >= new decimal(PermissionCatalog.GetInt(2796)))
+                filterItem.EditValue = progress;
+                if (progress >= new decimal(PermissionCatalog.GetInt(2796)))
                 {
                     trayIcon.Icon = IdleTrayIconReader.GetIcon();
                     syncTimer.Enabled = PermissionCatalog.GetInt(2800) != 0;
@@ -173,45 +172,41 @@ namespace App.Reports
                     // running.
                     syncTimer.Stop();
                     syncTimer.Start();
-                    BindingList<ConcreteReportImporter> y = rows;
                     // The summary is built only once every row meets IsImporterCompleted. Earlier completions
                     // only advance the progress value.
-                    if (y.All(IsImporterCompleted))
+                    if (rows.All(IsImporterCompleted))
                     {
-                        BindingList<ConcreteReportImporter> z = rows;
-                        j = z.Any(SuccessFlagMatchesForNote);
-                        k = new StringBuilder();
-                        k.Append(TextResources.GetString(5789));
-                        BindingList<ConcreteReportImporter> af = rows;
+                        addNote = rows.Any(SuccessFlagMatchesForNote);
+                        message = new StringBuilder();
+                        message.Append(TextResources.GetString(5789));
                         // Distinct relies on TypedPair equality, so each pair is listed at most
                         // once.
-                        foreach (TypedPair<string, VelbeFen.Helpers.Classes.IslemTipi> pair in af.Where(IsAmountAboveLimit).Select(CreateTypedPair).Distinct())
+                        foreach (TypedPair<string, VelbeFen.Helpers.Classes.IslemTipi> pair in rows.Where(IsAmountAboveLimit).Select(CreateTypedPair).Distinct())
                         {
-                            l = pair;
-                            if ((int)l.Value != PermissionCatalog.GetInt(2804) && (int)l.Value != PermissionCatalog.GetInt(2808))
+                            captionKind = pair;
+                            if ((int)captionKind.Value != PermissionCatalog.GetInt(2804) && (int)captionKind.Value != PermissionCatalog.GetInt(2808))
                             {
-                                m = TextResources.GetString(5856);
+                                prefix = TextResources.GetString(5856);
                             }
                             else
                             {
-                                m = TextResources.GetString(5911);
+                                prefix = TextResources.GetString(5911);
                             }
-                            k.Append(m + l.Key);
+                            message.Append(prefix + captionKind.Key);
                         }
-                        if (j)
+                        if (addNote)
                         {
-                            k.Append(TextResources.GetString(5964));
+                            message.Append(TextResources.GetString(5964));
                         }
-                        BindingList<ConcreteReportImporter> aw = rows;
-                        foreach (string code in aw.Where(SuccessFlagMatchesForDescription).Select(GetImporterDescription).Distinct())
+                        foreach (string code in rows.Where(SuccessFlagMatchesForDescription).Select(GetImporterDescription).Distinct())
                         {
-                            n = code;
-                            k.Append(TextResources.GetString(6033) + n);
+                            description = code;
+                            message.Append(TextResources.GetString(6033) + description);
                         }
                         // The alert is shown only if something was appended after the header text.
-                        if (k.ToString().Length != (TextResources.GetString(5789) + string.Empty).Length)
+                        if (message.ToString().Length != (TextResources.GetString(5789) + string.Empty).Length)
                         {
-                            ShowAlert(k.ToString(), PermissionCatalog.GetInt(2812) != 0);
+                            ShowAlert(message.ToString(), PermissionCatalog.GetInt(2812) != 0);
                         }
                         if ((int)detailPanel.Visibility == PermissionCatalog.GetInt(2816))
                         {
@@ -222,18 +217,17 @@ namespace App.Reports
                     }
                 }
             }
-            catch (Exception bq)
+            catch (Exception ex)
             {
-                ErrorLogger.Report(bq, this, e, h, i, j, k, l, m, n);
+                ErrorLogger.Report(ex, this, importer, progress, share, addNote, message, captionKind, prefix, description);
                 throw;
             }
         }
 
-        public void ShowAlert(string e, bool h = false)
+        public void ShowAlert(string message, bool isFailure = false)
         {
-            AlertInfo i = null;
-            AlertInfo j = null;
-            AlertMessageTag k = null;
+            AlertInfo alert = null;
+            AlertMessageTag tag = null;
             try
             {
                 // No alerts are shown once the main window is disposed. Null or empty messages are
@@ -242,31 +236,29 @@ namespace App.Reports
                 {
                     return;
                 }
-                if (string.IsNullOrEmpty(e))
+                if (string.IsNullOrEmpty(message))
                 {
                     return;
                 }
-                j = new AlertInfo(TextResources.GetString(6078) + string.Empty, e);
-                AlertInfo s = j;
-                k = new AlertMessageTag();
+                alert = new AlertInfo(TextResources.GetString(6078) + string.Empty, message);
+                tag = new AlertMessageTag();
                 // The flag travels in the alert's Tag so that alert handlers can read it.
-                k.IsFailure = h;
-                s.Tag = k;
-                i = j;
-                alertControl.Show(this, i);
+                tag.IsFailure = isFailure;
+                alert.Tag = tag;
+                alertControl.Show(this, alert);
             }
-            catch (Exception t)
+            catch (Exception ex)
             {
-                ErrorLogger.Report(t, this, e, h, i, j, k);
+                ErrorLogger.Report(ex, this, message, isFailure, alert, tag);
                 throw;
             }
         }
 
-        private void OnImporterProgressChanged(ConcreteReportImporter e)
+        private void OnImporterProgressChanged(ConcreteReportImporter importer)
         {
-            int h = 0;
-            Exception i = null;
-            long? k = null;
+            int index = 0;
+            Exception error = null;
+            long? kurumId = null;
             try
             {
                 try
@@ -279,44 +271,43 @@ namespace App.Reports
                     {
                         return;
                     }
-                    h = rows.IndexOf(e);
+                    index = rows.IndexOf(importer);
                     // Invoke runs RefreshRow on the grid's thread and blocks the caller until it
                     // finishes.
                     mainGrid.Invoke(
                         new IndexAction(RefreshRow),
-                        new object[] { h });
+                        new object[] { index });
                 }
-                catch (Exception u)
+                catch (Exception rowError)
                 {
                     // Errors from a single row update are logged and swallowed here, so they never
                     // reach the importer that raised ProgressChanged.
-                    i = u;
-                    Exception v = i;
-                    k = null;
-                    ErrorHandler.Log(v, k, ErrorTagsHolder.Lookup);
+                    error = rowError;
+                    kurumId = null;
+                    ErrorHandler.Log(error, kurumId, ErrorTagsHolder.Lookup);
                 }
             }
-            catch (Exception w)
+            catch (Exception ex)
             {
-                ErrorLogger.Report(w, this, e, h, i);
+                ErrorLogger.Report(ex, this, importer, index, error);
                 throw;
             }
         }
 
-        private void RefreshRow(int e)
+        private void RefreshRow(int index)
         {
-            int h = 0;
+            int rowHandle = 0;
             try
             {
                 // The list index is converted to its row handle, because sorting or filtering
                 // can reorder the rows on screen.
-                h = mainGridView.GetRowHandle(e);
-                mainGridView.FocusedRowHandle = h;
-                mainGridView.RefreshRow(h);
+                rowHandle = mainGridView.GetRowHandle(index);
+                mainGridView.FocusedRowHandle = rowHandle;
+                mainGridView.RefreshRow(rowHandle);
             }
-            catch (Exception j)
+            catch (Exception ex)
             {
-                ErrorLogger.Report(j, this, e, h);
+                ErrorLogger.Report(ex, this, index, rowHandle);
                 throw;
             }
         }
