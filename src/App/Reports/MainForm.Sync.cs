@@ -111,14 +111,14 @@ namespace App.Reports
                 mainGrid.DataSource = rows;
                 mainGridView.RefreshData();
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                ErrorLogger.Report(e, this);
+                ErrorLogger.Report(ex, this);
                 throw;
             }
         }
 
-        private void OnRefreshTimerTick(object e, EventArgs h)
+        private void OnRefreshTimerTick(object sender, EventArgs e)
         {
             try
             {
@@ -127,9 +127,9 @@ namespace App.Reports
                 // LockFocusedRecord call.
                 refreshTimer.Stop();
             }
-            catch (Exception i)
+            catch (Exception ex)
             {
-                ErrorLogger.Report(i, this, e, h);
+                ErrorLogger.Report(ex, this, sender, e);
                 throw;
             }
         }
@@ -312,62 +312,61 @@ namespace App.Reports
             }
         }
 
-        private void HandleFormClosing(object e, FormClosingEventArgs h)
+        private void HandleFormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
                 // When the MDI parent closes, this form cancels its own close and minimises
                 // instead.
-                if (h.CloseReason == CloseReason.MdiFormClosing)
+                if (e.CloseReason == CloseReason.MdiFormClosing)
                 {
-                    h.Cancel = true;
-                    // Parsing the name yields FormWindowState.Minimized.
-                    WindowState = (FormWindowState)Enum.Parse(typeof(FormWindowState), "Minimized");
+                    e.Cancel = true;
+                    WindowState = FormWindowState.Minimized;
                 }
             }
-            catch (Exception j)
+            catch (Exception ex)
             {
-                ErrorLogger.Report(j, this, e, h);
+                ErrorLogger.Report(ex, this, sender, e);
                 throw;
             }
         }
 
-        private void HandleFormLoad(object e, EventArgs h)
+        private void HandleFormLoad(object sender, EventArgs e)
         {
             try
             {
                 LoadTree();
             }
-            catch (Exception i)
+            catch (Exception ex)
             {
-                ErrorLogger.Report(i, this, e, h);
+                ErrorLogger.Report(ex, this, sender, e);
                 throw;
             }
         }
 
-        private void HandleFormShown(object e, EventArgs h)
+        private void HandleFormShown(object sender, EventArgs e)
         {
             try
             {
                 LoadUsers();
                 StartSyncJobs();
             }
-            catch (Exception i)
+            catch (Exception ex)
             {
-                ErrorLogger.Report(i, this, e, h);
+                ErrorLogger.Report(ex, this, sender, e);
                 throw;
             }
         }
 
-        private void HandleFormClosed(object e, FormClosedEventArgs h)
+        private void HandleFormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {
                 ApplicationExitCaller.Run();
             }
-            catch (Exception i)
+            catch (Exception ex)
             {
-                ErrorLogger.Report(i, this, e, h);
+                ErrorLogger.Report(ex, this, sender, e);
                 throw;
             }
         }
