@@ -226,7 +226,7 @@ namespace App.Reports
             }
         }
 
-        private void ShowAboutClick(object e, ItemClickEventArgs h)
+        private void ShowAboutClick(object sender, ItemClickEventArgs e)
         {
             AboutForm dialog = null;
 
@@ -238,12 +238,12 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ExceptionHandle(ex, this, e, h, dialog);
+                ErrorLogger.ExceptionHandle(ex, this, sender, e, dialog);
                 throw;
             }
         }
 
-        private void SettingsClick(object e, ItemClickEventArgs h)
+        private void SettingsClick(object sender, ItemClickEventArgs e)
         {
             SettingsForm dialog = null;
 
@@ -255,7 +255,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ExceptionHandle(ex, this, e, h, dialog);
+                ErrorLogger.ExceptionHandle(ex, this, sender, e, dialog);
                 throw;
             }
         }
@@ -264,15 +264,15 @@ namespace App.Reports
 
         #region ContextMenu
 
-        private void GridMouseDown(object e, MouseEventArgs h)
+        private void GridMouseDown(object sender, MouseEventArgs e)
         {
             GridHitInfo hit = null;
 
             try
             {
-                if (h.Button == MouseButtons.Right)
+                if (e.Button == MouseButtons.Right)
                 {
-                    hit = gridView.CalcHitInfo(h.Location);
+                    hit = gridView.CalcHitInfo(e.Location);
 
                     // Right-clicks on data rows or group rows deliberately show no menu. Only a
                     // hit on a column inside the column panel opens it.
@@ -285,32 +285,32 @@ namespace App.Reports
                         {
                             // The coordinates come from the mouse event on the grid, so the menu
                             // opens where the user clicked.
-                            gridContextMenu.Show(gridControl, h.X, h.Y);
+                            gridContextMenu.Show(gridControl, e.X, e.Y);
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                ErrorLogger.ExceptionHandle(ex, this, e, h, hit);
+                ErrorLogger.ExceptionHandle(ex, this, sender, e, hit);
                 throw;
             }
         }
 
-        private void CloseButtonClick(object e, ItemClickEventArgs h)
+        private void CloseButtonClick(object sender, ItemClickEventArgs e)
         {
             try
             {
-                OnExitRequested(quitMenuItem, h);
+                OnExitRequested(quitMenuItem, e);
             }
             catch (Exception ex)
             {
-                ErrorLogger.ExceptionHandle(ex, this, e, h);
+                ErrorLogger.ExceptionHandle(ex, this, sender, e);
                 throw;
             }
         }
 
-        private void DeleteFocusedRecordClick(object e, EventArgs h)
+        private void DeleteFocusedRecordClick(object sender, EventArgs e)
         {
             MenuItem menuItem = null;
             DialogResult dialogResult = DialogResult.None;
@@ -378,7 +378,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ExceptionHandle(ex, this, e, h, menuItem, dialogResult, rapor, numune, yapi);
+                ErrorLogger.ExceptionHandle(ex, this, sender, e, menuItem, dialogResult, rapor, numune, yapi);
                 throw;
             }
         }
