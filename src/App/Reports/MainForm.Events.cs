@@ -129,7 +129,7 @@ namespace App.Reports
             // The institution id is read before the try so a failed save can still be logged
             // with it.
             var formProperties = WindowPlacementSaver.GetFormProperties(this);
-            var kurumId = (long)DefaultSettingsReader.Current.KurumID;
+            var kurumId = DefaultSettingsReader.Current.KurumID;
 
             try
             {

@@ -16,7 +16,7 @@ namespace App.Reports
 		/// Loads the samples of one test group and row for the given kind and shows them in
 		/// gridView2.
 		/// </summary>
-		private void FillSampleGrid(EnumsCesit cesit, string deneyGrupNo, int siraNo, int en)
+		private void FillSampleGrid(EnumsCesit cesit, string deneyGrupNo, int siraNo, int menuId)
         {
             switch (cesit)
             {
@@ -42,7 +42,7 @@ namespace App.Reports
                     GridHelper.SetColumns(gridView2, typeof(BetonNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     ApplyConcreteSampleConditions();
 
-                    if (!RestoreDetailGridLayout(en))
+                    if (!RestoreDetailGridLayout(menuId))
                     {
                         GridHelper.SetColumns(gridView2, typeof(BetonNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     }
@@ -63,7 +63,7 @@ namespace App.Reports
                     GridHelper.SetColumns(gridView2, typeof(CelikNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     ApplySteelSampleConditions();
 
-                    if (!RestoreDetailGridLayout(en))
+                    if (!RestoreDetailGridLayout(menuId))
                     {
                         GridHelper.SetColumns(gridView2, typeof(CelikNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     }
@@ -92,7 +92,7 @@ namespace App.Reports
 
                     GridHelper.SetColumns(gridView2, typeof(KarotNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
 
-                    if (!RestoreDetailGridLayout(en))
+                    if (!RestoreDetailGridLayout(menuId))
                     {
                         GridHelper.SetColumns(gridView2, typeof(KarotNumune), new ColumnLanguageOptions { Language = UiCultureNameReader.Resolve(CurrentSettingsReader.GetCurrent()) });
                     }

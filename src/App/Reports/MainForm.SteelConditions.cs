@@ -73,7 +73,6 @@ namespace App.Reports
                     condition6.Condition = (DevExpress.XtraGrid.FormatConditionEnum)PermissionCatalog.GetInt(3704);
                     condition6.Value1 = TextResources.GetString(8800);
 
-                    DevExpress.XtraGrid.StyleFormatConditionCollection tempformatCondition = gridView2.FormatConditions;
                     // The array length and each slot index come from the catalog. An index at or
                     // beyond the length throws IndexOutOfRangeException, which is logged and
                     // rethrown below.
@@ -84,7 +83,7 @@ namespace App.Reports
                     conditions[PermissionCatalog.GetInt(3724)] = condition4;
                     conditions[PermissionCatalog.GetInt(3728)] = condition5;
                     conditions[PermissionCatalog.GetInt(3732)] = condition6;
-                    tempformatCondition.AddRange(conditions);
+                    gridView2.FormatConditions.AddRange(conditions);
                 }
 
                 // This rule is added whether or not Enabled is set. It uses the same column key as

@@ -96,7 +96,7 @@ namespace App.Reports
             catch (Exception ex)
             {
                 // Logs the method's state and rethrows with the original stack.
-                ErrorLogger.Log(ex, this, (object)focusedNodeId, (object)gridRowHandle, (object)gridRowHandle2, customers, (object)nextId, (object)parentId, customerName, customerItem, rootItem);
+                ErrorLogger.Log(ex, this, focusedNodeId, gridRowHandle, gridRowHandle2, customers, nextId, parentId, customerName, customerItem, rootItem);
                 throw;
             }
         }
@@ -141,7 +141,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex, this, (object)nextId, (object)parentId, firstItem, secondItem, thirdItem);
+                ErrorLogger.Log(ex, this, nextId, parentId, firstItem, secondItem, thirdItem);
                 throw;
             }
         }
@@ -208,7 +208,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex, this, sender, e, (object)itemId, currentItem);
+                ErrorLogger.Log(ex, this, sender, e, itemId, currentItem);
                 throw;
             }
         }
@@ -225,7 +225,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex, this, (object)itemId);
+                ErrorLogger.Log(ex, this, itemId);
                 throw;
             }
         }
@@ -238,7 +238,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex, this, (object)itemId);
+                ErrorLogger.Log(ex, this, itemId);
                 throw;
             }
         }
