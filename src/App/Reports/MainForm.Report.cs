@@ -19,7 +19,7 @@ namespace App.Reports
         private void RefreshReport(bool saveLayoutFirst)
         {
             Guid guid = default;
-            MenuItem currentKapi = default;
+            MenuItem parentItem = default;
             string period = default;
             List<Rapor> raporlar = default;
             List<Numuneno> numunenolars = default;
@@ -69,8 +69,8 @@ namespace App.Reports
                 ControlFocusCaller.Invoke(this.gridControl);
                 guid = base.ShowWaitForm(TextResources.GetString(1296));
                 // Single throws when no item or more than one item in this.items matches. The
-                // catch then logs the failure with currentKapi still at its default.
-                currentKapi = this.items.Single<MenuItem>(closure.Matches);
+                // catch then logs the failure with parentItem still at its default.
+                parentItem = this.items.Single<MenuItem>(closure.Matches);
                 OptionKind kind = closure.Target.Kind;
                 // The branch is the item's Kind minus a catalog offset. If the offset is k, a Kind
                 // of k+2 loads sample numbers. Offsets 0, 4 and 5 load nothing but still close the
@@ -79,11 +79,11 @@ namespace App.Reports
                 switch ((int)kind - PermissionCatalog.GetInt(3176))
                 {
                     case 1:
-                        // period stays empty unless currentKapi's Kind matches the catalog value.
+                        // period stays empty unless parentItem's Kind matches the catalog value.
                         period = "";
-                        if ((int)currentKapi.Kind == PermissionCatalog.GetInt(3180))
+                        if ((int)parentItem.Kind == PermissionCatalog.GetInt(3180))
                         {
-                            period = MenuItemCaptionReader.Invoke(currentKapi);
+                            period = MenuItemCaptionReader.Invoke(parentItem);
                         }
                         parameters = ReportFilterFactory.Call();
                         ReportFilterKindNameSetter.Invoke(parameters, period);
@@ -113,9 +113,9 @@ namespace App.Reports
 
                     case 2:
                         period = "";
-                        if ((int)currentKapi.Kind == PermissionCatalog.GetInt(3184))
+                        if ((int)parentItem.Kind == PermissionCatalog.GetInt(3184))
                         {
-                            period = MenuItemCaptionReader.Invoke(currentKapi);
+                            period = MenuItemCaptionReader.Invoke(parentItem);
                         }
                         no = SampleNumberFilterFactory.Call();
                         SampleNumberFilterTypeNameSetter.Invoke(no, period);
@@ -140,9 +140,9 @@ namespace App.Reports
 
                     case 3:
                         period = "";
-                        if ((int)currentKapi.Kind == PermissionCatalog.GetInt(3188))
+                        if ((int)parentItem.Kind == PermissionCatalog.GetInt(3188))
                         {
-                            period = MenuItemCaptionReader.Invoke(currentKapi);
+                            period = MenuItemCaptionReader.Invoke(parentItem);
                         }
                         yapi = StructureFilterFactory.Call();
                         StructureFilterStatusSetter.Invoke(yapi, period);
@@ -183,7 +183,7 @@ namespace App.Reports
                 paramsArray[PermissionCatalog.GetInt(3200)] = this;
                 paramsArray[PermissionCatalog.GetInt(3204)] = saveLayoutFirst;
                 paramsArray[PermissionCatalog.GetInt(3208)] = guid;
-                paramsArray[PermissionCatalog.GetInt(3212)] = currentKapi;
+                paramsArray[PermissionCatalog.GetInt(3212)] = parentItem;
                 paramsArray[PermissionCatalog.GetInt(3216)] = period;
                 paramsArray[PermissionCatalog.GetInt(3220)] = raporlar;
                 paramsArray[PermissionCatalog.GetInt(3224)] = numunenolars;
@@ -209,8 +209,8 @@ namespace App.Reports
         private void OnRowCustomDraw(object sender, RowObjectCustomDrawEventArgs e)
         {
             GridView view = default;
-            string str = default;
-            SizeF ef = default;
+            string text = default;
+            SizeF textSize = default;
             Point point = default;
             try
             {
@@ -220,24 +220,24 @@ namespace App.Reports
                 view = GridViewConverter.TryCast(sender);
                 if (view != null)
                 {
-                    str = TwoValueConcatenator.Call(TextResources.GetString(7169), GridRowCountFormatter.Invoke(view));
-                    ef = TextSizeMeasurer.Invoke(RowDrawGraphicsReader.Invoke(e), str, AppearanceFontReader.Invoke(RowDrawAppearanceReader.Invoke(e)));
+                    text = TwoValueConcatenator.Call(TextResources.GetString(7169), GridRowCountFormatter.Invoke(view));
+                    textSize = TextSizeMeasurer.Invoke(RowDrawGraphicsReader.Invoke(e), text, AppearanceFontReader.Invoke(RowDrawAppearanceReader.Invoke(e)));
                     Rectangle bounds = RowDrawBoundsReader.Invoke(e);
                     // The x position is the cell bounds' coordinate minus the measured text width
                     // and a catalog margin. For example, 100 minus a width of 18 and a margin of 4
                     // gives 78.
-                    int x = RectangleRightReader.Call(ref bounds) - (ObjectMapper.ToInt(SizeWidthReader.Call(ref ef)) + PermissionCatalog.GetInt(3268));
-                    Rectangle rectangle2 = RowDrawBoundsReader.Invoke(e);
+                    int x = RectangleRightReader.Call(ref bounds) - (ObjectMapper.ToInt(SizeWidthReader.Call(ref textSize)) + PermissionCatalog.GetInt(3268));
+                    Rectangle topBounds = RowDrawBoundsReader.Invoke(e);
                     // The y position is the cell bounds' other coordinate plus a separate catalog
                     // offset.
-                    PointCoordinatesSetter.Call(ref point, x, RectangleTopReader.Call(ref rectangle2) + PermissionCatalog.GetInt(3272));
-                    GraphicsTextDrawer.Invoke(RowDrawGraphicsReader.Invoke(e), str, AppearanceFontReader.Invoke(RowDrawAppearanceReader.Invoke(e)), BlackBrushReader.Call(), PointToPointFConverter.Call(point));
+                    PointCoordinatesSetter.Call(ref point, x, RectangleTopReader.Call(ref topBounds) + PermissionCatalog.GetInt(3272));
+                    GraphicsTextDrawer.Invoke(RowDrawGraphicsReader.Invoke(e), text, AppearanceFontReader.Invoke(RowDrawAppearanceReader.Invoke(e)), BlackBrushReader.Call(), PointToPointFConverter.Call(point));
                     RowDrawHandledSetter.Invoke(e, PermissionCatalog.GetInt(3276) != 0);
                 }
             }
             catch (Exception exception)
             {
-                ErrorLogger.Log(exception, this, sender, e, view, str, ef, point);
+                ErrorLogger.Log(exception, this, sender, e, view, text, textSize, point);
                 throw;
             }
         }
