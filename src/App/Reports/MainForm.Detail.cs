@@ -20,11 +20,11 @@ namespace App.Reports
         private Func<PropertyInfo, bool> numuneFilter, raporFilter;
         private Func<PropertyInfo, string> numuneNameSelector, raporNameSelector;
 
-        private void OnMasterFocusedRowChanged(object sender, FocusedRowChangedEventArgs args)
+        private void OnMasterFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
             // Row handles below the catalog threshold clear the detail grid and load nothing, so
             // no report from an earlier row stays on screen.
-            if (args.FocusedRowHandle < PermissionCatalog.GetInt(3292))
+            if (e.FocusedRowHandle < PermissionCatalog.GetInt(3292))
             {
                 gridControl2.DataSource = EmptyValueHolder.Value;
                 gridView2.Columns.Clear();
@@ -54,9 +54,9 @@ namespace App.Reports
             {
                 // The detail layout is saved only when both the new and the previous row handles
                 // reach the threshold, so leaving a cleared grid saves nothing.
-                if (args.FocusedRowHandle >= PermissionCatalog.GetInt(3300))
+                if (e.FocusedRowHandle >= PermissionCatalog.GetInt(3300))
                 {
-                    if (args.PrevFocusedRowHandle >= PermissionCatalog.GetInt(3304))
+                    if (e.PrevFocusedRowHandle >= PermissionCatalog.GetInt(3304))
                     {
                         SaveDetailGridLayout(SelectedItem.Id);
                     }

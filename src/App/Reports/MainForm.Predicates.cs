@@ -230,7 +230,6 @@ namespace App.Reports
             try
             {
                 int key = ConcreteSampleGroupKeyReader.Call(group);
-                IGrouping<int, BetonNumune> samples = group;
                 // The selector is created once and cached in a static field, so later groups reuse
                 // the same delegate instead of allocating a new one each time.
                 if (ConcreteAverageSelector == null)
@@ -240,7 +239,7 @@ namespace App.Reports
                 // Enumerable.Average over decimals throws InvalidOperationException on an empty
                 // sequence. A GroupBy group always has at least one element. Example: samples 20,
                 // 25 and 30 average to 25.
-                return new ConcreteAverage<int, decimal>(key, samples.Average(ConcreteAverageSelector));
+                return new ConcreteAverage<int, decimal>(key, group.Average(ConcreteAverageSelector));
             }
             catch (Exception ex)
             {
@@ -274,12 +273,11 @@ namespace App.Reports
             try
             {
                 CoreKey<string, string> key = CoreSampleGroupKeyReader.Call(group);
-                IGrouping<CoreKey<string, string>, KarotNumune> samples = group;
                 if (CoreAverageSelector == null)
                 {
                     CoreAverageSelector = new Func<KarotNumune, decimal>(GetCoreDecimal);
                 }
-                return new CoreAverage<CoreKey<string, string>, decimal>(key, samples.Average(CoreAverageSelector));
+                return new CoreAverage<CoreKey<string, string>, decimal>(key, group.Average(CoreAverageSelector));
             }
             catch (Exception ex)
             {
