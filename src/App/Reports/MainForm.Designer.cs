@@ -698,7 +698,7 @@ namespace App.Reports
             refreshButton.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5128), PermissionCatalog.GetInt32(5132));
             refreshButton.TabIndex = PermissionCatalog.GetInt32(5136);
             refreshButton.Text = TextResources.GetString(11911);
-            refreshButton.Click += new System.EventHandler(OnGridNavigate);
+            refreshButton.Click += new System.EventHandler(OnRefreshButtonClick);
             // 
             // searchButton
             // 

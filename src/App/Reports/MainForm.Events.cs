@@ -174,7 +174,7 @@ namespace App.Reports
         #endregion
 
         #region ReportActions Events
-        private void OnGridNavigate(object sender, EventArgs e)
+        private void OnRefreshButtonClick(object sender, EventArgs e)
         {
             if (gridControl.Visible)
             {

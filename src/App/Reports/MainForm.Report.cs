@@ -32,9 +32,9 @@ namespace App.Reports
             ColumnLanguageOptions yapiFilter = default, yapiDetailFilter = default;
             try
             {
-                ParentMenuItemMatcher closure = new ParentMenuItemMatcher();
-                closure.Target = this.SelectedItem;
-                if (closure.Target == null)
+                ParentMenuItemMatcher parentMatcher = new ParentMenuItemMatcher();
+                parentMatcher.Target = this.SelectedItem;
+                if (parentMatcher.Target == null)
                 {
                     return;
                 }
@@ -42,7 +42,7 @@ namespace App.Reports
                 // below opens either way.
                 if (saveLayoutFirst)
                 {
-                    this.SaveReportGridLayout(MenuItemIdReader.Invoke(closure.Target));
+                    this.SaveReportGridLayout(MenuItemIdReader.Invoke(parentMatcher.Target));
                 }
                 // GridDataBinder is the same call that hands the loaded list to the grid at the end of
                 // each branch. Here it is first given EmptyValueHolder.Value, before the view is reset.
@@ -50,7 +50,7 @@ namespace App.Reports
                 GridCollectionClearer.Invoke(GridColumnsReader.Invoke(this.gridView));
                 GridCollectionClearer.Invoke(FormatConditionsReader.Invoke(this.gridView));
                 GridSortingClearer.Invoke(this.gridView);
-                int? kindValue = MenuItemParentIdReader.Invoke(closure.Target);
+                int? kindValue = MenuItemParentIdReader.Invoke(parentMatcher.Target);
                 // When this check fails, the method returns before the wait form opens, so there
                 // is no wait form to close on this path.
                 if (!NullableIntHasValueChecker.Call(ref kindValue))
@@ -59,7 +59,7 @@ namespace App.Reports
                     ControlVisibleSetter.Invoke(this.salesChart, PermissionCatalog.GetInt(3156) != 0);
                     // The bar text is the empty string when the target's Kind equals the catalog
                     // value.
-                    SalesChartCustomerNameSetter.Invoke(this.salesChart, (int)closure.Target.Kind != PermissionCatalog.GetInt(3160) ? MenuItemCaptionReader.Invoke(closure.Target) : "");
+                    SalesChartCustomerNameSetter.Invoke(this.salesChart, (int)parentMatcher.Target.Kind != PermissionCatalog.GetInt(3160) ? MenuItemCaptionReader.Invoke(parentMatcher.Target) : "");
                     this.salesChart.IsActive = PermissionCatalog.GetInt(3164) != 0;
                     return;
                 }
@@ -70,8 +70,8 @@ namespace App.Reports
                 guid = base.ShowWaitForm(TextResources.GetString(1296));
                 // Single throws when no item or more than one item in this.items matches. The
                 // catch then logs the failure with parentItem still at its default.
-                parentItem = this.items.Single<MenuItem>(closure.Matches);
-                OptionKind kind = closure.Target.Kind;
+                parentItem = this.items.Single<MenuItem>(parentMatcher.Matches);
+                OptionKind kind = parentMatcher.Target.Kind;
                 // The branch is the item's Kind minus a catalog offset. If the offset is k, a Kind
                 // of k+2 loads sample numbers. Offsets 0, 4 and 5 load nothing but still close the
                 // wait form. Any other offset throws, and the catch closes the wait form, logs
@@ -99,7 +99,7 @@ namespace App.Reports
                         GridHelper.SetColumns(raporView, raporType, raporFilter);
                         // A second filter is built and applied to the same gridView only when
                         // RestoreReportGridLayout returns false.
-                        if (!this.RestoreReportGridLayout(MenuItemIdReader.Invoke(closure.Target)))
+                        if (!this.RestoreReportGridLayout(MenuItemIdReader.Invoke(parentMatcher.Target)))
                         {
                             GridView raporDetailView = this.gridView;
                             Type raporDetailType = TypeHandleConverter.Call(RaporTypeHandles.GetTypeHandle());
@@ -127,7 +127,7 @@ namespace App.Reports
                         numunenoFilter = new ColumnLanguageOptions();
                         ColumnLanguageSetter.Invoke(numunenoFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
                         GridHelper.SetColumns(numunenoView, numunenoType, numunenoFilter);
-                        if (!this.RestoreReportGridLayout(MenuItemIdReader.Invoke(closure.Target)))
+                        if (!this.RestoreReportGridLayout(MenuItemIdReader.Invoke(parentMatcher.Target)))
                         {
                             GridView numunenoDetailView = this.gridView;
                             Type numunenoDetailType = TypeHandleConverter.Call(NumunenoTypeHandles.GetTypeHandle());
@@ -153,7 +153,7 @@ namespace App.Reports
                         yapiFilter = new ColumnLanguageOptions();
                         ColumnLanguageSetter.Invoke(yapiFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
                         GridHelper.SetColumns(yapiView, yapiType, yapiFilter);
-                        if (!this.RestoreReportGridLayout(MenuItemIdReader.Invoke(closure.Target)))
+                        if (!this.RestoreReportGridLayout(MenuItemIdReader.Invoke(parentMatcher.Target)))
                         {
                             GridView yapiDetailView = this.gridView;
                             Type yapiDetailType = TypeHandleConverter.Call(YapiTypeHandles.GetTypeHandle());
