@@ -18,14 +18,14 @@ namespace App.Reports
             mainBar = new DevExpress.XtraBars.Bar();
             toolBar = new DevExpress.XtraBars.Bar();
             reportsSubItem = new DevExpress.XtraBars.BarSubItem();
-            exportButton = new DevExpress.XtraBars.BarButtonItem();
-            newButton = new DevExpress.XtraBars.BarButtonItem();
+            syncButton = new DevExpress.XtraBars.BarButtonItem();
+            editorFormButton = new DevExpress.XtraBars.BarButtonItem();
             closeButton = new DevExpress.XtraBars.BarButtonItem();
             menuGroup = new DevExpress.XtraBars.BarSubItem();
             deleteButton = new DevExpress.XtraBars.BarButtonItem();
             editButton = new DevExpress.XtraBars.BarButtonItem();
-            previewButton = new DevExpress.XtraBars.BarButtonItem();
-            printButton = new DevExpress.XtraBars.BarButtonItem();
+            settingsButton = new DevExpress.XtraBars.BarButtonItem();
+            aboutButton = new DevExpress.XtraBars.BarButtonItem();
             toggleButton = new DevExpress.XtraBars.BarButtonItem();
             statusBar = new DevExpress.XtraBars.Bar();
             statusEditItem = new DevExpress.XtraBars.BarEditItem();
@@ -142,16 +142,16 @@ namespace App.Reports
             // Binds the bar manager to this form so the four dock controls above hold its bars.
             barManager.Form = this;
             DevExpress.XtraBars.BarItem[] barItems = new DevExpress.XtraBars.BarItem[PermissionCatalog.GetInt32(3984)];
-            barItems[PermissionCatalog.GetInt32(3988)] = newButton;
+            barItems[PermissionCatalog.GetInt32(3988)] = editorFormButton;
             barItems[PermissionCatalog.GetInt32(3992)] = filterItem;
-            barItems[PermissionCatalog.GetInt32(3996)] = exportButton;
+            barItems[PermissionCatalog.GetInt32(3996)] = syncButton;
             barItems[PermissionCatalog.GetInt32(4000)] = statusEditItem;
             barItems[PermissionCatalog.GetInt32(4004)] = editButton;
             barItems[PermissionCatalog.GetInt32(4008)] = infoItem;
             barItems[PermissionCatalog.GetInt32(4012)] = deleteButton;
             barItems[PermissionCatalog.GetInt32(4016)] = toggleButton;
-            barItems[PermissionCatalog.GetInt32(4020)] = printButton;
-            barItems[PermissionCatalog.GetInt32(4024)] = previewButton;
+            barItems[PermissionCatalog.GetInt32(4020)] = aboutButton;
+            barItems[PermissionCatalog.GetInt32(4024)] = settingsButton;
             barItems[PermissionCatalog.GetInt32(4028)] = reportsSubItem;
             barItems[PermissionCatalog.GetInt32(4032)] = menuGroup;
             barItems[PermissionCatalog.GetInt32(4036)] = closeButton;
@@ -214,30 +214,30 @@ namespace App.Reports
             // Id would be confused with each other.
             reportsSubItem.Id = PermissionCatalog.GetInt32(4160);
             DevExpress.XtraBars.LinkPersistInfo[] reportsLinks = new DevExpress.XtraBars.LinkPersistInfo[PermissionCatalog.GetInt32(4164)];
-            reportsLinks[PermissionCatalog.GetInt32(4168)] = new DevExpress.XtraBars.LinkPersistInfo(exportButton);
-            reportsLinks[PermissionCatalog.GetInt32(4172)] = new DevExpress.XtraBars.LinkPersistInfo(newButton);
+            reportsLinks[PermissionCatalog.GetInt32(4168)] = new DevExpress.XtraBars.LinkPersistInfo(syncButton);
+            reportsLinks[PermissionCatalog.GetInt32(4172)] = new DevExpress.XtraBars.LinkPersistInfo(editorFormButton);
             reportsLinks[PermissionCatalog.GetInt32(4176)] = new DevExpress.XtraBars.LinkPersistInfo(closeButton);
             reportsSubItem.LinksPersistInfo.AddRange(reportsLinks);
             reportsSubItem.Name = TextResources.GetString(9885);
             // 
-            // exportButton
+            // syncButton
             // 
-            exportButton.Caption = TextResources.GetString(9906);
-            exportButton.Id = PermissionCatalog.GetInt32(4180);
+            syncButton.Caption = TextResources.GetString(9906);
+            syncButton.Id = PermissionCatalog.GetInt32(4180);
             // The shortcut is cast from an integer Keys value, so modifiers such as Ctrl are bits
             // OR-ed into that same number.
-            exportButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys)PermissionCatalog.GetInt32(4184));
-            exportButton.Name = TextResources.GetString(9929);
+            syncButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys)PermissionCatalog.GetInt32(4184));
+            syncButton.Name = TextResources.GetString(9929);
             // Handlers are wired by delegate. Renaming a handler method without updating this line
             // breaks the build rather than failing silently.
-            exportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnSyncItemClick);
+            syncButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnSyncItemClick);
             // 
-            // newButton
+            // editorFormButton
             // 
-            newButton.Caption = TextResources.GetString(4374);
-            newButton.Id = PermissionCatalog.GetInt32(4188);
-            newButton.Name = TextResources.GetString(9952);
-            newButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OpenEditorClick);
+            editorFormButton.Caption = TextResources.GetString(4374);
+            editorFormButton.Id = PermissionCatalog.GetInt32(4188);
+            editorFormButton.Name = TextResources.GetString(9952);
+            editorFormButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OpenEditorClick);
             // 
             // closeButton
             // 
@@ -253,8 +253,8 @@ namespace App.Reports
             DevExpress.XtraBars.LinkPersistInfo[] menuGroupLinks = new DevExpress.XtraBars.LinkPersistInfo[PermissionCatalog.GetInt32(4200)];
             menuGroupLinks[PermissionCatalog.GetInt32(4204)] = new DevExpress.XtraBars.LinkPersistInfo(deleteButton);
             menuGroupLinks[PermissionCatalog.GetInt32(4208)] = new DevExpress.XtraBars.LinkPersistInfo(editButton);
-            menuGroupLinks[PermissionCatalog.GetInt32(4212)] = new DevExpress.XtraBars.LinkPersistInfo(previewButton);
-            menuGroupLinks[PermissionCatalog.GetInt32(4216)] = new DevExpress.XtraBars.LinkPersistInfo(printButton);
+            menuGroupLinks[PermissionCatalog.GetInt32(4212)] = new DevExpress.XtraBars.LinkPersistInfo(settingsButton);
+            menuGroupLinks[PermissionCatalog.GetInt32(4216)] = new DevExpress.XtraBars.LinkPersistInfo(aboutButton);
             menuGroup.LinksPersistInfo.AddRange(menuGroupLinks);
             menuGroup.Name = TextResources.GetString(10003);
             // 
@@ -272,19 +272,19 @@ namespace App.Reports
             editButton.Name = TextResources.GetString(10135);
             editButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ValidateLicenseClick);
             // 
-            // previewButton
+            // settingsButton
             // 
-            previewButton.Caption = TextResources.GetString(10162);
-            previewButton.Id = PermissionCatalog.GetInt32(4228);
-            previewButton.Name = TextResources.GetString(10189);
-            previewButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(SettingsClick);
+            settingsButton.Caption = TextResources.GetString(10162);
+            settingsButton.Id = PermissionCatalog.GetInt32(4228);
+            settingsButton.Name = TextResources.GetString(10189);
+            settingsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(SettingsClick);
             // 
-            // printButton
+            // aboutButton
             // 
-            printButton.Caption = TextResources.GetString(5772);
-            printButton.Id = PermissionCatalog.GetInt32(4232);
-            printButton.Name = TextResources.GetString(10220);
-            printButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ShowAboutClick);
+            aboutButton.Caption = TextResources.GetString(5772);
+            aboutButton.Id = PermissionCatalog.GetInt32(4232);
+            aboutButton.Name = TextResources.GetString(10220);
+            aboutButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ShowAboutClick);
             // 
             // toggleButton
             // 
@@ -943,7 +943,7 @@ namespace App.Reports
             // 
             syncMenuItem.Name = TextResources.GetString(12337);
             syncMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5688), PermissionCatalog.GetInt32(5692));
-            // Same text id as the caption of exportButton.
+            // Same text id as the caption of syncButton.
             syncMenuItem.Text = TextResources.GetString(9906);
             syncMenuItem.Click += new System.EventHandler(OnSyncRequested);
             // 

@@ -74,11 +74,11 @@ namespace App.Reports {
         DockPanel leftDockPanel;
         ControlContainer leftDockContainer;
         TreeListColumn treeColumn;
-        BarButtonItem newButton;
+        BarButtonItem editorFormButton;
         BarAndDockingController barController;
         BarEditItem filterItem;
         RepositoryItemProgressBar progressRepository;
-        BarButtonItem exportButton;
+        BarButtonItem syncButton;
         DockPanel detailPanel;
         ControlContainer rightDockContainer;
         GridControl mainGrid;
@@ -115,8 +115,8 @@ namespace App.Reports {
         BarStaticItem infoItem;
         BarButtonItem deleteButton;
         BarButtonItem toggleButton;
-        BarButtonItem printButton;
-        BarButtonItem previewButton;
+        BarButtonItem aboutButton;
+        BarButtonItem settingsButton;
         ContextMenuStrip gridContextMenu;
         ToolStripMenuItem gridMenuItem;
         BarSubItem reportsSubItem;
