@@ -136,7 +136,7 @@ namespace VelbeFen.Tests
                 Assert.All(rows, r => Assert.True(r.Basarili));
                 Assert.All(rows, r => Assert.False(string.IsNullOrEmpty(r.Aciklama)));
                 Assert.Same(FormsTests.Field<BindingList<ConcreteReportImporter>>(window.Form, "rows"), FormsTests.Field<GridControl>(window.Form, "mainGrid").DataSource);
-                Assert.Equal(100m, FormsTests.Field<BarEditItem>(window.Form, "filterItem").EditValue);
+                Assert.Equal(100m, FormsTests.Field<BarEditItem>(window.Form, "progressItem").EditValue);
             });
         }
 
@@ -146,7 +146,7 @@ namespace VelbeFen.Tests
             window.Run(() =>
             {
                 List<ConcreteReportImporter> rows = window.WaitForRows();
-                var progress = FormsTests.Field<BarEditItem>(window.Form, "filterItem");
+                var progress = FormsTests.Field<BarEditItem>(window.Form, "progressItem");
                 Timer timer = FormsTests.Field<Timer>(window.Form, "syncTimer");
                 TreeList tree = FormsTests.Field<TreeList>(window.Form, "treeList");
                 SalesChartForm chart = FormsTests.Field<SalesChartForm>(window.Form, "salesChart");

@@ -31,7 +31,7 @@ namespace App.Reports
             statusEditItem = new DevExpress.XtraBars.BarEditItem();
             linkRepository = new DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit();
             infoItem = new DevExpress.XtraBars.BarStaticItem();
-            filterItem = new DevExpress.XtraBars.BarEditItem();
+            progressItem = new DevExpress.XtraBars.BarEditItem();
             progressRepository = new DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
             barController = new DevExpress.XtraBars.BarAndDockingController(components);
             barDockTop = new DevExpress.XtraBars.BarDockControl();
@@ -143,7 +143,7 @@ namespace App.Reports
             barManager.Form = this;
             DevExpress.XtraBars.BarItem[] barItems = new DevExpress.XtraBars.BarItem[PermissionCatalog.GetInt32(3984)];
             barItems[PermissionCatalog.GetInt32(3988)] = editorFormButton;
-            barItems[PermissionCatalog.GetInt32(3992)] = filterItem;
+            barItems[PermissionCatalog.GetInt32(3992)] = progressItem;
             barItems[PermissionCatalog.GetInt32(3996)] = syncButton;
             barItems[PermissionCatalog.GetInt32(4000)] = statusEditItem;
             barItems[PermissionCatalog.GetInt32(4004)] = editButton;
@@ -306,7 +306,7 @@ namespace App.Reports
             DevExpress.XtraBars.LinkPersistInfo[] statusBarLinks = new DevExpress.XtraBars.LinkPersistInfo[PermissionCatalog.GetInt32(4260)];
             statusBarLinks[PermissionCatalog.GetInt32(4264)] = new DevExpress.XtraBars.LinkPersistInfo(statusEditItem);
             statusBarLinks[PermissionCatalog.GetInt32(4268)] = new DevExpress.XtraBars.LinkPersistInfo(infoItem);
-            statusBarLinks[PermissionCatalog.GetInt32(4272)] = new DevExpress.XtraBars.LinkPersistInfo(filterItem);
+            statusBarLinks[PermissionCatalog.GetInt32(4272)] = new DevExpress.XtraBars.LinkPersistInfo(progressItem);
             statusBar.LinksPersistInfo.AddRange(statusBarLinks);
             statusBar.OptionsBar.AllowQuickCustomization = PermissionCatalog.GetInt32(4276) != 0;
             statusBar.OptionsBar.DisableClose = PermissionCatalog.GetInt32(4280) != 0;
@@ -346,17 +346,17 @@ namespace App.Reports
             // Width only applies when AutoSize neither sizes by content nor springs to fill.
             infoItem.Width = PermissionCatalog.GetInt32(4336);
             // 
-            // filterItem
+            // progressItem
             // 
-            filterItem.Alignment = (DevExpress.XtraBars.BarItemLinkAlignment)PermissionCatalog.GetInt32(4340);
-            filterItem.Caption = TextResources.GetString(10528);
-            // filterItem shows its value as a progress bar in the status bar, drawn by
+            progressItem.Alignment = (DevExpress.XtraBars.BarItemLinkAlignment)PermissionCatalog.GetInt32(4340);
+            progressItem.Caption = TextResources.GetString(10528);
+            // progressItem shows its value as a progress bar in the status bar, drawn by
             // progressRepository.
-            filterItem.Edit = progressRepository;
-            filterItem.EditWidth = PermissionCatalog.GetInt32(4344);
-            filterItem.Id = PermissionCatalog.GetInt32(4348);
-            filterItem.Name = TextResources.GetString(10563);
-            filterItem.PaintStyle = (DevExpress.XtraBars.BarItemPaintStyle)PermissionCatalog.GetInt32(4352);
+            progressItem.Edit = progressRepository;
+            progressItem.EditWidth = PermissionCatalog.GetInt32(4344);
+            progressItem.Id = PermissionCatalog.GetInt32(4348);
+            progressItem.Name = TextResources.GetString(10563);
+            progressItem.PaintStyle = (DevExpress.XtraBars.BarItemPaintStyle)PermissionCatalog.GetInt32(4352);
             // 
             // progressRepository
             // 

@@ -267,7 +267,7 @@ namespace App.Reports
                 if (ImporterListCountReader.Invoke(this.rows) > PermissionCatalog.GetInt(3280))
                 {
                     TrayIconSetter.Invoke(this.trayIcon, SyncTrayIconReader.Call());
-                    BarEditValueSetter.Invoke(this.filterItem, PermissionCatalog.GetInt(3284));
+                    BarEditValueSetter.Invoke(this.progressItem, PermissionCatalog.GetInt(3284));
                     // The layouts of both grids are saved before any entry is checked.
                     this.SaveReportGridLayout(MenuItemIdReader.Invoke(this.SelectedItem));
                     this.SaveDetailGridLayout(MenuItemIdReader.Invoke(this.SelectedItem));

@@ -152,7 +152,7 @@ namespace App.Reports
                         LoadTree();
                     }
                 }
-                progress = Convert.ToDecimal(filterItem.EditValue);
+                progress = Convert.ToDecimal(progressItem.EditValue);
                 // Each completed importer adds an equal share of the configured total. For
                 // example, a total of 100 over 8 rows adds 12.5 per completion.
                 share = new decimal(PermissionCatalog.GetInt(2784)) / rows.Count;
@@ -163,7 +163,7 @@ namespace App.Reports
                 {
                     progress = new decimal(PermissionCatalog.GetInt(2792));
                 }
-                filterItem.EditValue = progress;
+                progressItem.EditValue = progress;
                 if (progress >= new decimal(PermissionCatalog.GetInt(2796)))
                 {
                     trayIcon.Icon = IdleTrayIconReader.GetIcon();

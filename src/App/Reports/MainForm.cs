@@ -76,7 +76,7 @@ namespace App.Reports {
         TreeListColumn treeColumn;
         BarButtonItem editorFormButton;
         BarAndDockingController barController;
-        BarEditItem filterItem;
+        BarEditItem progressItem;
         RepositoryItemProgressBar progressRepository;
         BarButtonItem syncButton;
         DockPanel detailPanel;
