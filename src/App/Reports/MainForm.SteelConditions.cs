@@ -32,43 +32,43 @@ namespace App.Reports
                     // Each channel is cast to byte, so only the low 8 bits of the catalog value
                     // count: 300 becomes 44. The three-argument FromArgb makes the colour fully
                     // opaque.
-                    condition1.Appearance.BackColor = Color.FromArgb(((int)(((byte)(PermissionCatalog.GetInt(3588))))), ((int)(((byte)(PermissionCatalog.GetInt(3592))))), ((int)(((byte)(PermissionCatalog.GetInt(3596))))));
-                    condition1.Appearance.Options.UseBackColor = (PermissionCatalog.GetInt(3600) != 0);
+                    condition1.Appearance.BackColor = Color.FromArgb((byte)PermissionCatalog.GetInt(3588), (byte)PermissionCatalog.GetInt(3592), (byte)PermissionCatalog.GetInt(3596));
+                    condition1.Appearance.Options.UseBackColor = PermissionCatalog.GetInt(3600) != 0;
                     condition1.Column = gridView2.Columns[TextResources.GetString(8168)];
                     condition1.Condition = (DevExpress.XtraGrid.FormatConditionEnum)PermissionCatalog.GetInt(3604);
                     condition1.Value1 = TextResources.GetString(8179);
 
                     condition2 = new DevExpress.XtraGrid.StyleFormatCondition();
-                    condition2.Appearance.BackColor = Color.FromArgb(((int)(((byte)(PermissionCatalog.GetInt(3608))))), ((int)(((byte)(PermissionCatalog.GetInt(3612))))), ((int)(((byte)(PermissionCatalog.GetInt(3616))))));
-                    condition2.Appearance.Options.UseBackColor = (PermissionCatalog.GetInt(3620) != 0);
+                    condition2.Appearance.BackColor = Color.FromArgb((byte)PermissionCatalog.GetInt(3608), (byte)PermissionCatalog.GetInt(3612), (byte)PermissionCatalog.GetInt(3616));
+                    condition2.Appearance.Options.UseBackColor = PermissionCatalog.GetInt(3620) != 0;
                     condition2.Column = gridView2.Columns[TextResources.GetString(8274)];
                     condition2.Condition = (DevExpress.XtraGrid.FormatConditionEnum)PermissionCatalog.GetInt(3624);
                     condition2.Value1 = TextResources.GetString(8283);
 
                     condition3 = new DevExpress.XtraGrid.StyleFormatCondition();
-                    condition3.Appearance.BackColor = Color.FromArgb(((int)(((byte)(PermissionCatalog.GetInt(3628))))), ((int)(((byte)(PermissionCatalog.GetInt(3632))))), ((int)(((byte)(PermissionCatalog.GetInt(3636))))));
-                    condition3.Appearance.Options.UseBackColor = (PermissionCatalog.GetInt(3640) != 0);
+                    condition3.Appearance.BackColor = Color.FromArgb((byte)PermissionCatalog.GetInt(3628), (byte)PermissionCatalog.GetInt(3632), (byte)PermissionCatalog.GetInt(3636));
+                    condition3.Appearance.Options.UseBackColor = PermissionCatalog.GetInt(3640) != 0;
                     condition3.Column = gridView2.Columns[TextResources.GetString(8340)];
                     condition3.Condition = (DevExpress.XtraGrid.FormatConditionEnum)PermissionCatalog.GetInt(3644);
                     condition3.Value1 = TextResources.GetString(8359);
 
                     condition4 = new DevExpress.XtraGrid.StyleFormatCondition();
-                    condition4.Appearance.BackColor = Color.FromArgb(((int)(((byte)(PermissionCatalog.GetInt(3648))))), ((int)(((byte)(PermissionCatalog.GetInt(3652))))), ((int)(((byte)(PermissionCatalog.GetInt(3656))))));
-                    condition4.Appearance.Options.UseBackColor = (PermissionCatalog.GetInt(3660) != 0);
+                    condition4.Appearance.BackColor = Color.FromArgb((byte)PermissionCatalog.GetInt(3648), (byte)PermissionCatalog.GetInt(3652), (byte)PermissionCatalog.GetInt(3656));
+                    condition4.Appearance.Options.UseBackColor = PermissionCatalog.GetInt(3660) != 0;
                     condition4.Column = gridView2.Columns[TextResources.GetString(8589)];
                     condition4.Condition = (DevExpress.XtraGrid.FormatConditionEnum)PermissionCatalog.GetInt(3664);
                     condition4.Value1 = TextResources.GetString(8600);
 
                     condition5 = new DevExpress.XtraGrid.StyleFormatCondition();
-                    condition5.Appearance.BackColor = Color.FromArgb(((int)(((byte)(PermissionCatalog.GetInt(3668))))), ((int)(((byte)(PermissionCatalog.GetInt(3672))))), ((int)(((byte)(PermissionCatalog.GetInt(3676))))));
-                    condition5.Appearance.Options.UseBackColor = (PermissionCatalog.GetInt(3680) != 0);
+                    condition5.Appearance.BackColor = Color.FromArgb((byte)PermissionCatalog.GetInt(3668), (byte)PermissionCatalog.GetInt(3672), (byte)PermissionCatalog.GetInt(3676));
+                    condition5.Appearance.Options.UseBackColor = PermissionCatalog.GetInt(3680) != 0;
                     condition5.Column = gridView2.Columns[TextResources.GetString(8673)];
                     condition5.Condition = (DevExpress.XtraGrid.FormatConditionEnum)PermissionCatalog.GetInt(3684);
                     condition5.Value1 = TextResources.GetString(8684);
 
                     condition6 = new DevExpress.XtraGrid.StyleFormatCondition();
-                    condition6.Appearance.BackColor = Color.FromArgb(((int)(((byte)(PermissionCatalog.GetInt(3688))))), ((int)(((byte)(PermissionCatalog.GetInt(3692))))), ((int)(((byte)(PermissionCatalog.GetInt(3696))))));
-                    condition6.Appearance.Options.UseBackColor = (PermissionCatalog.GetInt(3700) != 0);
+                    condition6.Appearance.BackColor = Color.FromArgb((byte)PermissionCatalog.GetInt(3688), (byte)PermissionCatalog.GetInt(3692), (byte)PermissionCatalog.GetInt(3696));
+                    condition6.Appearance.Options.UseBackColor = PermissionCatalog.GetInt(3700) != 0;
                     condition6.Column = gridView2.Columns[TextResources.GetString(8791)];
                     condition6.Condition = (DevExpress.XtraGrid.FormatConditionEnum)PermissionCatalog.GetInt(3704);
                     condition6.Value1 = TextResources.GetString(8800);
@@ -90,7 +90,7 @@ namespace App.Reports
                 // condition4, so both rules test that column.
                 condition7 = new DevExpress.XtraGrid.StyleFormatCondition();
                 condition7.Appearance.BackColor = FailureBackColorReader.GetColor();
-                condition7.Appearance.Options.UseBackColor = (PermissionCatalog.GetInt(3736) != 0);
+                condition7.Appearance.Options.UseBackColor = PermissionCatalog.GetInt(3736) != 0;
                 condition7.Column = gridView2.Columns[TextResources.GetString(8589)];
                 condition7.Condition = (DevExpress.XtraGrid.FormatConditionEnum)PermissionCatalog.GetInt(3740);
                 condition7.Value1 = TextResources.GetString(8889);
@@ -123,7 +123,7 @@ namespace App.Reports
                 if (rapor != null)
                 {
                     // Any nonzero catalog value sets the flag to true.
-                    rapor.ClassAktifMi = (PermissionCatalog.GetInt(3744) != 0);
+                    rapor.ClassAktifMi = PermissionCatalog.GetInt(3744) != 0;
                     ReportStore.RaporKilitle(rapor);
                     // The grid does not redraw the edited object by itself, so the row is
                     // refreshed after the save.
@@ -135,7 +135,7 @@ namespace App.Reports
                 numuneno = gridView.GetFocusedRow() as Entity.Numuneno;
                 if (numuneno != null)
                 {
-                    numuneno.ClassAktifMi = (PermissionCatalog.GetInt(3748) != 0);
+                    numuneno.ClassAktifMi = PermissionCatalog.GetInt(3748) != 0;
                     SampleNumberStore.NumunenoKilitle(numuneno);
                     gridView.RefreshRow(gridView.FocusedRowHandle); // Satiri refreshle
                 }
