@@ -34,10 +34,10 @@ namespace App.Reports
                 return;
             }
             // Stopping first restarts the countdown on every focus change, so moving quickly
-            // through rows loads only the last one.
+            // through rows locks only the last one.
             refreshTimer.Stop();
-            // With no mouse button held (keyboard navigation), loading is left to the timer. A
-            // mouse-driven change falls through and loads at once.
+            // With no mouse button held (keyboard navigation), the lock is left to the timer,
+            // which loads nothing. A mouse-driven change falls through, locks and loads at once.
             if (Control.MouseButtons == MouseButtons.None)
             {
                 if (!refreshTimer.Enabled)

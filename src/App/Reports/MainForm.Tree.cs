@@ -32,7 +32,7 @@ namespace App.Reports
                 gridRowHandle = gridView.FocusedRowHandle;
                 gridRowHandle2 = gridView2.FocusedRowHandle;
                 customers = CustomerFilterFactory.GetCustomers().ToList();
-                isAutoExpand = PermissionCatalog.GetInt(3084) != 0;
+                followFocusChanges = PermissionCatalog.GetInt(3084) != 0;
 
                 treeList.BeginUpdate();
                 items.Clear();
@@ -74,9 +74,9 @@ namespace App.Reports
                 treeList.EndUpdate();
                 treeList.Nodes[PermissionCatalog.GetInt(3108)].ExpandAll();
 
-                // isAutoExpand is read again after the rebuild, so the handler during binding
+                // followFocusChanges is read again after the rebuild, so the handler during binding
                 // follows the earlier value.
-                isAutoExpand = PermissionCatalog.GetInt(3112) != 0;
+                followFocusChanges = PermissionCatalog.GetInt(3112) != 0;
 
                 // Saved grid rows are restored only when the tree focus is moved back, so that
                 // each row handle is applied to the node it was saved against.
@@ -164,7 +164,7 @@ namespace App.Reports
         }
 
         /// <summary>
-        /// Handles focus changes only while isAutoExpand is set, so LoadTree controls whether a
+        /// Handles focus changes only while followFocusChanges is set, so LoadTree controls whether a
         /// rebuild's own focus changes trigger refreshes.
         /// </summary>
         private void OnFocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
@@ -174,7 +174,7 @@ namespace App.Reports
 
             try
             {
-                if (!isAutoExpand)
+                if (!followFocusChanges)
                 {
                     return;
                 }

@@ -56,7 +56,7 @@ namespace App.Reports {
 
         readonly SalesChartForm salesChart;
 
-        bool isAutoExpand;
+        bool followFocusChanges;
         #endregion
 
         #region === CONTROLS ===
