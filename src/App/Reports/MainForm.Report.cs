@@ -38,8 +38,8 @@ namespace App.Reports
                 {
                     return;
                 }
-                // saveLayoutFirst only decides whether the grid layout is saved first. The wait form
-                // below opens either way.
+                // saveLayoutFirst only decides whether the grid layout is saved first. The wait
+                // form below opens either way.
                 if (saveLayoutFirst)
                 {
                     this.SaveReportGridLayout(MenuItemIdReader.Invoke(parentMatcher.Target));

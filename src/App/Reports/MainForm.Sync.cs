@@ -29,8 +29,8 @@ namespace App.Reports
             VelbeFenKullanici serviceUser = null;
             try
             {
-                // Reload is skipped while any existing row meets CompletedFlagMatches, so the current
-                // importers and their event handlers stay in place.
+                // Reload is skipped while any existing row meets CompletedFlagMatches, so the
+                // current importers and their event handlers stay in place.
                 if (rows.Any(CompletedFlagMatches))
                 {
                     return;
@@ -172,8 +172,8 @@ namespace App.Reports
                     // running.
                     syncTimer.Stop();
                     syncTimer.Start();
-                    // The summary is built only once every row meets IsImporterCompleted. Earlier completions
-                    // only advance the progress value.
+                    // The summary is built only once every row meets IsImporterCompleted. Earlier
+                    // completions only advance the progress value.
                     if (rows.All(IsImporterCompleted))
                     {
                         addNote = rows.Any(SuccessFlagMatchesForNote);

@@ -164,8 +164,8 @@ namespace App.Reports
         }
 
         /// <summary>
-        /// Handles focus changes only while followFocusChanges is set, so LoadTree controls whether a
-        /// rebuild's own focus changes trigger refreshes.
+        /// Handles focus changes only while followFocusChanges is set, so LoadTree controls
+        /// whether a rebuild's own focus changes trigger refreshes.
         /// </summary>
         private void OnFocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
         {
