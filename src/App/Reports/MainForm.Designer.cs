@@ -73,7 +73,7 @@ namespace App.Reports
             syncMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             quitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             gridContextMenu = new System.Windows.Forms.ContextMenuStrip(components);
-            gridMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             mainPanel = new DevExpress.XtraEditors.PanelControl();
             ((System.ComponentModel.ISupportInitialize)(this.validationProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
@@ -959,17 +959,17 @@ namespace App.Reports
             // 
             toolTipController.SetAllowHtmlText(gridContextMenu, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5704));
             System.Windows.Forms.ToolStripItem[] gridContextMenuItems = new System.Windows.Forms.ToolStripItem[PermissionCatalog.GetInt32(5708)];
-            gridContextMenuItems[PermissionCatalog.GetInt32(5712)] = gridMenuItem;
+            gridContextMenuItems[PermissionCatalog.GetInt32(5712)] = deleteMenuItem;
             gridContextMenu.Items.AddRange(gridContextMenuItems);
             gridContextMenu.Name = TextResources.GetString(12377);
             gridContextMenu.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5716), PermissionCatalog.GetInt32(5720));
             // 
-            // gridMenuItem
+            // deleteMenuItem
             // 
-            gridMenuItem.Name = TextResources.GetString(12400);
-            gridMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5724), PermissionCatalog.GetInt32(5728));
-            gridMenuItem.Text = TextResources.GetString(12429);
-            gridMenuItem.Click += new System.EventHandler(DeleteFocusedRecordClick);
+            deleteMenuItem.Name = TextResources.GetString(12400);
+            deleteMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5724), PermissionCatalog.GetInt32(5728));
+            deleteMenuItem.Text = TextResources.GetString(12429);
+            deleteMenuItem.Click += new System.EventHandler(DeleteFocusedRecordClick);
             // 
             // mainPanel
             // 

@@ -118,7 +118,7 @@ namespace App.Reports {
         BarButtonItem aboutButton;
         BarButtonItem settingsButton;
         ContextMenuStrip gridContextMenu;
-        ToolStripMenuItem gridMenuItem;
+        ToolStripMenuItem deleteMenuItem;
         BarSubItem reportsSubItem;
         BarSubItem menuGroup;
         BarButtonItem closeButton;
