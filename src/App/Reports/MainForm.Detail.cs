@@ -35,18 +35,18 @@ namespace App.Reports
             }
             // Stopping first restarts the countdown on every focus change, so moving quickly
             // through rows locks only the last one.
-            refreshTimer.Stop();
+            lockTimer.Stop();
             // With no mouse button held (keyboard navigation), the lock is left to the timer,
             // which loads nothing. A mouse-driven change falls through, locks and loads at once.
             if (Control.MouseButtons == MouseButtons.None)
             {
-                if (!refreshTimer.Enabled)
+                if (!lockTimer.Enabled)
                 {
                     // The timer is re-enabled only when the catalog flag allows it. An already
                     // enabled timer keeps its setting.
-                    refreshTimer.Enabled = PermissionCatalog.GetInt(3296) != 0;
+                    lockTimer.Enabled = PermissionCatalog.GetInt(3296) != 0;
                 }
-                refreshTimer.Start();
+                lockTimer.Start();
                 return;
             }
             LockFocusedRecord();

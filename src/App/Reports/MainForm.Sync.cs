@@ -118,14 +118,14 @@ namespace App.Reports
             }
         }
 
-        private void OnRefreshTimerTick(object sender, EventArgs e)
+        private void OnLockTimerTick(object sender, EventArgs e)
         {
             try
             {
                 LockFocusedRecord();
                 // The timer is stopped after its work runs, so each Start leads to a single
                 // LockFocusedRecord call.
-                refreshTimer.Stop();
+                lockTimer.Stop();
             }
             catch (Exception ex)
             {

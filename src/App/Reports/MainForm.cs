@@ -44,7 +44,7 @@ namespace App.Reports {
 
         readonly BindingList<ConcreteReportImporter> rows = new BindingList<ConcreteReportImporter>();
         readonly Timer syncTimer = new Timer();
-        readonly Timer refreshTimer = new Timer();
+        readonly Timer lockTimer = new Timer();
         readonly List<MenuItem> items = new List<MenuItem>();
         /// <summary>
         /// This field hides Control.Enabled, so it does not enable or disable the form's controls.
@@ -208,8 +208,8 @@ namespace App.Reports {
             // The interval is the refresh setting multiplied by a catalog value; for example, 3 ×
             // 1000 gives 3000 ms. A WinForms Timer rejects an interval below 1, and the product
             // wraps silently if it overflows Int32.
-            refreshTimer.Interval = Convert.ToInt32(RefreshIntervalSettingReader.GetRefreshInterval()) * PermissionCatalog.GetValue(5904);
-            refreshTimer.Tick += OnRefreshTimerTick;
+            lockTimer.Interval = Convert.ToInt32(RefreshIntervalSettingReader.GetRefreshInterval()) * PermissionCatalog.GetValue(5904);
+            lockTimer.Tick += OnLockTimerTick;
             syncTimer.Interval = PermissionCatalog.GetValue(5908);
             // Each tick of the sync timer starts every sync job through OnSyncTimerTick.
             syncTimer.Tick += OnSyncTimerTick;
