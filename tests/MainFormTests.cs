@@ -136,7 +136,7 @@ namespace VelbeFen.Tests
                 Assert.All(rows, r => Assert.True(r.Basarili));
                 Assert.All(rows, r => Assert.False(string.IsNullOrEmpty(r.Aciklama)));
                 Assert.Same(FormsTests.Field<BindingList<ConcreteReportImporter>>(window.Form, "rows"), FormsTests.Field<GridControl>(window.Form, "mainGrid").DataSource);
-                Assert.Equal(100m, FormsTests.Field<BarEditItem>(window.Form, "filterItem").EditValue);
+                Assert.Equal(100m, FormsTests.Field<BarEditItem>(window.Form, "progressItem").EditValue);
             });
         }
 
@@ -146,10 +146,10 @@ namespace VelbeFen.Tests
             window.Run(() =>
             {
                 List<ConcreteReportImporter> rows = window.WaitForRows();
-                var progress = FormsTests.Field<BarEditItem>(window.Form, "filterItem");
-                Timer timer = FormsTests.Field<Timer>(window.Form, "alertTimer");
+                var progress = FormsTests.Field<BarEditItem>(window.Form, "progressItem");
+                Timer timer = FormsTests.Field<Timer>(window.Form, "syncTimer");
                 TreeList tree = FormsTests.Field<TreeList>(window.Form, "treeList");
-                SalesChartForm chart = FormsTests.Field<SalesChartForm>(window.Form, "barManager2");
+                SalesChartForm chart = FormsTests.Field<SalesChartForm>(window.Form, "salesChart");
 
                 // The root shows the chart with no customer: no series, no query, no dialog, also
                 // when the sync reloads the tree.
@@ -191,7 +191,7 @@ namespace VelbeFen.Tests
                         tree.SetFocusedNode(tree.FindNodeByID(items.FindIndex(i => i.Caption == window.CustomerName)));
                         Assert.Empty(closer.Texts);
                     }
-                    ChartControl chart = FormsTests.Field<ChartControl>(FormsTests.Field<SalesChartForm>(window.Form, "barManager2"), "AnaChart");
+                    ChartControl chart = FormsTests.Field<ChartControl>(FormsTests.Field<SalesChartForm>(window.Form, "salesChart"), "AnaChart");
                     Assert.Equal(new[] { "12", "30" }, chart.Series.Select(s => s.Name));
                 }
                 finally

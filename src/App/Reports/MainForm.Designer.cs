@@ -18,20 +18,20 @@ namespace App.Reports
             mainBar = new DevExpress.XtraBars.Bar();
             toolBar = new DevExpress.XtraBars.Bar();
             reportsSubItem = new DevExpress.XtraBars.BarSubItem();
-            exportButton = new DevExpress.XtraBars.BarButtonItem();
-            newButton = new DevExpress.XtraBars.BarButtonItem();
+            syncButton = new DevExpress.XtraBars.BarButtonItem();
+            editorFormButton = new DevExpress.XtraBars.BarButtonItem();
             closeButton = new DevExpress.XtraBars.BarButtonItem();
             menuGroup = new DevExpress.XtraBars.BarSubItem();
             deleteButton = new DevExpress.XtraBars.BarButtonItem();
             editButton = new DevExpress.XtraBars.BarButtonItem();
-            previewButton = new DevExpress.XtraBars.BarButtonItem();
-            printButton = new DevExpress.XtraBars.BarButtonItem();
+            settingsButton = new DevExpress.XtraBars.BarButtonItem();
+            aboutButton = new DevExpress.XtraBars.BarButtonItem();
             toggleButton = new DevExpress.XtraBars.BarButtonItem();
             statusBar = new DevExpress.XtraBars.Bar();
             statusEditItem = new DevExpress.XtraBars.BarEditItem();
             linkRepository = new DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit();
             infoItem = new DevExpress.XtraBars.BarStaticItem();
-            filterItem = new DevExpress.XtraBars.BarEditItem();
+            progressItem = new DevExpress.XtraBars.BarEditItem();
             progressRepository = new DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
             barController = new DevExpress.XtraBars.BarAndDockingController(components);
             barDockTop = new DevExpress.XtraBars.BarDockControl();
@@ -70,10 +70,10 @@ namespace App.Reports
             trayIcon = new System.Windows.Forms.NotifyIcon(components);
             trayMenu = new System.Windows.Forms.ContextMenuStrip(components);
             menuItem = new System.Windows.Forms.ToolStripMenuItem();
-            exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            reportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            syncMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            quitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             gridContextMenu = new System.Windows.Forms.ContextMenuStrip(components);
-            gridMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             mainPanel = new DevExpress.XtraEditors.PanelControl();
             ((System.ComponentModel.ISupportInitialize)(this.validationProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
@@ -142,16 +142,16 @@ namespace App.Reports
             // Binds the bar manager to this form so the four dock controls above hold its bars.
             barManager.Form = this;
             DevExpress.XtraBars.BarItem[] barItems = new DevExpress.XtraBars.BarItem[PermissionCatalog.GetInt32(3984)];
-            barItems[PermissionCatalog.GetInt32(3988)] = newButton;
-            barItems[PermissionCatalog.GetInt32(3992)] = filterItem;
-            barItems[PermissionCatalog.GetInt32(3996)] = exportButton;
+            barItems[PermissionCatalog.GetInt32(3988)] = editorFormButton;
+            barItems[PermissionCatalog.GetInt32(3992)] = progressItem;
+            barItems[PermissionCatalog.GetInt32(3996)] = syncButton;
             barItems[PermissionCatalog.GetInt32(4000)] = statusEditItem;
             barItems[PermissionCatalog.GetInt32(4004)] = editButton;
             barItems[PermissionCatalog.GetInt32(4008)] = infoItem;
             barItems[PermissionCatalog.GetInt32(4012)] = deleteButton;
             barItems[PermissionCatalog.GetInt32(4016)] = toggleButton;
-            barItems[PermissionCatalog.GetInt32(4020)] = printButton;
-            barItems[PermissionCatalog.GetInt32(4024)] = previewButton;
+            barItems[PermissionCatalog.GetInt32(4020)] = aboutButton;
+            barItems[PermissionCatalog.GetInt32(4024)] = settingsButton;
             barItems[PermissionCatalog.GetInt32(4028)] = reportsSubItem;
             barItems[PermissionCatalog.GetInt32(4032)] = menuGroup;
             barItems[PermissionCatalog.GetInt32(4036)] = closeButton;
@@ -214,37 +214,37 @@ namespace App.Reports
             // Id would be confused with each other.
             reportsSubItem.Id = PermissionCatalog.GetInt32(4160);
             DevExpress.XtraBars.LinkPersistInfo[] reportsLinks = new DevExpress.XtraBars.LinkPersistInfo[PermissionCatalog.GetInt32(4164)];
-            reportsLinks[PermissionCatalog.GetInt32(4168)] = new DevExpress.XtraBars.LinkPersistInfo(exportButton);
-            reportsLinks[PermissionCatalog.GetInt32(4172)] = new DevExpress.XtraBars.LinkPersistInfo(newButton);
+            reportsLinks[PermissionCatalog.GetInt32(4168)] = new DevExpress.XtraBars.LinkPersistInfo(syncButton);
+            reportsLinks[PermissionCatalog.GetInt32(4172)] = new DevExpress.XtraBars.LinkPersistInfo(editorFormButton);
             reportsLinks[PermissionCatalog.GetInt32(4176)] = new DevExpress.XtraBars.LinkPersistInfo(closeButton);
             reportsSubItem.LinksPersistInfo.AddRange(reportsLinks);
             reportsSubItem.Name = TextResources.GetString(9885);
             // 
-            // exportButton
+            // syncButton
             // 
-            exportButton.Caption = TextResources.GetString(9906);
-            exportButton.Id = PermissionCatalog.GetInt32(4180);
+            syncButton.Caption = TextResources.GetString(9906);
+            syncButton.Id = PermissionCatalog.GetInt32(4180);
             // The shortcut is cast from an integer Keys value, so modifiers such as Ctrl are bits
             // OR-ed into that same number.
-            exportButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys)PermissionCatalog.GetInt32(4184));
-            exportButton.Name = TextResources.GetString(9929);
+            syncButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys)PermissionCatalog.GetInt32(4184));
+            syncButton.Name = TextResources.GetString(9929);
             // Handlers are wired by delegate. Renaming a handler method without updating this line
             // breaks the build rather than failing silently.
-            exportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnSaveItemClick);
+            syncButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OnSyncItemClick);
             // 
-            // newButton
+            // editorFormButton
             // 
-            newButton.Caption = TextResources.GetString(4374);
-            newButton.Id = PermissionCatalog.GetInt32(4188);
-            newButton.Name = TextResources.GetString(9952);
-            newButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(HandleNewItemClick);
+            editorFormButton.Caption = TextResources.GetString(4374);
+            editorFormButton.Id = PermissionCatalog.GetInt32(4188);
+            editorFormButton.Name = TextResources.GetString(9952);
+            editorFormButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(OpenEditorClick);
             // 
             // closeButton
             // 
             closeButton.Caption = TextResources.GetString(4348);
             closeButton.Id = PermissionCatalog.GetInt32(4192);
             closeButton.Name = TextResources.GetString(9973);
-            closeButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(MenuItemClick);
+            closeButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(CloseButtonClick);
             // 
             // menuGroup
             // 
@@ -253,8 +253,8 @@ namespace App.Reports
             DevExpress.XtraBars.LinkPersistInfo[] menuGroupLinks = new DevExpress.XtraBars.LinkPersistInfo[PermissionCatalog.GetInt32(4200)];
             menuGroupLinks[PermissionCatalog.GetInt32(4204)] = new DevExpress.XtraBars.LinkPersistInfo(deleteButton);
             menuGroupLinks[PermissionCatalog.GetInt32(4208)] = new DevExpress.XtraBars.LinkPersistInfo(editButton);
-            menuGroupLinks[PermissionCatalog.GetInt32(4212)] = new DevExpress.XtraBars.LinkPersistInfo(previewButton);
-            menuGroupLinks[PermissionCatalog.GetInt32(4216)] = new DevExpress.XtraBars.LinkPersistInfo(printButton);
+            menuGroupLinks[PermissionCatalog.GetInt32(4212)] = new DevExpress.XtraBars.LinkPersistInfo(settingsButton);
+            menuGroupLinks[PermissionCatalog.GetInt32(4216)] = new DevExpress.XtraBars.LinkPersistInfo(aboutButton);
             menuGroup.LinksPersistInfo.AddRange(menuGroupLinks);
             menuGroup.Name = TextResources.GetString(10003);
             // 
@@ -272,19 +272,19 @@ namespace App.Reports
             editButton.Name = TextResources.GetString(10135);
             editButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ValidateLicenseClick);
             // 
-            // previewButton
+            // settingsButton
             // 
-            previewButton.Caption = TextResources.GetString(10162);
-            previewButton.Id = PermissionCatalog.GetInt32(4228);
-            previewButton.Name = TextResources.GetString(10189);
-            previewButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(SettingsClick);
+            settingsButton.Caption = TextResources.GetString(10162);
+            settingsButton.Id = PermissionCatalog.GetInt32(4228);
+            settingsButton.Name = TextResources.GetString(10189);
+            settingsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(SettingsClick);
             // 
-            // printButton
+            // aboutButton
             // 
-            printButton.Caption = TextResources.GetString(5772);
-            printButton.Id = PermissionCatalog.GetInt32(4232);
-            printButton.Name = TextResources.GetString(10220);
-            printButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ExportReportClick);
+            aboutButton.Caption = TextResources.GetString(5772);
+            aboutButton.Id = PermissionCatalog.GetInt32(4232);
+            aboutButton.Name = TextResources.GetString(10220);
+            aboutButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ShowAboutClick);
             // 
             // toggleButton
             // 
@@ -306,7 +306,7 @@ namespace App.Reports
             DevExpress.XtraBars.LinkPersistInfo[] statusBarLinks = new DevExpress.XtraBars.LinkPersistInfo[PermissionCatalog.GetInt32(4260)];
             statusBarLinks[PermissionCatalog.GetInt32(4264)] = new DevExpress.XtraBars.LinkPersistInfo(statusEditItem);
             statusBarLinks[PermissionCatalog.GetInt32(4268)] = new DevExpress.XtraBars.LinkPersistInfo(infoItem);
-            statusBarLinks[PermissionCatalog.GetInt32(4272)] = new DevExpress.XtraBars.LinkPersistInfo(filterItem);
+            statusBarLinks[PermissionCatalog.GetInt32(4272)] = new DevExpress.XtraBars.LinkPersistInfo(progressItem);
             statusBar.LinksPersistInfo.AddRange(statusBarLinks);
             statusBar.OptionsBar.AllowQuickCustomization = PermissionCatalog.GetInt32(4276) != 0;
             statusBar.OptionsBar.DisableClose = PermissionCatalog.GetInt32(4280) != 0;
@@ -346,17 +346,17 @@ namespace App.Reports
             // Width only applies when AutoSize neither sizes by content nor springs to fill.
             infoItem.Width = PermissionCatalog.GetInt32(4336);
             // 
-            // filterItem
+            // progressItem
             // 
-            filterItem.Alignment = (DevExpress.XtraBars.BarItemLinkAlignment)PermissionCatalog.GetInt32(4340);
-            filterItem.Caption = TextResources.GetString(10528);
-            // filterItem shows its value as a progress bar in the status bar, drawn by
+            progressItem.Alignment = (DevExpress.XtraBars.BarItemLinkAlignment)PermissionCatalog.GetInt32(4340);
+            progressItem.Caption = TextResources.GetString(10528);
+            // progressItem shows its value as a progress bar in the status bar, drawn by
             // progressRepository.
-            filterItem.Edit = progressRepository;
-            filterItem.EditWidth = PermissionCatalog.GetInt32(4344);
-            filterItem.Id = PermissionCatalog.GetInt32(4348);
-            filterItem.Name = TextResources.GetString(10563);
-            filterItem.PaintStyle = (DevExpress.XtraBars.BarItemPaintStyle)PermissionCatalog.GetInt32(4352);
+            progressItem.Edit = progressRepository;
+            progressItem.EditWidth = PermissionCatalog.GetInt32(4344);
+            progressItem.Id = PermissionCatalog.GetInt32(4348);
+            progressItem.Name = TextResources.GetString(10563);
+            progressItem.PaintStyle = (DevExpress.XtraBars.BarItemPaintStyle)PermissionCatalog.GetInt32(4352);
             // 
             // progressRepository
             // 
@@ -698,7 +698,7 @@ namespace App.Reports
             refreshButton.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5128), PermissionCatalog.GetInt32(5132));
             refreshButton.TabIndex = PermissionCatalog.GetInt32(5136);
             refreshButton.Text = TextResources.GetString(11911);
-            refreshButton.Click += new System.EventHandler(OnGridNavigate);
+            refreshButton.Click += new System.EventHandler(OnRefreshButtonClick);
             // 
             // searchButton
             // 
@@ -707,7 +707,7 @@ namespace App.Reports
             searchButton.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5148), PermissionCatalog.GetInt32(5152));
             searchButton.TabIndex = PermissionCatalog.GetInt32(5156);
             searchButton.Text = TextResources.GetString(11945);
-            searchButton.Click += new System.EventHandler(OnDetailToggle);
+            searchButton.Click += new System.EventHandler(OnSearchClick);
             // 
             // fromDateEdit
             // 
@@ -925,8 +925,8 @@ namespace App.Reports
             toolTipController.SetAllowHtmlText(trayMenu, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5648));
             System.Windows.Forms.ToolStripItem[] trayMenuItems = new System.Windows.Forms.ToolStripItem[PermissionCatalog.GetInt32(5652)];
             trayMenuItems[PermissionCatalog.GetInt32(5656)] = menuItem;
-            trayMenuItems[PermissionCatalog.GetInt32(5660)] = exitMenuItem;
-            trayMenuItems[PermissionCatalog.GetInt32(5664)] = reportMenuItem;
+            trayMenuItems[PermissionCatalog.GetInt32(5660)] = syncMenuItem;
+            trayMenuItems[PermissionCatalog.GetInt32(5664)] = quitMenuItem;
             trayMenu.Items.AddRange(trayMenuItems);
             trayMenu.Name = TextResources.GetString(12292);
             trayMenu.ShowImageMargin = PermissionCatalog.GetInt32(5668) != 0;
@@ -939,37 +939,37 @@ namespace App.Reports
             menuItem.Text = TextResources.GetString(12324);
             menuItem.Click += new System.EventHandler(OnMaximizeRequested);
             // 
-            // exitMenuItem
+            // syncMenuItem
             // 
-            exitMenuItem.Name = TextResources.GetString(12337);
-            exitMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5688), PermissionCatalog.GetInt32(5692));
-            // Same text id as the caption of exportButton.
-            exitMenuItem.Text = TextResources.GetString(9906);
-            exitMenuItem.Click += new System.EventHandler(OnRefreshRequested);
+            syncMenuItem.Name = TextResources.GetString(12337);
+            syncMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5688), PermissionCatalog.GetInt32(5692));
+            // Same text id as the caption of syncButton.
+            syncMenuItem.Text = TextResources.GetString(9906);
+            syncMenuItem.Click += new System.EventHandler(OnSyncRequested);
             // 
-            // reportMenuItem
+            // quitMenuItem
             // 
-            reportMenuItem.Name = TextResources.GetString(12360);
-            reportMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5696), PermissionCatalog.GetInt32(5700));
+            quitMenuItem.Name = TextResources.GetString(12360);
+            quitMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5696), PermissionCatalog.GetInt32(5700));
             // Same text id as the caption of closeButton.
-            reportMenuItem.Text = TextResources.GetString(4348);
-            reportMenuItem.Click += new System.EventHandler(OnFormClosed);
+            quitMenuItem.Text = TextResources.GetString(4348);
+            quitMenuItem.Click += new System.EventHandler(OnExitRequested);
             // 
             // gridContextMenu
             // 
             toolTipController.SetAllowHtmlText(gridContextMenu, (DevExpress.Utils.DefaultBoolean)PermissionCatalog.GetInt32(5704));
             System.Windows.Forms.ToolStripItem[] gridContextMenuItems = new System.Windows.Forms.ToolStripItem[PermissionCatalog.GetInt32(5708)];
-            gridContextMenuItems[PermissionCatalog.GetInt32(5712)] = gridMenuItem;
+            gridContextMenuItems[PermissionCatalog.GetInt32(5712)] = deleteMenuItem;
             gridContextMenu.Items.AddRange(gridContextMenuItems);
             gridContextMenu.Name = TextResources.GetString(12377);
             gridContextMenu.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5716), PermissionCatalog.GetInt32(5720));
             // 
-            // gridMenuItem
+            // deleteMenuItem
             // 
-            gridMenuItem.Name = TextResources.GetString(12400);
-            gridMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5724), PermissionCatalog.GetInt32(5728));
-            gridMenuItem.Text = TextResources.GetString(12429);
-            gridMenuItem.Click += new System.EventHandler(OpenSelectedRecord);
+            deleteMenuItem.Name = TextResources.GetString(12400);
+            deleteMenuItem.Size = new System.Drawing.Size(PermissionCatalog.GetInt32(5724), PermissionCatalog.GetInt32(5728));
+            deleteMenuItem.Text = TextResources.GetString(12429);
+            deleteMenuItem.Click += new System.EventHandler(DeleteFocusedRecordClick);
             // 
             // mainPanel
             // 
@@ -1023,7 +1023,7 @@ namespace App.Reports
             Shown += new System.EventHandler(HandleFormShown);
             // Resize is also raised when the window is minimized or restored, not only on drag
             // resizing.
-            Resize += new System.EventHandler(OnToggleCheckedState);
+            Resize += new System.EventHandler(OnFormResize);
             ((System.ComponentModel.ISupportInitialize)(this.validationProvider)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.linkRepository)).EndInit();

@@ -20,11 +20,11 @@ namespace App.Reports
         private Func<PropertyInfo, bool> numuneFilter, raporFilter;
         private Func<PropertyInfo, string> numuneNameSelector, raporNameSelector;
 
-        private void OnMasterFocusedRowChanged(object sender, FocusedRowChangedEventArgs args)
+        private void OnMasterFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
             // Row handles below the catalog threshold clear the detail grid and load nothing, so
             // no report from an earlier row stays on screen.
-            if (args.FocusedRowHandle < PermissionCatalog.GetInt(3292))
+            if (e.FocusedRowHandle < PermissionCatalog.GetInt(3292))
             {
                 gridControl2.DataSource = EmptyValueHolder.Value;
                 gridView2.Columns.Clear();
@@ -34,38 +34,38 @@ namespace App.Reports
                 return;
             }
             // Stopping first restarts the countdown on every focus change, so moving quickly
-            // through rows loads only the last one.
-            refreshTimer.Stop();
-            // With no mouse button held (keyboard navigation), loading is left to the timer. A
-            // mouse-driven change falls through and loads at once.
+            // through rows locks only the last one.
+            lockTimer.Stop();
+            // With no mouse button held (keyboard navigation), the lock is left to the timer,
+            // which loads nothing. A mouse-driven change falls through, locks and loads at once.
             if (Control.MouseButtons == MouseButtons.None)
             {
-                if (!refreshTimer.Enabled)
+                if (!lockTimer.Enabled)
                 {
                     // The timer is re-enabled only when the catalog flag allows it. An already
                     // enabled timer keeps its setting.
-                    refreshTimer.Enabled = PermissionCatalog.GetInt(3296) != 0;
+                    lockTimer.Enabled = PermissionCatalog.GetInt(3296) != 0;
                 }
-                refreshTimer.Start();
+                lockTimer.Start();
                 return;
             }
-            DeleteSelectedRecord();
+            LockFocusedRecord();
             if (SelectedItem != null)
             {
                 // The detail layout is saved only when both the new and the previous row handles
                 // reach the threshold, so leaving a cleared grid saves nothing.
-                if (args.FocusedRowHandle >= PermissionCatalog.GetInt(3300))
+                if (e.FocusedRowHandle >= PermissionCatalog.GetInt(3300))
                 {
-                    if (args.PrevFocusedRowHandle >= PermissionCatalog.GetInt(3304))
+                    if (e.PrevFocusedRowHandle >= PermissionCatalog.GetInt(3304))
                     {
-                        RefreshDetail(SelectedItem.Id);
+                        SaveDetailGridLayout(SelectedItem.Id);
                     }
                 }
             }
             LoadReport();
         }
 
-        private void RefreshDetail(int menuId)
+        private void SaveDetailGridLayout(int menuId)
         {
             // The layout is saved only once the detail grid control has a window handle.
             if (gridControl2.IsHandleCreated)
@@ -74,7 +74,7 @@ namespace App.Reports
             }
         }
 
-        private bool CanShowDetail(int menuId)
+        private bool RestoreDetailGridLayout(int menuId)
         {
             // A false result means no stored layout was applied. The caller then best-fits the
             // columns instead.
@@ -108,14 +108,14 @@ namespace App.Reports
                     if (rapor == null)
                         break;
                     var raporCesit = (EnumsCesit)rapor.Cesit;
-                    FillGrid(raporCesit, rapor.Kod, rapor.TesisId.GetValueOrDefault(), menuItem.Id);
+                    FillSampleGrid(raporCesit, rapor.Kod, rapor.TesisId.GetValueOrDefault(), menuItem.Id);
                     break;
                 case 2:
                     var numuneno = gridView.GetFocusedRow() as Numuneno;
                     if (numuneno == null)
                         break;
                     var numunenoCesit = (EnumsCesit)numuneno.Cesit;
-                    FillGrid(numunenoCesit, numuneno.Kod, numuneno.TesisId.GetValueOrDefault(), menuItem.Id);
+                    FillSampleGrid(numunenoCesit, numuneno.Kod, numuneno.TesisId.GetValueOrDefault(), menuItem.Id);
                     break;
                 case 3:
                     var yapi = gridView.GetFocusedRow() as Yapi;
@@ -131,7 +131,7 @@ namespace App.Reports
                         // loads.
                         if (numuneFilter == null)
                         {
-                            numuneFilter = new Func<PropertyInfo, bool>(IsStringProperty);
+                            numuneFilter = new Func<PropertyInfo, bool>(IsSampleNumberColumn);
                         }
                         if (numuneNameSelector == null)
                         {
@@ -146,7 +146,7 @@ namespace App.Reports
                         List<PropertyInfo> raporProperties = ReflectionHelper.GetPropertyList(typeof(Rapor));
                         if (raporFilter == null)
                         {
-                            raporFilter = new Func<PropertyInfo, bool>(IsDecimalProperty);
+                            raporFilter = new Func<PropertyInfo, bool>(IsReportColumn);
                         }
                         if (raporNameSelector == null)
                         {
@@ -183,7 +183,7 @@ namespace App.Reports
                         gridControl2.DataMember = TextResources.GetString(7221);
                         gridControl2.DataSource = dataSet;
                         // The layout is restored once the binding has made the view's columns.
-                        if (!CanShowDetail(menuItem.Id))
+                        if (!RestoreDetailGridLayout(menuItem.Id))
                         {
                             gridView2.BestFitColumns();
                         }

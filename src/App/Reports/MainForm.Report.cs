@@ -16,10 +16,10 @@ namespace App.Reports
         /// the catch can log it; any local a failure happens before is logged still at its default
         /// value.
         /// </summary>
-        private void RefreshReport(bool showSplash)
+        private void RefreshReport(bool saveLayoutFirst)
         {
             Guid guid = default;
-            MenuItem currentKapi = default;
+            MenuItem parentItem = default;
             string period = default;
             List<Rapor> raporlar = default;
             List<Numuneno> numunenolars = default;
@@ -32,17 +32,17 @@ namespace App.Reports
             ColumnLanguageOptions yapiFilter = default, yapiDetailFilter = default;
             try
             {
-                ParentMenuItemMatcher closure = new ParentMenuItemMatcher();
-                closure.Target = this.SelectedItem;
-                if (closure.Target == null)
+                ParentMenuItemMatcher parentMatcher = new ParentMenuItemMatcher();
+                parentMatcher.Target = this.SelectedItem;
+                if (parentMatcher.Target == null)
                 {
                     return;
                 }
-                // showSplash only decides whether the grid state is refreshed first. The wait form
-                // below opens either way.
-                if (showSplash)
+                // saveLayoutFirst only decides whether the grid layout is saved first. The wait
+                // form below opens either way.
+                if (saveLayoutFirst)
                 {
-                    this.RefreshGridState(MenuItemIdReader.Invoke(closure.Target));
+                    this.SaveReportGridLayout(MenuItemIdReader.Invoke(parentMatcher.Target));
                 }
                 // GridDataBinder is the same call that hands the loaded list to the grid at the end of
                 // each branch. Here it is first given EmptyValueHolder.Value, before the view is reset.
@@ -50,28 +50,28 @@ namespace App.Reports
                 GridCollectionClearer.Invoke(GridColumnsReader.Invoke(this.gridView));
                 GridCollectionClearer.Invoke(FormatConditionsReader.Invoke(this.gridView));
                 GridSortingClearer.Invoke(this.gridView);
-                int? kindValue = MenuItemParentIdReader.Invoke(closure.Target);
+                int? kindValue = MenuItemParentIdReader.Invoke(parentMatcher.Target);
                 // When this check fails, the method returns before the wait form opens, so there
                 // is no wait form to close on this path.
                 if (!NullableIntHasValueChecker.Call(ref kindValue))
                 {
                     ControlVisibleSetter.Invoke(this.gridControl, PermissionCatalog.GetInt(3152) != 0);
-                    ControlVisibleSetter.Invoke(this.barManager2, PermissionCatalog.GetInt(3156) != 0);
+                    ControlVisibleSetter.Invoke(this.salesChart, PermissionCatalog.GetInt(3156) != 0);
                     // The bar text is the empty string when the target's Kind equals the catalog
                     // value.
-                    SalesChartCustomerNameSetter.Invoke(this.barManager2, (int)closure.Target.Kind != PermissionCatalog.GetInt(3160) ? MenuItemCaptionReader.Invoke(closure.Target) : "");
-                    this.barManager2.IsActive = PermissionCatalog.GetInt(3164) != 0;
+                    SalesChartCustomerNameSetter.Invoke(this.salesChart, (int)parentMatcher.Target.Kind != PermissionCatalog.GetInt(3160) ? MenuItemCaptionReader.Invoke(parentMatcher.Target) : "");
+                    this.salesChart.IsActive = PermissionCatalog.GetInt(3164) != 0;
                     return;
                 }
-                ControlVisibleSetter.Invoke(this.barManager2, PermissionCatalog.GetInt(3168) != 0);
+                ControlVisibleSetter.Invoke(this.salesChart, PermissionCatalog.GetInt(3168) != 0);
                 ControlVisibleSetter.Invoke(this.gridControl, PermissionCatalog.GetInt(3172) != 0);
                 ControlBringToFrontCaller.Invoke(this.gridControl);
                 ControlFocusCaller.Invoke(this.gridControl);
                 guid = base.ShowWaitForm(TextResources.GetString(1296));
                 // Single throws when no item or more than one item in this.items matches. The
-                // catch then logs the failure with currentKapi still at its default.
-                currentKapi = this.items.Single<MenuItem>(closure.Matches);
-                OptionKind kind = closure.Target.Kind;
+                // catch then logs the failure with parentItem still at its default.
+                parentItem = this.items.Single<MenuItem>(parentMatcher.Matches);
+                OptionKind kind = parentMatcher.Target.Kind;
                 // The branch is the item's Kind minus a catalog offset. If the offset is k, a Kind
                 // of k+2 loads sample numbers. Offsets 0, 4 and 5 load nothing but still close the
                 // wait form. Any other offset throws, and the catch closes the wait form, logs
@@ -79,11 +79,11 @@ namespace App.Reports
                 switch ((int)kind - PermissionCatalog.GetInt(3176))
                 {
                     case 1:
-                        // period stays empty unless currentKapi's Kind matches the catalog value.
+                        // period stays empty unless parentItem's Kind matches the catalog value.
                         period = "";
-                        if ((int)currentKapi.Kind == PermissionCatalog.GetInt(3180))
+                        if ((int)parentItem.Kind == PermissionCatalog.GetInt(3180))
                         {
-                            period = MenuItemCaptionReader.Invoke(currentKapi);
+                            period = MenuItemCaptionReader.Invoke(parentItem);
                         }
                         parameters = ReportFilterFactory.Call();
                         ReportFilterKindNameSetter.Invoke(parameters, period);
@@ -98,8 +98,8 @@ namespace App.Reports
                         ColumnLanguageSetter.Invoke(raporFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
                         GridHelper.SetColumns(raporView, raporType, raporFilter);
                         // A second filter is built and applied to the same gridView only when
-                        // HasGridRows returns false.
-                        if (!this.HasGridRows(MenuItemIdReader.Invoke(closure.Target)))
+                        // RestoreReportGridLayout returns false.
+                        if (!this.RestoreReportGridLayout(MenuItemIdReader.Invoke(parentMatcher.Target)))
                         {
                             GridView raporDetailView = this.gridView;
                             Type raporDetailType = TypeHandleConverter.Call(RaporTypeHandles.GetTypeHandle());
@@ -113,9 +113,9 @@ namespace App.Reports
 
                     case 2:
                         period = "";
-                        if ((int)currentKapi.Kind == PermissionCatalog.GetInt(3184))
+                        if ((int)parentItem.Kind == PermissionCatalog.GetInt(3184))
                         {
-                            period = MenuItemCaptionReader.Invoke(currentKapi);
+                            period = MenuItemCaptionReader.Invoke(parentItem);
                         }
                         no = SampleNumberFilterFactory.Call();
                         SampleNumberFilterTypeNameSetter.Invoke(no, period);
@@ -127,7 +127,7 @@ namespace App.Reports
                         numunenoFilter = new ColumnLanguageOptions();
                         ColumnLanguageSetter.Invoke(numunenoFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
                         GridHelper.SetColumns(numunenoView, numunenoType, numunenoFilter);
-                        if (!this.HasGridRows(MenuItemIdReader.Invoke(closure.Target)))
+                        if (!this.RestoreReportGridLayout(MenuItemIdReader.Invoke(parentMatcher.Target)))
                         {
                             GridView numunenoDetailView = this.gridView;
                             Type numunenoDetailType = TypeHandleConverter.Call(NumunenoTypeHandles.GetTypeHandle());
@@ -140,9 +140,9 @@ namespace App.Reports
 
                     case 3:
                         period = "";
-                        if ((int)currentKapi.Kind == PermissionCatalog.GetInt(3188))
+                        if ((int)parentItem.Kind == PermissionCatalog.GetInt(3188))
                         {
-                            period = MenuItemCaptionReader.Invoke(currentKapi);
+                            period = MenuItemCaptionReader.Invoke(parentItem);
                         }
                         yapi = StructureFilterFactory.Call();
                         StructureFilterStatusSetter.Invoke(yapi, period);
@@ -153,7 +153,7 @@ namespace App.Reports
                         yapiFilter = new ColumnLanguageOptions();
                         ColumnLanguageSetter.Invoke(yapiFilter, UiCultureNameReader.Invoke(CurrentSettingsReader.Call()));
                         GridHelper.SetColumns(yapiView, yapiType, yapiFilter);
-                        if (!this.HasGridRows(MenuItemIdReader.Invoke(closure.Target)))
+                        if (!this.RestoreReportGridLayout(MenuItemIdReader.Invoke(parentMatcher.Target)))
                         {
                             GridView yapiDetailView = this.gridView;
                             Type yapiDetailType = TypeHandleConverter.Call(YapiTypeHandles.GetTypeHandle());
@@ -181,9 +181,9 @@ namespace App.Reports
                 // distinct, or a later value would overwrite an earlier one in the log.
                 object[] paramsArray = ObjectArrayFactory.CreateArray(PermissionCatalog.GetInt(3196));
                 paramsArray[PermissionCatalog.GetInt(3200)] = this;
-                paramsArray[PermissionCatalog.GetInt(3204)] = showSplash;
+                paramsArray[PermissionCatalog.GetInt(3204)] = saveLayoutFirst;
                 paramsArray[PermissionCatalog.GetInt(3208)] = guid;
-                paramsArray[PermissionCatalog.GetInt(3212)] = currentKapi;
+                paramsArray[PermissionCatalog.GetInt(3212)] = parentItem;
                 paramsArray[PermissionCatalog.GetInt(3216)] = period;
                 paramsArray[PermissionCatalog.GetInt(3220)] = raporlar;
                 paramsArray[PermissionCatalog.GetInt(3224)] = numunenolars;
@@ -209,8 +209,8 @@ namespace App.Reports
         private void OnRowCustomDraw(object sender, RowObjectCustomDrawEventArgs e)
         {
             GridView view = default;
-            string str = default;
-            SizeF ef = default;
+            string text = default;
+            SizeF textSize = default;
             Point point = default;
             try
             {
@@ -220,33 +220,33 @@ namespace App.Reports
                 view = GridViewConverter.TryCast(sender);
                 if (view != null)
                 {
-                    str = TwoValueConcatenator.Call(TextResources.GetString(7169), GridRowCountFormatter.Invoke(view));
-                    ef = TextSizeMeasurer.Invoke(RowDrawGraphicsReader.Invoke(e), str, AppearanceFontReader.Invoke(RowDrawAppearanceReader.Invoke(e)));
+                    text = TwoValueConcatenator.Call(TextResources.GetString(7169), GridRowCountFormatter.Invoke(view));
+                    textSize = TextSizeMeasurer.Invoke(RowDrawGraphicsReader.Invoke(e), text, AppearanceFontReader.Invoke(RowDrawAppearanceReader.Invoke(e)));
                     Rectangle bounds = RowDrawBoundsReader.Invoke(e);
                     // The x position is the cell bounds' coordinate minus the measured text width
                     // and a catalog margin. For example, 100 minus a width of 18 and a margin of 4
                     // gives 78.
-                    int x = RectangleRightReader.Call(ref bounds) - (ObjectMapper.ToInt(SizeWidthReader.Call(ref ef)) + PermissionCatalog.GetInt(3268));
-                    Rectangle rectangle2 = RowDrawBoundsReader.Invoke(e);
+                    int x = RectangleRightReader.Call(ref bounds) - (ObjectMapper.ToInt(SizeWidthReader.Call(ref textSize)) + PermissionCatalog.GetInt(3268));
+                    Rectangle topBounds = RowDrawBoundsReader.Invoke(e);
                     // The y position is the cell bounds' other coordinate plus a separate catalog
                     // offset.
-                    PointCoordinatesSetter.Call(ref point, x, RectangleTopReader.Call(ref rectangle2) + PermissionCatalog.GetInt(3272));
-                    GraphicsTextDrawer.Invoke(RowDrawGraphicsReader.Invoke(e), str, AppearanceFontReader.Invoke(RowDrawAppearanceReader.Invoke(e)), BlackBrushReader.Call(), PointToPointFConverter.Call(point));
+                    PointCoordinatesSetter.Call(ref point, x, RectangleTopReader.Call(ref topBounds) + PermissionCatalog.GetInt(3272));
+                    GraphicsTextDrawer.Invoke(RowDrawGraphicsReader.Invoke(e), text, AppearanceFontReader.Invoke(RowDrawAppearanceReader.Invoke(e)), BlackBrushReader.Call(), PointToPointFConverter.Call(point));
                     RowDrawHandledSetter.Invoke(e, PermissionCatalog.GetInt(3276) != 0);
                 }
             }
             catch (Exception exception)
             {
-                ErrorLogger.Log(exception, this, sender, e, view, str, ef, point);
+                ErrorLogger.Log(exception, this, sender, e, view, text, textSize, point);
                 throw;
             }
         }
 
-        private void OnSaveItemClick(object sender, ItemClickEventArgs e)
+        private void OnSyncItemClick(object sender, ItemClickEventArgs e)
         {
             try
             {
-                this.SaveAllRows();
+                this.StartSyncJobs();
             }
             catch (Exception exception)
             {
@@ -259,7 +259,7 @@ namespace App.Reports
         /// Runs RunThrottledCheck on every entry in rows, but only when their count exceeds the
         /// catalog threshold. At or below it, nothing at all happens, not even the refresh.
         /// </summary>
-        private void SaveAllRows()
+        private void StartSyncJobs()
         {
             ConcreteReportImporter row = default;
             try
@@ -267,10 +267,10 @@ namespace App.Reports
                 if (ImporterListCountReader.Invoke(this.rows) > PermissionCatalog.GetInt(3280))
                 {
                     TrayIconSetter.Invoke(this.trayIcon, SyncTrayIconReader.Call());
-                    BarEditValueSetter.Invoke(this.filterItem, PermissionCatalog.GetInt(3284));
-                    // Grid state and detail are refreshed before any entry is checked.
-                    this.RefreshGridState(MenuItemIdReader.Invoke(this.SelectedItem));
-                    this.RefreshDetail(MenuItemIdReader.Invoke(this.SelectedItem));
+                    BarEditValueSetter.Invoke(this.progressItem, PermissionCatalog.GetInt(3284));
+                    // The layouts of both grids are saved before any entry is checked.
+                    this.SaveReportGridLayout(MenuItemIdReader.Invoke(this.SelectedItem));
+                    this.SaveDetailGridLayout(MenuItemIdReader.Invoke(this.SelectedItem));
                     if (!AutoTransferSettingReader.Invoke(CurrentSettingsReader.Call()))
                     {
                         // The two DockPanelShowCaller and ControlBringToFrontCaller calls on the detail panel run only when

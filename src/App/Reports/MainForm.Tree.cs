@@ -32,7 +32,7 @@ namespace App.Reports
                 gridRowHandle = gridView.FocusedRowHandle;
                 gridRowHandle2 = gridView2.FocusedRowHandle;
                 customers = CustomerFilterFactory.GetCustomers().ToList();
-                isAutoExpand = PermissionCatalog.GetInt(3084) != 0;
+                followFocusChanges = PermissionCatalog.GetInt(3084) != 0;
 
                 treeList.BeginUpdate();
                 items.Clear();
@@ -74,9 +74,9 @@ namespace App.Reports
                 treeList.EndUpdate();
                 treeList.Nodes[PermissionCatalog.GetInt(3108)].ExpandAll();
 
-                // isAutoExpand is read again after the rebuild, so the handler during binding
+                // followFocusChanges is read again after the rebuild, so the handler during binding
                 // follows the earlier value.
-                isAutoExpand = PermissionCatalog.GetInt(3112) != 0;
+                followFocusChanges = PermissionCatalog.GetInt(3112) != 0;
 
                 // Saved grid rows are restored only when the tree focus is moved back, so that
                 // each row handle is applied to the node it was saved against.
@@ -96,7 +96,7 @@ namespace App.Reports
             catch (Exception ex)
             {
                 // Logs the method's state and rethrows with the original stack.
-                ErrorLogger.Log(ex, this, (object)focusedNodeId, (object)gridRowHandle, (object)gridRowHandle2, customers, (object)nextId, (object)parentId, customerName, customerItem, rootItem);
+                ErrorLogger.Log(ex, this, focusedNodeId, gridRowHandle, gridRowHandle2, customers, nextId, parentId, customerName, customerItem, rootItem);
                 throw;
             }
         }
@@ -141,12 +141,12 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex, this, (object)nextId, (object)parentId, firstItem, secondItem, thirdItem);
+                ErrorLogger.Log(ex, this, nextId, parentId, firstItem, secondItem, thirdItem);
                 throw;
             }
         }
 
-        private void HandleNewItemClick(object sender, ItemClickEventArgs e)
+        private void OpenEditorClick(object sender, ItemClickEventArgs e)
         {
             EditorForm editorForm = null;
 
@@ -164,8 +164,8 @@ namespace App.Reports
         }
 
         /// <summary>
-        /// Handles focus changes only while isAutoExpand is set, so LoadTree controls whether a
-        /// rebuild's own focus changes trigger refreshes.
+        /// Handles focus changes only while followFocusChanges is set, so LoadTree controls
+        /// whether a rebuild's own focus changes trigger refreshes.
         /// </summary>
         private void OnFocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
         {
@@ -174,13 +174,13 @@ namespace App.Reports
 
             try
             {
-                if (!isAutoExpand)
+                if (!followFocusChanges)
                 {
                     return;
                 }
                 if (!IsHandleCreated)
                     return;
-                items.ForEach(SetFlag);
+                items.ForEach(SetMenuItemFocusedFlag);
                 // Flags are reset on every item before this check, so they are cleared even on the
                 // first focus, when nothing is refreshed.
                 if (e.OldNode == null)
@@ -192,8 +192,8 @@ namespace App.Reports
                     if (e.Node as TreeListAutoFilterNode == null)
                     {
                         itemId = ((MenuItem)treeList.GetDataRecordByNode(e.Node)).Id;
-                        RefreshGridState(itemId);
-                        RefreshDetail(itemId);
+                        SaveReportGridLayout(itemId);
+                        SaveDetailGridLayout(itemId);
                     }
                 }
 
@@ -208,7 +208,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex, this, sender, e, (object)itemId, currentItem);
+                ErrorLogger.Log(ex, this, sender, e, itemId, currentItem);
                 throw;
             }
         }
@@ -216,7 +216,7 @@ namespace App.Reports
         /// <summary>
         /// itemId is used only for the error log.
         /// </summary>
-        private void RefreshGridState(int itemId)
+        private void SaveReportGridLayout(int itemId)
         {
             try
             {
@@ -225,12 +225,12 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex, this, (object)itemId);
+                ErrorLogger.Log(ex, this, itemId);
                 throw;
             }
         }
 
-        private bool HasGridRows(int itemId)
+        private bool RestoreReportGridLayout(int itemId)
         {
             try
             {
@@ -238,7 +238,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex, this, (object)itemId);
+                ErrorLogger.Log(ex, this, itemId);
                 throw;
             }
         }

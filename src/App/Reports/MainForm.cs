@@ -43,8 +43,8 @@ namespace App.Reports {
         #region === INSTANCE DEGISKENS ===
 
         readonly BindingList<ConcreteReportImporter> rows = new BindingList<ConcreteReportImporter>();
-        readonly Timer alertTimer = new Timer();
-        readonly Timer refreshTimer = new Timer();
+        readonly Timer syncTimer = new Timer();
+        readonly Timer lockTimer = new Timer();
         readonly List<MenuItem> items = new List<MenuItem>();
         /// <summary>
         /// This field hides Control.Enabled, so it does not enable or disable the form's controls.
@@ -54,9 +54,9 @@ namespace App.Reports {
 
         string reportTitle;
 
-        readonly SalesChartForm barManager2;
+        readonly SalesChartForm salesChart;
 
-        bool isAutoExpand;
+        bool followFocusChanges;
         #endregion
 
         #region === CONTROLS ===
@@ -74,11 +74,11 @@ namespace App.Reports {
         DockPanel leftDockPanel;
         ControlContainer leftDockContainer;
         TreeListColumn treeColumn;
-        BarButtonItem newButton;
+        BarButtonItem editorFormButton;
         BarAndDockingController barController;
-        BarEditItem filterItem;
+        BarEditItem progressItem;
         RepositoryItemProgressBar progressRepository;
-        BarButtonItem exportButton;
+        BarButtonItem syncButton;
         DockPanel detailPanel;
         ControlContainer rightDockContainer;
         GridControl mainGrid;
@@ -104,8 +104,8 @@ namespace App.Reports {
         NotifyIcon trayIcon;
         ContextMenuStrip trayMenu;
         ToolStripMenuItem menuItem;
-        ToolStripMenuItem exitMenuItem;
-        ToolStripMenuItem reportMenuItem;
+        ToolStripMenuItem syncMenuItem;
+        ToolStripMenuItem quitMenuItem;
         GridColumn idColumn;
         TreeList treeList;
         SimpleButton refreshButton;
@@ -115,10 +115,10 @@ namespace App.Reports {
         BarStaticItem infoItem;
         BarButtonItem deleteButton;
         BarButtonItem toggleButton;
-        BarButtonItem printButton;
-        BarButtonItem previewButton;
+        BarButtonItem aboutButton;
+        BarButtonItem settingsButton;
         ContextMenuStrip gridContextMenu;
-        ToolStripMenuItem gridMenuItem;
+        ToolStripMenuItem deleteMenuItem;
         BarSubItem reportsSubItem;
         BarSubItem menuGroup;
         BarButtonItem closeButton;
@@ -202,17 +202,17 @@ namespace App.Reports {
             grafik.DataSource = gridControl.DataSource;
             grafik.DteSonTarih = endDateEdit;
             grafik.DteIlkTarih = fromDateEdit;
-            barManager2 = grafik;
-            mainPanel.Controls.Add(barManager2);
+            salesChart = grafik;
+            mainPanel.Controls.Add(salesChart);
 
             // The interval is the refresh setting multiplied by a catalog value; for example, 3 ×
             // 1000 gives 3000 ms. A WinForms Timer rejects an interval below 1, and the product
             // wraps silently if it overflows Int32.
-            refreshTimer.Interval = Convert.ToInt32(RefreshIntervalSettingReader.GetRefreshInterval()) * PermissionCatalog.GetValue(5904);
-            refreshTimer.Tick += OnRefreshTimerTick;
-            alertTimer.Interval = PermissionCatalog.GetValue(5908);
-            // Each tick of the alert timer saves all rows through OnRefreshTick.
-            alertTimer.Tick += OnRefreshTick;
+            lockTimer.Interval = Convert.ToInt32(RefreshIntervalSettingReader.GetRefreshInterval()) * PermissionCatalog.GetValue(5904);
+            lockTimer.Tick += OnLockTimerTick;
+            syncTimer.Interval = PermissionCatalog.GetValue(5908);
+            // Each tick of the sync timer starts every sync job through OnSyncTimerTick.
+            syncTimer.Tick += OnSyncTimerTick;
 
             // The window state and taskbar presence come from the catalog only on the first run;
             // later runs keep the designer's values.
@@ -270,9 +270,9 @@ namespace App.Reports {
             }
         }
 
-        void OnRefreshTick(object sender, EventArgs e) {
+        void OnSyncTimerTick(object sender, EventArgs e) {
             try {
-                SaveAllRows();
+                StartSyncJobs();
             } catch (Exception hata) {
                 ErrorLogger.ShowExceptionMessage(hata, this, sender, e);
                 throw;

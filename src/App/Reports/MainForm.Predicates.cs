@@ -29,7 +29,7 @@ namespace App.Reports
             }
         }
 
-        private static bool IsFlagEnabled(ConcreteReportImporter importer)
+        private static bool CompletedFlagMatches(ConcreteReportImporter importer)
         {
             try
             {
@@ -44,7 +44,7 @@ namespace App.Reports
             }
         }
 
-        private static bool GetFlag(ConcreteReportImporter importer)
+        private static bool IsImporterCompleted(ConcreteReportImporter importer)
         {
             try
             {
@@ -57,7 +57,7 @@ namespace App.Reports
             }
         }
 
-        private static bool IsSecondFlagEnabled(ConcreteReportImporter importer)
+        private static bool SuccessFlagMatchesForNote(ConcreteReportImporter importer)
         {
             try
             {
@@ -102,7 +102,7 @@ namespace App.Reports
             }
         }
 
-        private static bool IsSecondaryEnabled(ConcreteReportImporter importer)
+        private static bool SuccessFlagMatchesForDescription(ConcreteReportImporter importer)
         {
             try
             {
@@ -115,7 +115,7 @@ namespace App.Reports
             }
         }
 
-        private static string GetCodeText(ConcreteReportImporter importer)
+        private static string GetImporterDescription(ConcreteReportImporter importer)
         {
             try
             {
@@ -141,7 +141,7 @@ namespace App.Reports
             }
         }
 
-        private static void SetFlag(MenuItem item)
+        private static void SetMenuItemFocusedFlag(MenuItem item)
         {
             try
             {
@@ -154,11 +154,11 @@ namespace App.Reports
             }
         }
 
-        private static bool IsStringProperty(PropertyInfo property)
+        private static bool IsSampleNumberColumn(PropertyInfo property)
         {
             try
             {
-                // This check and IsDecimalProperty differ only in the catalog entry they compare
+                // This check and IsReportColumn differ only in the catalog entry they compare
                 // against. Their type test is identical.
                 return ((object)PropertyTypeReader.Inspect(property) == (object)RecordCollectionHolder.Items ? 1 : 0) == PermissionCatalog.GetInt(5888);
             }
@@ -182,7 +182,7 @@ namespace App.Reports
             }
         }
 
-        private static bool IsDecimalProperty(PropertyInfo property)
+        private static bool IsReportColumn(PropertyInfo property)
         {
             try
             {
@@ -230,7 +230,6 @@ namespace App.Reports
             try
             {
                 int key = ConcreteSampleGroupKeyReader.Call(group);
-                IGrouping<int, BetonNumune> samples = group;
                 // The selector is created once and cached in a static field, so later groups reuse
                 // the same delegate instead of allocating a new one each time.
                 if (ConcreteAverageSelector == null)
@@ -240,7 +239,7 @@ namespace App.Reports
                 // Enumerable.Average over decimals throws InvalidOperationException on an empty
                 // sequence. A GroupBy group always has at least one element. Example: samples 20,
                 // 25 and 30 average to 25.
-                return new ConcreteAverage<int, decimal>(key, samples.Average(ConcreteAverageSelector));
+                return new ConcreteAverage<int, decimal>(key, group.Average(ConcreteAverageSelector));
             }
             catch (Exception ex)
             {
@@ -274,12 +273,11 @@ namespace App.Reports
             try
             {
                 CoreKey<string, string> key = CoreSampleGroupKeyReader.Call(group);
-                IGrouping<CoreKey<string, string>, KarotNumune> samples = group;
                 if (CoreAverageSelector == null)
                 {
                     CoreAverageSelector = new Func<KarotNumune, decimal>(GetCoreDecimal);
                 }
-                return new CoreAverage<CoreKey<string, string>, decimal>(key, samples.Average(CoreAverageSelector));
+                return new CoreAverage<CoreKey<string, string>, decimal>(key, group.Average(CoreAverageSelector));
             }
             catch (Exception ex)
             {
