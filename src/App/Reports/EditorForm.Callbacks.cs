@@ -7,7 +7,7 @@ namespace App.Reports
     {
         // The user checks test the same user type against different catalog entries, so each check is a
         // separate equality test.
-        private static bool ClosesNewUserRow(Entity.Kullanici user)
+        private static bool CanReadUser(Entity.Kullanici user)
         {
             try
             {
@@ -35,7 +35,7 @@ namespace App.Reports
             }
         }
 
-        private static bool EnablesMainWindow(Entity.Kullanici user)
+        private static bool CanEditUser(Entity.Kullanici user)
         {
             try
             {

@@ -59,8 +59,8 @@ namespace App.Reports
 
 
                 // Set before users are saved: the main window stays enabled only if at least one
-                // user passes EnablesMainWindow, and an empty user list disables it.
-                MainForm.Instance.Enabled = users.Any(EnablesMainWindow);
+                // user passes CanEditUser, and an empty user list disables it.
+                MainForm.Instance.Enabled = users.Any(CanEditUser);
 
 
                 #region Kullanicilari Kaydet

@@ -84,7 +84,7 @@ namespace App.Reports
 
             BuildControls();
             removedUsers = new List<Kullanici>();
-            Kullanici rowClosingUser;
+            Kullanici defaultUser;
 
 
             var filter = new PrmKullanici();
@@ -96,11 +96,11 @@ namespace App.Reports
             // removals.
             users = new BindingList<Kullanici>(UserService.GetList(filter, TransactionHolder.Transaction));
 
-            // Null when the list is empty or no user passes ClosesNewUserRow.
-            rowClosingUser = users.FirstOrDefault(ClosesNewUserRow);
+            // Null when the list is empty or no user passes CanReadUser.
+            defaultUser = users.FirstOrDefault(CanReadUser);
             // The new-item row position depends on whether any such user exists: catalog 2240
             // if one does, otherwise 2236.
-            NewItemRowPositionSetter.Invoke(ViewOptionsAccessor.Invoke(userGridView), (NewItemRowPosition)(rowClosingUser != null ? PermissionCatalog.GetValue(2240) : PermissionCatalog.GetValue(2236)));
+            NewItemRowPositionSetter.Invoke(ViewOptionsAccessor.Invoke(userGridView), (NewItemRowPosition)(defaultUser != null ? PermissionCatalog.GetValue(2240) : PermissionCatalog.GetValue(2236)));
         }
 
         /// <summary>
