@@ -18,15 +18,14 @@ namespace App.Reports
             return value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture);
         }
 
+        /// <summary>The licence calls' names for ToText and ToInt32.</summary>
         internal static string Map(object value) { return ToText(value); }
 
         internal static int ToInt32(object value) { return (int)(ConvertTo(value, typeof(int), true) ?? 0); }
         internal static int ToInt(object value) { return ToInt32(value); }
-        internal static int ConvertToInt32(object value) { return ToInt32(value); }
         internal static int ToNumber(object value) { return ToInt32(value); }
 
         internal static decimal ToDecimal(object value) { return (decimal)(ConvertTo(value, typeof(decimal), true) ?? 0m); }
-        internal static decimal ConvertToDecimal(object value) { return ToDecimal(value); }
 
         internal static double ToDouble(object value) { return (double)(ConvertTo(value, typeof(double), true) ?? 0d); }
 
@@ -72,9 +71,6 @@ namespace App.Reports
             }
             return target;
         }
-
-        internal static T Map<T>(T target, object source, string[] excluded) { return CopyProperties(target, source, excluded); }
-        internal static T Clone<T>(T target, object source, string[] excluded) { return CopyProperties(target, source, excluded); }
 
         private static bool Convertible(object value, Type type)
         {

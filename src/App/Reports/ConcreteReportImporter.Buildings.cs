@@ -50,7 +50,7 @@ namespace App.Reports
                         if (ImporterCountReader.Invoke(this) == 0)
                         {
                             ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
-                            ImporterResultSetter.Invoke(this, ObjectMapper.ConvertToInt32((MarkerKind)PermissionCatalog.GetInt(7612)));
+                            ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((MarkerKind)PermissionCatalog.GetInt(7612)));
                             return;
                         }
 
@@ -147,7 +147,7 @@ namespace App.Reports
                             // Each server record is copied into a new Entity.Yapi and saved one at
                             // a time. A failure stops the loop, and the failing index and record
                             // are logged by the catch block.
-                            structure = ObjectMapper.Clone<Entity.Yapi>(StructureFactory.Invoke(), remoteStructure,
+                            structure = ObjectMapper.CopyProperties<Entity.Yapi>(StructureFactory.Invoke(), remoteStructure,
                                                                         StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7652)));
                             BuildingStore.Save(structure);
                             ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555),
@@ -155,9 +155,9 @@ namespace App.Reports
                             // The index is scaled by the catalog factor and divided by the total
                             // as a decimal before conversion, so the integer division does not
                             // drop the fraction.
-                            ImporterProgressSetter.Invoke(this, ObjectMapper.ConvertToInt32(DecimalDivider.Invoke(
+                            ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32(DecimalDivider.Invoke(
                                 DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(index), new decimal(PermissionCatalog.GetInt(7656))),
-                                ObjectMapper.ConvertToDecimal(ImporterCountReader.Invoke(this)))));
+                                ObjectMapper.ToDecimal(ImporterCountReader.Invoke(this)))));
                         }
 
                         // The last run time is written only when the count passes the catalog
@@ -195,7 +195,7 @@ namespace App.Reports
                 locals[PermissionCatalog.GetInt(7720)] = index;
                 locals[PermissionCatalog.GetInt(7724)] = remoteStructure;
                 locals[PermissionCatalog.GetInt(7728)] = structure;
-                ErrorLogger.LogLocals(ex, locals);
+                ErrorLogger.Log(ex, locals);
                 throw;
             }
         }
@@ -248,7 +248,7 @@ namespace App.Reports
             {
                 // fark is logged with the exception, so a failure during the time arithmetic shows
                 // the value computed so far.
-                ErrorLogger.LogInstance(ex, this, fark);
+                ErrorLogger.Log(ex, this, fark);
                 throw;
             }
         }
@@ -265,7 +265,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, report);
+                ErrorLogger.Log(ex, report);
                 throw;
             }
         }
@@ -278,7 +278,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, report);
+                ErrorLogger.Log(ex, report);
                 throw;
             }
         }
@@ -291,7 +291,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, sampleNumber);
+                ErrorLogger.Log(ex, sampleNumber);
                 throw;
             }
         }
@@ -305,7 +305,7 @@ namespace App.Reports
             catch (Exception ex)
             {
 
-                ErrorLogger.LogArgument(ex, sampleNumber);
+                ErrorLogger.Log(ex, sampleNumber);
                 throw;
             }
         }
@@ -319,7 +319,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, concrete);
+                ErrorLogger.Log(ex, concrete);
                 throw;
             }
         }
@@ -331,7 +331,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, concrete);
+                ErrorLogger.Log(ex, concrete);
                 throw;
             }
         }
@@ -341,13 +341,13 @@ namespace App.Reports
             try
             {
                 // Copies into a fresh entity from the factory. The string array of catalog length
-                // is passed to ObjectMapper.Clone with the source.
-                return ObjectMapper.Clone<Entity.BetonNumune>(ConcreteSampleFactory.Invoke(), sample,
+                // is passed to ObjectMapper.CopyProperties with the source.
+                return ObjectMapper.CopyProperties<Entity.BetonNumune>(ConcreteSampleFactory.Invoke(), sample,
                                                                 StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7764)));
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, sample);
+                ErrorLogger.Log(ex, sample);
                 throw;
             }
         }
@@ -360,7 +360,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, steel);
+                ErrorLogger.Log(ex, steel);
                 throw;
             }
         }
@@ -373,7 +373,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, steel);
+                ErrorLogger.Log(ex, steel);
                 throw;
             }
         }
@@ -383,12 +383,12 @@ namespace App.Reports
         {
             try
             {
-                return ObjectMapper.Clone<Entity.CelikNumune>(SteelSampleFactory.Invoke(), sample,
+                return ObjectMapper.CopyProperties<Entity.CelikNumune>(SteelSampleFactory.Invoke(), sample,
                                                               StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7768)));
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, sample);
+                ErrorLogger.Log(ex, sample);
                 throw;
             }
         }
@@ -401,7 +401,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, core);
+                ErrorLogger.Log(ex, core);
                 throw;
             }
         }
@@ -414,7 +414,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, core);
+                ErrorLogger.Log(ex, core);
                 throw;
             }
         }
@@ -423,12 +423,12 @@ namespace App.Reports
         {
             try
             {
-                return ObjectMapper.Clone<Entity.KarotNumune>(CoreSampleFactory.Invoke(), sample,
+                return ObjectMapper.CopyProperties<Entity.KarotNumune>(CoreSampleFactory.Invoke(), sample,
                                                               StringArrayFactory.CreateArray(PermissionCatalog.GetInt(7772)));
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogArgument(ex, sample);
+                ErrorLogger.Log(ex, sample);
                 throw;
             }
         }

@@ -96,7 +96,7 @@ namespace App.Reports
 				for (int position = PermissionCatalog.GetValue(7172); position < ImporterCountReader.Invoke(this); position += PermissionCatalog.GetValue(7184))
 				{
 					VelbeFenBeton source = ConcreteItemReader.Call(ConcreteResultListReader.Call(result), position);
-					Beton concrete = ObjectMapper.Map<Beton>(ConcreteFactory.Invoke(), source, new string[PermissionCatalog.GetValue(7176)]);
+					Beton concrete = ObjectMapper.CopyProperties<Beton>(ConcreteFactory.Invoke(), source, new string[PermissionCatalog.GetValue(7176)]);
 					IEnumerable<BetonNumune> samples = ConcreteSampleListReader.Call(source).Select(s => ConvertConcreteSample(s)).ToList();
 
 					// The record and its change entry are written under the same transaction.

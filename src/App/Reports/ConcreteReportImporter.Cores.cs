@@ -206,7 +206,7 @@ namespace App.Reports
                                 remoteCore = CoreItemReader.Call(CoreResultListReader.Call(result), coreIndex);
                                 // Each remote core is mapped onto a new Karot before its samples
                                 // are converted.
-                                core = ObjectMapper.Map<Karot>(CoreFactory.Invoke(), remoteCore, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7480)));
+                                core = ObjectMapper.CopyProperties<Karot>(CoreFactory.Invoke(), remoteCore, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7480)));
 
                                 List<VelbeFenKarotNumune> remoteCoreSamples = CoreSampleListReader.Call(remoteCore);
                                 if (coreSampleConverter == null)

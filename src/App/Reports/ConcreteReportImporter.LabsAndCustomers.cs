@@ -199,7 +199,7 @@ namespace App.Reports
                 values[PermissionCatalog.GetValue(6848)] = remotePendingLab;
                 values[PermissionCatalog.GetValue(6852)] = pendingLab;
                 values[PermissionCatalog.GetValue(6856)] = pendingLabParam;
-                ErrorLogger.LogValues(ex, values);
+                ErrorLogger.Log(ex, values);
                 throw;
             }
         }

@@ -59,7 +59,7 @@ namespace App.Reports
                         if (ImporterCountReader.Invoke(this) == 0)
                         {
                             ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
-                            ImporterResultSetter.Invoke(this, ObjectMapper.ConvertToInt32((MarkerKind)PermissionCatalog.GetValue(6872)));
+                            ImporterResultSetter.Invoke(this, ObjectMapper.ToInt32((MarkerKind)PermissionCatalog.GetValue(6872)));
                             return;
                         }
                         global::System.Collections.Generic.List<global::VelbeFen.WsVelbeFen.VelbeFenRapor> reports = ReportResultListReader.Apply(reportsResult);
@@ -144,13 +144,13 @@ namespace App.Reports
                         while (reportIndex < ImporterCountReader.Invoke(this))
                         {
                             serviceReport = ReportItemReader.Apply(ReportResultListReader.Apply(reportsResult), reportIndex);
-                            report = ObjectMapper.Map<global::Entity.Rapor>(ReportFactory.Invoke(), serviceReport, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6912)));
+                            report = ObjectMapper.CopyProperties<global::Entity.Rapor>(ReportFactory.Invoke(), serviceReport, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6912)));
                             ReportStore.Save(report);
                             ImporterStatusSetter.Invoke(this, StringFormatCaller.Invoke(TextResources.GetString(13555), ImporterCountReader.Invoke(this), reportIndex));
                             // Progress is computed in decimal as the index, scaled by a constant,
                             // divided by the report count, and then converted to an int. The loop
                             // only runs while the index is below the count.
-                            ImporterProgressSetter.Invoke(this, ObjectMapper.ConvertToInt32(DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(reportIndex), new decimal(PermissionCatalog.GetValue(6916))), ObjectMapper.ConvertToDecimal(ImporterCountReader.Invoke(this)))));
+                            ImporterProgressSetter.Invoke(this, ObjectMapper.ToInt32(DecimalDivider.Invoke(DecimalMultiplier.Invoke(IntToDecimalConverter.Invoke(reportIndex), new decimal(PermissionCatalog.GetValue(6916))), ObjectMapper.ToDecimal(ImporterCountReader.Invoke(this)))));
                             reportIndex += PermissionCatalog.GetValue(6920);
                         }
                         // The last import time moves forward only when the count is above this

@@ -143,7 +143,7 @@ namespace App.Reports
                         {
                             remoteSampleNumber = velbeFenGetirResult.Data[i];
 
-                            numuneno = ObjectMapper.Map<Entity.Numuneno>(new Entity.Numuneno(), remoteSampleNumber,
+                            numuneno = ObjectMapper.CopyProperties<Entity.Numuneno>(new Entity.Numuneno(), remoteSampleNumber,
                                 new string[PermissionCatalog.GetValue(7044)]);
 
                             SampleNumberStore.Save(numuneno);

@@ -176,7 +176,7 @@ namespace App.Reports
                             while (steelIndex < ImporterCountReader.Invoke(this))
                             {
                                 remoteSteel = SteelListItemReader.Call(SteelResultListReader.Call(steelResult), steelIndex);
-                                steel = ObjectMapper.Map<Celik>(SteelFactory.Invoke(), remoteSteel, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7328)));
+                                steel = ObjectMapper.CopyProperties<Celik>(SteelFactory.Invoke(), remoteSteel, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(7328)));
                                 List<WsVelbeFen.VelbeFenCelikNumune> remoteSamples = SteelSampleListReader.Call(remoteSteel);
                                 if (steelSampleConverter == null)
                                 {

@@ -170,7 +170,7 @@ namespace App.Reports
         {
             if (e.Error!=null)
             {
-                ErrorHandler.LogException(e.Error, null, ErrorTagsHolder.Lookup);
+                ErrorHandler.LogError(e.Error, null, ErrorTagsHolder.Lookup);
                 Basarili = false;
                 Aciklama = e.Error.Message;
             }

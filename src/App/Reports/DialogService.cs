@@ -12,11 +12,7 @@ namespace App.Reports
             return MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
         }
 
-        public static DialogResult ShowMessage(string text, string caption = "")
-        {
-            return Show(text, caption);
-        }
-
+        /// <summary>The licence check's name for Show.</summary>
         public static DialogResult MessageHandle(string text)
         {
             return Show(text);

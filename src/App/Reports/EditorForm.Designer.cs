@@ -661,7 +661,7 @@ namespace App.Reports
                 // The failure is logged with the form and the appearance object, then rethrown
                 // with a bare throw so the original stack trace is kept. The caller still sees the
                 // exception, and the form is left only partly built.
-                ErrorLogger.Report(ex, this, appearance);
+                ErrorLogger.Log(ex, this, appearance);
                 throw;
             }
         }

@@ -110,7 +110,7 @@ namespace App.Reports
                     catch (Exception backupError)
                     {
                         ex = backupError;
-                        ErrorHandler.Handle(ex, null, ErrorTagsHolder.Lookup);
+                        ErrorHandler.LogError(ex, null, ErrorTagsHolder.Lookup);
                         DialogService.ShowError(TextResources.Get(1341), "");
                     }
                 }

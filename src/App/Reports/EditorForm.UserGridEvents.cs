@@ -19,7 +19,7 @@ namespace App.Reports
             }
             // All users' details go out in one call after the loop. With no users, the text passed
             // is empty.
-            ErrorHandler.Execute(TextResources.Get(1985), builder.ToString());
+            ErrorHandler.LogInfo(TextResources.Get(1985), builder.ToString());
         }
 
         private void OnUserShowingEditor(object sender, CancelEventArgs e)

@@ -167,7 +167,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithState(ex, this, sender, args, skin, appearance);
+                ErrorLogger.Log(ex, this, sender, args, skin, appearance);
                 // A bare throw rethrows after logging and keeps the original stack trace.
                 throw;
             }
@@ -207,7 +207,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogHandler(ex, this, sender, args);
+                ErrorLogger.Log(ex, this, sender, args);
                 throw;
             }
         }
@@ -232,7 +232,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogHandler(ex, this, sender, args);
+                ErrorLogger.Log(ex, this, sender, args);
                 throw;
             }
         }

@@ -17,8 +17,6 @@ namespace App.Reports
             ErrorLogger.Write(string.Format("INFO {0}: {1}", key, ErrorLogger.Format(value)));
         }
 
-        public static void LogYaz(string key, object value) { LogInfo(key, value); }
-        public static void Execute(string key, object value) { LogInfo(key, value); }
 
         public static void LogError(Exception exception, string source, long? id, params string[] tags)
         {
@@ -26,11 +24,8 @@ namespace App.Reports
         }
 
         public static void LogError(Exception exception, long? id, params string[] tags) { LogError(exception, null, id, tags); }
+        /// <summary>The licence calls' name for LogError.</summary>
         public static void Handle(Exception exception, long? id, params string[] tags) { LogError(exception, null, id, tags); }
-        public static void Log(Exception exception, long? id, params string[] tags) { LogError(exception, null, id, tags); }
-        public static void LogException(Exception exception, long? id, params string[] tags) { LogError(exception, null, id, tags); }
-        public static void WriteToEventViewer(Exception exception, long? id, params string[] tags) { LogError(exception, null, id, tags); }
-        public static void Report(Exception exception, string source, long? id, params string[] details) { LogError(exception, source, id, details); }
 
         public static void Error(string message, long? id, params string[] tags)
         {

@@ -7,7 +7,7 @@ namespace App.Reports
 {
     /// <summary>
     /// The program's error log: each entry is written with its values to a log file beside the
-    /// program. The many names are the forms the callers use; all hand on to Log.
+    /// program. The licence calls use the second names below; all hand on to Log.
     /// </summary>
     internal static class ErrorLogger
     {
@@ -59,29 +59,12 @@ namespace App.Reports
             Write(entry.ToString());
         }
 
-        public static void LogArgument(Exception exception, params object[] values) { Log(exception, values); }
-        public static void LogDisposeError(Exception exception, params object[] values) { Log(exception, values); }
-        public static void LogEventError(Exception exception, params object[] values) { Log(exception, values); }
         public static void LogException(Exception exception, params object[] values) { Log(exception, values); }
-        public static void LogHandler(Exception exception, params object[] values) { Log(exception, values); }
-        public static void LogInitError(Exception exception, params object[] values) { Log(exception, values); }
-        public static void LogInstance(Exception exception, params object[] values) { Log(exception, values); }
-        public static void LogLocals(Exception exception, params object[] values) { Log(exception, values); }
-        public static void LogValues(Exception exception, params object[] values) { Log(exception, values); }
         public static void LogWithArgument(Exception exception, params object[] values) { Log(exception, values); }
         public static void LogWithTwoValues(Exception exception, params object[] values) { Log(exception, values); }
         public static void LogWithSixValues(Exception exception, params object[] values) { Log(exception, values); }
         public static void LogWithSevenValues(Exception exception, params object[] values) { Log(exception, values); }
         public static void LogWithEightValues(Exception exception, params object[] values) { Log(exception, values); }
-        public static void LogWithState(Exception exception, params object[] values) { Log(exception, values); }
-        public static void Report(Exception exception, params object[] values) { Log(exception, values); }
-        public static void ReportException(Exception exception, params object[] values) { Log(exception, values); }
-        public static void ReportWithArgument(Exception exception, params object[] values) { Log(exception, values); }
-        public static void ReportWithTwoArguments(Exception exception, params object[] values) { Log(exception, values); }
-        public static void ReportWithThreeArguments(Exception exception, params object[] values) { Log(exception, values); }
-        public static void ReportWithFiveArguments(Exception exception, params object[] values) { Log(exception, values); }
-        public static void ReportWithLocals(Exception exception, params object[] values) { Log(exception, values); }
         public static void ExceptionHandle(Exception exception, params object[] values) { Log(exception, values); }
-        public static void ShowExceptionMessage(Exception exception, params object[] values) { Log(exception, values); }
     }
 }

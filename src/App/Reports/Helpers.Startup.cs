@@ -287,7 +287,7 @@ namespace App.Reports {
     internal sealed class SettingsVersionReader {
 
         internal static int Execute(Ayar settings) {
-            return ObjectMapper.ToNumber(settings.Versiyon);
+            return ObjectMapper.ToInt32(settings.Versiyon);
         }
     }
 

@@ -238,7 +238,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ExceptionHandle(ex, this, sender, e, dialog);
+                ErrorLogger.Log(ex, this, sender, e, dialog);
                 throw;
             }
         }
@@ -255,7 +255,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ExceptionHandle(ex, this, sender, e, dialog);
+                ErrorLogger.Log(ex, this, sender, e, dialog);
                 throw;
             }
         }
@@ -292,7 +292,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ExceptionHandle(ex, this, sender, e, hit);
+                ErrorLogger.Log(ex, this, sender, e, hit);
                 throw;
             }
         }
@@ -305,7 +305,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ExceptionHandle(ex, this, sender, e);
+                ErrorLogger.Log(ex, this, sender, e);
                 throw;
             }
         }
@@ -378,7 +378,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ExceptionHandle(ex, this, sender, e, menuItem, dialogResult, rapor, numune, yapi);
+                ErrorLogger.Log(ex, this, sender, e, menuItem, dialogResult, rapor, numune, yapi);
                 throw;
             }
         }
@@ -402,7 +402,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ExceptionHandle(ex, this, disposing);
+                ErrorLogger.Log(ex, this, disposing);
                 throw;
             }
         }

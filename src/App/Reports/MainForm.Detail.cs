@@ -204,7 +204,7 @@ namespace App.Reports
                         // The building number goes into the details so the log shows which
                         // building failed.
                         details[PermissionCatalog.GetInt(3356)] = string.Concat(TextResources.GetString(7507), yapi.YapiNo);
-                        ErrorHandler.Report(exc, TextResources.GetString(7381), null, details);
+                        ErrorHandler.LogError(exc, TextResources.GetString(7381), null, details);
 
                         // The wait indicator is closed before the modal error dialog appears.
                         base.EndWait(operation, PermissionCatalog.GetInt(3360));

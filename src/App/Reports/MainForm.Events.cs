@@ -138,7 +138,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorHandler.WriteToEventViewer(ex, kurumId, ErrorTagsHolder.Lookup);
+                ErrorHandler.LogError(ex, kurumId, ErrorTagsHolder.Lookup);
             }
             ApplicationCloser.Invoke();
         }
@@ -261,15 +261,15 @@ namespace App.Reports
             {
                 if (linkNamesForm.LastException == null)
                 {
-                    DialogService.ShowMessage(string.Format(TextResources.Get(9079), Environment.NewLine), "");
+                    DialogService.Show(string.Format(TextResources.Get(9079), Environment.NewLine), "");
                 }
                 else
                 {
                     var exception = linkNamesForm.LastException;
                     // The error is logged without an institution id here, unlike on exit.
                     long? kurumId = null;
-                    ErrorHandler.WriteToEventViewer(exception, kurumId, ErrorTagsHolder.Lookup);
-                    DialogService.ShowMessage(string.Format(TextResources.Get(9363), Environment.NewLine), "");
+                    ErrorHandler.LogError(exception, kurumId, ErrorTagsHolder.Lookup);
+                    DialogService.Show(string.Format(TextResources.Get(9363), Environment.NewLine), "");
                 }
 
                 // The program exits only when the dialog was opened from the home page.

@@ -21,7 +21,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, user);
+                ErrorLogger.Log(ex, user);
                 // A bare throw rethrows with the original stack trace after logging. Every method
                 // here follows this report-then-rethrow pattern, passing its arguments to
                 // ErrorLogger.
@@ -39,7 +39,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, importer);
+                ErrorLogger.Log(ex, importer);
                 throw;
             }
         }
@@ -52,7 +52,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, importer);
+                ErrorLogger.Log(ex, importer);
                 throw;
             }
         }
@@ -65,7 +65,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, importer);
+                ErrorLogger.Log(ex, importer);
                 throw;
             }
         }
@@ -84,7 +84,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, importer);
+                ErrorLogger.Log(ex, importer);
                 throw;
             }
         }
@@ -97,7 +97,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, importer);
+                ErrorLogger.Log(ex, importer);
                 throw;
             }
         }
@@ -110,7 +110,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, importer);
+                ErrorLogger.Log(ex, importer);
                 throw;
             }
         }
@@ -123,7 +123,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, importer);
+                ErrorLogger.Log(ex, importer);
                 throw;
             }
         }
@@ -136,7 +136,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, customer);
+                ErrorLogger.Log(ex, customer);
                 throw;
             }
         }
@@ -149,7 +149,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, item);
+                ErrorLogger.Log(ex, item);
                 throw;
             }
         }
@@ -164,7 +164,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, property);
+                ErrorLogger.Log(ex, property);
                 throw;
             }
         }
@@ -177,7 +177,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, property);
+                ErrorLogger.Log(ex, property);
                 throw;
             }
         }
@@ -190,7 +190,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, property);
+                ErrorLogger.Log(ex, property);
                 throw;
             }
         }
@@ -206,7 +206,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, property);
+                ErrorLogger.Log(ex, property);
                 throw;
             }
         }
@@ -220,7 +220,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, sample);
+                ErrorLogger.Log(ex, sample);
                 throw;
             }
         }
@@ -243,7 +243,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, group);
+                ErrorLogger.Log(ex, group);
                 throw;
             }
         }
@@ -259,7 +259,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, sample);
+                ErrorLogger.Log(ex, sample);
                 throw;
             }
         }
@@ -281,7 +281,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, group);
+                ErrorLogger.Log(ex, group);
                 throw;
             }
         }
@@ -295,7 +295,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, sample);
+                ErrorLogger.Log(ex, sample);
                 throw;
             }
         }
@@ -309,7 +309,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, sample);
+                ErrorLogger.Log(ex, sample);
                 throw;
             }
         }
@@ -338,7 +338,7 @@ namespace App.Reports
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.Report(ex, this, item);
+                    ErrorLogger.Log(ex, this, item);
                     throw;
                 }
             }
@@ -360,7 +360,7 @@ namespace App.Reports
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.Report(ex, this, user);
+                    ErrorLogger.Log(ex, this, user);
                     throw;
                 }
             }
@@ -386,7 +386,7 @@ namespace App.Reports
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.Report(ex, this, sample);
+                    ErrorLogger.Log(ex, this, sample);
                     throw;
                 }
             }
@@ -407,7 +407,7 @@ namespace App.Reports
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.Report(ex, this, sample);
+                    ErrorLogger.Log(ex, this, sample);
                     throw;
                 }
             }
@@ -429,7 +429,7 @@ namespace App.Reports
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.Report(ex, this, sample);
+                    ErrorLogger.Log(ex, this, sample);
                     throw;
                 }
             }
@@ -449,7 +449,7 @@ namespace App.Reports
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.Report(ex, this, sample);
+                    ErrorLogger.Log(ex, this, sample);
                     throw;
                 }
             }

@@ -226,7 +226,7 @@ namespace App.Reports
                     // The x position is the cell bounds' coordinate minus the measured text width
                     // and a catalog margin. For example, 100 minus a width of 18 and a margin of 4
                     // gives 78.
-                    int x = RectangleRightReader.Call(ref bounds) - (ObjectMapper.ToInt(SizeWidthReader.Call(ref textSize)) + PermissionCatalog.GetInt(3268));
+                    int x = RectangleRightReader.Call(ref bounds) - (ObjectMapper.ToInt32(SizeWidthReader.Call(ref textSize)) + PermissionCatalog.GetInt(3268));
                     Rectangle topBounds = RowDrawBoundsReader.Invoke(e);
                     // The y position is the cell bounds' other coordinate plus a separate catalog
                     // offset.

@@ -102,7 +102,7 @@ namespace App.Reports
             {
                 // Conditions not yet built are still null when passed here. The bare throw keeps
                 // the original stack trace.
-                ErrorLogger.ReportException(Hata, this, condition1, condition2, condition3, condition4, condition5, condition6, condition7);
+                ErrorLogger.Log(Hata, this, condition1, condition2, condition3, condition4, condition5, condition6, condition7);
                 throw;
             }
         }
@@ -143,7 +143,7 @@ namespace App.Reports
             catch (Exception Hata)
             {
                 // At most one of rapor and numuneno is set; the other is null.
-                ErrorLogger.ReportException(Hata, this, rapor, numuneno);
+                ErrorLogger.Log(Hata, this, rapor, numuneno);
                 throw;
             }
         }

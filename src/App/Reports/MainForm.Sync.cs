@@ -99,7 +99,7 @@ namespace App.Reports
             {
                 // The locals are passed along for logging, and the exception is then rethrown
                 // unchanged.
-                ErrorLogger.Report(ex, this, users, user, result, kinds, kind, importer, serviceUser);
+                ErrorLogger.Log(ex, this, users, user, result, kinds, kind, importer, serviceUser);
                 throw;
             }
         }
@@ -113,7 +113,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, this);
+                ErrorLogger.Log(ex, this);
                 throw;
             }
         }
@@ -129,7 +129,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, this, sender, e);
+                ErrorLogger.Log(ex, this, sender, e);
                 throw;
             }
         }
@@ -219,7 +219,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, this, importer, progress, share, addNote, message, captionKind, prefix, description);
+                ErrorLogger.Log(ex, this, importer, progress, share, addNote, message, captionKind, prefix, description);
                 throw;
             }
         }
@@ -249,7 +249,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, this, message, isFailure, alert, tag);
+                ErrorLogger.Log(ex, this, message, isFailure, alert, tag);
                 throw;
             }
         }
@@ -284,12 +284,12 @@ namespace App.Reports
                     // reach the importer that raised ProgressChanged.
                     error = rowError;
                     kurumId = null;
-                    ErrorHandler.Log(error, kurumId, ErrorTagsHolder.Lookup);
+                    ErrorHandler.LogError(error, kurumId, ErrorTagsHolder.Lookup);
                 }
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, this, importer, index, error);
+                ErrorLogger.Log(ex, this, importer, index, error);
                 throw;
             }
         }
@@ -307,7 +307,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, this, index, rowHandle);
+                ErrorLogger.Log(ex, this, index, rowHandle);
                 throw;
             }
         }
@@ -326,7 +326,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, this, sender, e);
+                ErrorLogger.Log(ex, this, sender, e);
                 throw;
             }
         }
@@ -339,7 +339,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, this, sender, e);
+                ErrorLogger.Log(ex, this, sender, e);
                 throw;
             }
         }
@@ -353,7 +353,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, this, sender, e);
+                ErrorLogger.Log(ex, this, sender, e);
                 throw;
             }
         }
@@ -366,7 +366,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.Report(ex, this, sender, e);
+                ErrorLogger.Log(ex, this, sender, e);
                 throw;
             }
         }

@@ -33,7 +33,7 @@ namespace App.Reports {
                     // by any path is the one this getter returns from then on.
                     return instance = instance ?? new MainForm();
                 } catch (Exception hata) {
-                    ErrorLogger.ShowExceptionMessage(hata);
+                    ErrorLogger.Log(hata);
                     throw;
                 }
             }
@@ -132,7 +132,7 @@ namespace App.Reports {
                 try {
                     return base.Text;
                 } catch (Exception yakalanan) {
-                    ErrorLogger.ShowExceptionMessage(yakalanan, this);
+                    ErrorLogger.Log(yakalanan, this);
                     throw;
                 }
             }
@@ -140,7 +140,7 @@ namespace App.Reports {
                 try {
                     base.Text = value;
                 } catch (Exception yakalanan) {
-                    ErrorLogger.ShowExceptionMessage(yakalanan, this, value);
+                    ErrorLogger.Log(yakalanan, this, value);
                     throw;
                 }
             }
@@ -156,7 +156,7 @@ namespace App.Reports {
                     }
                     return null;
                 } catch (Exception hata) {
-                    ErrorLogger.ShowExceptionMessage(hata, this);
+                    ErrorLogger.Log(hata, this);
                     throw;
                 }
             }
@@ -167,7 +167,7 @@ namespace App.Reports {
                 try {
                     return reportTitle;
                 } catch (Exception hata) {
-                    ErrorLogger.ShowExceptionMessage(hata, this);
+                    ErrorLogger.Log(hata, this);
                     throw;
                 }
             }
@@ -180,7 +180,7 @@ namespace App.Reports {
                         ? BarItemVisibility.Never
                         : BarItemVisibility.Always;
                 } catch (Exception hata) {
-                    ErrorLogger.ShowExceptionMessage(hata, this, value);
+                    ErrorLogger.Log(hata, this, value);
                     throw;
                 }
             }
@@ -238,7 +238,7 @@ namespace App.Reports {
                     kullanici.Soyadi,
                     kullanici.Id));
             }
-            ErrorHandler.LogYaz(TextResources.GetString(1985), yetki.ToString());
+            ErrorHandler.LogInfo(TextResources.GetString(1985), yetki.ToString());
 
             // This static event holds a reference to the form for as long as the handler stays
             // subscribed.
@@ -265,7 +265,7 @@ namespace App.Reports {
                     ? BarItemVisibility.Never
                     : BarItemVisibility.Always;
             } catch (Exception hata) {
-                ErrorLogger.ShowExceptionMessage(hata, this);
+                ErrorLogger.Log(hata, this);
                 throw;
             }
         }
@@ -274,7 +274,7 @@ namespace App.Reports {
             try {
                 StartSyncJobs();
             } catch (Exception hata) {
-                ErrorLogger.ShowExceptionMessage(hata, this, sender, e);
+                ErrorLogger.Log(hata, this, sender, e);
                 throw;
             }
         }

@@ -60,7 +60,7 @@ namespace App.Reports
                 // The reply is logged with the exception, and the rethrow keeps the original stack
                 // trace. Inside the service wrappers this lands in their generic catch and becomes
                 // a failed result.
-                ErrorLogger.LogWithArgument(ex, reply);
+                ErrorLogger.Log(ex, reply);
                 throw;
             }
         }
@@ -147,7 +147,7 @@ namespace App.Reports
                     // The error id is reset to its default before each handling, so no id from an
                     // earlier failure is carried over.
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    ErrorHandler.LogError(error, errorId, ErrorTagsHolder.Lookup);
                     failed = UserResultFactory.Call();
                     // The message combines a fixed resource text with text taken from the
                     // exception.
@@ -170,7 +170,7 @@ namespace App.Reports
                 // Reached only for exceptions outside the inner handlers, such as client creation
                 // or the finally step. Every local is logged, so the log shows how far the call
                 // got.
-                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
+                ErrorLogger.Log(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -215,7 +215,7 @@ namespace App.Reports
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    ErrorHandler.LogError(error, errorId, ErrorTagsHolder.Lookup);
                     failed = LabResultFactory.Call();
                     // The failure text uses a different resource string from GetUserResult's.
                     ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
@@ -231,7 +231,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
+                ErrorLogger.Log(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -274,7 +274,7 @@ namespace App.Reports
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    ErrorHandler.LogError(error, errorId, ErrorTagsHolder.Lookup);
                     failed = CustomerResultFactory.Call();
                     ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
                     ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7824) != 0);
@@ -289,7 +289,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
+                ErrorLogger.Log(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -332,7 +332,7 @@ namespace App.Reports
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    ErrorHandler.LogError(error, errorId, ErrorTagsHolder.Lookup);
                     failed = StructureResultFactory.Call();
                     ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
                     ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7836) != 0);
@@ -347,7 +347,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
+                ErrorLogger.Log(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -389,7 +389,7 @@ namespace App.Reports
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    ErrorHandler.LogError(error, errorId, ErrorTagsHolder.Lookup);
                     failed = SampleNumberResultFactory.Call();
                     ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
                     ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7848) != 0);
@@ -404,7 +404,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
+                ErrorLogger.Log(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -447,7 +447,7 @@ namespace App.Reports
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    ErrorHandler.LogError(error, errorId, ErrorTagsHolder.Lookup);
                     failed = ConcreteResultFactory.Call();
                     ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14153), ExceptionMessageReader.Invoke(error)));
                     ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7860) != 0);
@@ -462,7 +462,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
+                ErrorLogger.Log(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -504,7 +504,7 @@ namespace App.Reports
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    ErrorHandler.LogError(error, errorId, ErrorTagsHolder.Lookup);
                     failed = SteelResultFactory.Call();
                     ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14153), ExceptionMessageReader.Invoke(error)));
                     ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7872) != 0);
@@ -519,7 +519,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
+                ErrorLogger.Log(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -561,7 +561,7 @@ namespace App.Reports
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    ErrorHandler.LogError(error, errorId, ErrorTagsHolder.Lookup);
                     failed = CoreSampleResultFactory.Call();
                     ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14153), ExceptionMessageReader.Invoke(error)));
                     ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7884) != 0);
@@ -576,7 +576,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
+                ErrorLogger.Log(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -618,7 +618,7 @@ namespace App.Reports
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    ErrorHandler.LogError(error, errorId, ErrorTagsHolder.Lookup);
                     failed = ReportResultFactory.Call();
                     ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
                     ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7896) != 0);
@@ -633,7 +633,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, user, client, rst, notFound, timedOut, error, failed);
+                ErrorLogger.Log(ex, user, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -950,7 +950,7 @@ namespace App.Reports
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    ErrorHandler.LogError(error, errorId, ErrorTagsHolder.Lookup);
                     failed = ServerTimeResultFactory.Call();
                     ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
                     ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7976) != 0);
@@ -970,7 +970,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSixValues(ex, client, rst, notFound, timedOut, error, failed);
+                ErrorLogger.Log(ex, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }
@@ -1057,7 +1057,7 @@ namespace App.Reports
                 {
                     error = ex;
                     NullableLongResetter.SetDefault(ref errorId);
-                    ErrorHandler.Handle(error, errorId, ErrorTagsHolder.Lookup);
+                    ErrorHandler.LogError(error, errorId, ErrorTagsHolder.Lookup);
                     failed = MessageResultFactory.Call();
                     ResultMessageSetter.Invoke(failed, TwoValueConcatenator.Call(TextResources.GetString(14122), ExceptionMessageReader.Invoke(error)));
                     ResultOkSetter.Invoke(failed, PermissionCatalog.GetValue(7988) != 0);
@@ -1072,7 +1072,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.LogWithSevenValues(ex, message, client, rst, notFound, timedOut, error, failed);
+                ErrorLogger.Log(ex, message, client, rst, notFound, timedOut, error, failed);
                 throw;
             }
         }

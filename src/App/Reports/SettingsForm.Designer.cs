@@ -100,7 +100,7 @@ namespace App.Reports {
                 this.ResumeLayout(PermissionCatalog.GetInt32(6120) != 0);
             }
             catch (Exception ex) {
-                ErrorLogger.LogInitError(ex, this);
+                ErrorLogger.Log(ex, this);
                 throw;
             }
         }

@@ -17,7 +17,7 @@ namespace App.Reports {
                 ControlLocalizer.SetValidationRule(validationProvider, TextResources.GetString(4406), txtUserName);
             }
             catch (Exception ex) {
-                ErrorLogger.LogEventError(ex, this, sender, e);
+                ErrorLogger.Log(ex, this, sender, e);
                 throw;
             }
         }
@@ -27,7 +27,7 @@ namespace App.Reports {
                 validationProvider.Validate();
             }
             catch (Exception ex) {
-                ErrorLogger.LogEventError(ex, this, sender, e);
+                ErrorLogger.Log(ex, this, sender, e);
                 throw;
             }
         }
@@ -43,7 +43,7 @@ namespace App.Reports {
                 base.Dispose(disposing);
             }
             catch (Exception ex) {
-                ErrorLogger.LogDisposeError(ex, this, disposing);
+                ErrorLogger.Log(ex, this, disposing);
                 throw;
             }
         }

@@ -31,7 +31,7 @@ namespace App.Reports
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.Report(ex);
+                    ErrorLogger.Log(ex);
                     throw;
                 }
             }
@@ -43,7 +43,7 @@ namespace App.Reports
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.ReportWithArgument(ex, value);
+                    ErrorLogger.Log(ex, value);
                     throw;
                 }
             }
@@ -203,7 +203,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ReportWithFiveArguments(ex, args, handle, splash, splashId, editor);
+                ErrorLogger.Log(ex, args, handle, splash, splashId, editor);
                 throw;
             }
         }
@@ -230,7 +230,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ReportWithArgument(ex, settings);
+                ErrorLogger.Log(ex, settings);
                 throw;
             }
         }
@@ -270,7 +270,7 @@ namespace App.Reports
                 versionText = ObjectTextConverter.Execute(RowItemReader.Execute(DataRowAtIndexReader.Execute(TableRowsReader.Execute(table), PermissionCatalog.GetValue(8092)), PermissionCatalog.GetValue(8096)));
                 // This converts the same way MaxRecordCount is derived from the product version,
                 // so both numbers compare on the same scale in the filter below.
-                currentVersion = ObjectMapper.ToNumber(TextReplacer.Execute(versionText, TextResources.GetString(15170), ""));
+                currentVersion = ObjectMapper.ToInt32(TextReplacer.Execute(versionText, TextResources.GetString(15170), ""));
                 ErrorHandler.LogInfo(TextResources.GetString(15416), versionText);
                 waitId = waitForm.ShowWaitForm(TextResources.GetString(15563));
                 waitForm.SetWaitCaption(TextResources.GetString(15614));
@@ -288,7 +288,7 @@ namespace App.Reports
                     // Files are ordered by the version number in their names (the field read
                     // below), so "9" runs ahead of "10". Lines are collected in this order and run
                     // as one batch.
-                    scriptFiles = foundFiles.OrderBy(file => ObjectMapper.ToNumber(TextSplitter.Execute(GetFileName(file), new[] { (char)PermissionCatalog.GetValue(8112) })[PermissionCatalog.GetValue(8116)]))
+                    scriptFiles = foundFiles.OrderBy(file => ObjectMapper.ToInt32(TextSplitter.Execute(GetFileName(file), new[] { (char)PermissionCatalog.GetValue(8112) })[PermissionCatalog.GetValue(8116)]))
                         .ThenBy(GetFileName).ToArray();
                     scriptLines = StringListFactory.Invoke();
 
@@ -300,8 +300,8 @@ namespace App.Reports
                         separators[PermissionCatalog.GetValue(8108)] = (char)PermissionCatalog.GetValue(8112);
                         // The script version is one field of the file name split on a single
                         // separator character, so every file in the folder needs that field to
-                        // hold something ObjectMapper.ToNumber accepts.
-                        scriptVersion = ObjectMapper.ToNumber(TextSplitter.Execute(fileName, separators)[PermissionCatalog.GetValue(8116)]);
+                        // hold something ObjectMapper.ToInt32 accepts.
+                        scriptVersion = ObjectMapper.ToInt32(TextSplitter.Execute(fileName, separators)[PermissionCatalog.GetValue(8116)]);
 
                         // Only scripts newer than the database and no newer than MaxRecordCount
                         // are read. With the database at 5 and MaxRecordCount at 8, scripts 6, 7
@@ -341,7 +341,7 @@ namespace App.Reports
                             if (!ScriptExecutor.ExecuteScripts(scriptLines))
                             {
                                 waitForm.CloseWaitForm(waitId, PermissionCatalog.GetValue(8136));
-                                DialogService.ShowMessage(TextResources.GetString(15760));
+                                DialogService.Show(TextResources.GetString(15760));
                                 return PermissionCatalog.GetValue(8140) != 0;
                             }
                             DirectoryDeleter.Execute(scriptDirectory, PermissionCatalog.GetValue(8144) != 0);
@@ -351,7 +351,7 @@ namespace App.Reports
                             error = ex;
                             NullableLongResetter.SetDefault(ref logId);
                             ErrorHandler.LogError(error, logId, ErrorTagsHolder.Lookup);
-                            DialogService.ShowMessage(TextResources.GetString(15760));
+                            DialogService.Show(TextResources.GetString(15760));
                             return PermissionCatalog.GetValue(8148) != 0;
                         }
                     }
@@ -383,7 +383,7 @@ namespace App.Reports
                 locals[PermissionCatalog.GetValue(8208)] = scriptVersion;
                 locals[PermissionCatalog.GetValue(8212)] = reader;
                 locals[PermissionCatalog.GetValue(8216)] = error;
-                ErrorLogger.ReportWithLocals(ex, locals);
+                ErrorLogger.Log(ex, locals);
                 throw;
             }
         }
@@ -424,7 +424,7 @@ namespace App.Reports
             catch (Exception ex)
             {
                 // A failure inside this handler is reported and rethrown, so it is never hidden.
-                ErrorLogger.ReportWithThreeArguments(ex, sender, e, exception);
+                ErrorLogger.Log(ex, sender, e, exception);
                 throw;
             }
         }
@@ -446,7 +446,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ReportWithTwoArguments(ex, sender, e);
+                ErrorLogger.Log(ex, sender, e);
                 throw;
             }
         }
@@ -600,7 +600,7 @@ namespace App.Reports
                 locals[PermissionCatalog.GetValue(8356)] = isAllowed;
                 locals[PermissionCatalog.GetValue(8360)] = alternateName;
                 locals[PermissionCatalog.GetValue(8368)] = error;
-                ErrorLogger.ReportWithLocals(ex, locals);
+                ErrorLogger.Log(ex, locals);
                 throw;
             }
         }
@@ -617,7 +617,7 @@ namespace App.Reports
             }
             catch (Exception ex)
             {
-                ErrorLogger.ReportWithArgument(ex, file);
+                ErrorLogger.Log(ex, file);
                 throw;
             }
         }

@@ -159,13 +159,13 @@ namespace VelbeFen.WsVelbeFen {
         /// visible cast. The two directions pass different catalog entries to the mapper.
         /// </summary>
         public static implicit operator Entity.Kullanici(VelbeFenKullanici item) {
-            return ObjectMapper.Map<Entity.Kullanici>(LocalUserFactory.Invoke(), item, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6684)));
+            return ObjectMapper.CopyProperties<Entity.Kullanici>(LocalUserFactory.Invoke(), item, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6684)));
         }
         
         public static implicit operator VelbeFenKullanici(Entity.Kullanici item) {
             // A new VelbeFenKullanici comes out of the mapper, so property-changed subscribers
             // on an earlier instance see none of these values.
-            return ObjectMapper.Map<VelbeFenKullanici>(ServiceUserFactory.Invoke(), item, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6688)));
+            return ObjectMapper.CopyProperties<VelbeFenKullanici>(ServiceUserFactory.Invoke(), item, StringArrayFactory.CreateArray(PermissionCatalog.GetValue(6688)));
         }
     }
 }
