@@ -12,7 +12,7 @@ namespace VelbeFen.Tests
 {
     /// <summary>
     /// The sync jobs as the main window runs them: an importer per job and signed-in user, started
-    /// by RunThrottledCheck and awaited through completed, against the service stand-in.
+    /// by StartUnlessThrottled and awaited through completed, against the service stand-in.
     /// </summary>
     public class ImporterTests : IClassFixture<ImporterTests.Remote>
     {
@@ -96,7 +96,7 @@ namespace VelbeFen.Tests
             using (var done = new ManualResetEventSlim())
             {
                 importer.completed += sender => done.Set();
-                importer.RunThrottledCheck();
+                importer.StartUnlessThrottled();
                 Assert.True(done.Wait(TimeSpan.FromMinutes(2)), "completed was not raised");
             }
             return importer;

@@ -57,7 +57,7 @@ namespace VelbeFen.Tests
                 // branch with its own headings only while no user may edit.
                 Assert.Equal(new[] { OptionKind.Rapor, OptionKind.Numuneno, OptionKind.Yapi }, items.Where(i => i.UstMenuId == items[0].Id).Select(i => i.Kind).ToArray());
                 MenuItem customer = items.SingleOrDefault(i => i.Caption == window.CustomerName);
-                Assert.Equal(!window.Form.Enabled, customer != null);
+                Assert.Equal(!window.Form.LocalUserCanEdit, customer != null);
                 if (customer != null)
                     Assert.Equal(3, items.Count(i => i.UstMenuId == customer.Id));
                 Assert.Equal(items.Count, Enumerable.Range(0, items.Count).Count(id => tree.FindNodeByID(id) != null));

@@ -11,16 +11,16 @@ namespace App.Reports
     }
 
     /// <summary>The sales chart's periods, in the order of its period combo's items.</summary>
-    internal enum StatusKind
+    internal enum ChartPeriod
     {
-        Unset = 0,
-        Queued = 1,
-        Running = 2,
-        Paused = 3,
-        Waiting = 4,
-        Done = 5,
-        Failed = 6,
-        Cancelled = 7
+        Daily = 0,
+        MonthlyTotals = 1,
+        DailyGrouped = 2,
+        YearlyByMonth = 3,
+        DailyNet = 4,
+        MonthlyNet = 5,
+        Yearly = 6,
+        MonthOfYear = 7
     }
 
     /// <summary>Column names of the sales chart's query results.</summary>

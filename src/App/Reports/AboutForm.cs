@@ -67,10 +67,10 @@ namespace App.Reports
 		{
 			try
 			{
-				ControlLocalizer.SetValidationRule( validationProvider, "Firma Ad\u0131", txtFirmaAdi );
-				ControlLocalizer.SetValidationRule( validationProvider, "Lisans Numaras\u0131", txtLisansNo );
-				ControlLocalizer.SetValidationRule( validationProvider, "\u00DCr\u00FCn Versiyonu", txtUrunVersiyonu );
-				ControlLocalizer.SetValidationRule( validationProvider, "Destek Alan\u0131", memDestekAlani );
+				ValidationRules.SetValidationRule( validationProvider, "Firma Ad\u0131", txtFirmaAdi );
+				ValidationRules.SetValidationRule( validationProvider, "Lisans Numaras\u0131", txtLisansNo );
+				ValidationRules.SetValidationRule( validationProvider, "\u00DCr\u00FCn Versiyonu", txtUrunVersiyonu );
+				ValidationRules.SetValidationRule( validationProvider, "Destek Alan\u0131", memDestekAlani );
 			}
 			#region Unexpected Catch Statements
 			catch( Exception ex )

@@ -62,11 +62,6 @@ namespace App.Reports
             return currentWait;
         }
 
-        public Guid BeginWait(string caption)
-        {
-            return ShowWaitForm(caption);
-        }
-
         /// <summary>
         /// Changes the caption of the wait form shown last.
         /// </summary>
@@ -94,11 +89,6 @@ namespace App.Reports
                 Thread.Sleep(closingDelay);
             wait.Close();
             wait.Dispose();
-        }
-
-        public void EndWait(Guid id, int closingDelay)
-        {
-            CloseWaitForm(id, closingDelay);
         }
 
         /// <summary>

@@ -204,7 +204,7 @@ namespace App.Reports
         /// Starts the worker unless it is already running or the previous run was too recent. The
         /// check can be bypassed with RuntimeFlags.IgnoreThrottle.
         /// </summary>
-        public void RunThrottledCheck()
+        public void StartUnlessThrottled()
         {
             double fark = 0;
             try

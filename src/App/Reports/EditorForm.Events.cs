@@ -58,9 +58,9 @@ namespace App.Reports
                 #endregion
 
 
-                // Set before users are saved: the main window stays enabled only if at least one
-                // user passes CanEditUser, and an empty user list disables it.
-                MainForm.Instance.Enabled = users.Any(CanEditUser);
+                // Set before users are saved: the main window lets the local user edit only if at
+                // least one user passes CanEditUser, and an empty user list stops it.
+                MainForm.Instance.LocalUserCanEdit = users.Any(CanEditUser);
 
 
                 #region Kullanicilari Kaydet
@@ -137,7 +137,7 @@ namespace App.Reports
                 MainForm.Instance.LoadTree();
                 MainForm.Instance.LoadUsers();
                 CloseWaitForm(progressId, PermissionCatalog.Get(784));
-                DialogResultSetter.Get(this, (DialogResult)PermissionCatalog.Get(788));
+                DialogResultSetter.InvokeDirect(this, (DialogResult)PermissionCatalog.Get(788));
             }
             catch (Exception ex0)  { CloseWaitForm(progressId, PermissionCatalog.Get(784)); ErrorLogger.Log(ex0, this, sender, e, progressId, musteri, savedUser, silinecekK, backupFolder, ex); throw; }
         }
@@ -153,10 +153,10 @@ namespace App.Reports
             {
                 RecordErrorsClearer.ClearAll(users, TextResources.Get(1473));
 
-                if (ControlLocalizer.HasErrors<Kullanici>(users))
+                if (ValidationRules.HasErrors<Kullanici>(users))
                 {
                     mainTabs.SelectedTabPage = usersTab;
-                    ControlLocalizer.ShowErrors(userGridView);
+                    ValidationRules.ShowErrors(userGridView);
                     DialogService.ShowWarning(TextResources.Get(1498), "");
                     return PermissionCatalog.Get(792) != 0;
                 }

@@ -228,7 +228,7 @@ namespace App.Reports
                     return;
                 }
 
-                DialogResultSetter.Call(this, (DialogResult)PermissionCatalog.GetValue(776));
+                DialogResultSetter.InvokeDirect(this, (DialogResult)PermissionCatalog.GetValue(776));
             }
             catch (Exception ex)
             {

@@ -122,10 +122,6 @@ namespace App.Reports {
     internal sealed class DialogResultSetter {
 
         internal static void InvokeDirect(Form form, DialogResult result) { form.DialogResult = result; }
-
-        internal static void Call(Form form, DialogResult result) { InvokeDirect(form, result); }
-
-        internal static void Get(Form form, DialogResult result) { InvokeDirect(form, result); }
     }
 
     internal sealed class KeyDownSubscriber {

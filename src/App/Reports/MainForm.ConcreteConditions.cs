@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace App.Reports {
     public partial class MainForm : BaseForm {
         /// <summary>
-        /// Builds five highlight rules on gridView2. When Enabled is false nothing is added. Each
+        /// Builds five highlight rules on gridView2. When LocalUserCanEdit is false nothing is added. Each
         /// rule is fully set up before it is added, so a failure never leaves a half-built rule in
         /// the grid.
         /// </summary>
@@ -23,7 +23,7 @@ namespace App.Reports {
                 condition4 = null,
                 condition5 = null;
             try {
-                if(Enabled) {
+                if(LocalUserCanEdit) {
                     // Rules 1, 3 and 5 take FailureBackColorReader; rules 2 and 4 take SuccessBackColorReader.
                     condition1 = FormatConditionFactory.Get();
                     AppearanceBackColorSetter.Invoke(FormatConditionAppearanceReader.Invoke(condition1), FailureBackColorReader.Get());

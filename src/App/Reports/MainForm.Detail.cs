@@ -83,7 +83,7 @@ namespace App.Reports
 
         private void LoadReport()
         {
-            Guid operation = base.BeginWait(TextResources.GetString(1296));
+            Guid operation = base.ShowWaitForm(TextResources.GetString(1296));
             gridView2.OptionsView.ShowViewCaption = PermissionCatalog.GetInt(3308) != 0;
             gridControl2.DataSource = EmptyValueHolder.Value;
             // Columns, summaries, format conditions and sorting are cleared so nothing from the
@@ -95,7 +95,7 @@ namespace App.Reports
             MenuItem menuItem = SelectedItem;
             if (menuItem == null)
             {
-                base.EndWait(operation, PermissionCatalog.GetInt(3364));
+                base.CloseWaitForm(operation, PermissionCatalog.GetInt(3364));
                 return;
             }
             // The menu kind is shifted by a catalog offset. Results 0, 4 and 5 load nothing, and
@@ -207,7 +207,7 @@ namespace App.Reports
                         ErrorHandler.LogError(exc, TextResources.GetString(7381), null, details);
 
                         // The wait indicator is closed before the modal error dialog appears.
-                        base.EndWait(operation, PermissionCatalog.GetInt(3360));
+                        base.CloseWaitForm(operation, PermissionCatalog.GetInt(3360));
 
                         DialogService.ShowError(string.Concat(TextResources.GetString(7522), Environment.NewLine), "");
                     }
@@ -220,7 +220,7 @@ namespace App.Reports
                     throw new ArgumentOutOfRangeException();
             }
             gridView2.RefreshData();
-            base.EndWait(operation, PermissionCatalog.GetInt(3364));
+            base.CloseWaitForm(operation, PermissionCatalog.GetInt(3364));
         }
     }
 }

@@ -192,7 +192,7 @@ namespace App.Reports
 
             if(salesChart.Visible)
             {
-                salesChart.UpdatePrintLink();
+                salesChart.ShowPrintPreview();
             }
         }
         #endregion

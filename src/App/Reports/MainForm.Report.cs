@@ -256,7 +256,7 @@ namespace App.Reports
         }
 
         /// <summary>
-        /// Runs RunThrottledCheck on every entry in rows, but only when their count exceeds the
+        /// Runs StartUnlessThrottled on every entry in rows, but only when their count exceeds the
         /// catalog threshold. At or below it, nothing at all happens, not even the refresh.
         /// </summary>
         private void StartSyncJobs()
@@ -290,7 +290,7 @@ namespace App.Reports
                             // row is kept outside the try so the log names the entry whose check
                             // threw. A throw ends the loop, so later entries go unchecked.
                             row = ImporterEnumeratorCurrentReader.Invoke(enumerator);
-                            row.RunThrottledCheck();
+                            row.StartUnlessThrottled();
                         }
                     }
                     finally

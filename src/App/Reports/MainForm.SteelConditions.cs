@@ -26,7 +26,7 @@ namespace App.Reports
             DevExpress.XtraGrid.StyleFormatCondition condition7 = null;
             try
             {
-                if (Enabled)
+                if (LocalUserCanEdit)
                 {
                     condition1 = new DevExpress.XtraGrid.StyleFormatCondition();
                     // Each channel is cast to byte, so only the low 8 bits of the catalog value
@@ -86,7 +86,7 @@ namespace App.Reports
                     gridView2.FormatConditions.AddRange(conditions);
                 }
 
-                // This rule is added whether or not Enabled is set. It uses the same column key as
+                // This rule is added whether or not LocalUserCanEdit is set. It uses the same column key as
                 // condition4, so both rules test that column.
                 condition7 = new DevExpress.XtraGrid.StyleFormatCondition();
                 condition7.Appearance.BackColor = FailureBackColorReader.GetColor();

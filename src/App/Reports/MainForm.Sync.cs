@@ -145,7 +145,7 @@ namespace App.Reports
             string description = null;
             try
             {
-                if (!Enabled)
+                if (!LocalUserCanEdit)
                 {
                     if ((int)importer.Islem == PermissionCatalog.GetInt(2780))
                     {

@@ -49,7 +49,7 @@ namespace App.Reports
 
                 nextId = AddHeaderNodes(ref nextId, parentId);
 
-                if (!Enabled)
+                if (!LocalUserCanEdit)
                 {
                     // Customer branches are built only while the form is disabled, and Distinct
                     // gives customers sharing a name a single branch.

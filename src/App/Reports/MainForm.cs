@@ -47,10 +47,9 @@ namespace App.Reports {
         readonly Timer lockTimer = new Timer();
         readonly List<MenuItem> items = new List<MenuItem>();
         /// <summary>
-        /// This field hides Control.Enabled, so it does not enable or disable the form's controls.
-        /// Code holding the form as a Control or Form still reads the base property.
+        /// Whether a local user may edit; it enables or disables none of the form's controls.
         /// </summary>
-        public new bool Enabled = false;
+        public bool LocalUserCanEdit = false;
 
         string reportTitle;
 
@@ -226,8 +225,8 @@ namespace App.Reports {
             Text = Text + string.Format(TextResources.GetString(12468), Application.ProductVersion);
 
             var kullanicilar = new PrmKullanici().Select(TransactionHolder.Transaction);
-            // If the user list is empty, or no user passes IsUserValid, Enabled stays false.
-            Enabled = kullanicilar.Any(IsUserValid);
+            // If the user list is empty, or no user passes IsUserValid, LocalUserCanEdit stays false.
+            LocalUserCanEdit = kullanicilar.Any(IsUserValid);
 
             var yetki = new StringBuilder();
             // One line is logged per user, with the first name, last name and Id.

@@ -108,17 +108,17 @@ public class SalesChartForm : BaseForm
             AnaChart.Series.Clear();
             AnaChart.Titles.Clear();
 
-            // The cast ties the combo item order to the StatusKind values, so reordering or
+            // The cast ties the combo item order to the ChartPeriod values, so reordering or
             // inserting items changes which query runs. An index with no matching case reaches the
             // default branch and throws.
-            StatusKind secilenPeriyot = (StatusKind)RaporPeriyoduCmb.SelectedIndex;
+            ChartPeriod secilenPeriyot = (ChartPeriod)RaporPeriyoduCmb.SelectedIndex;
             SqlSorgusu sorgu = new SqlSorgusu();
             DataTable liste = null;
             string sql = null;
 
             switch (secilenPeriyot)
             {
-                case StatusKind.Unset:
+                case ChartPeriod.Daily:
                     {
                         // A missing first date falls back to 1900-01-01 and a missing last date
                         // falls back to today, so an empty editor still gives a bounded range.
@@ -140,7 +140,7 @@ public class SalesChartForm : BaseForm
                         }
                     }
                     break;
-                case StatusKind.Queued:
+                case ChartPeriod.MonthlyTotals:
                     {
                         DateTime ilkTarih = ZamanHelper.AyBasi(ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih));
                         DateTime sonTarih = ZamanHelper.AySonu(ObjectMapper.ToDateTime(DteSonTarih.EditValue, DateTime.Now.Date));
@@ -159,7 +159,7 @@ public class SalesChartForm : BaseForm
                         }
                     }
                     break;
-                case StatusKind.Running:
+                case ChartPeriod.DailyGrouped:
                     {
                         DateTime ilkTarih = ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih);
                         DateTime sonTarih = ObjectMapper.ToDateTime(DteSonTarih.EditValue, DateTime.Now.Date);
@@ -177,7 +177,7 @@ public class SalesChartForm : BaseForm
                         }
                     }
                     break;
-                case StatusKind.Paused:
+                case ChartPeriod.YearlyByMonth:
                     {
                         DateTime ilkTarih = ZamanHelper.AyBasi(ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih));
                         DateTime sonTarih = ZamanHelper.AySonu(ObjectMapper.ToDateTime(DteSonTarih.EditValue, DateTime.Now.Date));
@@ -198,7 +198,7 @@ public class SalesChartForm : BaseForm
                         }
                     }
                     break;
-                case StatusKind.Waiting:
+                case ChartPeriod.DailyNet:
                     {
                         DateTime ilkTarih = ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih);
                         DateTime sonTarih = ObjectMapper.ToDateTime(DteSonTarih.EditValue, DateTime.Now.Date);
@@ -215,7 +215,7 @@ public class SalesChartForm : BaseForm
                         }
                     }
                     break;
-                case StatusKind.Done:
+                case ChartPeriod.MonthlyNet:
                     {
                         DateTime ilkTarih = ZamanHelper.AyBasi(ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih));
                         DateTime sonTarih = ZamanHelper.AySonu(ObjectMapper.ToDateTime(DteSonTarih.EditValue, DateTime.Now.Date));
@@ -229,7 +229,7 @@ public class SalesChartForm : BaseForm
                         }
                     }
                     break;
-                case StatusKind.Failed:
+                case ChartPeriod.Yearly:
                     {
                         DateTime ilkTarih = ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih);
                         DateTime ilkGun = ilkTarih.Date;
@@ -249,7 +249,7 @@ public class SalesChartForm : BaseForm
                         }
                     }
                     break;
-                case StatusKind.Cancelled:
+                case ChartPeriod.MonthOfYear:
                     {
                         DateTime ilkTarih = ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih);
                         DateTime ilkGun = ilkTarih.Date;
@@ -358,10 +358,10 @@ public class SalesChartForm : BaseForm
 
         private void YazdirBtn_Click(object sender, EventArgs e)
         {
-            UpdatePrintLink();
+            ShowPrintPreview();
         }
 
-        public void UpdatePrintLink()
+        public void ShowPrintPreview()
         {
             // The preview opens only when at least one series exists. Otherwise the button does
             // nothing.

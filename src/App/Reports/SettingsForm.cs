@@ -13,8 +13,8 @@ namespace App.Reports {
         /// </summary>
         void SettingsForm_Load(object sender, EventArgs e) {
             try {
-                ControlLocalizer.SetValidationRule(validationProvider, TextResources.GetString(12479), txtPassword);
-                ControlLocalizer.SetValidationRule(validationProvider, TextResources.GetString(4406), txtUserName);
+                ValidationRules.SetValidationRule(validationProvider, TextResources.GetString(12479), txtPassword);
+                ValidationRules.SetValidationRule(validationProvider, TextResources.GetString(4406), txtUserName);
             }
             catch (Exception ex) {
                 ErrorLogger.Log(ex, this, sender, e);

@@ -10,7 +10,7 @@ namespace App.Reports
     /// <summary>
     /// Sets the forms' validation rules and finds and shows the errors of bound records.
     /// </summary>
-    internal static class ControlLocalizer
+    internal static class ValidationRules
     {
         /// <summary>
         /// The control may not be left blank; the caption names it in the error.
