@@ -96,7 +96,7 @@ namespace App.Reports
         internal static List<Numuneno> GetList(PrmNumuneno filter, DbTransaction transaction) { return Tablo.List<Numuneno>(filter, transaction); }
         internal static List<Numuneno> Load(PrmNumuneno filter, DbTransaction transaction) { return GetList(filter, transaction); }
         internal static void Delete(PrmNumuneno filter, DbTransaction transaction) { Tablo.Delete<Numuneno>(filter, transaction); }
-        internal static void Execute(PrmNumuneno filter, ChangeStateKind state) { TransactionHolder.Complete(state); }
+        internal static void SetState(PrmNumuneno filter, ChangeStateKind state) { TransactionHolder.Complete(state); }
         internal static void Save(Numuneno item) { Tablo.Save(item, null); }
         internal static void NumunenoKilitle(Numuneno item) { Save(item); }
         internal static void Delete(Numuneno item, DbTransaction transaction) { Tablo.Remove(item, transaction); }
@@ -108,7 +108,7 @@ namespace App.Reports
     {
         internal static List<Yapi> Load(PrmYapi filter, DbTransaction transaction) { return Tablo.List<Yapi>(filter, transaction); }
         internal static void Delete(PrmYapi filter, DbTransaction transaction) { Tablo.Delete<Yapi>(filter, transaction); }
-        internal static void Apply(PrmYapi filter, ChangeStateKind state) { TransactionHolder.Complete(state); }
+        internal static void SetState(PrmYapi filter, ChangeStateKind state) { TransactionHolder.Complete(state); }
         internal static void Save(Yapi structure) { Tablo.Save(structure, null); }
         internal static void Delete(Yapi structure, DbTransaction transaction) { Tablo.Remove(structure, transaction); }
         internal static void Commit(Yapi structure, ChangeStateKind state) { TransactionHolder.Complete(state); }

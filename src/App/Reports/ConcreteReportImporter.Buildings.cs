@@ -117,7 +117,7 @@ namespace App.Reports
                                     // TransactionHolder.Transaction before Apply. All batches and
                                     // single requests of the run therefore share that transaction.
                                     BuildingStore.Delete(pageQuery, TransactionHolder.Transaction);
-                                    BuildingStore.Apply(pageQuery, ChangeStateKind.Transaction);
+                                    BuildingStore.SetState(pageQuery, ChangeStateKind.Transaction);
                                     page += PermissionCatalog.GetInt(7636);
                                 }
                             }
@@ -132,7 +132,7 @@ namespace App.Reports
                                 StructureFilterUserSetter.Call(singleParameter, new long?(UserIdLocator.Call(currentUser)));
                                 singleQuery = singleParameter;
                                 BuildingStore.Delete(singleQuery, TransactionHolder.Transaction);
-                                BuildingStore.Apply(singleQuery, ChangeStateKind.Transaction);
+                                BuildingStore.SetState(singleQuery, ChangeStateKind.Transaction);
                             }
                             x += PermissionCatalog.GetInt(7644);
                         }

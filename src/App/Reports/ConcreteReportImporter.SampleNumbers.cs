@@ -116,7 +116,7 @@ namespace App.Reports
                                     savedPrmNumuneno = prmNumuneno;
 
                                     SampleNumberStore.Delete(savedPrmNumuneno, TransactionHolder.Transaction);
-                                    SampleNumberStore.Execute(savedPrmNumuneno, ChangeStateKind.Transaction);
+                                    SampleNumberStore.SetState(savedPrmNumuneno, ChangeStateKind.Transaction);
                                 }
 
                                 // This skips the single-record write below, so a paged number is
@@ -132,7 +132,7 @@ namespace App.Reports
                             savedSinglePrmNumuneno = singlePrmNumuneno;
 
                             SampleNumberStore.Delete(savedSinglePrmNumuneno, TransactionHolder.Transaction);
-                            SampleNumberStore.Execute(savedSinglePrmNumuneno, ChangeStateKind.Transaction);
+                            SampleNumberStore.SetState(savedSinglePrmNumuneno, ChangeStateKind.Transaction);
                         }
 
                         Count = velbeFenGetirResult.Data.Count;
