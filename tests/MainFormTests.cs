@@ -141,7 +141,7 @@ namespace VelbeFen.Tests
         }
 
         [Fact, Step(4)]
-        public void TheRefreshTimersTickSavesAllRowsAndTheRootKeepsAnEmptyChart()
+        public void TheSyncTimersTickStartsTheSyncJobsAndTheRootKeepsAnEmptyChart()
         {
             window.Run(() =>
             {

@@ -13,14 +13,14 @@ namespace App.Reports
     /// <summary>The sales chart's periods, in the order of its period combo's items.</summary>
     internal enum ChartPeriod
     {
-        Daily = 0,
-        MonthlyTotals = 1,
-        DailyGrouped = 2,
-        YearlyByMonth = 3,
+        DailyAmounts = 0,
+        MonthlyAmounts = 1,
+        DailyTotals = 2,
+        YearlyTotals = 3,
         DailyNet = 4,
         MonthlyNet = 5,
-        Yearly = 6,
-        MonthOfYear = 7
+        YearlyNet = 6,
+        NetByMonth = 7
     }
 
     /// <summary>Column names of the sales chart's query results.</summary>

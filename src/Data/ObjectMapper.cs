@@ -18,10 +18,11 @@ namespace App.Reports
             return value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture);
         }
 
-        /// <summary>The licence calls' names for ToText and ToInt32.</summary>
+        /// <summary>The licence calls' name for ToText.</summary>
         internal static string Map(object value) { return ToText(value); }
 
         internal static int ToInt32(object value) { return (int)(ConvertTo(value, typeof(int), true) ?? 0); }
+        // The licence calls' names for ToInt32.
         internal static int ToInt(object value) { return ToInt32(value); }
         internal static int ToNumber(object value) { return ToInt32(value); }
 

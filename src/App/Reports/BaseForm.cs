@@ -12,9 +12,9 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace App.Reports
 {
     /// <summary>
-    /// Base of the program's forms (also called FormBase and ReportFormBase): the tool-tip
-    /// controller and validation provider the designers set up, a wait form shown while work runs,
-    /// and the selection helpers that keep a grid's focused record across a rebuild.
+    /// Base of the program's forms: the tool-tip controller and validation provider the designers
+    /// set up, a wait form shown while work runs, and the selection helpers that keep a grid's
+    /// focused record across a rebuild.
     /// </summary>
     public class BaseForm : DevExpress.XtraEditors.XtraForm
     {

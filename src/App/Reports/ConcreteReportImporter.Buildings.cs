@@ -10,7 +10,7 @@ namespace App.Reports
         private void SyncBuildings()
         {
             // Declared before the try so the catch block can pass every value reached so far to
-            // ErrorLogger.LogLocals. Values not yet assigned are logged with these defaults.
+            // ErrorLogger.Log. Values not yet assigned are logged with these defaults.
             SonucOfdateTime serverTime = default(SonucOfdateTime);
             DateTime robotStartTime = default(DateTime);
             SonucOfArrayOfVelbeFenYapiD3WTrpqc results = default(SonucOfArrayOfVelbeFenYapiD3WTrpqc);
@@ -113,9 +113,10 @@ namespace App.Reports
                                     StructureFilterIdSetter.Call(pageParameter, new int?(filter.expectedId));
                                     StructureFilterUserSetter.Call(pageParameter, new long?(UserIdLocator.Call(currentUser)));
                                     pageQuery = pageParameter;
-                                    // Every batch request joins the shared
-                                    // TransactionHolder.Transaction before Apply. All batches and
-                                    // single requests of the run therefore share that transaction.
+                                    // Every batch delete runs in the shared
+                                    // TransactionHolder.Transaction before SetState completes it.
+                                    // All batches and single deletes of the run therefore share
+                                    // that transaction.
                                     BuildingStore.Delete(pageQuery, TransactionHolder.Transaction);
                                     BuildingStore.SetState(pageQuery, ChangeStateKind.Transaction);
                                     page += PermissionCatalog.GetInt(7636);

@@ -5,9 +5,10 @@ namespace App.Reports
     internal sealed partial class ConcreteReportImporter
     {
         /// <summary>
-        /// Runs one import. It checks the server time, then fetches the reports and writes the
-        /// request parameters for each report type. After that it saves every report, with progress
-        /// shown, and may move the user's last import time forward.
+        /// Runs one import. It checks the server time, then fetches the reports and deletes the
+        /// user's local reports of each report type (by name when a last import date exists). After
+        /// that it saves every report, with progress shown, and may move the user's last import
+        /// time forward.
         /// </summary>
         private void SyncReportRecords()
         {
@@ -54,8 +55,8 @@ namespace App.Reports
                         ImporterStatusSetter.Invoke(this, TextResources.GetString(13443));
                         ImporterProgressSetter.Invoke(this, PermissionCatalog.GetValue(6868));
                         ImporterCountSetter.Invoke(this, ReportCountReader.Apply(ReportResultListReader.Apply(reportsResult)));
-                        // With no reports, the method returns here. No parameters are written and
-                        // the user's last import time stays as it was.
+                        // With no reports, the method returns here. Nothing is deleted and the
+                        // user's last import time stays as it was.
                         if (ImporterCountReader.Invoke(this) == 0)
                         {
                             ImporterStatusSetter.Invoke(this, TwoValueConcatenator.Invoke(TextResources.GetString(13484), ImporterCaptionReader.Invoke(this)));
@@ -104,7 +105,7 @@ namespace App.Reports
                                 chunkIndex = PermissionCatalog.GetValue(6884);
                                 // Each pass skips chunkIndex times a fixed step and takes a fixed
                                 // number of names. A long name list is therefore spread over
-                                // several parameter records of the same type and user.
+                                // several delete filters of the same type and user.
                                 while (chunkIndex <= (StringArrayLengthReader.GetLength(reportNames) - 1) / PermissionCatalog.GetValue(6900))
                                 {
                                     chunkNames = global::System.Linq.Enumerable.ToArray<string>(global::System.Linq.Enumerable.Take<string>(global::System.Linq.Enumerable.Skip<string>(reportNames, chunkIndex * PermissionCatalog.GetValue(6888)), PermissionCatalog.GetValue(6892)));
@@ -115,9 +116,9 @@ namespace App.Reports
                                     ReportFilterIdSetter.Apply(newChunkParameter, new global::System.Nullable<int>(filter.expectedId));
                                     ReportFilterUserSetter.Apply(newChunkParameter, new global::System.Nullable<long>(UserIdLocator.Apply(this.currentUser)));
                                     chunkParameter = newChunkParameter;
-                                    // The record is inserted within the shared transaction and
-                                    // only then marked with the transaction state. The per-type
-                                    // branch below follows the same order.
+                                    // The filter's local reports are deleted within the shared
+                                    // transaction, and SetState then completes the change. The
+                                    // per-type branch below follows the same order.
                                     ReportStore.Delete(chunkParameter, TransactionHolder.Transaction);
                                     ReportStore.SetState(chunkParameter, ChangeStateKind.Transaction);
                                     chunkIndex += PermissionCatalog.GetValue(6896);
@@ -154,7 +155,7 @@ namespace App.Reports
                             reportIndex += PermissionCatalog.GetValue(6920);
                         }
                         // The last import time moves forward only when the count is above this
-                        // limit. It is saved in the same transaction as the parameter records.
+                        // limit. It is saved in the same transaction as the deletes.
                         if (ImporterCountReader.Invoke(this) > PermissionCatalog.GetValue(6924))
                         {
                             LastReportSyncSetter.Apply(this.currentUser, new global::System.Nullable<global::System.DateTime>(serverTime));

@@ -95,7 +95,7 @@ namespace App.Reports
                             }
 
                             // Long label lists are split into pages. Each page becomes its own
-                            // record with the same NUMUNENO_ID.
+                            // delete filter with the same NUMUNENO_ID.
                             if (numuneTanimlamalar != null &&
                                 numuneTanimlamalar.Length > PermissionCatalog.GetValue(7012))
                             {
@@ -119,8 +119,8 @@ namespace App.Reports
                                     SampleNumberStore.SetState(savedPrmNumuneno, ChangeStateKind.Transaction);
                                 }
 
-                                // This skips the single-record write below, so a paged number is
-                                // not stored twice.
+                                // This skips the single-filter delete below, so a paged number is
+                                // not deleted twice.
                                 continue;
                             }
 
@@ -137,8 +137,8 @@ namespace App.Reports
 
                         Count = velbeFenGetirResult.Data.Count;
 
-                        // Every fetched record is copied locally, including the ones whose label
-                        // codes were just stored.
+                        // Every fetched record is then saved locally, including the ones whose
+                        // label codes were just deleted.
                         for (i = 0; i < Count; i++)
                         {
                             remoteSampleNumber = velbeFenGetirResult.Data[i];

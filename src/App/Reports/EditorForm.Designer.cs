@@ -23,7 +23,7 @@ namespace App.Reports
         private void BuildControls()
         {
             // The local starts at its default value so it is definitely assigned when the catch
-            // block passes it to ErrorLogger.Report. If anything throws before the next assignment
+            // block passes it to ErrorLogger.Log. If anything throws before the next assignment
             // completes, the report receives the default (null) and not an appearance object.
             global::DevExpress.Utils.SerializableAppearanceObject appearance = default(global::DevExpress.Utils.SerializableAppearanceObject);
             try

@@ -44,7 +44,7 @@ namespace App.Reports
                 DateTime? emptyDate = null;
                 LastStructureSyncSetter.Set(user, emptyDate);
                 LastReportSyncSetter.Set(user, emptyDate);
-                UserLastSampleNoTimeSetter.Set(user, emptyDate);
+                LastSampleNumberSyncSetter.Set(user, emptyDate);
                 LastCoreSyncSetter.Set(user, emptyDate);
                 LastSteelSyncSetter.Set(user, emptyDate);
                 LastConcreteSyncSetter.Set(user, emptyDate);

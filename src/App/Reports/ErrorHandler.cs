@@ -17,7 +17,6 @@ namespace App.Reports
             ErrorLogger.Write(string.Format("INFO {0}: {1}", key, ErrorLogger.Format(value)));
         }
 
-
         public static void LogError(Exception exception, string source, long? id, params string[] tags)
         {
             ErrorLogger.Write(string.Format("HANDLED {0} id={1} tags={2}{3}{4}", source, id, ErrorLogger.Format(tags), Environment.NewLine, exception));

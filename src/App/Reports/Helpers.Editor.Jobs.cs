@@ -168,7 +168,7 @@ namespace App.Reports {
         internal static void Call(Kullanici user, string password) { user.Sifre = password; }
     }
 
-    internal sealed class UserLastSampleNoTimeSetter {
+    internal sealed class LastSampleNumberSyncSetter {
 
         internal static void Set(Kullanici user, DateTime? value) { user.SonIslemZamaniNumuneNo = value; }
     }

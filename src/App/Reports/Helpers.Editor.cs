@@ -518,11 +518,6 @@ namespace App.Reports {
         internal static GridColumn Invoke(GridColumnCollection columns, int index) { return columns[index]; }
     }
 
-    internal sealed class GridColumnIndexFinder {
-
-        internal static int Invoke(GridColumnCollection columns, GridColumn column) { return columns.IndexOf(column); }
-    }
-
     internal sealed class ViewGridControlSetter {
 
         internal static void Invoke(GridView view, GridControl grid) { view.GridControl = grid; }

@@ -380,8 +380,8 @@ namespace App.Reports {
 
     internal sealed class ColumnLanguageSetter {
 
-        internal static void Invoke(ColumnLanguageOptions filter, string language) {
-            filter.Language = language;
+        internal static void Invoke(ColumnLanguageOptions options, string language) {
+            options.Language = language;
         }
     }
 
@@ -411,7 +411,7 @@ namespace App.Reports {
         /// <summary>
         /// Lays out one visible column for each public property of the type, in declaration order.
         /// </summary>
-        internal static void SetColumns(GridView view, Type type, ColumnLanguageOptions filter) {
+        internal static void SetColumns(GridView view, Type type, ColumnLanguageOptions options) {
             view.Columns.Clear();
             foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance)) {
                 GridColumn column = view.Columns.AddField(property.Name);
@@ -963,16 +963,6 @@ namespace App.Reports {
 
         internal static string GetText(string format, params object[] values) {
             return string.Format(format, values);
-        }
-    }
-
-    internal sealed class ApplicationCloser {
-
-        /// <summary>
-        /// Ends the program once its preferences are kept.
-        /// </summary>
-        internal static void Invoke() {
-            Application.Exit();
         }
     }
 

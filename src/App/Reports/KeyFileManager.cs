@@ -60,7 +60,8 @@ namespace App.Reports
         }
 
         /// <summary>
-        /// Writes the embedded key file to disk if it does not exist yet, also creates the folder it needs.
+        /// Writes the embedded key file beside the program if it does not exist yet; also creates the
+        /// Download folder there.
         /// </summary>
         public static void ExtractKeyFile(string fileName)
         {

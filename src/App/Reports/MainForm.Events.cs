@@ -140,7 +140,7 @@ namespace App.Reports
             {
                 ErrorHandler.LogError(ex, kurumId, ErrorTagsHolder.Lookup);
             }
-            ApplicationCloser.Invoke();
+            ApplicationExitCaller.Invoke();
         }
 
         #region ShowVelbeFenPreferences
@@ -275,7 +275,7 @@ namespace App.Reports
                 // The program exits only when the dialog was opened from the home page.
                 if (isFromHomePage)
                 {
-                    ApplicationCloser.Invoke();
+                    ApplicationExitCaller.Invoke();
                 }
             }
         }

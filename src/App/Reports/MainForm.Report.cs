@@ -50,15 +50,15 @@ namespace App.Reports
                 GridCollectionClearer.Invoke(GridColumnsReader.Invoke(this.gridView));
                 GridCollectionClearer.Invoke(FormatConditionsReader.Invoke(this.gridView));
                 GridSortingClearer.Invoke(this.gridView);
-                int? kindValue = MenuItemParentIdReader.Invoke(parentMatcher.Target);
+                int? parentId = MenuItemParentIdReader.Invoke(parentMatcher.Target);
                 // When this check fails, the method returns before the wait form opens, so there
                 // is no wait form to close on this path.
-                if (!NullableIntHasValueChecker.Call(ref kindValue))
+                if (!NullableIntHasValueChecker.Call(ref parentId))
                 {
                     ControlVisibleSetter.Invoke(this.gridControl, PermissionCatalog.GetInt(3152) != 0);
                     ControlVisibleSetter.Invoke(this.salesChart, PermissionCatalog.GetInt(3156) != 0);
-                    // The bar text is the empty string when the target's Kind equals the catalog
-                    // value.
+                    // The chart's customer name is the empty string when the target's Kind equals
+                    // the catalog value.
                     SalesChartCustomerNameSetter.Invoke(this.salesChart, (int)parentMatcher.Target.Kind != PermissionCatalog.GetInt(3160) ? MenuItemCaptionReader.Invoke(parentMatcher.Target) : "");
                     this.salesChart.IsActive = PermissionCatalog.GetInt(3164) != 0;
                     return;
@@ -257,7 +257,8 @@ namespace App.Reports
 
         /// <summary>
         /// Runs StartUnlessThrottled on every entry in rows, but only when their count exceeds the
-        /// catalog threshold. At or below it, nothing at all happens, not even the refresh.
+        /// catalog threshold. At or below it, nothing at all happens: no tray icon, progress reset
+        /// or layout save.
         /// </summary>
         private void StartSyncJobs()
         {

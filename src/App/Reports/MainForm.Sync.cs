@@ -198,9 +198,9 @@ namespace App.Reports
                         {
                             message.Append(TextResources.GetString(5964));
                         }
-                        foreach (string code in rows.Where(SuccessFlagMatchesForDescription).Select(GetImporterDescription).Distinct())
+                        foreach (string text in rows.Where(SuccessFlagMatchesForDescription).Select(GetImporterDescription).Distinct())
                         {
-                            description = code;
+                            description = text;
                             message.Append(TextResources.GetString(6033) + description);
                         }
                         // The alert is shown only if something was appended after the header text.

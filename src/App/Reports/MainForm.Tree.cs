@@ -51,7 +51,7 @@ namespace App.Reports
 
                 if (!LocalUserCanEdit)
                 {
-                    // Customer branches are built only while the form is disabled, and Distinct
+                    // Customer branches are built only while no local user may edit, and Distinct
                     // gives customers sharing a name a single branch.
                     foreach (string name in customers.Select(GetCustomerName).Distinct())
                     {

@@ -118,7 +118,7 @@ public class SalesChartForm : BaseForm
 
             switch (secilenPeriyot)
             {
-                case ChartPeriod.Daily:
+                case ChartPeriod.DailyAmounts:
                     {
                         // A missing first date falls back to 1900-01-01 and a missing last date
                         // falls back to today, so an empty editor still gives a bounded range.
@@ -140,7 +140,7 @@ public class SalesChartForm : BaseForm
                         }
                     }
                     break;
-                case ChartPeriod.MonthlyTotals:
+                case ChartPeriod.MonthlyAmounts:
                     {
                         DateTime ilkTarih = ZamanHelper.AyBasi(ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih));
                         DateTime sonTarih = ZamanHelper.AySonu(ObjectMapper.ToDateTime(DteSonTarih.EditValue, DateTime.Now.Date));
@@ -159,7 +159,7 @@ public class SalesChartForm : BaseForm
                         }
                     }
                     break;
-                case ChartPeriod.DailyGrouped:
+                case ChartPeriod.DailyTotals:
                     {
                         DateTime ilkTarih = ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih);
                         DateTime sonTarih = ObjectMapper.ToDateTime(DteSonTarih.EditValue, DateTime.Now.Date);
@@ -177,7 +177,7 @@ public class SalesChartForm : BaseForm
                         }
                     }
                     break;
-                case ChartPeriod.YearlyByMonth:
+                case ChartPeriod.YearlyTotals:
                     {
                         DateTime ilkTarih = ZamanHelper.AyBasi(ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih));
                         DateTime sonTarih = ZamanHelper.AySonu(ObjectMapper.ToDateTime(DteSonTarih.EditValue, DateTime.Now.Date));
@@ -229,7 +229,7 @@ public class SalesChartForm : BaseForm
                         }
                     }
                     break;
-                case ChartPeriod.Yearly:
+                case ChartPeriod.YearlyNet:
                     {
                         DateTime ilkTarih = ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih);
                         DateTime ilkGun = ilkTarih.Date;
@@ -249,7 +249,7 @@ public class SalesChartForm : BaseForm
                         }
                     }
                     break;
-                case ChartPeriod.MonthOfYear:
+                case ChartPeriod.NetByMonth:
                     {
                         DateTime ilkTarih = ObjectMapper.ToDateTime(DteIlkTarih.EditValue, varsayilanTarih);
                         DateTime ilkGun = ilkTarih.Date;
