@@ -136,7 +136,7 @@ namespace VelbeFen.Tests
         public void SavingStoresAChangedSettingsField()
         {
             TestDatabase.EnsureSchema();
-            Ayar settings = SettingsProvider.Call();
+            Ayar settings = CurrentSettingsReader.Call();
             string before = settings.KurulumDizini;
             string changed = "editor-" + Guid.NewGuid().ToString("N");
             try

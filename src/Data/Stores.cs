@@ -196,12 +196,6 @@ namespace App.Reports
         internal static Ayar Invoke() { return Get(); }
     }
 
-    internal sealed class SettingsProvider
-    {
-        internal static Ayar Call() { return CurrentSettings.Get(); }
-        internal static Ayar InvokeDirect() { return Call(); }
-    }
-
     internal sealed class SettingsStore
     {
         internal static void Save(Ayar settings, DbTransaction transaction) { SettingsManager.Update(settings, transaction); }

@@ -178,16 +178,16 @@ namespace App.Reports
             int? generalLayout = default, gridLayout = default, advancedLayout = default;
             try
             {
-                // Each group binds to its own instance from SettingsProvider, with its layout
+                // Each group binds to its own instance from CurrentSettingsReader, with its layout
                 // reset to default first.
-                Ayar generalSettings = SettingsProvider.Call();
+                Ayar generalSettings = CurrentSettingsReader.Call();
                 NullableIntResetter.SetDefault(ref generalLayout);
 
                 GroupLayoutBinder.Bind<Ayar>(generalGroup, generalSettings, generalLayout, PermissionCatalog.GetValue(752) != 0, PermissionCatalog.GetValue(756) != 0);
-                Ayar gridSettings = SettingsProvider.Call();
+                Ayar gridSettings = CurrentSettingsReader.Call();
                 NullableIntResetter.SetDefault(ref gridLayout);
                 GroupLayoutBinder.Bind<Ayar>(gridGroup, gridSettings, gridLayout, PermissionCatalog.GetValue(760) != 0, PermissionCatalog.GetValue(764) != 0);
-                Ayar advancedSettings = SettingsProvider.Call();
+                Ayar advancedSettings = CurrentSettingsReader.Call();
                 NullableIntResetter.SetDefault(ref advancedLayout);
                 // The advanced group receives a null property list, unlike the other two groups.
                 GroupLayoutBinder.BindWithProperties<Ayar>(advancedGroup, advancedSettings, null, advancedLayout, PermissionCatalog.GetValue(768) != 0, PermissionCatalog.GetValue(772) != 0);

@@ -9,11 +9,6 @@ namespace App.Reports {
         internal static bool Invoke(VelbeFen.WsVelbeFen.Sonuc result) { return result.IsOk; }
     }
 
-    internal sealed class WsResultMessageReader {
-
-        internal static string Invoke(VelbeFen.WsVelbeFen.Sonuc result) { return result.Message; }
-    }
-
     internal sealed class LicenseResultMessageReader {
 
         internal static string Invoke(LicenseResult license) { return license.Message; }
@@ -22,11 +17,6 @@ namespace App.Reports {
     internal sealed class LicenseStatusReader {
 
         internal static int Invoke(LicenseResult license) { return license.Status; }
-    }
-
-    internal sealed class LicenseStatusValueReader {
-
-        internal static int Invoke(LicenseResult license) { return LicenseStatusReader.Invoke(license); }
     }
 
     internal sealed class LicenseSucceededReader {

@@ -361,6 +361,10 @@ namespace App.Reports {
         internal static Ayar GetCurrent() {
             return Call();
         }
+
+        internal static Ayar InvokeDirect() {
+            return Call();
+        }
     }
 
     internal sealed class UiCultureNameReader {

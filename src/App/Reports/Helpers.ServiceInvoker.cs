@@ -61,13 +61,6 @@ namespace App.Reports {
         }
     }
 
-    internal sealed class LicenseClientCloser {
-
-        internal static void Invoke(ICommunicationObject client) {
-            ServiceClientCloser.Invoke(client);
-        }
-    }
-
     /// <summary>
     /// Runs a service call with no synchronization context on the calling thread. Mono's HTTP
     /// client posts parts of the reply's handling to the context it finds there, so a call made on

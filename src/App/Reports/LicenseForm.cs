@@ -126,25 +126,25 @@ namespace App.Reports
             string[] keyParts = default(string[]);
             try
             {
-                if (SettingsLicenseStatusReader.Invoke(SettingsProvider.InvokeDirect()) == PermissionCatalog.GetInt32(92))
+                if (SettingsLicenseStatusReader.Invoke(CurrentSettingsReader.InvokeDirect()) == PermissionCatalog.GetInt32(92))
                 {
                     ControlTextSetter.Invoke(labelInfo, TextResources.GetString(43));
                     ControlVisibleSetter.Invoke(buttonQuery, PermissionCatalog.GetInt32(96) != 0);
                 }
-                else if (SettingsLicenseActiveChecker.Invoke(SettingsProvider.InvokeDirect()))
+                else if (SettingsLicenseActiveChecker.Invoke(CurrentSettingsReader.InvokeDirect()))
                 {
                     string format = TextResources.GetString(148);
-                    global::System.Nullable<global::System.DateTime> validUntil = SettingsLicenseExpiryReader.Invoke(SettingsProvider.InvokeDirect());
+                    global::System.Nullable<global::System.DateTime> validUntil = SettingsLicenseExpiryReader.Invoke(CurrentSettingsReader.InvokeDirect());
                     global::System.DateTime validUntilDate = NullableDateValueReader.InvokeDirect(ref validUntil);
-                    ControlTextSetter.Invoke(labelInfo, StringFormatCaller.InvokeDirect(format, DateTextFormatter.InvokeDirect(ref validUntilDate), SettingsLicenseOwnerReader.Invoke(SettingsProvider.InvokeDirect())));
+                    ControlTextSetter.Invoke(labelInfo, StringFormatCaller.InvokeDirect(format, DateTextFormatter.InvokeDirect(ref validUntilDate), SettingsLicenseOwnerReader.Invoke(CurrentSettingsReader.InvokeDirect())));
                 }
                 else
                 {
                     string format = TextResources.GetString(364);
-                    global::System.Nullable<global::System.DateTime> validUntil = SettingsLicenseExpiryReader.Invoke(SettingsProvider.InvokeDirect());
+                    global::System.Nullable<global::System.DateTime> validUntil = SettingsLicenseExpiryReader.Invoke(CurrentSettingsReader.InvokeDirect());
                     global::System.DateTime validUntilDate = NullableDateValueReader.InvokeDirect(ref validUntil);
-                    ControlTextSetter.Invoke(labelInfo, StringFormatCaller.InvokeDirect(format, DateTextFormatter.InvokeDirect(ref validUntilDate), SettingsLicenseOwnerReader.Invoke(SettingsProvider.InvokeDirect())));
-                    global::System.Guid licenseGuid = SettingsLicenseKeyReader.Invoke(SettingsProvider.InvokeDirect());
+                    ControlTextSetter.Invoke(labelInfo, StringFormatCaller.InvokeDirect(format, DateTextFormatter.InvokeDirect(ref validUntilDate), SettingsLicenseOwnerReader.Invoke(CurrentSettingsReader.InvokeDirect())));
+                    global::System.Guid licenseGuid = SettingsLicenseKeyReader.Invoke(CurrentSettingsReader.InvokeDirect());
                     string licenseText = InvariantUpperCaseConverter.Invoke(licenseGuid.ToString());
                     string[] separators = StringArrayFactory.CreateArray(PermissionCatalog.GetInt32(100));
                     separators[PermissionCatalog.GetInt32(104)] = TextResources.GetString(504);
@@ -155,7 +155,7 @@ namespace App.Reports
                 // This runs after every branch, so the key fields are always filled from the
                 // stored Guid. Guid.ToString() gives five groups of 8, 4, 4, 4 and 12 hex digits,
                 // one group per key field.
-                global::System.Guid currentGuid = SettingsLicenseKeyReader.Invoke(SettingsProvider.InvokeDirect());
+                global::System.Guid currentGuid = SettingsLicenseKeyReader.Invoke(CurrentSettingsReader.InvokeDirect());
                 string currentText = currentGuid.ToString();
                 string[] currentSeparators = StringArrayFactory.CreateArray(PermissionCatalog.GetInt32(112));
                 currentSeparators[PermissionCatalog.GetInt32(116)] = TextResources.GetString(504);
@@ -267,7 +267,7 @@ namespace App.Reports
                     // The wait form is closed here because the return below skips the close at the
                     // end of the method.
                     base.CloseWaitForm(waitFormId, PermissionCatalog.GetInt32(224));
-                    global::System.Windows.Forms.DialogResult answer = DialogService.Show(StringFormatCaller.InvokeDirect(TextResources.GetString(626), NewLineReader.InvokeDirect(), !SuccessReader.Invoke(result) ? WsResultMessageReader.Invoke(result) : LicenseResultMessageReader.Invoke(LicenseResultDataReader.Invoke(result))), "");
+                    global::System.Windows.Forms.DialogResult answer = DialogService.Show(StringFormatCaller.InvokeDirect(TextResources.GetString(626), NewLineReader.InvokeDirect(), !SuccessReader.Invoke(result) ? ResultMessageReader.Invoke(result) : LicenseResultMessageReader.Invoke(LicenseResultDataReader.Invoke(result))), "");
                     DialogResultSetter.InvokeDirect(this, (global::System.Windows.Forms.DialogResult)PermissionCatalog.GetInt32(228));
                     return;
                 }
@@ -278,16 +278,16 @@ namespace App.Reports
                     // The settings are changed in memory field by field before anything is saved.
                     // If decoding the payload on the next line throws, the value set here stays in
                     // memory but is not persisted.
-                    SettingsLicenseStatusSetter.Invoke(SettingsProvider.InvokeDirect(), LicenseStatusValueReader.Invoke(license));
-                    LicenseDataWriter.Invoke(SettingsProvider.InvokeDirect(), ObjectMapper.Map(PayloadDecoder.Decode(LicenseDataReader.Invoke(license), EncodingHolder.TextEncoding)));
-                    SettingsLicenseOwnerSetter.Invoke(SettingsProvider.InvokeDirect(), LicenseCustomerNameReader.Invoke(license));
-                    SettingsLicenseExpirySetter.Invoke(SettingsProvider.InvokeDirect(), new global::System.Nullable<global::System.DateTime>(LicenseExpireDateReader.Invoke(license)));
-                    SettingsLicenseActiveSetter.Invoke(SettingsProvider.InvokeDirect(), LicenseSucceededReader.Invoke(license));
+                    SettingsLicenseStatusSetter.Invoke(CurrentSettingsReader.InvokeDirect(), LicenseStatusReader.Invoke(license));
+                    LicenseDataWriter.Invoke(CurrentSettingsReader.InvokeDirect(), ObjectMapper.Map(PayloadDecoder.Decode(LicenseDataReader.Invoke(license), EncodingHolder.TextEncoding)));
+                    SettingsLicenseOwnerSetter.Invoke(CurrentSettingsReader.InvokeDirect(), LicenseCustomerNameReader.Invoke(license));
+                    SettingsLicenseExpirySetter.Invoke(CurrentSettingsReader.InvokeDirect(), new global::System.Nullable<global::System.DateTime>(LicenseExpireDateReader.Invoke(license)));
+                    SettingsLicenseActiveSetter.Invoke(CurrentSettingsReader.InvokeDirect(), LicenseSucceededReader.Invoke(license));
                     // Persisted twice, first through the settings store within the shared
                     // transaction and then through Startup. Both run only after every field has
                     // been assigned.
-                    SettingsStore.Save(SettingsProvider.InvokeDirect(), TransactionHolder.Transaction);
-                    Startup.SaveSettings(SettingsProvider.InvokeDirect());
+                    SettingsStore.Save(CurrentSettingsReader.InvokeDirect(), TransactionHolder.Transaction);
+                    Startup.SaveSettings(CurrentSettingsReader.InvokeDirect());
                     // DialogResult is set before the wait form is closed. The form ends its modal
                     // loop only after this handler returns.
                     DialogResultSetter.InvokeDirect(this, (global::System.Windows.Forms.DialogResult)PermissionCatalog.GetInt32(232));
@@ -318,7 +318,7 @@ namespace App.Reports
                 if (!SuccessReader.Invoke(result) || (int)LicenseStatusReader.Invoke(LicenseResultDataReader.Invoke(result)) != PermissionCatalog.GetInt32(240))
                 {
                     base.CloseWaitForm(waitFormId, PermissionCatalog.GetInt32(244));
-                    global::System.Windows.Forms.DialogResult answer = DialogService.Show(StringFormatCaller.InvokeDirect(TextResources.GetString(626), NewLineReader.InvokeDirect(), !SuccessReader.Invoke(result) ? WsResultMessageReader.Invoke(result) : LicenseResultMessageReader.Invoke(LicenseResultDataReader.Invoke(result))), "");
+                    global::System.Windows.Forms.DialogResult answer = DialogService.Show(StringFormatCaller.InvokeDirect(TextResources.GetString(626), NewLineReader.InvokeDirect(), !SuccessReader.Invoke(result) ? ResultMessageReader.Invoke(result) : LicenseResultMessageReader.Invoke(LicenseResultDataReader.Invoke(result))), "");
                     DialogResultSetter.InvokeDirect(this, (global::System.Windows.Forms.DialogResult)PermissionCatalog.GetInt32(248));
                     return;
                 }
@@ -326,13 +326,13 @@ namespace App.Reports
                 if (SuccessReader.Invoke(result))
                 {
                     license = LicenseResultDataReader.Invoke(result);
-                    SettingsLicenseStatusSetter.Invoke(SettingsProvider.InvokeDirect(), LicenseStatusValueReader.Invoke(license));
-                    LicenseDataWriter.Invoke(SettingsProvider.InvokeDirect(), ObjectMapper.Map(PayloadDecoder.Decode(LicenseDataReader.Invoke(license), EncodingHolder.TextEncoding)));
-                    SettingsLicenseOwnerSetter.Invoke(SettingsProvider.InvokeDirect(), LicenseCustomerNameReader.Invoke(license));
-                    SettingsLicenseExpirySetter.Invoke(SettingsProvider.InvokeDirect(), new global::System.Nullable<global::System.DateTime>(LicenseExpireDateReader.Invoke(license)));
-                    SettingsLicenseActiveSetter.Invoke(SettingsProvider.InvokeDirect(), LicenseSucceededReader.Invoke(license));
-                    SettingsStore.Save(SettingsProvider.InvokeDirect(), TransactionHolder.Transaction);
-                    Startup.SaveSettings(SettingsProvider.InvokeDirect());
+                    SettingsLicenseStatusSetter.Invoke(CurrentSettingsReader.InvokeDirect(), LicenseStatusReader.Invoke(license));
+                    LicenseDataWriter.Invoke(CurrentSettingsReader.InvokeDirect(), ObjectMapper.Map(PayloadDecoder.Decode(LicenseDataReader.Invoke(license), EncodingHolder.TextEncoding)));
+                    SettingsLicenseOwnerSetter.Invoke(CurrentSettingsReader.InvokeDirect(), LicenseCustomerNameReader.Invoke(license));
+                    SettingsLicenseExpirySetter.Invoke(CurrentSettingsReader.InvokeDirect(), new global::System.Nullable<global::System.DateTime>(LicenseExpireDateReader.Invoke(license)));
+                    SettingsLicenseActiveSetter.Invoke(CurrentSettingsReader.InvokeDirect(), LicenseSucceededReader.Invoke(license));
+                    SettingsStore.Save(CurrentSettingsReader.InvokeDirect(), TransactionHolder.Transaction);
+                    Startup.SaveSettings(CurrentSettingsReader.InvokeDirect());
                     DialogResultSetter.InvokeDirect(this, (global::System.Windows.Forms.DialogResult)PermissionCatalog.GetInt32(252));
                 }
 

@@ -692,7 +692,7 @@ namespace App.Reports
                 {
                     // Licence clients are released through their own helper, not the report-client
                     // one.
-                    LicenseClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -750,7 +750,7 @@ namespace App.Reports
                 }
                 finally
                 {
-                    LicenseClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -825,10 +825,10 @@ namespace App.Reports
                         {
                             // Three settings are changed in memory and then saved together in one
                             // call under the shared transaction.
-                            SettingsLicenseExpirySetter.Invoke(SettingsProvider.Call(), new DateTime?(LicenseExpireDateReader.Invoke(LicenseResultDataReader.Invoke(rst))));
-                            SettingsLicenseOwnerSetter.Invoke(SettingsProvider.Call(), LicenseCustomerNameReader.Invoke(LicenseResultDataReader.Invoke(rst)));
-                            SettingsLicenseActiveSetter.Invoke(SettingsProvider.Call(), LicenseSucceededReader.Invoke(LicenseResultDataReader.Invoke(rst)));
-                            SettingsStore.Save(SettingsProvider.Call(), TransactionHolder.Transaction);
+                            SettingsLicenseExpirySetter.Invoke(CurrentSettingsReader.Call(), new DateTime?(LicenseExpireDateReader.Invoke(LicenseResultDataReader.Invoke(rst))));
+                            SettingsLicenseOwnerSetter.Invoke(CurrentSettingsReader.Call(), LicenseCustomerNameReader.Invoke(LicenseResultDataReader.Invoke(rst)));
+                            SettingsLicenseActiveSetter.Invoke(CurrentSettingsReader.Call(), LicenseSucceededReader.Invoke(LicenseResultDataReader.Invoke(rst)));
+                            SettingsStore.Save(CurrentSettingsReader.Call(), TransactionHolder.Transaction);
                             if (ReleaseNotesReader.Invoke(LicenseResultDataReader.Invoke(rst)) != null)
                             {
                                 // Release notes are replaced only when the list is longer than the
@@ -877,7 +877,7 @@ namespace App.Reports
                 }
                 finally
                 {
-                    LicenseClientCloser.Invoke(x);
+                    ServiceClientCloser.Invoke(x);
                 }
 
                 return result;
@@ -900,7 +900,7 @@ namespace App.Reports
             try
             {
                 if (LicenseCheckedHolder.Call()) return;
-                var rst = CheckLicense(SettingsProvider.Call(), PermissionCatalog.GetValue(7964) != 0);
+                var rst = CheckLicense(CurrentSettingsReader.Call(), PermissionCatalog.GetValue(7964) != 0);
             }
             catch (Exception ex)
             {
@@ -995,7 +995,7 @@ namespace App.Reports
                     try
                     {
                         x = LicenseClientFactory.Call();
-                        LicenseUnregisterCaller.Invoke(x, SettingsLicenseKeyReader.Invoke(SettingsProvider.Call()).ToString(), MachineInfo.GetMachineKey());
+                        LicenseUnregisterCaller.Invoke(x, SettingsLicenseKeyReader.Invoke(CurrentSettingsReader.Call()).ToString(), MachineInfo.GetMachineKey());
                     }
                     catch (Exception ex)
                     {
@@ -1008,7 +1008,7 @@ namespace App.Reports
                 {
                     if (x != null)
                     {
-                        LicenseClientCloser.Invoke(x);
+                        ServiceClientCloser.Invoke(x);
                     }
                 }
             }
